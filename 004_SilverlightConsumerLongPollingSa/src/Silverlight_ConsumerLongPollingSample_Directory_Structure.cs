@@ -1,0 +1,2 @@
+// Silverlight_ConsumerLongPollingSample/ScannerService/Reference.cs
+// Silverlight_ConsumerLongPollingSample/POSPrinterService/Reference.cs

@@ -1,0 +1,28 @@
+namespace TorteRo.Common
+{
+    using System.IO;
+    using System.Reflection;
+    using System.ServiceProcess;
+
+    static class Program
+    {
+        static void Main()
+        {
+            // CodeBase is a file URI, so the directory part is converted back to a local path
+            // below.
+            string directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            System.Uri uri = new System.Uri(directory);
+            // Services start with System32 as the current directory; relative paths such as
+            // provider assembly names resolve against the exe folder instead.
+            Directory.SetCurrentDirectory(uri.LocalPath);
+
+            ServiceBase[] ServicesToRun;
+
+            ServicesToRun = new ServiceBase[] 
+			{ 
+				new WSPOSHostService()
+			};
+            ServiceBase.Run(ServicesToRun);
+        }
+    }
+}

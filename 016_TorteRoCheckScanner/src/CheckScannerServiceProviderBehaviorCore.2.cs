@@ -1,0 +1,732 @@
+namespace TorteRo.CheckScanner
+{
+    using System;
+    using System.IO;
+    using System.Reflection;
+    using System.ServiceModel;
+    using Microsoft.PointOfService;
+    using UnifiedPOS.CheckScanner.V1_3;
+    using TorteRo.Common;
+    using CheckScanner = UnifiedPOS.CheckScanner.V1_3.CheckScanner;
+    using ErrorCode = UnifiedPOS.CheckScanner.V1_3.ErrorCode;
+    using MapMode = UnifiedPOS.CheckScanner.V1_3.MapMode;
+    using PowerReporting = UnifiedPOS.CheckScanner.V1_3.PowerReporting;
+    using ImageMemoryStatus = UnifiedPOS.CheckScanner.V1_3.ImageMemoryStatus;
+
+    public partial class CheckScannerServiceProviderBehaviorCore : CheckScanner
+    {
+        #region OPOS Method
+
+        #region Device Common
+
+        /// <summary>
+        /// Each public member here follows one pattern: resolve the caller's session, run the
+        /// device call on that session's worker thread, and turn a PosControlException into a typed
+        /// SOAP fault. Changes to the pattern should be made to every member alike.
+        /// </summary>
+        public virtual void SetDocumentWidth(string ConsumerID, int DocumentWidth)
+        {
+            try
+            {
+                // This lookup sits inside the try, so any PosControlException it raises is also
+                // reported to the client as a UposException fault, not as a raw exception.
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                // The device is only touched inside this delegate, so every device access for the
+                // session happens on its worker thread. The delegate ignores its parameters array
+                // and reads DocumentWidth from the enclosing method instead.
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetDocumentWidth(SessionContext.Device, DocumentWidth);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                // The device error code is translated through the Convert table before the cast. A
+                // raw cast would give the client numbering from Microsoft POS for .NET, not from
+                // the service contract. ErrorCodeExtended is passed through unchanged.
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                // A bare throw keeps the original stack trace. Anything other than a
+                // PosControlException reaches WCF as-is, so clients see it as a generic fault, not
+                // a UposException.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns whatever the device reports; null is the value only if the delegate never
+        /// assigns it.
+        /// </summary>
+        public virtual string GetFileID(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                String value = null;
+
+                // The local is assigned inside the delegate and read right after this call. The
+                // returned value is only meaningful if ExecuteOnWorkerThread has finished running
+                // the delegate when it returns.
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetFileID(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual void SetFileID(string ConsumerID, string FileID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetFileID(SessionContext.Device, FileID);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The getter returns 0 unless the worker-thread delegate overwrites it.
+        /// </summary>
+        public virtual int GetFileIndex(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                int value = 0;
+
+                // The assignment happens on the worker thread; the caller's thread reads the
+                // captured local afterwards.
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetFileIndex(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual void SetFileIndex(string ConsumerID, int FileIndex)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetFileIndex(SessionContext.Device, FileIndex);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Image bytes are collected on the worker thread into a stream owned by this method. They
+        /// are then copied out, so the stream never leaves the method.
+        /// </summary>
+        public virtual byte[] GetImageData(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                // The stream is disposed when the using block ends. The caller receives only the
+                // array copied from it, so a closed stream is never handed out.
+                using (MemoryStream res = new MemoryStream())
+                {
+                    SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                        {
+                            // The device writes into the stream rather than returning an array. If
+                            // it writes nothing, the caller gets an empty array, not null.
+                            Device_GetImageData(SessionContext.Device, res);
+                        });
+
+                    // ToArray copies the written bytes before disposal. Reading the stream after
+                    // the using block is the wrong place to do it.
+                    return res.ToArray();
+                }
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                // This mapping matches the other members, so image-read failures reach clients
+                // with the same fault shape.
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The format is passed as a plain int here. Its values are not checked on this side, in
+        /// either direction.
+        /// </summary>
+        public virtual int GetImageFormat(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                int value = 0;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetImageFormat(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// No range check is made here; any rejection comes from the device as a
+        /// PosControlException and becomes a fault.
+        /// </summary>
+        public virtual void SetImageFormat(string ConsumerID, int ImageFormat)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetImageFormat(SessionContext.Device, ImageFormat);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Free is only the starting value and is returned only if the delegate does not assign
+        /// one. It is not a reading from the device.
+        /// </summary>
+        public virtual ImageMemoryStatus GetImageMemoryStatus(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ImageMemoryStatus value = ImageMemoryStatus.Free;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetImageMemoryStatus(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns whatever the device reports; null is the value only if the delegate never
+        /// assigns it.
+        /// </summary>
+        public virtual string GetImageTagData(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                string value = null;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetImageTagData(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The tag string is passed to the device unchanged, including null or empty values.
+        /// </summary>
+        public virtual void SetImageTagData(string ConsumerID, string ImageTagData)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetImageTagData(SessionContext.Device, ImageTagData);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Dots is only the initial value before the device call; the device's answer replaces it.
+        /// </summary>
+        public virtual MapMode GetMapMode(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                MapMode value = MapMode.Dots;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetMapMode(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The parameter shares its name with the MapMode type, but inside the delegate it refers
+        /// to the argument.
+        /// </summary>
+        public virtual void SetMapMode(string ConsumerID, MapMode MapMode)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetMapMode(SessionContext.Device, MapMode);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns 0 unless the device call assigns a value.
+        /// </summary>
+        public virtual int GetMaxCropAreas(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                int value = 0;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetMaxCropAreas(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The quality is carried as an int in both directions, with no range check on this side.
+        /// </summary>
+        public virtual int GetQuality(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                int value = 0;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetQuality(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Any out-of-range quality is left for the device to reject. The rejection comes back as a
+        /// mapped fault.
+        /// </summary>
+        public virtual void SetQuality(string ConsumerID, int Quality)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetQuality(SessionContext.Device, Quality);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The empty list is replaced by the device's list when the delegate runs. The device may
+        /// return null, and that would be passed on as-is.
+        /// </summary>
+        public virtual QualityList GetQualityList(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                QualityList value = new QualityList();
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        // This assignment replaces the list object; it does not fill the one
+                        // created above.
+                        value = Device_GetQualityList(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns 0 unless the device call assigns a value.
+        /// </summary>
+        public virtual int GetRemainingImagesEstimate(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                int value = 0;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetRemainingImagesEstimate(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Capability getters start at false, so false is also what a delegate that never assigns
+        /// would leave.
+        /// </summary>
+        public virtual bool GetCapAutoContrast(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                bool value = false;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetCapAutoContrast(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Starts at false until the device call assigns the real capability.
+        /// </summary>
+        public virtual bool GetCapContrast(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                bool value = false;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetCapContrast(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns 0 unless the device call assigns a value.
+        /// </summary>
+        public virtual int GetContrast(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                int value = 0;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetContrast(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The contrast value is forwarded unchecked; the device decides whether it is valid.
+        /// </summary>
+        public virtual void SetContrast(string ConsumerID, int Contrast)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        Device_SetContrast(SessionContext.Device, Contrast);
+                    });
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// None is only the starting value before the device call replaces it.
+        /// </summary>
+        public virtual PowerReporting GetCapPowerReporting(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                PowerReporting value = PowerReporting.None;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetCapPowerReporting(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Starts at false until the device call assigns the real capability.
+        /// </summary>
+        public virtual bool GetCapStatisticsReporting(string ConsumerID)
+        {
+            try
+            {
+                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                bool value = false;
+
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    {
+                        value = Device_GetCapStatisticsReporting(SessionContext.Device);
+                    });
+
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException{ErrorCode = (ErrorCode)CheckScannerServiceProviderBehaviorCore.Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended}, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        #endregion Device Common
+
+        #endregion OPOS Method
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace UnifiedPOS.CashDrawer.V1_3 
+{
+	/// <summary>
+	/// EventID pairs this event with StatusUpdateEventResponse; Status holds values such as those
+	/// in CashDrawerEvents Status.
+	/// </summary>
+	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/CashDrawer/")]
+	public class StatusUpdateEvent {
+		private string source;
+		private int eventID;
+		private System.DateTime timeStamp;
+		private int status;
+		[DataMember]
+		public string Source {
+			get {
+				return source;
+			}
+			set {
+				source = value;
+			}
+		}
+		[DataMember]
+		public int EventID {
+			get {
+				return eventID;
+			}
+			set {
+				eventID = value;
+			}
+		}
+		[DataMember]
+		public System.DateTime TimeStamp {
+			get {
+				return timeStamp;
+			}
+			set {
+				timeStamp = value;
+			}
+		}
+		[DataMember]
+		public int Status {
+			get {
+				return status;
+			}
+			set {
+				status = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System.ServiceModel;
+using System.Runtime.Serialization;
+
+namespace UnifiedPOS.POSKeyboardEvents.V1_3
+{
+    /// <summary>
+    /// Copy of the POSKeyboard type under the events namespace; keep the members in step with it.
+    /// </summary>
+    [DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/POSKeyboardEvents/")]
+    public class DataContainedEventData
+    {
+        private int eventID;
+        private bool setDataEventEnabled;
+        /// <summary>
+        /// Both flags default to false when absent from the message.
+        /// </summary>
+        private bool callClearInputProperties;
+
+        [DataMember]
+        public int EventID
+        {
+            get { return this.eventID; }
+            set { this.eventID = value; }
+        }
+        [DataMember]
+        public bool SetDataEventEnabled
+        {
+            get { return this.setDataEventEnabled; }
+            set { this.setDataEventEnabled = value; }
+        }
+        [DataMember]
+        public bool CallClearInputProperties
+        {
+            get { return this.callClearInputProperties; }
+            set { this.callClearInputProperties = value; }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using System.ServiceModel;
+
+namespace UnifiedPOS.POSKeyboardEvents.V1_3
+{
+}

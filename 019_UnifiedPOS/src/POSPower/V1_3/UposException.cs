@@ -1,0 +1,31 @@
+using System.ServiceModel;
+using System.Runtime.Serialization;
+
+namespace UnifiedPOS.POSPower.V1_3
+{
+    /// <summary>
+    /// Fault payload pairing an ErrorCode with an extended code.
+    /// </summary>
+    [DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/POSPower/")]
+    public class UposException
+    {
+        private ErrorCode errorCode;
+        /// <summary>
+        /// Only meaningful for some ErrorCode values; otherwise it is usually left at zero.
+        /// </summary>
+        private int errorCodeExtended;
+
+        [DataMember]
+        public ErrorCode ErrorCode
+        {
+            get { return this.errorCode; }
+            set { this.errorCode = value; }
+        }
+        [DataMember]
+        public int ErrorCodeExtended
+        {
+            get { return this.errorCodeExtended; }
+            set { this.errorCodeExtended = value; }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace UnifiedPOS.SmartCardRW.V1_3
+{
+	// This file contains the definitions of the data structures passed
+	// in the UnifiedPOS messages.
+
+	[DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/SmartCardRW/")]
+	public class DataContainedEventResponse
+	{
+		/// <summary>
+		/// EventID pairs the reply with its DataContainedEvent. The flags carry what the client
+		/// wants done after the event has been handled.
+		/// </summary>
+		private int _EventID;
+		private bool _SetDataEventEnabled;
+		private bool _CallClearInputProperties;
+
+		[DataMember]
+		public int EventID
+		{
+			get { return _EventID; }
+			set { _EventID = value; }
+		}
+
+		[DataMember]
+		public bool SetDataEventEnabled
+		{
+			get { return _SetDataEventEnabled; }
+			set { _SetDataEventEnabled = value; }
+		}
+
+		[DataMember]
+		public bool CallClearInputProperties
+		{
+			get { return _CallClearInputProperties; }
+			set { _CallClearInputProperties = value; }
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace UnifiedPOS.SmartCardRW.V1_3
+{
+	// This file contains the definitions of the data structures passed
+	// in the UnifiedPOS messages.
+
+	[DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/SmartCardRW/")]
+	public class DataEventResponse
+	{
+		/// <summary>
+		/// EventID pairs this reply with the DataEvent that has the same EventID. Nothing else in
+		/// the reply says which event it answers.
+		/// </summary>
+		private int _EventID;
+
+		[DataMember]
+		public int EventID
+		{
+			get { return _EventID; }
+			set { _EventID = value; }
+		}
+	}
+}

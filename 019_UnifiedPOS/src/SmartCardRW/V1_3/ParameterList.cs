@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace UnifiedPOS.SmartCardRW.V1_3
+{
+	// This file contains the definitions of the data structures passed
+	// in the UnifiedPOS messages.
+
+	[CollectionDataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/SmartCardRW/", ItemName = "Parameter")]
+	public class ParameterList : Dictionary<string, object>
+	{
+
+	}
+}

@@ -1,0 +1,677 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using System.Reflection;
+
+// Added to C#
+using Microsoft.PointOfService;
+using TorteRo.Common;
+using UnifiedPOS.FiscalPrinter.V1_3;
+
+namespace TorteRo.FiscalPrinter
+{
+    public partial class FiscalPrinterServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.FiscalPrinter.V1_3.FiscalPrinter
+    {
+        #region Exchange
+        /// <summary>
+        /// Every receipt call follows the same pattern: resolve the caller's session, run the
+        /// device call on that session's worker thread, and turn device errors into typed service
+        /// faults. Keep new operations in this shape so that clients see the same fault contract
+        /// for every call.
+        /// </summary>
+        public virtual void PrintRecItem(string ConsumerID, string Description, decimal Price, int Quantity, int VatInfo, decimal UnitPrice, string UnitName)
+        {
+            try
+            {
+                // GetSessionContext runs inside the try, so an unknown or closed ConsumerID is
+                // logged by the general catch and rethrown like any other failure.
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                // The catch blocks below only see device errors if ExecuteOnWorkerThread brings
+                // exceptions from the lambda back to this calling thread. The device call itself
+                // always runs on the session's worker thread, never on the WCF request thread.
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // Price, quantity, VAT index and unit data are forwarded without conversion,
+                    // so units and scaling follow whatever the device expects.
+                    OposDevice.PrintRecItem(Description, Price, Quantity, VatInfo, UnitPrice, UnitName);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                // The device error code is translated through Convert and then cast to the
+                // service's ErrorCode enum. Both the POS for .NET code and the code sent over the
+                // wire must have an entry in that mapping, or the lookup decides what happens.
+                // ErrorCodeExtended is copied without mapping, so its meaning depends on the
+                // device. The exception message becomes the fault reason text.
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				// A bare throw keeps the original stack trace for the log and for callers further
+				// up. These exceptions leave the method as they are, not as FaultException of
+				// UposException, so WCF does not send them to the client as the typed
+				// UposException fault.
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecItemAdjustment(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.FiscalAdjustment AdjustmentType, string Description, decimal Amount, int VatInfo)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The adjustment enum is passed as its numeric value without a range check.
+                    // Its members must keep the same numbers as the device's adjustment constants,
+                    // and a value outside the enum still reaches the device, which then decides
+                    // whether to reject it.
+                    OposDevice.PrintRecItemAdjustment((int)AdjustmentType, Description, Amount, VatInfo);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecItemAdjustmentVoid(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.FiscalAdjustment AdjustmentType, string Description, decimal Amount, int VatInfo)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // Same numeric enum cast as PrintRecItemAdjustment. The void must use the same
+                    // type, amount and VAT as the adjustment it cancels, because this layer does
+                    // no matching itself.
+                    OposDevice.PrintRecItemAdjustmentVoid((int)AdjustmentType, Description, Amount, VatInfo);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecItemFuel(string ConsumerID, string Description, decimal Price, int Quantity, int VatInfo, decimal UnitPrice, string UnitName, decimal SpecialTax, string SpecialTaxName)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The fuel item adds SpecialTax and SpecialTaxName to the normal item fields.
+                    // All values reach the device unchanged, because this layer does no rounding
+                    // or validation.
+                    OposDevice.PrintRecItemFuel(Description, Price, Quantity, VatInfo, UnitPrice, UnitName, SpecialTax, SpecialTaxName);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecItemFuelVoid(string ConsumerID, string Description, decimal Price, int VatInfo, decimal SpecialTax)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The fuel void takes fewer fields than the fuel item (no quantity, unit price
+                    // or unit name). The device is left to match it against the earlier item.
+                    OposDevice.PrintRecItemFuelVoid(Description, Price, VatInfo, SpecialTax);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecItemVoid(string ConsumerID, string Description, decimal Price, int Quantity, int VatInfo, decimal UnitPrice, string UnitName)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The values are forwarded as given. The device, not this layer, decides
+                    // whether they match an item already printed.
+                    OposDevice.PrintRecItemVoid(Description, Price, Quantity, VatInfo, UnitPrice, UnitName);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecMessage(string ConsumerID, string Message)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The message text goes to the device unchanged, including empty or null
+                    // values.
+                    OposDevice.PrintRecMessage(Message);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecNotPaid(string ConsumerID, string Description, decimal Amount)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The amount is passed as is, and any sign or range rules are left to the
+                    // device.
+                    OposDevice.PrintRecNotPaid(Description, Amount);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecPackageAdjustment(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.FiscalAdjustmentType AdjustmentType, string Description, UnifiedPOS.FiscalPrinter.V1_3.VatInfoList VatAdjustments)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The Vats are copied into an int array because the device call takes int[]
+                    // and not the service list type. The copy runs on the worker thread. If
+                    // VatAdjustments or its Vats is null, the loop throws, and the general catch
+                    // logs and rethrows that error instead of a device fault. An empty list passes
+                    // an empty array to the device.
+                    List<int> p2 = new List<int>();
+                    foreach (var p in VatAdjustments.Vats)
+                    {
+                        p2.Add(p);
+                    }
+                    // The package adjustment type is a different enum (FiscalAdjustmentType) from
+                    // the item adjustments, and it is also cast straight to int with no check.
+                    OposDevice.PrintRecPackageAdjustment((int)AdjustmentType, Description, p2.ToArray());
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecPackageAdjustVoid(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.FiscalAdjustmentType AdjustmentType, UnifiedPOS.FiscalPrinter.V1_3.VatInfoList VatAdjustments)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // Same copy as in PrintRecPackageAdjustment: the list is turned into the int[]
+                    // the device expects. A null list fails here and surfaces through the general
+                    // catch, and an empty list reaches the device as an empty array.
+                    List<int> p1 = new List<int>();
+                    foreach (var p in VatAdjustments.Vats)
+                    {
+                        p1.Add(p);
+                    }
+                    // Unlike the package adjustment, the void has no description. Only the type
+                    // and the VAT list reach the device.
+                    OposDevice.PrintRecPackageAdjustVoid((int)AdjustmentType, p1.ToArray());
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecRefund(string ConsumerID, string Description, decimal Amount, int VatInfo)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The refund amount and VAT index go to the device unchanged.
+                    OposDevice.PrintRecRefund(Description, Amount, VatInfo);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecRefundVoid(string ConsumerID, string Description, decimal Amount, int VatInfo)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The refund void takes the same arguments as PrintRecRefund, so a caller can
+                    // repeat the original values.
+                    OposDevice.PrintRecRefundVoid(Description, Amount, VatInfo);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecSubtotal(string ConsumerID, decimal Amount)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The subtotal amount goes to the device unchanged. Whether it must match the
+                    // printer's own running total is left to the device.
+                    OposDevice.PrintRecSubtotal(Amount);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecSubtotalAdjustment(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.FiscalAdjustment AdjustmentType, string Description, decimal Amount)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The subtotal adjustment enum is cast to int just like the item adjustments,
+                    // so its values must match the same device constants.
+                    OposDevice.PrintRecSubtotalAdjustment((int)AdjustmentType, Description, Amount);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecSubtotalAdjustVoid(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.FiscalAdjustment AdjustmentType, decimal Amount)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // No description is sent when voiding a subtotal adjustment. Type and amount
+                    // are passed through unchanged.
+                    OposDevice.PrintRecSubtotalAdjustVoid((int)AdjustmentType, Amount);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecTaxID(string ConsumerID, string TaxID)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // TaxID is sent as given, with no formatting or length check here.
+                    OposDevice.PrintRecTaxID(TaxID);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecTotal(string ConsumerID, decimal Total, decimal Payment, string Description)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The argument order is Total, Payment, Description. Total and Payment are
+                    // both decimals, so swapping them still compiles but sends the wrong amounts
+                    // to the printer.
+                    OposDevice.PrintRecTotal(Total, Payment, Description);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintRecVoid(string ConsumerID, string Description)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // Description is the only argument passed when the whole receipt is voided.
+                    OposDevice.PrintRecVoid(Description);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintReport(string ConsumerID, UnifiedPOS.FiscalPrinter.V1_3.ReportType ReportType, string StartNum, string EndNum)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // The report type is cast to int. StartNum and EndNum are passed as strings
+                    // without parsing, so their format and range are checked only by the device.
+                    OposDevice.PrintReport((int)ReportType, StartNum, EndNum);
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+        #region Exchange
+        public virtual void PrintXReport(string ConsumerID)
+        {
+            try
+            {
+                var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+                {
+                    // Takes no arguments beyond the session. Any device state error comes back as
+                    // a mapped fault like the other calls.
+                    OposDevice.PrintXReport();
+                });
+            }
+            catch (PosControlException e)
+            {
+                //UnifiedPosExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException
+                {
+                    ErrorCode = (UnifiedPOS.FiscalPrinter.V1_3.ErrorCode)Convert[e.ErrorCode],
+                    ErrorCodeExtended = e.ErrorCodeExtended
+                }, e.Message);
+            }
+            catch (Exception e)
+            {
+                //それ以外のExceptionをスローする
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
+				throw;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,751 @@
+namespace TorteRo.MSR
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Reflection;
+    using System.Linq;
+    using TorteRo.Common;
+    using Microsoft.PointOfService;
+    using System.ServiceModel;
+    using System.Threading;
+
+    /// <summary>
+    /// Represents Msr Service Provider Behavior as core
+    /// </summary>
+    public partial class MSRServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.MSR.V1_3.MSR, IDisposable
+    {
+        #region Methods
+
+        /// <summary>
+        /// Invokes a method on the device.
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <param name="Command">Designates the code of the method to be invoked.</param>
+        /// <param name="Data">The code requested on the indicated command.</param>
+        /// <param name="Obj">Some as input/output of the indicated command.</param>
+        /// <returns>Return value of Microsoft.PointOfService.MSR.DirectIO</returns>
+        public virtual UnifiedPOS.MSR.V1_3.DirectIOData DirectIO(string ConsumerID, int Command, int Data, object Obj)
+        {
+            try
+            {
+                Microsoft.PointOfService.DirectIOData value = new Microsoft.PointOfService.DirectIOData();
+                UnifiedPOS.MSR.V1_3.DirectIOData result;
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ((Microsoft.PointOfService.Msr)this.Device).DirectIO(Command, Data, Obj);
+                });
+
+                result = new UnifiedPOS.MSR.V1_3.DirectIOData();
+                result.Data = value.Data;
+                result.Obj = base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object);
+                return result;
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Releases the WS-POS service from the device
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        public virtual void Release(string ConsumerID)
+        {
+            try
+            {
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    this.Release(sessionContext);
+                });
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns statistic information for one UPOS Service Instance.
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <param name="StatisticsBuffer">A list of UPOS alphanumeric names of the statistics to be retrieved.</param>
+        public virtual void ResetStatistics(string ConsumerID, UnifiedPOS.MSR.V1_3.StatisticList StatisticsBuffer)
+        {
+            try
+            {
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
+                    string[] statisticsBuffer = StatisticsBuffer.ToArray();
+                    // 2) Calls the .NET POS ResetStatistics method.
+                    ((Microsoft.PointOfService.Msr)this.Device).ResetStatistics(ref statisticsBuffer);
+                });
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Returns statistic information for one UPOS Service Instance.
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <param name="StatisticsBuffer">A list of UPOS alphanumeric names of the statistics to be retrieved.</param>
+        /// <returns>Return value of UnifiedPOS.MSR.V1_3.StatisticList</returns>
+        public virtual string RetrieveStatistics(string ConsumerID, UnifiedPOS.MSR.V1_3.StatisticList StatisticsBuffer)
+        {
+            try
+            {
+                string result = null;
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
+                    string[] statisticsBuffer = StatisticsBuffer.ToArray();
+                    // 2) Calls the .NET POS RetrieveStatistics method.
+                    result = ((Microsoft.PointOfService.Msr)this.Device).RetrieveStatistics(ref statisticsBuffer);
+                });
+                return result;
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Update statistic information for one UPOS Service Instance.
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <param name="StatisticsBuffer">A list of UPOS alphanumeric names of the statistics to be retrieved.</param>
+        public virtual void UpdateStatistics(string ConsumerID, UnifiedPOS.MSR.V1_3.StatisticList StatisticsBuffer)
+        {
+            try
+            {
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
+                    string[] statisticsBuffer = StatisticsBuffer.ToArray();
+                    // 2) Calls the .NET POS UpdateStatistics method.
+                    ((Microsoft.PointOfService.Msr)this.Device).UpdateStatistics(ref statisticsBuffer);
+                });
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Compares an input firmware version with the firmware on a device and returns a result.
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <param name="FirmwareFileName">Full path to firmware version file.</param>
+        /// <returns>Return value of UnifiedPOS.MSR.V1_3.CompareFirmwareResult</returns>
+        public virtual UnifiedPOS.MSR.V1_3.CompareFirmwareResult CompareFirmwareVersion(string ConsumerID, string FirmwareFileName)
+        {
+            try
+            {
+                UnifiedPOS.MSR.V1_3.CompareFirmwareResult result = UnifiedPOS.MSR.V1_3.CompareFirmwareResult.FIRMWARE_ERROR;
+                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, delegate(string firmwareFileName, long cookie)
+                {
+                    ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        result = (UnifiedPOS.MSR.V1_3.CompareFirmwareResult)((Microsoft.PointOfService.Msr)this.Device).CompareFirmwareVersion(firmwareFileName);
+                    });
+                });
+                return result;
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Updates firmware in a device
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <param name="FirmwareFileName">Full path to firmware version file.</param>
+        public virtual void UpdateFirmware(string ConsumerID, string FirmwareFileName)
+        {
+            try
+            {
+                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, delegate(string firmwareFileName, long cookie)
+                {
+                    ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        ((Microsoft.PointOfService.Msr)this.Device).UpdateFirmware(firmwareFileName);
+                    });
+                });
+            }
+            catch (Microsoft.PointOfService.PosControlException posControlException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), posControlException);
+                throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException()
+                {
+                    ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.Convert[posControlException.ErrorCode],
+                    ErrorCodeExtended = posControlException.ErrorCodeExtended
+                }, posControlException.Message);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+
+        }
+
+        /// <summary>
+        /// Gets the Microsoft.PointOfService.WSPOSVersion
+        /// </summary>
+        /// <returns>Return value of UnifiedPOS.MSR.V1_3.UposVersion</returns>
+        public virtual UnifiedPOS.MSR.V1_3.UposVersion GetWSPOSVersion()
+        {
+            return _wsposVersion;
+        }
+
+        /// <summary>
+        /// Service data event handler
+        /// </summary>
+        /// <param name="sender">Sender object</param>
+        /// <param name="e">Event arguement</param>
+        protected override void SessionContext_ServiceDataEvent(object sender, DataEventArgs e)
+        {
+            try
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = true;
+
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
+                    Thread eventHandlingThread = new Thread(delegate()
+                    {
+                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
+                        {
+                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
+                            new MarshalingDataEventHandler(receiverPort.FireDataEvent).Invoke(int.Parse(((DeviceBase)sessionContext.Device).Id), new UnifiedPOS.MSR.V1_3.DataEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), Status = e.Status, TimeStamp = e.TimeStamp, }); ;
+                        }
+                    });
+
+                    eventHandlingThread.Start();
+                    eventHandlingThread.Join();
+                }
+                else
+                {
+                    sessionContext.DeviceEventArgs = e;
+                    sessionContext.DeviceEventHappened.Signal();
+
+                    // Waits for PollForUposEvent called by client.
+                    if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
+                    {
+                        // According to UPOS, the event will not be cleared if SetEventResponse was not called.
+                        // That is handled on the the timeout event in the Poll method.
+                        if (sessionContext.EventRequestProperties != null)
+                        {
+                            if (sessionContext.CallClearInputProperties == true)
+                            {
+                                this.ConcretizationDevice(sessionContext.Device).ClearInputProperties();
+                            }
+
+                            if (sessionContext.SetDataEventEnabled == true)
+                            {
+                                this.ConcretizationDevice(sessionContext.Device).DataEventEnabled = true;
+                            }
+                        }
+                    }
+                }
+            }
+            catch (System.ObjectDisposedException objectDisposedException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), objectDisposedException);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+            }
+            finally
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = false;
+            }
+        }
+
+        /// <summary>
+        /// Service detect device event handler
+        /// </summary>
+        /// <param name="sender">Sender object</param>
+        /// <param name="e">Event arguement</param>
+        protected override void SessionContext_ServiceDirectIOEvent(object sender, DirectIOEventArgs e)
+        {
+            try
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = true;
+
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
+                    Thread eventHandlingThread = new Thread(delegate()
+                    {
+                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
+                        {
+                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
+                            new MarshalingDirectIOEventHandler(receiverPort.FireDirectIOEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.DirectIOEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), Data = e.Data, Obj = base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object), TimeStamp = e.TimeStamp, EventNumber = e.EventNumber, }); ;
+                        }
+                    });
+
+                    eventHandlingThread.Start();
+                    eventHandlingThread.Join();
+                }
+                else
+                {
+                    sessionContext.DeviceEventArgs = e;
+                    sessionContext.DeviceEventHappened.Signal();
+
+                    // Waits for PollForUposEvent called by client.
+                    if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
+                    {
+                        var result = sessionContext.DeviceEventResponse as UnifiedPOS.MSR.V1_3.DirectIOData;
+                        e.Data = result.Data;
+                        e.Object = base.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)result.Obj);
+                    }
+                }
+            }
+            catch (System.ObjectDisposedException objectDisposedException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), objectDisposedException);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+            }
+            finally
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = false;
+            }
+        }
+
+        /// <summary>
+        /// Service device erroe event handler
+        /// </summary>
+        /// <param name="sender">Sender object</param>
+        /// <param name="e">Event arguement</param>
+        protected override void SessionContext_ServiceErrorEvent(object sender, DeviceErrorEventArgs e)
+        {
+            try
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = true;
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
+                    Thread eventHandlingThread = new Thread(delegate()
+                    {
+                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
+                        {
+                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
+                            new MarshalingErrorEventHandler(receiverPort.FireErrorEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.ErrorEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), ErrorResponse = (UnifiedPOS.MSR.V1_3.ErrorResponse)EventConvert[e.ErrorResponse], ErrorLocus = (UnifiedPOS.MSR.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)EventConvert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended, TimeStamp = e.TimeStamp, }); ;
+                        }
+                    });
+
+                    eventHandlingThread.Start();
+                    eventHandlingThread.Join();
+                }
+                else
+                {
+                    sessionContext.DeviceEventArgs = e;
+                    sessionContext.DeviceEventHappened.Signal();
+
+                    // Waits for PollForUposEvent called by client.
+                    if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
+                    {
+                        var result = (UnifiedPOS.MSR.V1_3.ErrorResponse)sessionContext.DeviceEventResponse;
+                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)MSRServiceProviderBehaviorCore.EventConvert[result];
+                    }
+                    else
+                    {
+                        e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                    }
+                }
+            }
+            catch (System.ObjectDisposedException objectDisposedException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), objectDisposedException);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+            }
+            finally
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = false;
+            }
+        }
+
+        /// <summary>
+        /// Service output complete event handler
+        /// </summary>
+        /// <param name="sender">Sender object</param>
+        /// <param name="e">Event arguement</param>
+        protected override void SessionContext_ServiceOutputCompleteEvent(object sender, OutputCompleteEventArgs e)
+        {
+            try
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = true;
+
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
+                    Thread eventHandlingThread = new Thread(delegate()
+                    {
+                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
+                        {
+                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
+                            new MarshalingOutputCompleteEventHandler(receiverPort.FireOutputCompleteEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.OutputCompleteEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), OutputID = int.Parse(e.OutputId.ToString()), TimeStamp = e.TimeStamp, }); ;
+                        }
+                    });
+
+                    eventHandlingThread.Start();
+                    eventHandlingThread.Join();
+                }
+                else
+                {
+                    sessionContext.DeviceEventArgs = e;
+                    sessionContext.DeviceEventHappened.Signal();
+
+                    // Waits for PollForUposEvent called by client.
+                    sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
+                }
+            }
+            catch (System.ObjectDisposedException objectDisposedException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), objectDisposedException);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+            }
+            finally
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = false;
+            }
+        }
+
+        /// <summary>
+        /// Service status update event handler
+        /// </summary>
+        /// <param name="sender">Sender object</param>
+        /// <param name="e">Event arguement</param>
+        protected override void SessionContext_ServiceStatusUpdateEvent(object sender, StatusUpdateEventArgs e)
+        {
+            try
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = true;
+
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
+                    Thread eventHandlingThread = new Thread(delegate()
+                    {
+                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
+                        {
+                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
+                            new MarshalingStatusUpdateEventHandler(receiverPort.FireStatusUpdateEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.StatusUpdateEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), Status = e.Status, TimeStamp = e.TimeStamp, }); ;
+                        }
+                    });
+
+                    eventHandlingThread.Start();
+                    eventHandlingThread.Join();
+                }
+                else
+                {
+                    sessionContext.DeviceEventArgs = e;
+                    sessionContext.DeviceEventHappened.Signal();
+
+                    // Waits for PollForUposEvent called by client.
+                    sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
+                }
+            }
+            catch (System.ObjectDisposedException objectDisposedException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), objectDisposedException);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+            }
+            finally
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = false;
+            }
+        }
+
+        /// <summary>
+        /// Service transition event handler
+        /// </summary>
+        /// <param name="sender">Sender object</param>
+        /// <param name="e">Event arguement</param>
+        protected override void SessionContext_ServiceTransitionEvent(object sender, TransitionEventArgs e)
+        {
+            try
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = true;
+
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
+                    Thread eventHandlingThread = new Thread(delegate()
+                    {
+                    });
+
+                    eventHandlingThread.Start();
+                    eventHandlingThread.Join();
+                }
+                else
+                {
+                    sessionContext.DeviceEventArgs = e;
+                    sessionContext.DeviceEventHappened.Signal();
+
+                    // Waits for PollForUposEvent called by client.
+                    sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
+                }
+            }
+            catch (System.ObjectDisposedException objectDisposedException)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), objectDisposedException);
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+            }
+            finally
+            {
+                ISessionContext sessionContext = sender as ISessionContext;
+                sessionContext.UPOSEventHandlingOnGoing = false;
+            }
+        }
+
+        /// <summary>
+        /// Retrieve upos event
+        /// </summary>
+        /// <param name="ConsumerID">For identifying consumer.</param>
+        /// <returns>Return value of UnifiedPOS.MSR.V1_3.MSREvent</returns>
+        public virtual UnifiedPOS.MSR.V1_3.MSREvent PollForUPOSEvent(string ConsumerID)
+        {
+            try
+            {
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                if (sessionContext.ConsumerEventPort != null)
+                {
+                    throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException() { ErrorCode = UnifiedPOS.MSR.V1_3.ErrorCode.Illegal }, "bi-direction mode.", new FaultCode("Server"));
+                }
+
+                // Blocks multiple clients using PollForUPOSEvent().
+                lock (sessionContext)
+                {
+                    // Calls PollForUPOSEvent() already on other thread, complete the previous one.                    
+                    if (sessionContext.IsPollingNow)
+                    {
+                        sessionContext.OtherPollForUPOSEventCalled.Signal();
+                        sessionContext.PreviousPollForUPOSEventEnded.Wait(sessionContext.EventPollingTimeout);
+                    }
+                }
+
+                sessionContext.IsPollingNow = true;
+
+                // Waits for device event.
+                int result = sessionContext.DeviceEventHappened.WaitForAny(new IEventWait[] { sessionContext.DeviceEventHappened, sessionContext.OtherPollForUPOSEventCalled }, sessionContext.EventPollingTimeout);
+
+                try
+                {
+                    // Event is not happened or polling aborted by other thread.
+                    if (result != 0)
+                    {
+                        base.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "PollForUPOSEvent aborted by timeout or other PollForUPOSEvent call.");
+                        return null;
+                    }
+
+                    // DirectIOEvent
+                    if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DirectIOEventArgs)
+                    {
+                        Microsoft.PointOfService.DirectIOEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DirectIOEventArgs;
+                        UnifiedPOS.MSR.V1_3.MSREvent proxyEvent = new UnifiedPOS.MSR.V1_3.MSREvent();
+                        proxyEvent.DirectIOEvent = new UnifiedPOS.MSR.V1_3.DirectIOEvent();
+                        proxyEvent.DirectIOEvent.Source = sessionContext.Device.ToString();
+                        proxyEvent.DirectIOEvent.EventID = e.EventId;
+                        proxyEvent.DirectIOEvent.TimeStamp = e.TimeStamp;
+                        proxyEvent.DirectIOEvent.EventNumber = (int)e.EventNumber;
+                        proxyEvent.DirectIOEvent.Data = e.Data;
+                        proxyEvent.DirectIOEvent.Obj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
+                        return proxyEvent;
+                    }
+                    // DataEvent
+                    else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DataEventArgs)
+                    {
+                        Microsoft.PointOfService.DataEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
+                        UnifiedPOS.MSR.V1_3.MSREvent proxyEvent = new UnifiedPOS.MSR.V1_3.MSREvent();
+
+                        if (sessionContext.EventRequestProperties == null)
+                        {
+                            proxyEvent.DataEvent = new UnifiedPOS.MSR.V1_3.DataEvent();
+                            proxyEvent.DataEvent.Source = sessionContext.Device.ToString();
+                            proxyEvent.DataEvent.EventID = e.EventId;
+                            proxyEvent.DataEvent.TimeStamp = e.TimeStamp;
+                            proxyEvent.DataEvent.Status = (Int32)e.Status;
+                        }
+                        else
+                        {
+                            var device = this.ConcretizationDevice(sessionContext.Device);
+                            var deviceType = device.GetType();
+                            UnifiedPOS.MSR.V1_3.ParameterList parameters = new UnifiedPOS.MSR.V1_3.ParameterList();
+                            foreach (string propertyName in sessionContext.EventRequestProperties)
+                            {
+                                object propValue = deviceType.GetProperty(propertyName).GetValue(device, null);
+                                ((Dictionary<string, object>)parameters).Add(propertyName, propValue);
+                            }
+
+                            proxyEvent.DataContainedEvent = new UnifiedPOS.MSR.V1_3.DataContainedEvent();
+                            proxyEvent.DataContainedEvent.Source = sessionContext.Device.ToString();
+                            proxyEvent.DataContainedEvent.EventID = e.EventId;
+                            proxyEvent.DataContainedEvent.TimeStamp = e.TimeStamp;
+                            proxyEvent.DataContainedEvent.Status = (Int32)e.Status;
+                            proxyEvent.DataContainedEvent.Parameters = parameters;
+                        }
+                        return proxyEvent;
+                    }
+                    // ErrorEvent
+                    else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DeviceErrorEventArgs)
+                    {
+                        Microsoft.PointOfService.DeviceErrorEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
+                        UnifiedPOS.MSR.V1_3.MSREvent proxyEvent = new UnifiedPOS.MSR.V1_3.MSREvent();
+                        proxyEvent.ErrorEvent = new UnifiedPOS.MSR.V1_3.ErrorEvent();
+                        proxyEvent.ErrorEvent.Source = sessionContext.Device.ToString();
+                        proxyEvent.ErrorEvent.EventID = e.EventId;
+                        proxyEvent.ErrorEvent.TimeStamp = e.TimeStamp;
+                        proxyEvent.ErrorEvent.ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)MSRServiceProviderBehaviorCore.EventConvert[e.ErrorCode];
+                        proxyEvent.ErrorEvent.ErrorCodeExtended = e.ErrorCodeExtended;
+                        proxyEvent.ErrorEvent.ErrorLocus = (UnifiedPOS.MSR.V1_3.ErrorLocus)MSRServiceProviderBehaviorCore.EventConvert[e.ErrorLocus];
+                        proxyEvent.ErrorEvent.ErrorResponse = (UnifiedPOS.MSR.V1_3.ErrorResponse)MSRServiceProviderBehaviorCore.EventConvert[e.ErrorResponse];
+                        return proxyEvent;
+                    }
+                    // OutputCompletedEvent
+                    else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
+                    {
+                        Microsoft.PointOfService.OutputCompleteEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
+                        UnifiedPOS.MSR.V1_3.MSREvent proxyEvent = new UnifiedPOS.MSR.V1_3.MSREvent();
+                        return proxyEvent;
+                    }
+                    // StatusUpdateEvent
+                    else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.StatusUpdateEventArgs)
+                    {
+                        Microsoft.PointOfService.StatusUpdateEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
+                        UnifiedPOS.MSR.V1_3.MSREvent proxyEvent = new UnifiedPOS.MSR.V1_3.MSREvent();
+                        proxyEvent.StatusUpdateEvent = new UnifiedPOS.MSR.V1_3.StatusUpdateEvent();
+                        proxyEvent.StatusUpdateEvent.Source = sessionContext.Device.ToString();
+                        proxyEvent.StatusUpdateEvent.EventID = e.EventId;
+                        proxyEvent.StatusUpdateEvent.TimeStamp = e.TimeStamp;
+                        proxyEvent.StatusUpdateEvent.Status = (Int32)e.Status;
+                        return proxyEvent;
+                    }
+                    else
+                    {
+                        throw new FaultException<UnifiedPOS.MSR.V1_3.UposException>(new UnifiedPOS.MSR.V1_3.UposException() { ErrorCode = UnifiedPOS.MSR.V1_3.ErrorCode.Failure }, "Invalid Device Event type.", new FaultCode("Server"));
+                    }
+                }
+                finally
+                {
+                    sessionContext.IsPollingNow = false;
+
+                    if (result == 1)
+                    {
+                        sessionContext.PreviousPollForUPOSEventEnded.Signal();
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
+                throw;
+            }
+        }
+
+        #endregion
+    }
+}

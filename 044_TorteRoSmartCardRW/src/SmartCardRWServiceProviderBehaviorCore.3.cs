@@ -1,0 +1,571 @@
+using System;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.ServiceModel;
+using Microsoft.PointOfService;
+using System.ServiceModel.Channels;
+using TorteRo.Common;
+
+//SmartCardRW
+using UnifiedPOS.SmartCardRW.V1_3;
+using UnifiedPOS.SmartCardRWEvents.V1_3;
+
+
+namespace TorteRo.SmartCardRW
+{
+    /// <summary>
+    /// ServiceProviderBehavior die Core-Schicht.
+    /// Die Core-Schicht übernimmt die Imlementierung der WCF-Servicemethoden, die vom Server zur Verfügung gestellt werden.
+    /// Innerhalb der Core-Schicht ãbernimmt der DeviceClaimer das 
+    /// ãffnen / exklusive Belegen des Device-s gemäß des Integer-Device-Handle.
+    /// Der SessionManager übernimmt die Protokollierung der sessionbestandteile (SessionId/Client-Map). 
+    /// </summary>
+    public partial class SmartCardRWServiceProviderBehaviorCore :  Common.ServiceProviderBehavior, UnifiedPOS.SmartCardRW.V1_3.SmartCardRW, IDisposable
+    {
+
+        // globaler Enum-Converter (Enum -> Enum) Um Optimierungen zu ermöglichen
+        // ist der Converter als static-member aufgebaut.
+        static protected EnumConvert EventConvert = new EnumConvert();
+
+
+
+        #region SmartCardRWEvents-Implementation
+
+
+
+        /// <summary>
+        /// Serverseitige Implementation zur Benachrichtigung des Client das Daten am Device 
+        /// zur Verfuegung stehen.
+        /// Die Impementation dieser Methode ruft die entsprechenden Consumer-Side-Dependant Methoden im Consumer
+        /// auf.
+        /// Die Consumer-Abhaengigkeit steht hier noch unter dem Vorbehalt wie die Consumtion zwischen Client und Server  
+        /// genau funktioniert.
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+        override protected void  NotifyDataEvent(object device, DataEventArgs e)
+        {
+            // A new event message configuration
+            SmartCardRWEvent consumer;
+
+            // Find each session / client that is open a device, than send the data event.
+            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            {
+                // session is closed
+                if (!sessionContext.IsActive)
+                    return;
+
+                #region SmartCardRWEvents
+                // Convert the abstract ConsumerEventPort instance to an typed ConsumerEventPort instance
+                consumer = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                // doRetry only becomes true after a timeout or a missing endpoint, so a successful
+                // send or any other exception leaves the loop after one attempt.
+                bool doRetry = false;
+                do
+                {
+                    // There is no delay or retry cap, so while the session stays open a client
+                    // that keeps timing out holds this thread in the loop and keeps the remaining
+                    // sessions waiting.
+                    try
+                    {
+                        // When the client asked for event request properties, their current device
+                        // values are sent with the event and the client's reply decides what
+                        // happens next; otherwise the plain DataEvent is used.
+                        if (sessionContext.EventRequestProperties != null)
+                        {
+
+
+                            // The values are read from the session's own device instance, and the
+                            // calls after the callback act on that same instance.
+                            Microsoft.PointOfService.SmartCardRW wsPOSdevice = ConcretizationDevice(sessionContext.Device);
+
+                            // getType liefert den Typ der Instanz zurueck.
+                            // From PosBase... Device specific.
+
+                            Type device_type = wsPOSdevice.GetType();
+
+                            // Generating the paramter list.
+                            ParameterList parameter = new ParameterList();
+                            // If a name has no public property on the device type, GetProperty
+                            // returns null and the NullReferenceException ends the delivery for
+                            // this session without a retry.
+                            object value; 
+                            foreach(string prop_name in sessionContext.EventRequestProperties)
+                            {
+                                // Each property is read at the moment of sending, so a retry sends
+                                // the values as they are at that time, which may differ from the
+                                // first attempt.
+                                value=device_type.GetProperty(prop_name).GetValue(wsPOSdevice,null);
+                                parameter.Add(prop_name,value);
+                                        
+                            }
+                            
+
+                            // Notification consumer-callback method
+                            
+                            DataContainedEventData callbacks = consumer.DataContainedEvent(sessionContext.ConsumerID,
+                                                                                sessionContext.Device.ToString(),
+                                                                                e.EventId,
+                                                                                e.TimeStamp,
+                                                                                e.Status,
+                                                                                parameter
+                                                                         );
+
+                            // 3.) das propertylist (bool, int, string[]) leeren  WSPOS->UnifiedPOS Bindung
+                            if (callbacks.CallClearInputProperties)
+                            {
+                                // This is only done when the client asks for it in its reply, so
+                                // the device's input data stays available until the client has
+                                // received it.
+                                wsPOSdevice.ClearInputProperties();
+                            }
+
+                            // 4.) der dataeventenabled setzen auf true
+                            if (callbacks.SetDataEventEnabled)
+                            {
+                                // The client can enable the next data event in the same round
+                                // trip; if it does not ask for this, DataEventEnabled is left as
+                                // the device set it.
+                                wsPOSdevice.DataEventEnabled=true;
+                            }
+                           
+
+                        }
+                        else
+                        {
+                            // Without requested properties the client gets no reply to act on, so
+                            // input properties and DataEventEnabled are left unchanged here.
+                            consumer.DataEvent(sessionContext.ConsumerID,
+                                                sessionContext.Device.ToString(),
+                                                e.EventId,
+                                                e.TimeStamp,
+                                                e.Status
+                                         );
+                        }
+                        // Leaves the retry loop after a successful send, even when an earlier
+                        // attempt had set doRetry.
+                        break;
+                    }
+                    catch (Exception ex)
+                    {
+                        // Only these two network failures are retried; any other exception drops
+                        // the event for this session without logging.
+                        if ((ex is TimeoutException) || (ex is EndpointNotFoundException))
+                        {
+                            doRetry = true; // loop !!
+                            // IsClosed is checked only after a failure, so a session that closes
+                            // while a send is under way ends with that attempt.
+                            if (sessionContext.IsClosed)
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                break;
+                            }
+                            else
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                
+                            }
+                        }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                }
+                while (doRetry);
+                #endregion SmartCardRWEvents
+            }
+        }
+
+        /// <summary>
+        /// Seviceseitige Implementation zur Benachrichtigung das ein DirectIOEvent 
+        /// am Device aufgetreten ist.
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+      override protected  void NotifyDirectIOEvent(object device, DirectIOEventArgs e)
+        {
+
+
+            // A new event message configuration
+            SmartCardRWEvent consumer;
+
+
+            // The IsActive check below uses return, not continue, so the first inactive session
+            // stops delivery to every session after it in the list; the same holds in the other
+            // Notify methods.
+            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            {
+                // session is closed
+                if (!sessionContext.IsActive)
+                    return;
+
+                // Convert the abstract ConsumerEventPort instance to an typed ConsumerEventPort instance
+                consumer = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                bool doRetry = false;
+                do
+                {
+                    try
+                    {
+
+                        #region SmartCardRW DirectIOEvent
+
+
+                        // NOTE: explicite Konvertierung in der ServiceProviderBehaviorCore-Schicht durchführen.
+                        // Die Konvertierung ins Latin-codierte XML sollte allerdings (wenn möglich) in den Layer zwischen
+                        // Consumer und den Providerlayer verlegt werden.
+                        // Deshalb ist es leider hier nötig direct am e.Object zu arbeiten.
+
+                        string Obj = (string)e.Object;
+                        // The string in e.Object is converted for the client before sending, and
+                        // the client's reply is converted back on the way in, so both directions
+                        // use the session's code page setting.
+                        string request = ConvertCodePageOnRequest(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
+
+                        // Client-side Method callback.
+                        DirectIOData response = consumer.DirectIOEvent(
+                            sessionContext.ConsumerID,
+                            sessionContext.Device.ToString(),
+                            e.EventId,
+                            e.TimeStamp,
+                                e.EventNumber,
+                                e.Data,
+                                (object)request
+                                );
+
+                        // The client's Data and Obj are written back into the event args so the
+                        // device gets the client's answer; with several sessions, a later session
+                        // sees the values left by the one before it.
+                        e.Data = response.Data;
+                        e.Object = ConvertCodePageOnResponse(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
+                        #endregion DirectIOEvent
+                        break;
+                    }
+                    catch (Exception ex)
+                    {
+                        // Same retry rule as for data events: resend only on timeout or missing
+                        // endpoint, and only while the session is open.
+                        if ((ex is TimeoutException) || (ex is EndpointNotFoundException))
+                        {
+                            doRetry = true; // loop !!
+                            if (sessionContext.IsClosed)
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                break;
+                            }
+                            else
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                
+                            }
+                        }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                }
+                while (doRetry);
+            }
+        }
+
+        /// <summary>
+        /// Serverseitige Impelementation zur Benachrichtigung des Client ueber 
+        /// eine ErrorEvent am Device . 
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+        override protected void  NotifyErrorEvent(object device, DeviceErrorEventArgs e)
+        {
+            // A new event message configuration
+            SmartCardRWEvent consumer;
+
+
+            // For error events the client's ErrorResponse is written back into the event args and
+            // decides how the device goes on.
+            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            {
+                // session is closed
+                if (!sessionContext.IsActive)
+                    return;
+
+
+
+                // Convert the abstract ConsumerEventPort instance to an typed ConsumerEventPort instance
+                consumer = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                bool doRetry = false;
+                do
+                {
+                    try
+                    {
+
+                        #region SmartCardRWEvents.V1_3.SmartCardRWEvent.ErrorEvent
+                        //Pfad: SmartCardRWEvents.V1_3.SmartCardRWEvent.ErrorEvent
+                        //Methoden-Identifier im Contract: c02
+
+                        UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse response =
+
+                        consumer.ErrorEvent(
+                                sessionContext.ConsumerID,
+                                sessionContext.Device.ToString(),
+                                e.EventId,
+                                e.TimeStamp,
+                                    (UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode],
+                                    e.ErrorCodeExtended,
+                                    (UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus],
+                                    (UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]
+                                    );
+
+                        // The contract's ErrorResponse value is mapped back to the POS for .NET
+                        // enum by the shared EventConvert table.
+                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[response];
+
+                        #endregion SmartCardRWEvents.V1_3.SmartCardRWEvent.ErrorEvent
+                        break;
+                    }
+
+                    catch (Exception ex)
+                    {
+                        // On a retry the request is built again from e, so any ErrorResponse
+                        // written back by an earlier session is what gets sent.
+                        if ((ex is TimeoutException) || (ex is EndpointNotFoundException))
+                        {
+                            doRetry = true; // loop !!
+                            if (sessionContext.IsClosed)
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                // When a session closes mid-retry, ErrorResponse is set to Clear
+                                // so the device does not keep the value that was passed in.
+                                e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                                break;
+                            }
+                            else
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                
+                            }
+                        }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                }
+                while (doRetry);
+            }
+        }
+
+        /// <summary>
+        /// Serverseitige Implementation zur Benachrichtigung des 
+        /// Client das die Ausgabe eines Outputs beendet wurde.
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+       override protected void  NotifyOutputCompleteEvent(object device, OutputCompleteEventArgs e)
+        {
+            // A new event message configuration
+            SmartCardRWEvent consumer;
+
+
+            // finde alle sessioncontexts zum device, die noch aktiv sind.
+            // und feuer die events auf die vorhandenen ports.
+            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            {
+                // session is closed
+                if (!sessionContext.IsActive)
+                    return;
+
+
+                // Convert the abstract ConsumerEventPort instance to an typed ConsumerEventPort instance
+                consumer = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                // Output-complete events return nothing to the device, so a retry only sends the
+                // same OutputId again.
+                bool doRetry = false;
+                do
+                {
+                    try
+                    {
+
+                        #region SmartCardRWEvents.V1_3.SmartCardRWEvent.OutputCompleteEvent
+                        //Pfad: SmartCardRWEvents.V1_3.SmartCardRWEvent.OutputCompleteEvent
+                        //Methoden-Identifier im Contract: c03
+
+                        consumer.OutputCompleteEvent(
+                                          sessionContext.ConsumerID,
+                                          sessionContext.Device.ToString(),
+                                          e.EventId,
+                                          e.TimeStamp,
+                                          e.OutputId
+                                         );
+
+                        #endregion SmartCardRWEvents.V1_3.SmartCardRWEvent.OutputCompleteEvent
+                        break;
+                    }
+                    catch (Exception ex)
+                    {
+                        if ((ex is TimeoutException) || (ex is EndpointNotFoundException))
+                        {
+                            doRetry = true; // loop !!
+                            if (sessionContext.IsClosed)
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                break;
+                            }
+                            else
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                
+                            }
+                        }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                }
+                while (doRetry);
+            }
+        }
+        /// <summary>
+        /// Serverseitige Implementation zur Benachrichtigung des Device status an den Client.
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+        override protected void NotifyStatusUpdateEvent(object device, StatusUpdateEventArgs e)
+        {
+            // A new event message configuration
+            SmartCardRWEvent consumer;
+
+
+            // finde alle sessioncontexts zum device, die noch aktiv sind.
+            // und feuer die events auf die vorhandenen ports.
+            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            {
+                // session is closed
+                if (!sessionContext.IsActive)
+                    return;
+
+
+                // Convert the abstract ConsumerEventPort instance to an typed ConsumerEventPort instance
+                consumer = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                // Status events carry only e.Status and return nothing, so nothing is written back
+                // to the device.
+                bool doRetry = false;
+                do
+                {
+                    try
+                    {
+
+                        #region SmartCardRWEvents.V1_3.SmartCardRWEvent.StatusUpdateEvent
+                        //Pfad: SmartCardRWEvents.V1_3.SmartCardRWEvent.StatusUpdateEvent
+                        //Methoden-Identifier im Contract: c04
+
+                        consumer.StatusUpdateEvent(
+                                     sessionContext.ConsumerID,
+                                     sessionContext.Device.ToString(),
+                                     e.EventId,
+                                     e.TimeStamp,
+                                     e.Status
+                                    );
+
+                        #endregion SmartCardRWEvents.V1_3.SmartCardRWEvent.StatusUpdateEvent
+                        break;
+                    }
+                    catch (Exception ex)
+                    {
+                        if ((ex is TimeoutException) || (ex is EndpointNotFoundException))
+                        {
+                            doRetry = true; // loop !!
+                            if (sessionContext.IsClosed)
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                break;
+                            }
+                            else
+                            {
+                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                
+                            }
+                        }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                }
+                while (doRetry);
+            }
+        }
+
+
+
+
+        //CommonEventsNotifications
+
+        /// <summary>
+        /// Notstop-Event serverseitig direkt weiterleiten...
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+        override protected void NotifyEmergencyStopEvent(object device, EventArgs e)
+        {
+
+
+        }
+
+
+        /// <summary>
+        /// Notstop-Ende-Event serverseitig direkt weiterleiten...
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+        override protected void NotifyEmergencyStopEndEvent(object device, EventArgs e)
+        {
+
+        }
+
+
+        /// <summary>
+        /// DeviceTopologyInformation serverseitig direkt weiterleiten...
+        /// </summary>
+        /// <param name="device"></param>
+        /// <param name="e"></param>
+        override protected void NotifyDeviceTopologyEvent(object device, EventArgs e)
+        {
+
+        }
+
+
+        #endregion SmartCardRWEvents-Implementation
+
+
+
+
+        #region Compatibility checker and helper methods
+
+        /// <summary>
+        /// Returns 0 for sessions that are not legacy, so callers get a fixed value instead of an
+        /// invalid cast on the device.
+        /// </summary>
+        private int GetLegacyControlObjectBinaryConversion(ISessionContext sessionContext)
+        {
+            if (sessionContext.IsLegacySO)
+                return (int)((ILegacyControlObject)(sessionContext.Device)).BinaryConversion;
+            else
+                // "illegal" call to Peripheral with other than lengacySO
+                return (int)0;
+        }
+
+        /// <summary>
+        /// For sessions that are not legacy nothing happens, and binaryConversion is ignored
+        /// without any error.
+        /// </summary>
+        private void SetLegacyControlObjectBinaryConversion(ISessionContext sessionContext, int binaryConversion)
+        {
+            if (sessionContext.IsLegacySO)
+                ((ILegacyControlObject)(sessionContext.Device)).BinaryConversion = (BinaryConversion)binaryConversion;
+        }
+
+        #endregion Compatibility checker and helper methods
+    }
+}
