@@ -10,10 +10,10 @@ using System.ServiceModel.Configuration;
 namespace TorteRo.Common {
     class Program {
         static void Main(string[] args) {
-            // CodeBase is a file URI, so the Uri below turns it into a local path; setting the
+            // CodeBase is a file URI, turned into a local path before its directory is taken; setting the
             // current directory makes relative paths, such as the policy file the file host opens,
             // resolve beside the executable.
-            string curDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            string curDir = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             Uri uri = new Uri(curDir);
             Directory.SetCurrentDirectory(uri.LocalPath);
             Console.WriteLine("Service Current Directory:" + Environment.CurrentDirectory);

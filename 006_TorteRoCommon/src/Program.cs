@@ -8,9 +8,8 @@ namespace TorteRo.Common
     {
         static void Main()
         {
-            // CodeBase is a file URI, so the directory part is converted back to a local path
-            // below.
-            string directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            // CodeBase is a file URI, converted to a local path before its directory is taken.
+            string directory = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             System.Uri uri = new System.Uri(directory);
             // Services start with System32 as the current directory; relative paths such as
             // provider assembly names resolve against the exe folder instead.
