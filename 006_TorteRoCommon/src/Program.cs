@@ -9,7 +9,7 @@ namespace TorteRo.Common
         static void Main()
         {
             // CodeBase is a file URI, converted to a local path before its directory is taken.
-            string directory = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
+            string directory = Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             System.Uri uri = new System.Uri(directory);
             // Services start with System32 as the current directory; relative paths such as
             // provider assembly names resolve against the exe folder instead.
