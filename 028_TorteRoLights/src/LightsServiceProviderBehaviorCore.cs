@@ -798,7 +798,15 @@ namespace TorteRo.Lights
 				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 				delegate()
-				{ ConcretizationDevice(sessionContext.Device).Open(); });
+				{
+					// Creates the session's device by its configured name, opens it and hooks the
+					// events DisposeDevice unhooks.
+					base.OpenDeviceInSessionContext(sessionContext, "Lights", sessionContext.DeviceName);
+					Microsoft.PointOfService.Lights device = ConcretizationDevice(sessionContext.Device);
+					device.Open();
+					device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+					device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
+				});
 			}
 			catch (PosControlException ex)
 			{
@@ -1951,9 +1959,9 @@ namespace TorteRo.Lights
 			// The device is closed first, so its events stop before the session handlers are
 			// removed.
 			DisposeDevice(sessionContext);
-			// The null arguments are passed where the data and transition event handlers would go,
-			// matching the shown handlers that are never subscribed.
-			CloseSessionBase(sessionContext, null, SessionContext_ServiceDirectIOEvent,
+			// The null argument is passed where the transition event handler would go, matching
+			// the handler that OpenSession never subscribes.
+			CloseSessionBase(sessionContext, SessionContext_ServiceDataEvent, SessionContext_ServiceDirectIOEvent,
 				SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent,
 				SessionContext_ServiceStatusUpdateEvent, null);
 		}
@@ -1990,13 +1998,11 @@ namespace TorteRo.Lights
 		protected virtual Microsoft.PointOfService.Lights ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
 		{
 			// A session with no device, never opened or already closed, reports Closed to the
-			// client as a UPOS fault instead of a null reference.
+			// client as a UPOS fault instead of a null reference: thrown as PosControlException,
+			// which the worker thread passes on and the caller maps to the fault.
 			if (device == null)
 			{
-				throw new FaultException<UposException>(
-					new UposException() { ErrorCode = UnifiedPOS.Lights.V1_3.ErrorCode.Closed },
-					"Closed",
-					new FaultCode("Server"));
+				throw new PosControlException("Closed", ErrorCode.Closed);
 			}
 			// The as cast returns null if the device is not a Lights device, and the caller's
 			// member access then throws.

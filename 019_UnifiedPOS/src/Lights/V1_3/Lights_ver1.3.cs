@@ -8,19 +8,19 @@ namespace UnifiedPOS.Lights.V1_3 {
     public enum CompareFirmwareResult : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CFV_FIRMWARE_OLDER = 0,
+        Lower = 0,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CFV_FIRMWARE_SAME = 1,
+        Equal = 1,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CFV_FIRMWARE_NEWER = 2,
+        Newer = 2,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CFV_FIRMWARE_DIFFERENT = 3,
+        Different = 3,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CFV_FIRMWARE_UNKNOWN = 4,
+        Invalid = 4,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
@@ -29,16 +29,16 @@ namespace UnifiedPOS.Lights.V1_3 {
     public enum ControlState : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        S_CLOSED = 0,
+        Closed = 0,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        S_IDLE = 1,
+        Idle = 1,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        S_BUSY = 2,
+        Busy = 2,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        S_ERROR = 3,
+        Error = 3,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
@@ -47,49 +47,49 @@ namespace UnifiedPOS.Lights.V1_3 {
     public enum ErrorCode : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_CLOSED = 0,
+        Closed = 0,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_CLAIMED = 1,
+        Claimed = 1,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_NOTCLAIMED = 2,
+        NotClaimed = 2,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_NOSERVICE = 3,
+        NoService = 3,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_DISABLED = 4,
+        Disabled = 4,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_ILLEGAL = 5,
+        Illegal = 5,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_NOHARDWARE = 6,
+        NoHardware = 6,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_OFFLINE = 7,
+        Offline = 7,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_NOEXIST = 8,
+        NoExist = 8,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_EXISTS = 9,
+        Exists = 9,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_FAILURE = 10,
+        Failure = 10,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_TIMEOUT = 11,
+        Timeout = 11,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_BUSY = 12,
+        Busy = 12,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_EXTENDED = 13,
+        Extended = 13,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        E_DEPRECATED = 14,
+        Deprecated = 14,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
@@ -98,12 +98,60 @@ namespace UnifiedPOS.Lights.V1_3 {
     public enum HealthCheckLevel : int {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CH_INTERNAL = 0,
+        Internal = 0,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CH_EXTERNAL = 1,
+        External = 1,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        CH_INTERACTIVE = 2,
+        Interactive = 2,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "PowerNotification", Namespace = "http://www.nrf-arts.org/UnifiedPOS/Lights/")]
+    public enum PowerNotification : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Disabled = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Enabled = 1,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "PowerReporting", Namespace = "http://www.nrf-arts.org/UnifiedPOS/Lights/")]
+    public enum PowerReporting : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Off = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Standard = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Combined = 2,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "PowerState", Namespace = "http://www.nrf-arts.org/UnifiedPOS/Lights/")]
+    public enum PowerState : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Failed = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Online = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Off = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Offline = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OffOrOffline = 4,
     }
 }

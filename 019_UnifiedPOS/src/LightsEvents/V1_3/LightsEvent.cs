@@ -1,0 +1,12 @@
+namespace UnifiedPOS.LightsEvents.V1_3 {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.nrf-arts.org/UnifiedPOS/LightsEvents/")]
+    public interface LightsEvent {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.nrf-arts.org/UnifiedPOS/LightsEvents/DirectIOEvent", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/LightsEvents/DirectIOEventResponse")]
+        UnifiedPOS.LightsEvents.V1_3.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, System.DateTime TimeStamp, int EventNumber, int Data, object Obj);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://www.nrf-arts.org/UnifiedPOS/LightsEvents/StatusUpdateEvent", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/LightsEvents/StatusUpdateEventResponse")]
+        void StatusUpdateEvent(string ConsumerID, string Source, int EventID, System.DateTime TimeStamp, int Status);
+    }
+}
