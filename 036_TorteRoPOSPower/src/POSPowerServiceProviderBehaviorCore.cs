@@ -1636,7 +1636,12 @@ namespace TorteRo.POSPower
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    // The device named by the endpoint's ConfigDeviceBehavior is created, opened,
+                    // and its events are passed to the session; DisposeDevice takes them off.
+                    base.OpenDeviceInSessionContext(sessionContext, "POSPower", sessionContext.DeviceName);
                     this.ConcretizationDevice(sessionContext.Device).Open();
+                    this.ConcretizationDevice(sessionContext.Device).DirectIOEvent += new Microsoft.PointOfService.DirectIOEventHandler(sessionContext.DeviceDirectIOEventHandler);
+                    this.ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += new Microsoft.PointOfService.StatusUpdateEventHandler(sessionContext.DeviceStatusUpdateEventHandler);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -3073,7 +3078,7 @@ namespace TorteRo.POSPower
             // The device is closed before the session's event wiring is removed, so handlers stay
             // attached while the device can still raise events.
             this.DisposeDevice(sessionContext);
-            base.CloseSessionBase(sessionContext, null
+            base.CloseSessionBase(sessionContext, this.SessionContext_ServiceDataEvent
                                                 , this.SessionContext_ServiceDirectIOEvent
                                                 , this.SessionContext_ServiceErrorEvent
                                                 , this.SessionContext_ServiceOutputCompleteEvent
@@ -3120,16 +3125,11 @@ namespace TorteRo.POSPower
         protected virtual Microsoft.PointOfService.PosPower ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
         {
             // A missing device is reported to the client as a UPOS Closed error, not as a null
-            // reference.
+            // reference: as a PosControlException, which the device thread passes on and the
+            // callers map to the Closed fault.
             if (device == null)
             {
-                throw new FaultException<UnifiedPOS.POSPower.V1_3.UposException>(
-                    new UnifiedPOS.POSPower.V1_3.UposException()
-                    {
-                        ErrorCode = UnifiedPOS.POSPower.V1_3.ErrorCode.Closed
-                    },
-                    "Closed",
-                    new FaultCode("Server"));
+                throw new Microsoft.PointOfService.PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
 
             // The as-cast gives null for a device that is not a PosPower, and the caller then

@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using UnifiedPOS.POSPower.V1_3;
+using Xunit;
+
+namespace Backend.Tests
+{
+    [Collection("Host")]
+    public class POSPowerTests
+    {
+        private readonly HostFixture host;
+
+        public POSPowerTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        private static POSPower Client()
+        {
+            return HostFixture.Channel<POSPower>("POSPower");
+        }
+
+        private static ErrorCode Fault(Action call)
+        {
+            return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+
+        [Fact]
+        public void ReportsABatteryEventAndPutsThePosOnStandby()
+        {
+            Assert.Contains("TorteRo.POSPower.POSPowerService Ready.", host.Output);
+            POSPower power = Client();
+            string id = Guid.NewGuid().ToString();
+            power.OpenSession(id, null);
+            try
+            {
+                Assert.Equal(180, power.GetProviderSessionTimeout(id));
+                power.KeepAlive(id);
+                power.OpenDevice(id);
+                power.Claim(id, 1000);
+                power.SetBatteryLowThreshold(id, 30);
+                power.SetDeviceEnabled(id, true);
+
+                File.AppendAllText(HostFixture.SimulatorFile("POSPower.in"), "battery 25\n");
+                StatusUpdateEvent status = power.PollForUPOSEvent(id).StatusUpdateEvent;
+                Assert.Equal(20, status.Status); // PWR_SUE_BAT_LOW: 25 % is at or below the threshold of 30
+                Assert.Equal(25, power.GetBatteryCapacityRemaining(id));
+                Assert.Equal(ErrorCode.Illegal, Fault(() => power.SetEventResponse(id, new POSPowerEventResponse
+                {
+                    StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = status.EventID + 1 },
+                })));
+                power.SetEventResponse(id, new POSPowerEventResponse
+                {
+                    StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = status.EventID },
+                });
+
+                power.StandbyPOS(id, SystemStateChangeReason.Request);
+                Assert.Equal("StandbyPOS Request", File.ReadAllLines(HostFixture.SimulatorFile("POSPower.out")).Last());
+                power.Release(id);
+                power.CloseDevice(id);
+            }
+            finally
+            {
+                power.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void RefusesCallsOutOfOrderAndUnknownConsumers()
+        {
+            POSPower power = Client();
+            string id = Guid.NewGuid().ToString();
+            Assert.ThrowsAny<FaultException>(() => power.OpenDevice(Guid.NewGuid().ToString()));
+            power.OpenSession(id, null);
+            try
+            {
+                Assert.Equal(ErrorCode.Closed, Fault(() => power.GetClaimed(id)));
+                power.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => power.ShutdownPOS(id)));
+                power.Claim(id, 1000);
+                Assert.Equal(ErrorCode.Disabled, Fault(() => power.ShutdownPOS(id)));
+                power.CloseDevice(id);
+            }
+            finally
+            {
+                power.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void AClaimHeldByAnotherConsumerTimesOut()
+        {
+            POSPower power = Client();
+            string first = Guid.NewGuid().ToString(), second = Guid.NewGuid().ToString();
+            power.OpenSession(first, null);
+            power.OpenSession(second, null);
+            try
+            {
+                power.OpenDevice(first);
+                power.OpenDevice(second);
+                power.Claim(first, 1000);
+                Assert.Equal(ErrorCode.Timeout, Fault(() => power.Claim(second, 100)));
+                power.Release(first);
+                power.Claim(second, 1000);
+                Assert.True(power.GetClaimed(second));
+            }
+            finally
+            {
+                power.CloseSession(first);
+                power.CloseSession(second);
+            }
+        }
+    }
+}
