@@ -9,6 +9,7 @@ using System.Threading;
 using Microsoft.PointOfService;
 using UnifiedPOS.BillDispenser.V1_3;
 using TorteRo.Common;
+using StatisticCategories = Microsoft.PointOfService.StatisticCategories;
 
 namespace TorteRo.BillDispenser
 {
@@ -1170,9 +1171,13 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    base.OpenDeviceInSessionContext(sessionContext, "BillDispenser", sessionContext.DeviceName);
                     // Open creates the device state, and later calls rely on it. Without it,
                     // property reads fail in the device layer.
                     ConcretizationDevice(sessionContext.Device).Open();
+                    // The device raises DirectIO and StatusUpdate events; DisposeDevice unhooks them.
+                    ConcretizationDevice(sessionContext.Device).DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
             }
             catch (PosControlException expos)
@@ -1731,10 +1736,8 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, delegate(string tempFileName)
                 {
                     ISessionContext sessionContext = GetSessionContext(ConsumerID);
-                    // The worker wait limit is raised by FIRMWARE_UPDATE_MAX_TIME, because a
-                    // firmware update can run far longer than a normal call. It is reset to
-                    // TIMEOUT below once the update returns.
-                    sessionContext.DeviceThread.ResetWaitTimeout(ExceptConstants.TIMEOUT + ExceptConstants.FIRMWARE_UPDATE_MAX_TIME);
+                    // ExecuteOnWorkerThread waits without a time limit, so a firmware update may
+                    // run far longer than a normal call.
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                     {
                         // Recorded so the downloaded firmware file is deleted when the device is
@@ -1742,7 +1745,6 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(tempFileName);
                         ConcretizationDevice(sessionContext.Device).UpdateFirmware(tempFileName);
                     });
-                    sessionContext.DeviceThread.ResetWaitTimeout(ExceptConstants.TIMEOUT);
                 });
             }
             catch (PosControlException expos)
@@ -2537,9 +2539,9 @@ sessionContext.CodePageConversion = b.codePageConversion;
             DisposeDevice(sessionContext);
 
             // Detaches the session's event subscriptions. The data handler is passed here, while
-            // the two null slots are positional arguments of CloseSessionBase.
+            // the null slot is the Transition handler, which OpenSession never hooks.
             CloseSessionBase(sessionContext,
-                null,
+                SessionContext_ServiceDataEvent,
                 SessionContext_ServiceDirectIOEvent,
                 SessionContext_ServiceErrorEvent,
                 SessionContext_ServiceOutputCompleteEvent,
@@ -2582,13 +2584,11 @@ sessionContext.CodePageConversion = b.codePageConversion;
         protected virtual Microsoft.PointOfService.BillDispenser ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
         {
             // A session whose device has been disposed reports Closed to the client instead of a
-            // null reference error.
+            // null reference error: as a PosControlException, which the worker thread passes back
+            // as it is and the caller maps to the UposException fault.
             if (device == null)
             {
-                throw new FaultException<UposException>(
-                    new UposException() { ErrorCode = UnifiedPOS.BillDispenser.V1_3.ErrorCode.Closed },
-                    "Closed",
-                    new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
 
             // The "as" cast returns null if the device is not a BillDispenser. The caller would
