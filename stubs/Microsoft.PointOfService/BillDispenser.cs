@@ -1,60 +1,13 @@
 // Stand-in for POS for .NET's BillDispenser (Microsoft.PointOfService), as a simulated device
 // "BillDispenserSimulator": it holds its cash units in memory (set by AdjustCashCounts), takes the
 // dispensed bills and coins from them, and appends each dispense to simulator/BillDispenser.out.
-// No hardware is driven. Also the cash types the cash devices share (CashCount, CashCounts,
-// CashUnits, CashCountType, CashChangerStatus).
+// No hardware is driven. The cash types it uses are in CashTypes.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Microsoft.PointOfService
 {
-    public enum CashCountType { Bill = 1, Coin = 2 }
-
-    public enum CashChangerStatus { OK = 0, Empty = 11, NearEmpty = 12, Jam = 31 }
-
-    public class CashCount
-    {
-        public CashCount(CashCountType type, int nominalValue, int count)
-        {
-            Type = type;
-            NominalValue = nominalValue;
-            Count = count;
-        }
-
-        public CashCountType Type { get; private set; }
-
-        public int NominalValue { get; private set; }
-
-        public int Count { get; private set; }
-    }
-
-    public class CashCounts
-    {
-        public CashCounts(CashCount[] counts, bool discrepancy)
-        {
-            Counts = counts;
-            Discrepancy = discrepancy;
-        }
-
-        public CashCount[] Counts { get; private set; }
-
-        public bool Discrepancy { get; private set; }
-    }
-
-    public class CashUnits
-    {
-        public CashUnits(int[] bills, int[] coins)
-        {
-            Bills = bills;
-            Coins = coins;
-        }
-
-        public int[] Bills { get; private set; }
-
-        public int[] Coins { get; private set; }
-    }
-
     public class BillDispenser : PosCommon
     {
         /// <summary>UnifiedPOS CHAN_SUE_ASYNC_FINISHED: an asynchronous DispenseCash has ended.</summary>
