@@ -1290,10 +1290,16 @@ namespace TorteRo.POSKeyboard
             try
             {
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
-                // The delegate is empty. Only the session lookup and the worker thread call take
-                // place.
+                // Creates the session's device, opens it and hooks its events to the session's
+                // handlers, which DisposeDevice unhooks.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    base.OpenDeviceInSessionContext(sessionContext, "PosKeyboard", sessionContext.DeviceName);
+                    ConcretizationDevice(sessionContext.Device).Open();
+                    ConcretizationDevice(sessionContext.Device).DataEvent += sessionContext.DeviceDataEventHandler;
+                    ConcretizationDevice(sessionContext.Device).DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    ConcretizationDevice(sessionContext.Device).ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
             }
             catch (PosControlException ex)
@@ -2692,10 +2698,9 @@ namespace TorteRo.POSKeyboard
         protected override void CloseSessionResources(ISessionContext sessionContext)
         {
             DisposeDevice(sessionContext);
-            // The data event handler is passed as null, while the other handlers added in
-            // OpenSession are passed for removal.
+            // The handlers added in OpenSession are passed for removal.
             base.CloseSessionBase(sessionContext,
-                null,
+                new System.EventHandler<DataEventArgs>(SessionContext_ServiceDataEvent),
                 new System.EventHandler<DirectIOEventArgs>(SessionContext_ServiceDirectIOEvent),
                 new System.EventHandler<DeviceErrorEventArgs>(SessionContext_ServiceErrorEvent),
                 new System.EventHandler<OutputCompleteEventArgs>(SessionContext_ServiceOutputCompleteEvent),
@@ -2733,14 +2738,15 @@ namespace TorteRo.POSKeyboard
 
         /// <summary>
         /// Every device call goes through this. A null device, meaning it was never opened or has
-        /// been disposed, becomes a Closed fault. A device of another type yields null, because of
+        /// been disposed, throws Closed as a PosControlException, which the worker thread passes on
+        /// and the caller maps to a Closed fault. A device of another type yields null, because of
         /// the as-cast.
         /// </summary>
         protected virtual Microsoft.PointOfService.PosKeyboard ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
         {
             if (device == null)
             {
-                throw new FaultException<UposException>(new UposException() { ErrorCode = UnifiedPOS.POSKeyboard.V1_3.ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             Microsoft.PointOfService.PosKeyboard d = device as Microsoft.PointOfService.PosKeyboard;
             return d;
@@ -2848,10 +2854,10 @@ namespace TorteRo.POSKeyboard
         protected static Dictionary<Enum, Enum> Convert = new Dictionary<Enum, Enum>()
         {
 			{Microsoft.PointOfService.PowerReporting.Advanced,UnifiedPOS.POSKeyboard.V1_3.PowerReporting.Advanced}
-			, {Microsoft.PointOfService.PowerReporting.Simple ,UnifiedPOS.POSKeyboard.V1_3.PowerReporting.Simple }
+			, {Microsoft.PointOfService.PowerReporting.Standard ,UnifiedPOS.POSKeyboard.V1_3.PowerReporting.Standard }
 			, { Microsoft.PointOfService.PowerReporting.None ,UnifiedPOS.POSKeyboard.V1_3.PowerReporting.None}
 			, {UnifiedPOS.POSKeyboard.V1_3.PowerReporting.Advanced ,Microsoft.PointOfService.PowerReporting.Advanced}
-			, {UnifiedPOS.POSKeyboard.V1_3.PowerReporting.Simple ,Microsoft.PointOfService.PowerReporting.Simple}
+			, {UnifiedPOS.POSKeyboard.V1_3.PowerReporting.Standard ,Microsoft.PointOfService.PowerReporting.Standard}
 			, {UnifiedPOS.POSKeyboard.V1_3.PowerReporting.None ,Microsoft.PointOfService.PowerReporting.None}
 			, {Microsoft.PointOfService.PowerNotification.Disabled ,UnifiedPOS.POSKeyboard.V1_3.PowerNotification.Disabled}
 			, { Microsoft.PointOfService.PowerNotification.Enabled ,UnifiedPOS.POSKeyboard.V1_3.PowerNotification.Enabled}

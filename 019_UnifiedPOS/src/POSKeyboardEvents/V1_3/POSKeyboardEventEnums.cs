@@ -14,49 +14,49 @@ namespace UnifiedPOS.POSKeyboardEvents.V1_3
 		/// breaks peers while renumbering does not.
 		/// </summary>
 		[EnumMember]
-		E_CLOSED = 0,
+		Closed = 0,
 
 		[EnumMember]
-		E_CLAIMED = 1,
+		Claimed = 1,
 
 		[EnumMember]
-		E_NOTCLAIMED = 2,
+		NotClaimed = 2,
 
 		[EnumMember]
-		E_NOSERVICE = 3,
+		NoService = 3,
 
 		[EnumMember]
-		E_DISABLED = 4,
+		Disabled = 4,
 
 		[EnumMember]
-		E_ILLEGAL = 5,
+		Illegal = 5,
 
 		[EnumMember]
-		E_NOHARDWARE = 6,
+		NoHardware = 6,
 
 		[EnumMember]
-		E_OFFLINE = 7,
+		Offline = 7,
 
 		[EnumMember]
-		E_NOEXIST = 8,
+		NoExist = 8,
 
 		[EnumMember]
-		E_EXISTS = 9,
+		Exists = 9,
 
 		[EnumMember]
-		E_FAILURE = 10,
+		Failure = 10,
 
 		[EnumMember]
-		E_TIMEOUT = 11,
+		Timeout = 11,
 
 		[EnumMember]
-		E_BUSY = 12,
+		Busy = 12,
 
 		[EnumMember]
-		E_EXTENDED = 13,
+		Extended = 13,
 
 		[EnumMember]
-		E_DEPRECATED = 14
+		Deprecated = 14
 	}
 
     /// <summary>
@@ -66,12 +66,28 @@ namespace UnifiedPOS.POSKeyboardEvents.V1_3
     public enum ErrorLocus
 	{
 		[EnumMember]
-		EL_INPUT = 0,
+		Input = 0,
 
 		[EnumMember]
-		EL_INPUT_DATA = 1,
+		InputData = 1,
 
 		[EnumMember]
-		EL_OUTPUT = 2,
+		Output = 2,
+	}
+
+    /// <summary>
+    /// The consumer's answer to an ErrorEvent; numbered as the POSKeyboard ErrorResponse.
+    /// </summary>
+    [DataContractAttribute(Namespace = "http://www.nrf-arts.org/UnifiedPOS/POSKeyboardEvents/")]
+    public enum ErrorResponse
+	{
+		[EnumMember]
+		Retry = 0,
+
+		[EnumMember]
+		Clear = 1,
+
+		[EnumMember]
+		Continue = 2,
 	}
 }
