@@ -1149,10 +1149,11 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    //
-                    // we use factory pattern to create device instance here
-                    //
-                    sessionContext.Device = new PosDeviceFactory().Build(sessionContext.DeviceName);
+                    base.OpenDeviceInSessionContext(sessionContext, "HardTotals", sessionContext.DeviceName);
+                    Microsoft.PointOfService.HardTotals device = ConcretizationDevice(sessionContext.Device);
+                    device.Open();
+                    device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                     //
                     // if you need check device type or version, or other intialize, use device instance to do it here
                     //
@@ -1339,18 +1340,10 @@ namespace TorteRo.HardTotals
                 int result = 0;
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 Microsoft.PointOfService.HardTotals device = ConcretizationDevice(sessionContext.Device);
-                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(
-                    FileName,
-                    true,
-                    delegate(string tempFileName)
-                    {
-                        sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
-                        {
-                            sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(tempFileName);
-                            result = device.Create(tempFileName, Size, ErrorDetection);
-                        });
-                    }
-                );
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    result = device.Create(FileName, Size, ErrorDetection);
+                });
                 return result;
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -2823,11 +2816,7 @@ namespace TorteRo.HardTotals
         {
             if (device == null)
             {
-                throw new FaultException<UnifiedPOS.HardTotals.V1_3.UposException>(
-                    new UnifiedPOS.HardTotals.V1_3.UposException(){ErrorCode = UnifiedPOS.HardTotals.V1_3.ErrorCode.Closed},
-                    "Closed",
-                    new FaultCode("Server")
-                );
+                throw new Microsoft.PointOfService.PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             return device as Microsoft.PointOfService.HardTotals;
         }
