@@ -176,9 +176,8 @@ namespace TorteRo.Belt
         /// </summary>
         public virtual bool GetAutoStopBackward(string ConsumerID)
         {
-            // Faults thrown directly by GetSessionContext or ConcretizationDevice are
-            // FaultExceptions, not PosControlExceptions. They pass through the general catch and
-            // reach the caller as they are.
+            // Exceptions thrown directly by GetSessionContext are not PosControlExceptions. They
+            // pass through the general catch and reach the caller as they are.
             try
             {
                 // Prepare work
@@ -1654,11 +1653,10 @@ namespace TorteRo.Belt
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // Device control.
-                    Microsoft.PointOfService.PosExplorer explorer = new Microsoft.PointOfService.PosExplorer();
                     // Looks the device up by the type "Belt" and the configured name. The instance
                     // is stored on the session before Open. If Open throws, the session still
                     // holds an instance that is not open.
-                    sessionContext.Device = explorer.CreateInstance(explorer.GetDevice("Belt", sessionContext.DeviceName));
+                    base.OpenDeviceInSessionContext(sessionContext, "Belt", sessionContext.DeviceName);
                     // The event handlers are attached only after Open succeeds.
                     ConcretizationDevice(sessionContext.Device).Open();
 
@@ -2697,8 +2695,7 @@ namespace TorteRo.Belt
                 {
                     sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
-                    // The wait here uses EventPollingTimeout, not EventResponseTimeout.
-                    sessionContext.SetEventResponseCalled.Wait(sessionContext.EventPollingTimeout);
+                    sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
             }
             catch (ObjectDisposedException exception)
@@ -3029,7 +3026,7 @@ namespace TorteRo.Belt
         protected override void CloseSessionResources(ISessionContext sessionContext)
         {
             DisposeDevice(sessionContext);
-            CloseSessionBase(sessionContext, null, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, null);
+            CloseSessionBase(sessionContext, SessionContext_ServiceDataEvent, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, null);
         }
         /// <summary>
         /// Safe to call more than once: the first call sets Device to null. A device whose state is
@@ -3061,14 +3058,15 @@ namespace TorteRo.Belt
         }
 
         /// <summary>
-        /// A null device means the session has not opened one, and it is reported as Closed. A
-        /// device of another type comes back null through "as".
+        /// A null device means the session has not opened one, and it is reported as Closed: as a
+        /// PosControlException, which the device thread passes on and the callers map to the
+        /// Closed fault. A device of another type comes back null through "as".
         /// </summary>
         protected virtual Microsoft.PointOfService.Belt ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
         {
             if (device == null)
             {
-                throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+                throw new Microsoft.PointOfService.PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             return device as Microsoft.PointOfService.Belt;
         }

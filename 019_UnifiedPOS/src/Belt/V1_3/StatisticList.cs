@@ -1,0 +1,13 @@
+using System.ServiceModel;
+using System.Runtime.Serialization;
+
+namespace UnifiedPOS.Belt.V1_3
+{
+    /// <summary>
+    /// Statistics are serialized as Statistic items; order is kept.
+    /// </summary>
+    [CollectionDataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/Belt/", ItemName = "Statistic")]
+    public class StatisticList : System.Collections.Generic.List<Statistic>
+    {
+    }
+}
