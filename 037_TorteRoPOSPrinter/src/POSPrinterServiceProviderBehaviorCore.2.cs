@@ -8,7 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace TorteRo.POSPrinter
 {
     public partial class POSPrinterServiceProviderBehaviorCore
-        : ServiceProviderBehavior, POSPrinter, IDisposable
+        : ServiceProviderBehavior, UnifiedPOS.POSPrinter.V1_3.POSPrinter, IDisposable
     {
         #region Unified POS methods and properties
 
@@ -29,13 +29,13 @@ namespace TorteRo.POSPrinter
 
                 // This lookup is inside the try, so anything it throws is logged by the handlers
                 // below, just like a device error.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
                     // In this file the printer object is read only inside a worker-thread
                     // delegate, never directly on the calling service thread.
-                    result = _posPrinter.CapRecBitmap;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecBitmap;
                 });
                 // This read is valid only because ExecuteOnWorkerThread waits for the delegate to
                 // finish. If it returned early, the starting false would be sent back as the
@@ -74,11 +74,11 @@ namespace TorteRo.POSPrinter
 
                 // Each call does its own lookup, so two capability reads by one client are two
                 // separate trips to the device thread.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecBold;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecBold;
                 });
                 return result;
             }
@@ -103,11 +103,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecDhigh;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecDhigh;
                 });
                 return result;
             }
@@ -132,11 +132,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecDwide;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecDwide;
                 });
                 return result;
             }
@@ -162,11 +162,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecDwideDhigh;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecDwideDhigh;
                 });
                 return result;
             }
@@ -191,11 +191,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecEmptySensor;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecEmptySensor;
                 });
                 return result;
             }
@@ -220,11 +220,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecItalic;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecItalic;
                 });
                 return result;
             }
@@ -250,11 +250,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecLeft90;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecLeft90;
                 });
                 return result;
             }
@@ -279,11 +279,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecNearEndSensor;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecNearEndSensor;
                 });
                 return result;
             }
@@ -308,11 +308,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecPapercut;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecPapercut;
                 });
                 return result;
             }
@@ -337,11 +337,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecRight90;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecRight90;
                 });
                 return result;
             }
@@ -366,11 +366,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecRotate180;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecRotate180;
                 });
                 return result;
             }
@@ -395,11 +395,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecStamp;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecStamp;
                 });
                 return result;
             }
@@ -424,11 +424,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapRecUnderline;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecUnderline;
                 });
                 return result;
             }
@@ -456,14 +456,14 @@ namespace TorteRo.POSPrinter
                 // Boolean getters.
                 Int32 result = 0;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
                     // The cast keeps the numeric value as it is, including any combination of
                     // bits, so the client must test bits rather than compare against a single
                     // value.
-                    result = (Int32)_posPrinter.CapRecCartridgeSensor;
+                    result = (Int32)ConcretizationDevice(sessionContext.Device).CapRecCartridgeSensor;
                 });
                 return result;
             }
@@ -488,13 +488,13 @@ namespace TorteRo.POSPrinter
             try {
                 Int32 result = 0;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
                     // As with the cartridge sensor value, the number is passed through with no
                     // mapping, unlike error codes, which go through Convert.
-                    result = (Int32)_posPrinter.CapRecColor;
+                    result = (Int32)ConcretizationDevice(sessionContext.Device).CapRecColor;
                 });
                 return result;
             }
@@ -519,11 +519,11 @@ namespace TorteRo.POSPrinter
             try {
                 Int32 result = 0;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = (Int32)_posPrinter.CapRecMarkFeed;
+                    result = (Int32)ConcretizationDevice(sessionContext.Device).CapRecMarkFeed;
                 });
                 return result;
             }
@@ -541,7 +541,7 @@ namespace TorteRo.POSPrinter
         }
 
         /// <summary>
-        /// The getters from here on ask about the slip station of the same _posPrinter, on the same
+        /// The getters from here on ask about the slip station of the same session device, on the same
         /// session device thread.
         /// </summary>
         public virtual Boolean GetCapSlpPresent(String ConsumerID)
@@ -549,13 +549,13 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
                     // This is read from the device like every other capability. A false result
                     // still comes back normally rather than as a fault.
-                    result = _posPrinter.CapSlpPresent;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpPresent;
                 });
                 return result;
             }
@@ -580,11 +580,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlpFullslip;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpFullslip;
                 });
                 return result;
             }
@@ -610,11 +610,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlp2Color;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlp2Color;
                 });
                 return result;
             }
@@ -639,11 +639,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlpBarCode;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpBarCode;
                 });
                 return result;
             }
@@ -668,11 +668,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlpBitmap;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpBitmap;
                 });
                 return result;
             }
@@ -697,11 +697,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlpBold;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpBold;
                 });
                 return result;
             }
@@ -726,11 +726,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlpDhigh;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpDhigh;
                 });
                 return result;
             }
@@ -755,11 +755,11 @@ namespace TorteRo.POSPrinter
             try {
                 Boolean result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Uses method sync to wait till command is executed in callback
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate {
-                    result = _posPrinter.CapSlpDwide;
+                    result = ConcretizationDevice(sessionContext.Device).CapSlpDwide;
                 });
                 return result;
             }

@@ -44,7 +44,7 @@ namespace TorteRo.POSPrinter {
                 // the device value.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpDwideDhigh;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpDwideDhigh;
                 });
                 return result;
             }
@@ -82,7 +82,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpEmptySensor;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpEmptySensor;
                 });
                 return result;
             }
@@ -110,7 +110,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpItalic;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpItalic;
                 });
                 return result;
             }
@@ -138,7 +138,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpLeft90;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpLeft90;
                 });
                 return result;
             }
@@ -166,7 +166,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpNearEndSensor;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpNearEndSensor;
                 });
                 return result;
             }
@@ -194,7 +194,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpRight90;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpRight90;
                 });
                 return result;
             }
@@ -222,7 +222,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpRotate180;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpRotate180;
                 });
                 return result;
             }
@@ -250,7 +250,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpUnderline;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpUnderline;
                 });
                 return result;
             }
@@ -278,7 +278,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CapSlpBothSidesPrint;
+                                   result = ConcretizationDevice(sessionContext.Device).CapSlpBothSidesPrint;
                 });
                 return result;
             }
@@ -309,7 +309,7 @@ namespace TorteRo.POSPrinter {
                                    // CapSlpCartridgeSensor is an enum in the device library. The
                                    // wire contract exposes it as Int32, so the numeric value is
                                    // sent as it stands, flag bits included.
-                                   result = (int)sessionContext.ServiceInstance.CapSlpCartridgeSensor;
+                                   result = (int)ConcretizationDevice(sessionContext.Device).CapSlpCartridgeSensor;
                 });
                 return result;
             }
@@ -339,7 +339,7 @@ namespace TorteRo.POSPrinter {
                 {
                                    // CapSlpColor is sent as its raw Int32 value, the same way as
                                    // the cartridge sensor capability.
-                                   result = (int)sessionContext.ServiceInstance.CapSlpColor;
+                                   result = (int)ConcretizationDevice(sessionContext.Device).CapSlpColor;
                 });
                 return result;
             }
@@ -367,7 +367,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.AsyncMode;
+                                   result = ConcretizationDevice(sessionContext.Device).AsyncMode;
                 });
                 return result;
             }
@@ -394,13 +394,13 @@ namespace TorteRo.POSPrinter {
 
                 // The setter runs on the worker thread like the getters, so writes stay ordered
                 // with reads made through the same DeviceThread. Only one thread touches
-                // ServiceInstance.
+                // the device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                                    // If the device rejects the value, the PosControlException is
                                    // turned into a fault below, and the client learns that the
                                    // write failed.
-                                   sessionContext.ServiceInstance.AsyncMode = AsyncMode;
+                                   ConcretizationDevice(sessionContext.Device).AsyncMode = AsyncMode;
                 });
             }
             catch (POSInit.PosControlException e)
@@ -430,7 +430,7 @@ namespace TorteRo.POSPrinter {
                                    // The cast from the library's enum to the contract enum is by
                                    // underlying value. It stays correct only while both enums give
                                    // each member the same number.
-                                   result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeNotify)sessionContext.ServiceInstance.CartridgeNotify;
+                                   result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeNotify)ConcretizationDevice(sessionContext.Device).CartridgeNotify;
                 });
                 return result;
             }
@@ -460,7 +460,7 @@ namespace TorteRo.POSPrinter {
                                    // The reverse cast from contract to library enum also converts
                                    // by number. A value the client sends that matches no member is
                                    // still passed on, unchecked here.
-                                   sessionContext.ServiceInstance.CartridgeNotify = (POSInit.PrinterCartridgeNotify)CartridgeNotify;
+                                   ConcretizationDevice(sessionContext.Device).CartridgeNotify = (POSInit.PrinterCartridgeNotify)CartridgeNotify;
                 });
             }
             catch (POSInit.PosControlException e)
@@ -487,7 +487,7 @@ namespace TorteRo.POSPrinter {
                 var result = 0;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = (int)sessionContext.ServiceInstance.CharacterSet;
+                                   result = (int)ConcretizationDevice(sessionContext.Device).CharacterSet;
                 });
                 return result;
             }
@@ -517,7 +517,7 @@ namespace TorteRo.POSPrinter {
                                    // The character set is passed to the device as a plain integer.
                                    // Whether it is supported is left to the device, whose
                                    // rejection comes back as a fault.
-                                   sessionContext.ServiceInstance.CharacterSet = (int)CharacterSet;
+                                   ConcretizationDevice(sessionContext.Device).CharacterSet = (int)CharacterSet;
                 });
             }
             catch (POSInit.PosControlException e)
@@ -550,7 +550,7 @@ namespace TorteRo.POSPrinter {
                                    // explicit conversion on the assignment. Any failure of that
                                    // conversion inside the delegate surfaces as a non-device
                                    // exception.
-                                   value = (UnifiedPOS.POSPrinter.V1_3.CharacterSetList)sessionContext.ServiceInstance.CharacterSetList;
+                                   value = (UnifiedPOS.POSPrinter.V1_3.CharacterSetList)ConcretizationDevice(sessionContext.Device).CharacterSetList;
                 });
                 return value;
             }
@@ -578,7 +578,7 @@ namespace TorteRo.POSPrinter {
                 var result = false;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.CoverOpen;
+                                   result = ConcretizationDevice(sessionContext.Device).CoverOpen;
                 });
                 return result;
             }
@@ -609,7 +609,7 @@ namespace TorteRo.POSPrinter {
                                    // The error level is converted by numeric value between the two
                                    // enum types, with the same matching requirement as
                                    // CartridgeNotify.
-                                   result = (UnifiedPOS.POSPrinter.V1_3.PrinterErrorLevel)sessionContext.ServiceInstance.ErrorLevel;
+                                   result = (UnifiedPOS.POSPrinter.V1_3.PrinterErrorLevel)ConcretizationDevice(sessionContext.Device).ErrorLevel;
                 });
                 return result;
             }
@@ -639,7 +639,7 @@ namespace TorteRo.POSPrinter {
                 {
                                    // The error station is converted by numeric value between the
                                    // library and contract station enums.
-                                   result = (UnifiedPOS.POSPrinter.V1_3.PrinterStation)sessionContext.ServiceInstance.ErrorStation;
+                                   result = (UnifiedPOS.POSPrinter.V1_3.PrinterStation)ConcretizationDevice(sessionContext.Device).ErrorStation;
                 });
                 return result;
             }
@@ -669,7 +669,7 @@ namespace TorteRo.POSPrinter {
                 var result = default(String);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                                   result = sessionContext.ServiceInstance.ErrorString;
+                                   result = ConcretizationDevice(sessionContext.Device).ErrorString;
                 });
                 return result;
             }
@@ -699,7 +699,7 @@ namespace TorteRo.POSPrinter {
                 {
                                    // The typeface list is converted to the contract type the same
                                    // way as CharacterSetList.
-                                   value = (UnifiedPOS.POSPrinter.V1_3.FontTypefaceList)sessionContext.ServiceInstance.FontTypefaceList;
+                                   value = (UnifiedPOS.POSPrinter.V1_3.FontTypefaceList)ConcretizationDevice(sessionContext.Device).FontTypefaceList;
                 });
                 return value;
             }
@@ -730,7 +730,7 @@ namespace TorteRo.POSPrinter {
                                    // FlagWhenIdle is read on the worker thread, so the value
                                    // reflects the state once earlier queued calls on that thread
                                    // have run.
-                                   result = sessionContext.ServiceInstance.FlagWhenIdle;
+                                   result = ConcretizationDevice(sessionContext.Device).FlagWhenIdle;
                 });
                 return result;
             }

@@ -25,10 +25,10 @@ namespace TorteRo.POSPrinter
 			{
 				// GetSessionContext sits inside the try. A PosControlException it raises therefore
 				// reaches the caller as the same fault as one raised by the property access.
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					sessionContext.ConsumerObject.FlagWhenIdle = FlagWhenIdle;
+					ConcretizationDevice(sessionContext.Device).FlagWhenIdle = FlagWhenIdle;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -66,13 +66,13 @@ namespace TorteRo.POSPrinter
 				// return below relies on ExecuteOnWorkerThread returning only after the delegate
 				// has run. Otherwise the initial false would be returned.
 				bool result = false;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// The property read happens on the worker thread. A PosControlException from
 					// it reaches the catch below only in the form ExecuteOnWorkerThread surfaces
 					// it on this thread.
-					result = sessionContext.ConsumerObject.MapCharacterSet;
+					result = ConcretizationDevice(sessionContext.Device).MapCharacterSet;
 				});
                 return result;
 			}
@@ -97,11 +97,11 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// The value is passed to the control as given, with no check here.
-					sessionContext.ConsumerObject.MapCharacterSet = MapCharacterSet;
+					ConcretizationDevice(sessionContext.Device).MapCharacterSet = MapCharacterSet;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -126,13 +126,13 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				UnifiedPOS.POSPrinter.V1_3.MapMode result = default(UnifiedPOS.POSPrinter.V1_3.MapMode);
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// The enum cast goes by numeric value and is not range checked. A library
 					// MapMode with no counterpart in the contract's MapMode is passed on as an
 					// undefined value, not rejected.
-					result = (UnifiedPOS.POSPrinter.V1_3.MapMode)sessionContext.ConsumerObject.MapMode;
+					result = (UnifiedPOS.POSPrinter.V1_3.MapMode)ConcretizationDevice(sessionContext.Device).MapMode;
 				});
 				return result;
 			}
@@ -157,12 +157,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// Same numeric cast in the other direction. Whatever integer the client sent
 					// is handed to the control, which decides whether to accept it.
-					sessionContext.ConsumerObject.MapMode = (Microsoft.PointOfService.MapMode)MapMode;
+					ConcretizationDevice(sessionContext.Device).MapMode = (Microsoft.PointOfService.MapMode)MapMode;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -189,12 +189,12 @@ namespace TorteRo.POSPrinter
 				// Normal is only a starting value. The value read on the worker thread replaces
 				// it.
 				UnifiedPOS.POSPrinter.V1_3.Rotation result = UnifiedPOS.POSPrinter.V1_3.Rotation.Normal;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// Numeric cast between the two Rotation types. The contract and library values
 					// must share their underlying numbers for the meaning to carry over.
-					result = (UnifiedPOS.POSPrinter.V1_3.Rotation)sessionContext.ConsumerObject.RotateSpecial;
+					result = (UnifiedPOS.POSPrinter.V1_3.Rotation)ConcretizationDevice(sessionContext.Device).RotateSpecial;
 				});
 				return result;
 			}
@@ -219,12 +219,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// An unchecked numeric cast from the contract Rotation. The control receives
 					// the raw value even if it matches no library member.
-					sessionContext.ConsumerObject.RotateSpecial = (Microsoft.PointOfService.Rotation)RotateSpecial;
+					ConcretizationDevice(sessionContext.Device).RotateSpecial = (Microsoft.PointOfService.Rotation)RotateSpecial;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -253,10 +253,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnLineChars;
+					result = ConcretizationDevice(sessionContext.Device).JrnLineChars;
 				});
 				return result;
 			}
@@ -285,10 +285,10 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					sessionContext.ConsumerObject.JrnLineChars = JrnLineChars;
+					ConcretizationDevice(sessionContext.Device).JrnLineChars = JrnLineChars;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -316,12 +316,12 @@ namespace TorteRo.POSPrinter
 				// built from JrnLineCharsList, so the library's array is read on the worker thread
 				// and not on the service thread.
 				UnifiedPOS.POSPrinter.V1_3.LineCharsList value = new UnifiedPOS.POSPrinter.V1_3.LineCharsList();
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// A new LineCharsList is created on every call rather than reusing the initial
 					// instance.
-					value = new UnifiedPOS.POSPrinter.V1_3.LineCharsList(sessionContext.ConsumerObject.JrnLineCharsList);
+					value = new UnifiedPOS.POSPrinter.V1_3.LineCharsList(ConcretizationDevice(sessionContext.Device).JrnLineCharsList);
 				});
 				return value;
 			}
@@ -347,10 +347,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnLineHeight;
+					result = ConcretizationDevice(sessionContext.Device).JrnLineHeight;
 				});
 				return result;
 			}
@@ -379,10 +379,10 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					sessionContext.ConsumerObject.JrnLineHeight = JrnLineHeight;
+					ConcretizationDevice(sessionContext.Device).JrnLineHeight = JrnLineHeight;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -407,10 +407,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnLineSpacing;
+					result = ConcretizationDevice(sessionContext.Device).JrnLineSpacing;
 				});
                 return result;
 			}
@@ -439,10 +439,10 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					sessionContext.ConsumerObject.JrnLineSpacing = JrnLineSpacing;
+					ConcretizationDevice(sessionContext.Device).JrnLineSpacing = JrnLineSpacing;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -467,10 +467,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnLineWidth;
+					result = ConcretizationDevice(sessionContext.Device).JrnLineWidth;
 				});
 				return result;
 			}
@@ -496,10 +496,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				bool result = false;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnLetterQuality;
+					result = ConcretizationDevice(sessionContext.Device).JrnLetterQuality;
 				});
 				return result;
 			}
@@ -527,10 +527,10 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					sessionContext.ConsumerObject.JrnLetterQuality = JrnLetterQuality;
+					ConcretizationDevice(sessionContext.Device).JrnLetterQuality = JrnLetterQuality;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -555,10 +555,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				bool result = false;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnEmpty;
+					result = ConcretizationDevice(sessionContext.Device).JrnEmpty;
 				});
 				return result;
 			}
@@ -584,10 +584,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				bool result = false;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnNearEnd;
+					result = ConcretizationDevice(sessionContext.Device).JrnNearEnd;
 				});
 				return result;
 			}
@@ -617,13 +617,13 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates result = default(UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates);
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
 					// An unchecked numeric cast. The two state enums must share their underlying
 					// values, and an unmatched library value passes through as an undefined
 					// contract value.
-					result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)sessionContext.ConsumerObject.JrnCartridgeState;
+					result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)ConcretizationDevice(sessionContext.Device).JrnCartridgeState;
 				});
 				return result;
 			}
@@ -649,10 +649,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.JrnCurrentCartridge;
+					result = ConcretizationDevice(sessionContext.Device).JrnCurrentCartridge;
 				});
 				return result;
 			}
@@ -681,10 +681,10 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					sessionContext.ConsumerObject.JrnCurrentCartridge = JrnCurrentCartridge;  
+					ConcretizationDevice(sessionContext.Device).JrnCurrentCartridge = JrnCurrentCartridge;  
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -716,10 +716,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				SessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
 				{
-					result = sessionContext.ConsumerObject.RecLineChars;
+					result = ConcretizationDevice(sessionContext.Device).RecLineChars;
 				});
                 return result;
 			}

@@ -24,7 +24,7 @@ namespace TorteRo.POSPrinter
 			{
 				// The session lookup sits inside the try block, so a failure to resolve ConsumerID
 				// is logged and rethrown through the same catch blocks as a device error.
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// The printer property is only touched inside the delegate, so every device access
 				// runs on the session's worker thread and never on the calling service thread.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
@@ -32,7 +32,7 @@ namespace TorteRo.POSPrinter
 					// The assignment is captured by the delegate and runs on the worker thread. A
 					// device rejection raised there only reaches the catch blocks below if
 					// ExecuteOnWorkerThread passes it back to this thread.
-					sessionContext.DeviceHolder.PosPrinter.RecLineChars = RecLineChars;
+					ConcretizationDevice(sessionContext.Device).RecLineChars = RecLineChars;
 				});
 			}
 			catch (PosControlException ex)
@@ -64,13 +64,13 @@ namespace TorteRo.POSPrinter
 				// tell that the delegate has run. The instance is discarded once the delegate
 				// assigns the device value.
 				UnifiedPOS.POSPrinter.V1_3.LineCharsList value = new UnifiedPOS.POSPrinter.V1_3.LineCharsList();
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// The device list is read as int[] and passed through the contract type's
 					// explicit conversion from int[]. If that conversion is missing or changes,
 					// this line stops compiling or returns a different shape to the client.
-					value = (UnifiedPOS.POSPrinter.V1_3.LineCharsList)((int[])(sessionContext.DeviceHolder.PosPrinter.RecLineCharsList));
+					value = (UnifiedPOS.POSPrinter.V1_3.LineCharsList)((int[])(ConcretizationDevice(sessionContext.Device).RecLineCharsList));
 				});
 				// The value is read after ExecuteOnWorkerThread returns, so this relies on the
 				// delegate having completed by then. Otherwise the placeholder list would be
@@ -96,10 +96,10 @@ namespace TorteRo.POSPrinter
 				// client. Under normal completion the delegate overwrites it with the device
 				// value.
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecLineHeight;
+					result = ConcretizationDevice(sessionContext.Device).RecLineHeight;
 				});
 				// Reading result here relies on the worker-thread call having finished the
 				// assignment. A zero returned while the device reports another height would mean
@@ -121,12 +121,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Receipt line height is forwarded as given. Values the device does not accept
 					// surface as a UposException fault.
-					sessionContext.DeviceHolder.PosPrinter.RecLineHeight = RecLineHeight;
+					ConcretizationDevice(sessionContext.Device).RecLineHeight = RecLineHeight;
 				});
 			}
 			catch (PosControlException ex)
@@ -145,10 +145,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecLineSpacing;
+					result = ConcretizationDevice(sessionContext.Device).RecLineSpacing;
 				});
 				return result;
 			}
@@ -167,12 +167,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Receipt line spacing is forwarded unchanged to the device on the worker
 					// thread.
-					sessionContext.DeviceHolder.PosPrinter.RecLineSpacing = RecLineSpacing;
+					ConcretizationDevice(sessionContext.Device).RecLineSpacing = RecLineSpacing;
 				});
 			}
 			catch (PosControlException ex)
@@ -191,10 +191,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecLineWidth;
+					result = ConcretizationDevice(sessionContext.Device).RecLineWidth;
 				});
 				return result;
 			}
@@ -216,10 +216,10 @@ namespace TorteRo.POSPrinter
 				// The false is a definite-assignment placeholder. The client sees the device's
 				// RecLetterQuality once the delegate has run.
 				bool result = false;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecLetterQuality;
+					result = ConcretizationDevice(sessionContext.Device).RecLetterQuality;
 				});
 				return result;
 			}
@@ -238,12 +238,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Letter quality is set on the worker thread. The device decides whether the
 					// request is honoured or rejected.
-					sessionContext.DeviceHolder.PosPrinter.RecLetterQuality = RecLetterQuality;
+					ConcretizationDevice(sessionContext.Device).RecLetterQuality = RecLetterQuality;
 				});
 			}
 			catch (PosControlException ex)
@@ -264,10 +264,10 @@ namespace TorteRo.POSPrinter
 				// Returns the device's receipt paper-empty flag. The false placeholder is only
 				// what the code would return if the delegate had not assigned it.
 				bool result = false;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecEmpty;
+					result = ConcretizationDevice(sessionContext.Device).RecEmpty;
 				});
 				return result;
 			}
@@ -287,10 +287,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				bool result = false;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecNearEnd;
+					result = ConcretizationDevice(sessionContext.Device).RecNearEnd;
 				});
 				return result;
 			}
@@ -310,10 +310,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecSidewaysMaxLines;
+					result = ConcretizationDevice(sessionContext.Device).RecSidewaysMaxLines;
 				});
 				return result;
 			}
@@ -333,10 +333,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecSidewaysMaxChars;
+					result = ConcretizationDevice(sessionContext.Device).RecSidewaysMaxChars;
 				});
 				return result;
 			}
@@ -356,10 +356,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecLinesToPaperCut;
+					result = ConcretizationDevice(sessionContext.Device).RecLinesToPaperCut;
 				});
 				return result;
 			}
@@ -379,13 +379,13 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				UnifiedPOS.POSPrinter.V1_3.RotationList value = new UnifiedPOS.POSPrinter.V1_3.RotationList();
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// The same int[] to contract-list conversion is used for barcode rotations.
 					// The device array is handed over without filtering, so an empty array gives
 					// an empty rotation list.
-					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])(sessionContext.DeviceHolder.PosPrinter.RecBarCodeRotationList));
+					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])(ConcretizationDevice(sessionContext.Device).RecBarCodeRotationList));
 				});
 				return value;
 			}
@@ -405,12 +405,12 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				UnifiedPOS.POSPrinter.V1_3.RotationList value = new UnifiedPOS.POSPrinter.V1_3.RotationList();
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// The bitmap rotation list goes through the same int[] conversion as the
 					// barcode rotation list.
-					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])(sessionContext.DeviceHolder.PosPrinter.RecBitmapRotationList));
+					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])(ConcretizationDevice(sessionContext.Device).RecBitmapRotationList));
 				});
 				return value;
 			}
@@ -432,13 +432,13 @@ namespace TorteRo.POSPrinter
 				// The numeric value zero is cast to the enum only as a definite-assignment
 				// placeholder. It is replaced by the device state in the delegate.
 				UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)(0);
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// The device's cartridge state is cast by numeric value into the contract's
 					// PrinterCartridgeStates. This holds only while both enums use the same
 					// underlying numbers for the same states, including combined flag values.
-					result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)(sessionContext.DeviceHolder.PosPrinter.RecCartridgeState);
+					result = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)(ConcretizationDevice(sessionContext.Device).RecCartridgeState);
 				});
 				return result;
 			}
@@ -458,10 +458,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.RecCurrentCartridge;
+					result = ConcretizationDevice(sessionContext.Device).RecCurrentCartridge;
 				});
 				return result;
 			}
@@ -480,12 +480,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// The cartridge number is passed through without checks. An unsupported
 					// cartridge is reported by the device as an error.
-					sessionContext.DeviceHolder.PosPrinter.RecCurrentCartridge = RecCurrentCartridge;
+					ConcretizationDevice(sessionContext.Device).RecCurrentCartridge = RecCurrentCartridge;
 				});
 			}
 			catch (PosControlException ex)
@@ -504,10 +504,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.SlpLineChars;
+					result = ConcretizationDevice(sessionContext.Device).SlpLineChars;
 				});
 				return result;
 			}
@@ -526,12 +526,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Slip line characters are forwarded on the worker thread, in the same way as
 					// the receipt setter.
-					sessionContext.DeviceHolder.PosPrinter.SlpLineChars = SlpLineChars;
+					ConcretizationDevice(sessionContext.Device).SlpLineChars = SlpLineChars;
 				});
 			}
 			catch (PosControlException ex)
@@ -550,12 +550,12 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				UnifiedPOS.POSPrinter.V1_3.LineCharsList value = new UnifiedPOS.POSPrinter.V1_3.LineCharsList();
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Slip line-character lists use the same int[] to LineCharsList conversion as
 					// the receipt list.
-					value = (UnifiedPOS.POSPrinter.V1_3.LineCharsList)((int[])(sessionContext.DeviceHolder.PosPrinter.SlpLineCharsList));
+					value = (UnifiedPOS.POSPrinter.V1_3.LineCharsList)((int[])(ConcretizationDevice(sessionContext.Device).SlpLineCharsList));
 				});
 				return value;
 			}
@@ -575,10 +575,10 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				int result = 0;
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = sessionContext.DeviceHolder.PosPrinter.SlpLineHeight;
+					result = ConcretizationDevice(sessionContext.Device).SlpLineHeight;
 				});
 				return result;
 			}
@@ -597,12 +597,12 @@ namespace TorteRo.POSPrinter
 		{
 			try
 			{
-				TorteRo.Common.SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Slip line height is forwarded unchanged. Device rejection becomes a
 					// UposException fault through the catch block below.
-					sessionContext.DeviceHolder.PosPrinter.SlpLineHeight = SlpLineHeight;
+					ConcretizationDevice(sessionContext.Device).SlpLineHeight = SlpLineHeight;
 				});
 			}
 			catch (PosControlException ex)

@@ -32,7 +32,7 @@ namespace TorteRo.POSPrinter
 				var result = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).LineSpacing;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpLineSpacing;
 				});
 				return result;
 			}
@@ -59,7 +59,7 @@ namespace TorteRo.POSPrinter
 				var sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					this.GetSlip(sessionContext).LineSpacing = SlpLineSpacing;
+					this.ConcretizationDevice(sessionContext.Device).SlpLineSpacing = SlpLineSpacing;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
@@ -89,7 +89,7 @@ namespace TorteRo.POSPrinter
 				var result = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).PrintArea.Length;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpLineWidth;
 				});
 				return result;
 			}
@@ -120,7 +120,7 @@ namespace TorteRo.POSPrinter
 				var result = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).LetterQuality;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpLetterQuality;
 				});
 				return result;
 			}
@@ -147,7 +147,7 @@ namespace TorteRo.POSPrinter
 				var sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					this.GetSlip(sessionContext).LetterQuality = SlpLetterQuality;
+					this.ConcretizationDevice(sessionContext.Device).SlpLetterQuality = SlpLetterQuality;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
@@ -177,7 +177,7 @@ namespace TorteRo.POSPrinter
 				var result = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).Empty;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpEmpty;
 				});
 				return result;
 			}
@@ -208,7 +208,7 @@ namespace TorteRo.POSPrinter
 				var result = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).NearEnd;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpNearEnd;
 				});
 				return result;
 			}
@@ -239,7 +239,7 @@ namespace TorteRo.POSPrinter
 				var result = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).SidewaysMaxLines;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpSidewaysMaxLines;
 				});
 				return result;
 			}
@@ -270,7 +270,7 @@ namespace TorteRo.POSPrinter
 				var result = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).SidewaysMaxChars;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpSidewaysMaxChars;
 				});
 				return result;
 			}
@@ -301,7 +301,7 @@ namespace TorteRo.POSPrinter
 				var result = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).BufferLength;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpMaxLines;
 				});
 				return result;
 			}
@@ -332,7 +332,7 @@ namespace TorteRo.POSPrinter
 				var result = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					result = this.GetSlip(sessionContext).LineSize;
+					result = this.ConcretizationDevice(sessionContext.Device).SlpLinesNearEndToEnd;
 				});
 				return result;
 			}
@@ -363,8 +363,8 @@ namespace TorteRo.POSPrinter
 				var value = new UnifiedPOS.POSPrinter.V1_3.RotationList();
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = GetSlip(sessionContext);
-					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int)slip.CapBarCodeRotationList);
+					var slip = ConcretizationDevice(sessionContext.Device);
+					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])slip.SlpBarCodeRotationList);
 				});
 				return value;
 			}
@@ -395,8 +395,8 @@ namespace TorteRo.POSPrinter
 				var value = new UnifiedPOS.POSPrinter.V1_3.RotationList();
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
-					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int)slip.CapBitmapRotationList);
+					var slip = this.ConcretizationDevice(sessionContext.Device);
+					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])slip.SlpBitmapRotationList);
 				});
 				return value;
 			}
@@ -427,8 +427,8 @@ namespace TorteRo.POSPrinter
 				var value = default(UnifiedPOS.POSPrinter.V1_3.PrinterSide);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = GetSlip(sessionContext);
-                    value = (UnifiedPOS.POSPrinter.V1_3.PrinterSide)((int)slip.CurrentSheetSide);
+					var slip = ConcretizationDevice(sessionContext.Device);
+                    value = (UnifiedPOS.POSPrinter.V1_3.PrinterSide)((int)slip.SlpPrintSide);
 				});
 				return value;
 			}
@@ -459,8 +459,8 @@ namespace TorteRo.POSPrinter
 				var value = default(UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
-					value = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)((int)slip.CartridgeState);
+					var slip = this.ConcretizationDevice(sessionContext.Device);
+					value = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)((int)slip.SlpCartridgeState);
 				});
 				return value;
 			}
@@ -491,9 +491,9 @@ namespace TorteRo.POSPrinter
 				var value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
-					if (slip.CurrentCartridge == PrinterCartridge.Black) value = (int)PrinterCartridge.Black;
-					else if (slip.CurrentCartridge == PrinterCartridge.Other) value = (int)PrinterCartridge.Other;
+					var slip = this.ConcretizationDevice(sessionContext.Device);
+					if (slip.SlpCurrentCartridge == PrinterCartridge.Black) value = (int)PrinterCartridge.Black;
+					else if (slip.SlpCurrentCartridge == PrinterCartridge.Other) value = (int)PrinterCartridge.Other;
 					else value = (int)PrinterCartridge.Unknown;
 				});
 				return value;
@@ -521,8 +521,8 @@ namespace TorteRo.POSPrinter
 				var sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
-					slip.CurrentCartridge = (PrinterCartridge)SlpCurrentCartridge;
+					var slip = this.ConcretizationDevice(sessionContext.Device);
+					slip.SlpCurrentCartridge = (PrinterCartridge)SlpCurrentCartridge;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
@@ -552,7 +552,7 @@ namespace TorteRo.POSPrinter
 				var value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
+					var slip = this.ConcretizationDevice(sessionContext.Device);
 					value = slip.CapConcurrentPageMode;
 				});
 				return value;
@@ -585,7 +585,7 @@ namespace TorteRo.POSPrinter
 				var value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this.GetSlip(sessionContext).CapRecPageMode;
+					value = this.ConcretizationDevice(sessionContext.Device).CapRecPageMode;
 				});
 				return value;
 			}
@@ -617,7 +617,7 @@ namespace TorteRo.POSPrinter
 				var value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this.GetSlip(sessionContext).CapSlpPageMode;
+					value = this.ConcretizationDevice(sessionContext.Device).CapSlpPageMode;
 				});
 				return value;
 			}
@@ -648,8 +648,8 @@ namespace TorteRo.POSPrinter
 				var value = System.Drawing.Point.Empty;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
-					value = new System.Drawing.Point(slip.PageModePrintArea.Width,slip.PageModePrintArea.Height);
+					var slip = this.ConcretizationDevice(sessionContext.Device);
+					value = slip.PageModeArea;
 				});
 				return new UnifiedPOS.POSPrinter.V1_3.Point() { X = value.X, Y = value.Y };
 			}
@@ -680,7 +680,7 @@ namespace TorteRo.POSPrinter
 				var value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
+					var slip = this.ConcretizationDevice(sessionContext.Device);
 					value = (int)slip.PageModeDescriptor;
 				});
 				return value;
@@ -712,7 +712,7 @@ namespace TorteRo.POSPrinter
 				var value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
+					var slip = this.ConcretizationDevice(sessionContext.Device);
 					value = slip.PageModeHorizontalPosition;
 				});
 				return value;
@@ -740,15 +740,8 @@ namespace TorteRo.POSPrinter
 				var sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.GetSlip(sessionContext);
-                    if (slip.CapSlpPageMode)
-                    {
-                        slip.PageModePrintArea = new System.Drawing.Rectangle(
-                            PageModeHorizontalPosition,
-                            slip.PageModePrintArea.Y,
-                            slip.PageModePrintArea.Width,
-                            slip.PageModePrintArea.Height);
-                    }
+					var slip = this.ConcretizationDevice(sessionContext.Device);
+					slip.PageModeHorizontalPosition = PageModeHorizontalPosition;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)

@@ -9,6 +9,11 @@ using Microsoft.PointOfService;
 using UnifiedPOS.POSPrinter;
 using UnifiedPOS.POSPrinter.V1_3;
 using TorteRo.Common;
+using TargetMethod = TorteRo.Common.WorkerThreadHolder.TargetMethod;
+using PrinterStation = UnifiedPOS.POSPrinter.V1_3.PrinterStation;
+using PrinterSide = UnifiedPOS.POSPrinter.V1_3.PrinterSide;
+using PageModePrintControl = UnifiedPOS.POSPrinter.V1_3.PageModePrintControl;
+using BarCodeTextPosition = UnifiedPOS.POSPrinter.V1_3.BarCodeTextPosition;
 
 namespace TorteRo.POSPrinter
 {
@@ -42,7 +47,7 @@ namespace TorteRo.POSPrinter
                 // returns.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    value = sessionContext.Device.Description;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 });
     
                 return value;
@@ -93,9 +98,9 @@ namespace TorteRo.POSPrinter
                     // The library's version is copied field by field into the WCF contract type,
                     // since the two types are distinct.
                     value = new UposVersion() { 
-                        Build = sessionContext.Device.DeviceServiceVersion.Build, 
-                        Major = sessionContext.Device.DeviceServiceVersion.Major, 
-                        Minor = sessionContext.Device.DeviceServiceVersion.Minor };
+                        Build = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion.Build, 
+                        Major = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion.Major, 
+                        Minor = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion.Minor };
                 });
     
                 return value;
@@ -139,7 +144,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    value = sessionContext.Device.PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 });
     
                 return value;
@@ -182,7 +187,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    value = sessionContext.Device.PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
     
                 return value;
@@ -245,7 +250,7 @@ namespace TorteRo.POSPrinter
                             {
                                 // A session counts only when its device is both claimed and
                                 // enabled; a claimed but disabled device is not reported.
-                                if (sessionContext.Device.Claimed == true && sessionContext.Device.DeviceEnabled == true)
+                                if (ConcretizationDevice(sessionContext.Device).Claimed == true && ConcretizationDevice(sessionContext.Device).DeviceEnabled == true)
                                 {
                                     claimedConsumerID = id;
                                 }
@@ -389,7 +394,15 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    sessionContext.Device.Open();
+                    // The device is created for the session on its first open, then opened, and
+                    // its events are handed to the session context, which raises them to this core.
+                    base.OpenDeviceInSessionContext(sessionContext, "POSPrinter", sessionContext.DeviceName);
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.Open();
+                    device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    device.OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                    device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ePos)
@@ -422,7 +435,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    sessionContext.Device.Close();
+                    DisposeDevice(sessionContext);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ePos)
@@ -485,10 +498,9 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    // The session device is used as a PosPrinter; a different device type would
-                    // fail this cast with InvalidCastException, which is logged and rethrown
-                    // rather than turned into a UPOS fault.
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    // The session device is used as a PosPrinter; a session whose device is not
+                    // open fails as Closed.
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     device.ClearPrintArea();
                 });
             }
@@ -515,7 +527,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     // The contract enum is cast straight to the library enum, which relies on both
                     // using the same underlying numeric values.
                     Microsoft.PointOfService.PageModePrintControl control = (Microsoft.PointOfService.PageModePrintControl)Control;
@@ -545,7 +557,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     // Timeout is passed unchanged to the device, so its units and special values
                     // are those the device defines.
                     device.BeginInsertion(Timeout);
@@ -574,7 +586,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     device.BeginRemoval(Timeout);
                 });
             }
@@ -601,7 +613,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     // Side is cast by numeric value from the contract enum to the library enum.
                     Microsoft.PointOfService.PrinterSide side = (Microsoft.PointOfService.PrinterSide)Side;
                     device.ChangePrintSide(side);
@@ -630,7 +642,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     // Percentage is passed to the device unchanged.
                     device.CutPaper(Percentage);
                 });
@@ -658,7 +670,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     device.EndInsertion();
                 });
             }
@@ -685,7 +697,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     device.EndRemoval();
                 });
             }
@@ -712,7 +724,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     // Type is passed to the device unchanged as an integer.
                     device.MarkFeed(Type);
                 });
@@ -740,12 +752,13 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
-                    // Station and text position are converted by numeric value; symbology, height,
-                    // width and alignment are passed to the device as given.
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    // Station and text position are converted by numeric value; the data is turned
+                    // from ARTS binary back into text as in PrintNormal; symbology, height, width and
+                    // alignment are passed to the device as given.
                     Microsoft.PointOfService.PrinterStation station = (Microsoft.PointOfService.PrinterStation)Station;
                     Microsoft.PointOfService.BarCodeTextPosition textPosition = (Microsoft.PointOfService.BarCodeTextPosition)TextPosition;
-                    device.PrintBarCode(station, Data, Symbology, Height, Width, Alignment, textPosition);
+                    device.PrintBarCode(station, ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data)), Symbology, Height, Width, Alignment, textPosition);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ePos)
@@ -771,7 +784,7 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // The device is converted to the concrete provider type here, outside the worker
                 // thread, only to read AsyncMode for the file helper.
-                POSPrinterServiceProvider device = this.ConcretizationDevice(sessionContext.Device);
+                PosPrinter device = this.ConcretizationDevice(sessionContext.Device);
 
                 // The bitmap is given as a URI and is made available as a local path before
                 // printing; the second argument is true only when the device is not in async mode,
@@ -781,7 +794,7 @@ namespace TorteRo.POSPrinter
                 {
                     sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                     {
-                        PosPrinter posDevice = (PosPrinter)sessionContext.Device;
+                        PosPrinter posDevice = ConcretizationDevice(sessionContext.Device);
                         Microsoft.PointOfService.PrinterStation station = (Microsoft.PointOfService.PrinterStation)Station;
                         posDevice.PrintBitmap(station, Path, Width, Alignment);
                     });
@@ -792,7 +805,7 @@ namespace TorteRo.POSPrinter
                 this.LogWriteLineException(MethodInfo.GetCurrentMethod(), eNS);
 
                 UnifiedPOS.POSPrinter.V1_3.UposException uposException = new UnifiedPOS.POSPrinter.V1_3.UposException();
-                uposException.ErrorCode = (UnifiedPOS.POSPrinter.V1_3.ErrorCode)UnifiedPOS.Common.ErrorCode.Failure;
+                uposException.ErrorCode = UnifiedPOS.POSPrinter.V1_3.ErrorCode.Failure;
                 uposException.ErrorCodeExtended = 0;
 
                 throw new FaultException<UnifiedPOS.POSPrinter.V1_3.UposException>(uposException, eNS.Message);
@@ -821,11 +834,10 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread((TargetMethod)delegate()
                 {
-                    PosPrinter device = (PosPrinter)sessionContext.Device;
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
                     Microsoft.PointOfService.PrinterStation station = (Microsoft.PointOfService.PrinterStation)Station;
-                    // Data goes to the device unchanged; no code-page conversion is applied in
-                    // this method.
-                    device.PrintImmediate(station, Data);
+                    // Data is turned from ARTS binary back into text as in PrintNormal.
+                    device.PrintImmediate(station, ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data)));
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ePos)

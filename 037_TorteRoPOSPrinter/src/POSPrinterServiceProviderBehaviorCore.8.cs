@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
@@ -8,6 +9,8 @@ using TorteRo.Common;
 using System.Reflection;
 using PosControlException = Microsoft.PointOfService.PosControlException;
 using PosPrinter = Microsoft.PointOfService.PosPrinter;
+using PosCommon = Microsoft.PointOfService.PosCommon;
+using StatisticCategories = Microsoft.PointOfService.StatisticCategories;
 
 namespace TorteRo.POSPrinter
 {
@@ -27,7 +30,8 @@ namespace TorteRo.POSPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    device.PrintNormal((Microsoft.PointOfService.PrinterStation)Convert[Station],Data);
+                    // The ARTS binary text (\uXXXX escapes) is turned back into text for the device.
+                    device.PrintNormal((Microsoft.PointOfService.PrinterStation)Convert[Station],ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data)));
                 });
             }
             catch (PosControlException e)
@@ -50,7 +54,7 @@ namespace TorteRo.POSPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    device.PrintTwoNormal((Microsoft.PointOfService.PrinterStation)Convert[Station],Data1,Data2);
+                    device.PrintTwoNormal((Microsoft.PointOfService.PrinterStation)Convert[Station],ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data1)),ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data2)));
                 });
             }
             catch (PosControlException e)
@@ -119,7 +123,7 @@ namespace TorteRo.POSPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    device.SetLogo((Microsoft.PointOfService.PrinterLogoLocation)Convert[Location],Data);
+                    device.SetLogo((Microsoft.PointOfService.PrinterLogoLocation)Convert[Location],ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data)));
                 });
             }
             catch (PosControlException e)
@@ -165,7 +169,7 @@ namespace TorteRo.POSPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    device.ValidateData((Microsoft.PointOfService.PrinterStation)Convert[Station],Data);
+                    device.ValidateData((Microsoft.PointOfService.PrinterStation)Convert[Station],ProcessEscapeSequence(ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data)));
                 });
             }
             catch (PosControlException e)
@@ -327,8 +331,43 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    device.ResetStatistics((string)StatisticsBuffer);
+                    PosPrinter posPrinter = ConcretizationDevice(sessionContext.Device);
+
+                    List<string> statisticsBufferForPosForNetCommon = new List<string>();
+                    foreach (UnifiedPOS.POSPrinter.V1_3.Statistic statistic in StatisticsBuffer)
+                    {
+                        statisticsBufferForPosForNetCommon.Add(statistic.Name);
+                    }
+
+                    // This follows the same count-and-keyword mapping as RetrieveStatistics. An empty
+                    // list resets everything.
+                    switch (statisticsBufferForPosForNetCommon.Count)
+                    {
+                        case 0:
+                            ((PosCommon)posPrinter).ResetStatistics();
+                            break;
+                        case 1:
+                            string singleProperty = statisticsBufferForPosForNetCommon[0];
+                            switch (singleProperty)
+                            {
+                                case "":
+                                    ((PosCommon)posPrinter).ResetStatistics(StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    ((PosCommon)posPrinter).ResetStatistics(StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    ((PosCommon)posPrinter).ResetStatistics(StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    ((PosCommon)posPrinter).ResetStatistic(singleProperty);
+                                    break;
+                            }
+                            break;
+                        default:
+                            ((PosCommon)posPrinter).ResetStatistics(statisticsBufferForPosForNetCommon.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException e)
@@ -351,8 +390,51 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    res = device.RetrieveStatistics((string)StatisticsBuffer);
+                    PosPrinter posPrinter = ConcretizationDevice(sessionContext.Device);
+
+                    List<string> statisticsBufferForPosForNetCommon = new List<string>();
+                    foreach (UnifiedPOS.POSPrinter.V1_3.Statistic statistic in StatisticsBuffer)
+                    {
+                        statisticsBufferForPosForNetCommon.Add(statistic.Name);
+                    }
+
+                    // The number of names picks the overload. An empty list asks for every statistic,
+                    // one name may be a category keyword or a single statistic, and two or more names
+                    // are passed on as an array.
+                    switch (statisticsBufferForPosForNetCommon.Count)
+                    {
+                        case 0:
+                            res = ((PosCommon)posPrinter).RetrieveStatistics();
+                            break;
+                        case 1:
+                            string singleProperty = statisticsBufferForPosForNetCommon[0];
+                            switch (singleProperty)
+                            {
+                                // Inside a one-name list, the keywords "", "M_" and "U_" stand for
+                                // all, manufacturer and UnifiedPOS categories. Any other name is read
+                                // as one statistic.
+                                case "":
+                                    res = ((PosCommon)posPrinter).RetrieveStatistics(StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    res = ((PosCommon)posPrinter).RetrieveStatistics(StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    res = ((PosCommon)posPrinter).RetrieveStatistics(StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    {
+                                        res = ((PosCommon)posPrinter).RetrieveStatistic(singleProperty);
+                                    }
+                                    break;
+                            }
+                            break;
+                        // With two or more names, a "" or "M_" in the list is passed through as a
+                        // plain name and is not read as a category.
+                        default:
+                            res = ((PosCommon)posPrinter).RetrieveStatistics(statisticsBufferForPosForNetCommon.ToArray());
+                            break;
+                    }
                 });
                 return res;
             }
@@ -375,8 +457,46 @@ namespace TorteRo.POSPrinter
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
-                    device.UpdateStatistics((string)StatisticsBuffer);
+                    PosPrinter posPrinter = ConcretizationDevice(sessionContext.Device);
+
+                    List<Microsoft.PointOfService.Statistic> statisticsBufferForPosForNetCommon = new List<Microsoft.PointOfService.Statistic>();
+                    foreach (UnifiedPOS.POSPrinter.V1_3.Statistic statistic in StatisticsBuffer)
+                    {
+                        statisticsBufferForPosForNetCommon.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
+                    }
+
+                    switch (statisticsBufferForPosForNetCommon.Count)
+                    {
+                        // An empty list is passed on as an empty array. It is not mapped to a category
+                        // as in the other statistics methods.
+                        case 0:
+                            ((PosCommon)posPrinter).UpdateStatistics(statisticsBufferForPosForNetCommon.ToArray());
+                            break;
+                        case 1:
+                            Microsoft.PointOfService.Statistic statistic = statisticsBufferForPosForNetCommon[0];
+                            string singleProperty = statistic.Name;
+                            switch (singleProperty)
+                            {
+                                // With a single entry, the name picks the category and its value is
+                                // used as the new value for that whole category.
+                                case "":
+                                    ((PosCommon)posPrinter).UpdateStatistics(StatisticCategories.All, statistic.Value);
+                                    break;
+                                case "M_":
+                                    ((PosCommon)posPrinter).UpdateStatistics(StatisticCategories.Manufacturer, statistic.Value);
+                                    break;
+                                case "U_":
+                                    ((PosCommon)posPrinter).UpdateStatistics(StatisticCategories.Upos, statistic.Value);
+                                    break;
+                                default:
+                                    ((PosCommon)posPrinter).UpdateStatistic(statistic.Name, statistic.Value);
+                                    break;
+                            }
+                            break;
+                        default:
+                            ((PosCommon)posPrinter).UpdateStatistics(statisticsBufferForPosForNetCommon.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException e)
@@ -398,7 +518,12 @@ namespace TorteRo.POSPrinter
                 CompareFirmwareResult result=CompareFirmwareResult.Unknown;
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, delegate(string localFirmwareFileName)
                 {
-                    result = (CompareFirmwareResult)GetSessionContext(ConsumerID).Device.CompareFirmwareVersion(localFirmwareFileName);
+                    ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(localFirmwareFileName);
+                        result = (CompareFirmwareResult)Convert[ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(localFirmwareFileName)];
+                    });
                 });
                 return result;
             }
@@ -420,7 +545,12 @@ namespace TorteRo.POSPrinter
             {
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, delegate(string localFirmwareFileName)
                 {
-                    GetSessionContext(ConsumerID).Device.UpdateFirmware(localFirmwareFileName);
+                    ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(localFirmwareFileName);
+                        ConcretizationDevice(sessionContext.Device).UpdateFirmware(localFirmwareFileName);
+                    });
                 });
             }
             catch (PosControlException e)
@@ -440,6 +570,582 @@ namespace TorteRo.POSPrinter
             return _wsposVersion;
         }
 
+        // The common properties and the page mode properties below came only as methods without a
+        // ConsumerID (piece .12, left out of the build); here they take the ConsumerID like the rest.
+
+        public virtual PowerReporting GetCapPowerReporting(string ConsumerID)
+        {
+            try
+            {
+                PowerReporting value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = (PowerReporting)Convert[device.CapPowerReporting];
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetCapStatisticsReporting(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.CapStatisticsReporting;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetCapUpdateStatistics(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.CapUpdateStatistics;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetCapCompareFirmwareVersion(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.CapCompareFirmwareVersion;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetCapUpdateFirmware(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.CapUpdateFirmware;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual string GetCheckHealthText(string ConsumerID)
+        {
+            try
+            {
+                string value = null;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.CheckHealthText;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetClaimed(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.Claimed;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetDeviceEnabled(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.DeviceEnabled;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetDeviceEnabled(string ConsumerID,bool DeviceEnabled)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.DeviceEnabled = DeviceEnabled;
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual bool GetFreezeEvents(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.FreezeEvents;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetFreezeEvents(string ConsumerID,bool FreezeEvents)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.FreezeEvents = FreezeEvents;
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual PowerNotification GetPowerNotify(string ConsumerID)
+        {
+            try
+            {
+                PowerNotification value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = (PowerNotification)Convert[device.PowerNotify];
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetPowerNotify(string ConsumerID,PowerNotification PowerNotify)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.PowerNotify = (Microsoft.PointOfService.PowerNotification)Convert[PowerNotify];
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual PowerState GetPowerState(string ConsumerID)
+        {
+            try
+            {
+                PowerState value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = (PowerState)Convert[device.PowerState];
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual ControlState GetState(string ConsumerID)
+        {
+            try
+            {
+                ControlState value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = (ControlState)Convert[device.State];
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual string GetDeviceControlDescription(string ConsumerID)
+        {
+            GetSessionContext(ConsumerID);
+            return _deviceControlDescription;
+        }
+
+        public virtual UposVersion GetDeviceControlVersion(string ConsumerID)
+        {
+            GetSessionContext(ConsumerID);
+            return _deviceControlVersion;
+        }
+
+        public virtual Rectangle GetPageModePrintArea(string ConsumerID)
+        {
+            try
+            {
+                Rectangle value = null;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = new Rectangle() { X = device.PageModePrintArea.X, Y = device.PageModePrintArea.Y, Width = device.PageModePrintArea.Width, Height = device.PageModePrintArea.Height };
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetPageModePrintArea(string ConsumerID,Rectangle PageModePrintArea)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.PageModePrintArea = new System.Drawing.Rectangle(PageModePrintArea.X, PageModePrintArea.Y, PageModePrintArea.Width, PageModePrintArea.Height);
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual PageModePrintDirection GetPageModePrintDirection(string ConsumerID)
+        {
+            try
+            {
+                PageModePrintDirection value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = (PageModePrintDirection)Convert[device.PageModePrintDirection];
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetPageModePrintDirection(string ConsumerID,PageModePrintDirection PageModePrintDirection)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.PageModePrintDirection = (Microsoft.PointOfService.PageModePrintDirection)Convert[PageModePrintDirection];
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual PrinterStation GetPageModeStation(string ConsumerID)
+        {
+            try
+            {
+                PrinterStation value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = (PrinterStation)Convert[device.PageModeStation];
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetPageModeStation(string ConsumerID,PrinterStation PageModeStation)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.PageModeStation = (Microsoft.PointOfService.PrinterStation)Convert[PageModeStation];
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual int GetPageModeVerticalPosition(string ConsumerID)
+        {
+            try
+            {
+                int value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    value = device.PageModeVerticalPosition;
+                });
+                return value;
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
+        public virtual void SetPageModeVerticalPosition(string ConsumerID,int PageModeVerticalPosition)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    PosPrinter device = ConcretizationDevice(sessionContext.Device);
+                    device.PageModeVerticalPosition = PageModeVerticalPosition;
+                });
+            }
+            catch (PosControlException e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw new FaultException<UposException>(new UposException() { ErrorCode = (ErrorCode)Convert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended }, e.Message);
+            }
+            catch (Exception e)
+            {
+                this.LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), e);
+                throw;
+            }
+        }
+
         protected override void SessionContext_ServiceDataEvent(object sender, Microsoft.PointOfService.DataEventArgs e)
         {
             try
@@ -450,9 +1156,7 @@ namespace TorteRo.POSPrinter
                 {
                     Thread th = new Thread(delegate()
                         {
-                            OperationContextScope consumerScope = new OperationContextScope((IClientChannel)sessionContext.ConsumerEventPort);
-                            DataEventArgs obj = new DataEventArgs();
-                            sessionContext.ConsumerEventPort.DataEvent(sessionContext.ConsumerID, obj);
+                            // POSPrinterEvent has no DataEvent: a printer raises no data, so nothing is pushed.
                         });
                     th.Start();
                     th.Join();
@@ -491,14 +1195,7 @@ namespace TorteRo.POSPrinter
                 {
                     Thread th = new Thread(delegate()
                     {
-                        OperationContextScope consumerScope = new OperationContextScope((IClientChannel)sessionContext.ConsumerEventPort);
-                        DirectIOEventArgs obj = new DirectIOEventArgs();
-                        obj.Command = e.Command;
-                        obj.Data = e.Data;
-                        obj.Object = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
-                        sessionContext.ConsumerEventPort.DirectIOEvent(sessionContext.ConsumerID, obj);
-                        e.Data = obj.Data;
-                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)obj.Object);
+                        pos_DirectIO(sender, e);
                     });
                     th.Start();
                     th.Join();

@@ -34,7 +34,7 @@ namespace TorteRo.POSPrinter
                 {
                     // Callback mode runs the consumer handler on its own thread but joins it at
                     // once, so this handler still blocks until the client callback has finished.
-                    if (del == null) del = sessionContext.ConsumersProviderHandlingErrorEvent;
+                    if (del == null) del = () => pos_Error(sender, comArgs);
                     System.Threading.Thread thread = new System.Threading.Thread(del);
                     thread.Start();
                     thread.Join();
@@ -96,7 +96,7 @@ namespace TorteRo.POSPrinter
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (del == null) del = sessionContext.ConsumersHandlingOutputCompleteEvent;
+                    if (del == null) del = () => pos_OutputComplete(sender, comArgs);
                     System.Threading.Thread thread = new System.Threading.Thread(del);
                     thread.Start();
                     thread.Join();
@@ -142,7 +142,7 @@ namespace TorteRo.POSPrinter
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (del == null) del = sessionContext.ConsumersProviderHandlingUpdateEvent;
+                    if (del == null) del = () => pos_StatusUpdate(sender, comArgs);
                     System.Threading.Thread thread = new System.Threading.Thread(del);
                     thread.Start();
                     thread.Join();
@@ -186,7 +186,8 @@ namespace TorteRo.POSPrinter
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (del == null) del = sessionContext.ConsumersProviderHandlingTransitionEvent;
+                    // POSPrinterEvent has no TransitionEvent: nothing is pushed.
+                    if (del == null) del = delegate() { };
                     System.Threading.Thread thread = new System.Threading.Thread(del);
                     thread.Start();
                     thread.Join();
@@ -453,6 +454,195 @@ namespace TorteRo.POSPrinter
                 throw;
             }
         }
+
+        // Duplex mode: the handlers above push each event to the consumer's POSPrinterEvents
+        // endpoint through these methods (brought from piece .13, which is left out of the build).
+        /// <summary>
+        /// Notifies the consumer when the device raises a DirectIO event.
+        /// </summary>
+        /// <param name="e">DirectIOEventArgs instance.</param>
+        void pos_DirectIO(object sender, Microsoft.PointOfService.DirectIOEventArgs e)
+        {
+            ISessionContext sessionContext = sender as ISessionContext;
+
+            UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent eventClient = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            // Each event handler repeats the notification until it succeeds, but only when the
+            // error is a timeout or an unreachable endpoint. Any other exception ends the loop at
+            // once, so the event is dropped silently.
+            bool retry = false;
+            do
+            {
+                try
+                {
+                    ///object convert
+                    string _object = (string)e.Object;
+
+                    ///ARTS binary convert
+                    string objectString = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, _object);
+
+                    UnifiedPOS.POSPrinterEvents.V1_3.DirectIOData temp = eventClient.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, objectString);
+                    // The consumer can change Data and Object in its reply. They are written back
+                    // to the event args so the device sees the client's answer.
+                    e.Data = temp.Data;
+                    e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)temp.Obj);
+
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException ||
+                        ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+                        // The retry loop has no count limit. It ends only on success, on a
+                        // non-network error, or when the session is closed, so a lost client keeps
+                        // this thread retrying until the session closes.
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            break;
+                        }
+                        LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                    {
+                        break;
+                    }
+                }
+            } while (retry);
+        }
+
+        /// <summary>
+        /// Notifies the consumer when the device raises an Error event.
+        /// </summary>
+        /// <param name="e">DeviceErrorEventArgs instance.</param>
+        void pos_Error(object sender, Microsoft.PointOfService.DeviceErrorEventArgs e)
+        {
+            ISessionContext sessionContext = sender as ISessionContext;
+
+            UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent eventClient = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                try
+                {
+                    UnifiedPOS.POSPrinterEvents.V1_3.ErrorResponse result = eventClient.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp,
+                        (UnifiedPOS.POSPrinterEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.POSPrinterEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.POSPrinterEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+
+                    // The consumer's chosen ErrorResponse is mapped back to the POS for .NET value
+                    // so the device acts on it.
+                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[result];
+
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException ||
+                        ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            // If the session closed during a retry, the response is set to Clear,
+                            // so the device does not wait on or retry an error that no client can
+                            // answer.
+                            e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                            break;
+                        }
+                        LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                    {
+                        // For any other failure the ErrorResponse keeps the value the device sent,
+                        // because nothing is written to it before the loop ends.
+                        break;
+                    }
+                }
+            } while (retry);
+        }
+
+        /// <summary>
+        /// Notifies the consumer when the device raises an OutputComplete event.
+        /// </summary>
+        /// <param name="e">OutputCompleteEventArgs instance.</param>
+        void pos_OutputComplete(object sender, Microsoft.PointOfService.OutputCompleteEventArgs e)
+        {
+            ISessionContext sessionContext = sender as ISessionContext;
+
+            UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent eventClient = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                try
+                {
+                    // OutputComplete carries no reply, so the only result that matters is whether
+                    // the notification got through.
+                    eventClient.OutputCompleteEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.OutputId);
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException ||
+                        ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            break;
+                        }
+                        LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                    {
+                        break;
+                    }
+                }
+            } while (retry);
+        }
+
+        /// <summary>
+        /// Notifies the consumer when the device raises a StatusUpdate event.
+        /// </summary>
+        /// <param name="e">StatusUpdateEventArgs instance.</param>
+        void pos_StatusUpdate(object sender, Microsoft.PointOfService.StatusUpdateEventArgs e)
+        {
+            ISessionContext sessionContext = sender as ISessionContext;
+
+            UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent eventClient = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                try
+                {
+                    eventClient.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException ||
+                        ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            break;
+                        }
+                        LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                    {
+                        break;
+                    }
+                }
+            } while (retry);
+        }
         #endregion
 
         #region ServiceProviderBehaviorBase abstruct Method implements
@@ -543,8 +733,9 @@ namespace TorteRo.POSPrinter
 		{
 			if (device == null)
 			{
-                // A null device is reported to the client as Closed.
-                throw new FaultException<UposException>(new UposException() { ErrorCode = ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+                // A null device is reported to the client as Closed: as a PosControlException, which
+                // the worker thread passes on and the operation maps to the Closed fault.
+                throw new Microsoft.PointOfService.PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
 
             // A device that is not a PosPrinter yields null, and callers such as DisposeDevice
@@ -576,10 +767,17 @@ namespace TorteRo.POSPrinter
 				int value = 0;
 				
                 ISessionContext sessionContext = GetSessionContext(consumerID);
-				// The call runs on the session's device worker thread, but the delegate always
-				// sets 0, so this getter always returns 0.
+				// A device that is not a legacy service object has no binary conversion, so the
+				// getter reports 0 for it.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread((WorkerThreadHolder.TargetMethod)delegate() {
-                    value = 0;
+                    if (sessionContext.IsLegacySO)
+                    {
+                        value = (int)((Microsoft.PointOfService.ILegacyControlObject)sessionContext.Device).BinaryConversion;
+                    }
+                    else
+                    {
+                        value = 0;
+                    }
                 });
 				
 				return value;
@@ -606,9 +804,13 @@ namespace TorteRo.POSPrinter
 			try
 			{
 				ISessionContext sessionContext = GetSessionContext(consumerID);
-				// The delegate is empty, so the value passed in is never applied; only
-				// GetSessionContext can fail here.
+				// For a device that is not a legacy service object, the setter does nothing and
+				// gives no error.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread((WorkerThreadHolder.TargetMethod)delegate() {
+                    if (sessionContext.IsLegacySO)
+                    {
+                        ((Microsoft.PointOfService.ILegacyControlObject)sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion)binaryConversion;
+                    }
                 });
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)

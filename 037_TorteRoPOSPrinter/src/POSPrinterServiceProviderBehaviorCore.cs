@@ -5,7 +5,6 @@ namespace TorteRo.POSPrinter
     using System.ServiceModel;
     using Microsoft.PointOfService;
     using POSError = Microsoft.PointOfService.ErrorCode;
-    using POSPrinterServiceClientsDiagnosticsProvider = TorteRo.Common.ServiceClientsDiagnosticsProvider<UnifiedPOS.POSPrinter.V1_3.POSPrinterClientsDiagnostics, UnifiedPOS.POSPrinter.V1_3.POSPrinterServiceState, UnifiedPOS.POSPrinter.V1_3.POSPrinterProviderDiagnostics>;
     using UnifiedPOS.POSPrinter.V1_3;
     using TorteRo.Common;
 
@@ -109,17 +108,16 @@ namespace TorteRo.POSPrinter
                 // The session is looked up before any work is sent to the worker thread. If this
                 // throws a PosControlException, it is mapped to a fault like any device error; any
                 // other exception is logged and rethrown.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Device properties are read on the session's own device thread rather than on the
                 // WCF request thread, so that every access to one device object happens on one
                 // thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    // The session's service object is cast to PosPrinter without a check. A
-                    // session holding any other kind of object fails here with an
-                    // InvalidCastException, which goes out through the general handler.
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).OutputID;
+                    // ConcretizationDevice gives the session's PosPrinter; a session whose device
+                    // is not open fails here as Closed.
+                    result = ConcretizationDevice(sessionContext.Device).OutputId;
                 });
 
                 return result;
@@ -158,14 +156,14 @@ namespace TorteRo.POSPrinter
                 // the zero value of CharacterSetCapability, whether or not that is a named member.
                 UnifiedPOS.POSPrinter.V1_3.CharacterSetCapability result = 0;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // This is a numeric cast between two separate enums. It is only correct while
                     // the library's CapCharacterSet values and the service's
                     // CharacterSetCapability values stay numerically equal.
-                    result = (UnifiedPOS.POSPrinter.V1_3.CharacterSetCapability)((PosPrinter)sessionContext.ServiceObjectForSession).CapCharacterSet;
+                    result = (UnifiedPOS.POSPrinter.V1_3.CharacterSetCapability)ConcretizationDevice(sessionContext.Device).CapCharacterSet;
                 });
 
                 return result;
@@ -199,11 +197,11 @@ namespace TorteRo.POSPrinter
                 // Device errors come back as faults, not as false.
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapConcurrentJrnRec;
+                    result = ConcretizationDevice(sessionContext.Device).CapConcurrentJrnRec;
                 });
 
                 return result;
@@ -231,11 +229,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapConcurrentJrnSlp;
+                    result = ConcretizationDevice(sessionContext.Device).CapConcurrentJrnSlp;
                 });
 
                 return result;
@@ -263,11 +261,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapConcurrentRecSlp;
+                    result = ConcretizationDevice(sessionContext.Device).CapConcurrentRecSlp;
                 });
 
                 return result;
@@ -295,11 +293,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapCoverSensor;
+                    result = ConcretizationDevice(sessionContext.Device).CapCoverSensor;
                 });
 
                 return result;
@@ -327,11 +325,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapMapCharacterSet;
+                    result = ConcretizationDevice(sessionContext.Device).CapMapCharacterSet;
                 });
 
                 return result;
@@ -359,11 +357,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapTransaction;
+                    result = ConcretizationDevice(sessionContext.Device).CapTransaction;
                 });
 
                 return result;
@@ -391,11 +389,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnPresent;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnPresent;
                 });
 
                 return result;
@@ -423,11 +421,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrn2Color;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrn2Color;
                 });
 
                 return result;
@@ -455,11 +453,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnBold;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnBold;
                 });
 
                 return result;
@@ -487,11 +485,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnDhigh;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnDhigh;
                 });
 
                 return result;
@@ -519,11 +517,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnDwide;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnDwide;
                 });
 
                 return result;
@@ -551,11 +549,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnDwideDhigh;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnDwideDhigh;
                 });
 
                 return result;
@@ -583,11 +581,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnEmptySensor;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnEmptySensor;
                 });
 
                 return result;
@@ -615,11 +613,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnItalic;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnItalic;
                 });
 
                 return result;
@@ -647,11 +645,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnNearEndSensor;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnNearEndSensor;
                 });
 
                 return result;
@@ -679,11 +677,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnUnderline;
+                    result = ConcretizationDevice(sessionContext.Device).CapJrnUnderline;
                 });
 
                 return result;
@@ -711,13 +709,13 @@ namespace TorteRo.POSPrinter
             {
                 int result = 0;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // The cartridge sensor value is passed through as its raw integer, so any
                     // combination of flags the device reports reaches the client unchanged.
-                    result = (int)((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnCartridgeSensor;
+                    result = (int)ConcretizationDevice(sessionContext.Device).CapJrnCartridgeSensor;
                 });
 
                 return result;
@@ -745,13 +743,13 @@ namespace TorteRo.POSPrinter
             {
                 int result = 0;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // Like the cartridge sensor, the journal color capability goes out as a plain
                     // int. Clients must read it using the library's numeric values.
-                    result = (int)((PosPrinter)sessionContext.ServiceObjectForSession).CapJrnColor;
+                    result = (int)ConcretizationDevice(sessionContext.Device).CapJrnColor;
                 });
 
                 return result;
@@ -779,11 +777,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapRecPresent;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecPresent;
                 });
 
                 return result;
@@ -811,11 +809,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapRec2Color;
+                    result = ConcretizationDevice(sessionContext.Device).CapRec2Color;
                 });
 
                 return result;
@@ -843,11 +841,11 @@ namespace TorteRo.POSPrinter
             {
                 bool result = false;
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    result = ((PosPrinter)sessionContext.ServiceObjectForSession).CapRecBarCode;
+                    result = ConcretizationDevice(sessionContext.Device).CapRecBarCode;
                 });
 
                 return result;
