@@ -1094,7 +1094,12 @@ namespace TorteRo.Scanner
                 {
                     // The device is opened on the session's own worker thread, so all later device
                     // access stays on the thread that opened it.
-                    this.OpenDeviceOnWorkerThread(sessionContext);
+                    base.OpenDeviceInSessionContext(sessionContext, "Scanner", sessionContext.DeviceName);
+                    ConcretizationDevice(sessionContext.Device).Open();
+                    ConcretizationDevice(sessionContext.Device).DataEvent += sessionContext.DeviceDataEventHandler;
+                    ConcretizationDevice(sessionContext.Device).DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    ConcretizationDevice(sessionContext.Device).ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -2416,11 +2421,12 @@ namespace TorteRo.Scanner
         protected virtual Microsoft.PointOfService.Scanner ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
         {
             // A session without an open device maps to a UnifiedPOS Closed fault. This is the
-            // error a client sees when it calls before OpenDevice or after CloseDevice.
+            // error a client sees when it calls before OpenDevice or after CloseDevice. It is
+            // thrown as the library's Closed error, which the worker thread passes on as it is and
+            // the callers map to the fault.
             if (device == null)
             {
-                throw new FaultException<UnifiedPOS.Scanner.V1_3.UposException>(
-                    new UnifiedPOS.Scanner.V1_3.UposException() { ErrorCode = ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+                throw new Microsoft.PointOfService.PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             // The as-cast gives null for a device that is not a scanner. Callers then fail with
             // NullReferenceException rather than a fault.
