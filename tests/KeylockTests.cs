@@ -1,0 +1,142 @@
+using System;
+using System.IO;
+using System.ServiceModel;
+using System.Threading.Tasks;
+using UnifiedPOS.Keylock.V1_3;
+using Xunit;
+
+namespace Backend.Tests
+{
+    [Collection("Host")]
+    public class KeylockTests
+    {
+        private static readonly string[] Positions = { "", "lock", "normal", "supervisor" };
+
+        private readonly HostFixture host;
+
+        public KeylockTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        private static Keylock Client()
+        {
+            return HostFixture.Channel<Keylock>("Keylock");
+        }
+
+        private static ErrorCode Fault(Action call)
+        {
+            return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+
+        /// <summary>A position of the simulated key other than the given one.</summary>
+        private static int Other(int position)
+        {
+            return position == 3 ? 1 : 3;
+        }
+
+        private static void TurnTo(int position)
+        {
+            File.AppendAllText(HostFixture.SimulatorFile("Keylock.in"), Positions[position] + "\n");
+        }
+
+        private static void Answer(Keylock keylock, string id, int status)
+        {
+            StatusUpdateEvent turned = keylock.PollForUPOSEvent(id).StatusUpdateEvent;
+            Assert.Equal(status, turned.Status);
+            keylock.SetEventResponse(id, new KeylockEventResponse
+            {
+                StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = turned.EventID },
+            });
+        }
+
+        [Fact]
+        public void ReportsATurnOfTheKeyAsAnAnsweredEvent()
+        {
+            Assert.Contains("TorteRo.Keylock.KeylockService Ready.", host.Output);
+            Keylock keylock = Client();
+            string id = Guid.NewGuid().ToString();
+            keylock.OpenSession(id, null);
+            try
+            {
+                Assert.Equal(180, keylock.GetProviderSessionTimeout(id));
+                keylock.KeepAlive(id);
+                keylock.OpenDevice(id);
+                keylock.Claim(id, 1000);
+                keylock.SetDeviceEnabled(id, true);
+                Assert.Equal(KeylockType.LOCK_KT_STANDARD, keylock.GetCapKeylockType(id));
+                Assert.Equal(3, keylock.GetPositionCount(id));
+
+                int position = Other(keylock.GetKeyPosition(id));
+                TurnTo(position);
+                Answer(keylock, id, position);
+                Assert.Equal(position, keylock.GetKeyPosition(id));
+                keylock.WaitForKeylockChange(id, position, 0);
+
+                keylock.Release(id);
+                keylock.CloseDevice(id);
+            }
+            finally
+            {
+                keylock.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void WaitsForTheNextTurnOrTimesOut()
+        {
+            Keylock keylock = Client();
+            string id = Guid.NewGuid().ToString();
+            keylock.OpenSession(id, null);
+            try
+            {
+                keylock.OpenDevice(id);
+                Assert.Equal(ErrorCode.E_DISABLED, Fault(() => keylock.WaitForKeylockChange(id, 0, 0)));
+                keylock.SetDeviceEnabled(id, true);
+                Assert.Equal(ErrorCode.E_ILLEGAL, Fault(() => keylock.WaitForKeylockChange(id, 4, 0)));
+                Assert.Equal(ErrorCode.E_TIMEOUT, Fault(() => keylock.WaitForKeylockChange(id, 0, 200)));
+
+                int position = Other(keylock.GetKeyPosition(id));
+                Task turn = Task.Delay(500).ContinueWith(t => TurnTo(position));
+                keylock.WaitForKeylockChange(id, 0, 10000);
+                turn.Wait();
+                Answer(keylock, id, position);
+                keylock.CloseDevice(id);
+            }
+            finally
+            {
+                keylock.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void RefusesCallsOutOfOrderAndAClaimHeldByAnotherConsumer()
+        {
+            Keylock owner = Client(), other = Client();
+            string ownerId = Guid.NewGuid().ToString(), otherId = Guid.NewGuid().ToString();
+            Assert.ThrowsAny<FaultException>(() => owner.OpenDevice(Guid.NewGuid().ToString()));
+            owner.OpenSession(ownerId, null);
+            other.OpenSession(otherId, null);
+            try
+            {
+                Assert.Equal(ErrorCode.E_ILLEGAL, Fault(() => owner.OpenSession(ownerId, null)));
+                Assert.Equal(ErrorCode.E_CLOSED, Fault(() => owner.GetKeyPosition(ownerId)));
+                owner.OpenDevice(ownerId);
+                other.OpenDevice(otherId);
+                owner.Claim(ownerId, 1000);
+                Assert.Equal(ErrorCode.E_TIMEOUT, Fault(() => other.Claim(otherId, 100)));
+
+                // The Keylock is sharable: the other consumer enables it without the claim.
+                other.SetDeviceEnabled(otherId, true);
+                Assert.True(other.GetDeviceEnabled(otherId));
+                owner.CloseDevice(ownerId);
+                Assert.Equal(ErrorCode.E_CLOSED, Fault(() => owner.GetClaimed(ownerId)));
+            }
+            finally
+            {
+                owner.CloseSession(ownerId);
+                other.CloseSession(otherId);
+            }
+        }
+    }
+}
