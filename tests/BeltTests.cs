@@ -57,7 +57,7 @@ namespace Backend.Tests
                 belt.SetAutoStopForward(id, true);
 
                 belt.MoveForward(id, 2);
-                StatusUpdateEvent status = belt.PollForUPOSEvent(id).StatusUpdateEvent;
+                StatusUpdateEvent status = HostFixture.Poll(() => belt.PollForUPOSEvent(id)).StatusUpdateEvent;
                 Assert.Equal(1, status.Status); // BELT_SUE_AUTO_STOP_FORWARD
                 Assert.Equal(ErrorCode.Illegal, Fault(() => belt.SetEventResponse(id, new BeltEventResponse
                 {

@@ -32,7 +32,7 @@ namespace Backend.Tests
 
                 client.DispenseCash(id, Counts(1000, 2, 500, 1));
 
-                BillDispenserEvent e = client.PollForUPOSEvent(id);
+                BillDispenserEvent e = HostFixture.Poll(() => client.PollForUPOSEvent(id));
                 Assert.Equal(91, e.StatusUpdateEvent.Status);
                 client.SetEventResponse(id, new BillDispenserEventResponse { StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = e.StatusUpdateEvent.EventID } });
                 Assert.Equal(0, client.GetAsyncResultCode(id));

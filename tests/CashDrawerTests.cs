@@ -32,7 +32,7 @@ namespace Backend.Tests
         /// <summary>Polls the next event, checks it is the drawer status given and answers it.</summary>
         private static void AnswerStatus(CashDrawer drawer, string id, int status)
         {
-            CashDrawerEvent polled = drawer.PollForUPOSEvent(id);
+            CashDrawerEvent polled = HostFixture.Poll(() => drawer.PollForUPOSEvent(id));
             Assert.Equal(status, polled.StatusUpdateEvent.Status);
             drawer.SetEventResponse(id, new CashDrawerEventResponse
             {

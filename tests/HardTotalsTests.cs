@@ -55,7 +55,7 @@ namespace Backend.Tests
                 client.SetPowerNotify(id, PowerNotification.Enabled);
                 client.SetDeviceEnabled(id, true);
 
-                HardTotalsEvent ev = client.PollForUPOSEvent(id);
+                HardTotalsEvent ev = HostFixture.Poll(() => client.PollForUPOSEvent(id));
                 Assert.Equal(2001, ev.StatusUpdateEvent.Status);
                 client.SetEventResponse(id, new HardTotalsEventResponse
                 {

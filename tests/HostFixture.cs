@@ -59,6 +59,20 @@ namespace Backend.Tests
             return new ChannelFactory<T>(new BasicHttpBinding(), new EndpointAddress(address)).CreateChannel();
         }
 
+        /// <summary>
+        /// Polls until an event comes: PollForUPOSEvent returns null when no event arrived within the
+        /// endpoint's eventPollingTimeout (1 s in the hosts' config).
+        /// </summary>
+        public static T Poll<T>(Func<T> poll) where T : class
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            T polled;
+            while ((polled = poll()) == null && DateTime.Now < end)
+            {
+            }
+            return polled;
+        }
+
         /// <summary>The simulated device's file (simulator/&lt;Device&gt;.in or .out) under the host's directory.</summary>
         public static string SimulatorFile(string name)
         {

@@ -42,7 +42,7 @@ namespace Backend.Tests
 
         private static void Answer(Keylock keylock, string id, int status)
         {
-            StatusUpdateEvent turned = keylock.PollForUPOSEvent(id).StatusUpdateEvent;
+            StatusUpdateEvent turned = HostFixture.Poll(() => keylock.PollForUPOSEvent(id)).StatusUpdateEvent;
             Assert.Equal(status, turned.Status);
             keylock.SetEventResponse(id, new KeylockEventResponse
             {

@@ -41,7 +41,7 @@ namespace Backend.Tests
             lights.SetPowerNotify(id, PowerNotification.Enabled);
             lights.SetDeviceEnabled(id, true);
 
-            LightsEvent polled = lights.PollForUPOSEvent(id);
+            LightsEvent polled = HostFixture.Poll(() => lights.PollForUPOSEvent(id));
             Assert.Equal(2001, polled.StatusUpdateEvent.Status);
             lights.SetEventResponse(id, new LightsEventResponse
             {

@@ -48,7 +48,7 @@ namespace Backend.Tests
             Assert.True(keyboard.GetProviderSessionTimeout(id) > 0);
 
             PressKey("65");
-            POSKeyboardEvent polled = keyboard.PollForUPOSEvent(id);
+            POSKeyboardEvent polled = HostFixture.Poll(() => keyboard.PollForUPOSEvent(id));
 
             Assert.NotNull(polled.DataEvent);
             Assert.Equal(65, keyboard.GetPOSKeyData(id));
@@ -66,7 +66,7 @@ namespace Backend.Tests
             string id = OpenEnabled(keyboard);
 
             PressKey("not a key");
-            POSKeyboardEvent polled = keyboard.PollForUPOSEvent(id);
+            POSKeyboardEvent polled = HostFixture.Poll(() => keyboard.PollForUPOSEvent(id));
 
             Assert.NotNull(polled.ErrorEvent);
             Assert.Equal(ErrorCode.Failure, polled.ErrorEvent.ErrorCode);

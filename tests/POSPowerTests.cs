@@ -44,7 +44,7 @@ namespace Backend.Tests
                 power.SetDeviceEnabled(id, true);
 
                 File.AppendAllText(HostFixture.SimulatorFile("POSPower.in"), "battery 25\n");
-                StatusUpdateEvent status = power.PollForUPOSEvent(id).StatusUpdateEvent;
+                StatusUpdateEvent status = HostFixture.Poll(() => power.PollForUPOSEvent(id)).StatusUpdateEvent;
                 Assert.Equal(20, status.Status); // PWR_SUE_BAT_LOW: 25 % is at or below the threshold of 30
                 Assert.Equal(25, power.GetBatteryCapacityRemaining(id));
                 Assert.Equal(ErrorCode.Illegal, Fault(() => power.SetEventResponse(id, new POSPowerEventResponse

@@ -32,7 +32,7 @@ namespace Backend.Tests
                 printer.PrintNormal(id, PrinterStation.Receipt, Arts(text + "\r\n"));
                 int outputId = printer.GetOutputID(id);
 
-                POSPrinterEvent done = printer.PollForUPOSEvent(id);
+                POSPrinterEvent done = HostFixture.Poll(() => printer.PollForUPOSEvent(id));
                 Assert.Equal(outputId, done.OutputCompleteEvent.OutputID);
                 printer.SetEventResponse(id, new POSPrinterEventResponse
                 {
@@ -108,7 +108,7 @@ namespace Backend.Tests
                 printer.SetPowerNotify(id, PowerNotification.Enabled);
                 printer.SetDeviceEnabled(id, true);
 
-                StatusUpdateEvent online = printer.PollForUPOSEvent(id).StatusUpdateEvent;
+                StatusUpdateEvent online = HostFixture.Poll(() => printer.PollForUPOSEvent(id)).StatusUpdateEvent;
                 Assert.Equal(2001, online.Status);
                 FaultException<UposException> wrong = Assert.Throws<FaultException<UposException>>(() => printer.SetEventResponse(id,
                     new POSPrinterEventResponse { StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = online.EventID + 1 } }));

@@ -48,7 +48,7 @@ namespace Backend.Tests
                 scanner.SetDataEventEnabled(id, true);
                 Scan("4901234567894");
 
-                ScannerEvent e = scanner.PollForUPOSEvent(id);
+                ScannerEvent e = HostFixture.Poll(() => scanner.PollForUPOSEvent(id));
 
                 Assert.NotNull(e.DataEvent);
                 Assert.Equal("4901234567894", Encoding.ASCII.GetString(scanner.GetScanData(id)));
@@ -80,7 +80,7 @@ namespace Backend.Tests
                 scanner.SetDataEventEnabled(id, true);
                 Scan("ABC-123");
 
-                ScannerEvent e = scanner.PollForUPOSEvent(id);
+                ScannerEvent e = HostFixture.Poll(() => scanner.PollForUPOSEvent(id));
 
                 Assert.Equal("ABC-123", Encoding.ASCII.GetString((byte[])e.DataContainedEvent.Parameters["ScanData"]));
                 int eventID = e.DataContainedEvent.EventID;

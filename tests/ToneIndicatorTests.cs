@@ -49,7 +49,7 @@ namespace Backend.Tests
             tone.SetAsyncMode(id, true);
             tone.Sound(id, 3, 500);
             int outputId = tone.GetOutputID(id);
-            ToneIndicatorEvent polled = tone.PollForUPOSEvent(id);
+            ToneIndicatorEvent polled = HostFixture.Poll(() => tone.PollForUPOSEvent(id));
             Assert.Equal(outputId, polled.OutputCompleteEvent.OutputID);
             int eventId = polled.OutputCompleteEvent.EventID;
             Assert.Equal(ErrorCode.Illegal, Fault(() => tone.SetEventResponse(id, new ToneIndicatorEventResponse
