@@ -61,13 +61,13 @@ namespace TorteRo.SignatureCapture
       { UnifiedPOS.SignatureCapture.V1_3.HealthCheckLevel.Internal, Microsoft.PointOfService.HealthCheckLevel.Internal },
 
       { Microsoft.PointOfService.CompareFirmwareResult.Different, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Different },
-      { Microsoft.PointOfService.CompareFirmwareResult.Later, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Later },
-      { Microsoft.PointOfService.CompareFirmwareResult.Earlier, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Earlier },
+      { Microsoft.PointOfService.CompareFirmwareResult.Newer, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Newer },
+      { Microsoft.PointOfService.CompareFirmwareResult.Older, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Older },
       { Microsoft.PointOfService.CompareFirmwareResult.Same, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Same },
       { Microsoft.PointOfService.CompareFirmwareResult.Unknown, UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Unknown },
       { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Different, Microsoft.PointOfService.CompareFirmwareResult.Different },
-      { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Later, Microsoft.PointOfService.CompareFirmwareResult.Later },
-      { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Earlier, Microsoft.PointOfService.CompareFirmwareResult.Earlier },
+      { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Newer, Microsoft.PointOfService.CompareFirmwareResult.Newer },
+      { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Older, Microsoft.PointOfService.CompareFirmwareResult.Older },
       { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Same, Microsoft.PointOfService.CompareFirmwareResult.Same },
       { UnifiedPOS.SignatureCapture.V1_3.CompareFirmwareResult.Unknown, Microsoft.PointOfService.CompareFirmwareResult.Unknown },
 
@@ -1409,8 +1409,8 @@ namespace TorteRo.SignatureCapture
     }
 
     /// <summary>
-    /// Opens the device on its worker thread, then hooks the session's device event handlers.
-    /// Hooking after Open means a failed Open leaves no handlers attached.
+    /// Creates and opens the device on its worker thread, then hooks the session's device event
+    /// handlers. Hooking after Open means a failed Open leaves no handlers attached.
     /// </summary>
     virtual public void OpenDevice(string ConsumerID)
     {
@@ -1420,6 +1420,7 @@ namespace TorteRo.SignatureCapture
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
+          base.OpenDeviceInSessionContext(sessionContext, "SignatureCapture", sessionContext.DeviceName);
           ConcretizationDevice(sessionContext.Device).Open();
 
           // Register Device Event Handlers.
@@ -1677,7 +1678,7 @@ namespace TorteRo.SignatureCapture
 
     /// <summary>
     /// Obj is expected to be a string; any other type makes the cast throw InvalidCastException.
-    /// The device's returned Object goes through the same conversion before it is returned.
+    /// The device's returned Object goes through the reverse conversion before it is returned.
     /// </summary>
     virtual public UnifiedPOS.SignatureCapture.V1_3.DirectIOData DirectIO(
       string ConsumerID,
@@ -1693,7 +1694,7 @@ namespace TorteRo.SignatureCapture
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           string objStr = (string)Obj;
-          var obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, objStr);
+          var obj = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, objStr);
           value = ConcretizationDevice(sessionContext.Device).DirectIO(
             Command, Data, obj);
         });
@@ -3040,7 +3041,7 @@ namespace TorteRo.SignatureCapture
     protected override void CloseSessionResources(TorteRo.Common.ISessionContext sessionContext)
     {
       DisposeDevice(sessionContext);
-      CloseSessionBase(sessionContext, null, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent,
+      CloseSessionBase(sessionContext, SessionContext_ServiceDataEvent, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent,
         SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, null);
     }
 
@@ -3087,17 +3088,14 @@ namespace TorteRo.SignatureCapture
     }
 
     /// <summary>
-    /// Turns a missing device into a Closed fault. A device that is not a SignatureCapture yields
-    /// null.
+    /// Turns a missing device into the library's Closed error, which the worker thread passes on
+    /// and the callers map to a Closed fault. A device that is not a SignatureCapture yields null.
     /// </summary>
     virtual protected Microsoft.PointOfService.SignatureCapture ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
     {
       if (device == null)
       {
-        throw new System.ServiceModel.FaultException<UnifiedPOS.SignatureCapture.V1_3.UposException>(new UnifiedPOS.SignatureCapture.V1_3.UposException()
-        {
-          ErrorCode = UnifiedPOS.SignatureCapture.V1_3.ErrorCode.Closed,
-        }, "Closed", new System.ServiceModel.FaultCode("Server"));
+        throw new Microsoft.PointOfService.PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
       }
 
       return device as Microsoft.PointOfService.SignatureCapture;

@@ -1,12 +1,15 @@
-namespace UnifiedPOS.SignatureCapture.V1_3
+namespace UnifiedPOS.SmartCardRW.V1_3
 {
 	using System;
 	using System.Runtime.Serialization;
 	/// <summary>
-	/// The SignatureCapture enums that POSOPOS_CookBook.cs (beside this file) and
-	/// SignatureCapture/V1_3/WSPOSContract-1.3.cs use and no file defines.
+	/// The SmartCardRW enums that the SmartCardRW types of WSPOSContract-1.3.cs (beside this file)
+	/// and SmartCardRW/V1_3/ErrorEvent.cs and ErrorEventResponse.cs use and no file defines, so that
+	/// WSPOSContract-1.3.cs compiles with the SignatureCapture contract. Members in alphabetical
+	/// order, numbered from 0, as the SignatureCapture ones. The SmartCardRW part may move them to
+	/// its own contract folder.
 	/// </summary>
-	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/SignatureCapture/")]
+	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/SmartCardRW/")]
 	public enum ErrorCode
 	{
 		[EnumMember()]
@@ -42,7 +45,7 @@ namespace UnifiedPOS.SignatureCapture.V1_3
 		[EnumMember()]
 		Timeout = 15,
 	}
-	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/SignatureCapture/")]
+	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/SmartCardRW/")]
 	public enum ErrorLocus
 	{
 		[EnumMember()]
@@ -52,7 +55,7 @@ namespace UnifiedPOS.SignatureCapture.V1_3
 		[EnumMember()]
 		Output = 2,
 	}
-	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/SignatureCapture/")]
+	[DataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/SmartCardRW/")]
 	public enum ErrorResponse
 	{
 		[EnumMember()]
