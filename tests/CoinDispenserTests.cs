@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using UnifiedPOS.CoinDispenser.V1_3;
+using Xunit;
+
+namespace Backend.Tests
+{
+    [Collection("Host")]
+    public class CoinDispenserTests
+    {
+        private readonly HostFixture host;
+
+        public CoinDispenserTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        private static CoinDispenser Client()
+        {
+            return HostFixture.Channel<CoinDispenser>("CoinDispenser");
+        }
+
+        private static ErrorCode Fault(Action call)
+        {
+            return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+
+        [Fact]
+        public void DispensesChangeFromTheCoinSlotsAndReportsTheNearEmptySlot()
+        {
+            Assert.Contains("TorteRo.CoinDispenser.CoinDispenserService Ready.", host.Output);
+            CoinDispenser client = Client();
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+                client.Claim(id, 1000);
+                client.SetDeviceEnabled(id, true);
+                Assert.Equal(CoinDispenserStatus.OK, client.GetDispenserStatus(id));
+
+                client.DispenseChange(id, 1688);
+
+                Assert.Equal("DispenseChange 1688 200:8,50:1,20:1,10:1,5:1,2:1,1:1", File.ReadLines(HostFixture.SimulatorFile("CoinDispenser.out")).Last());
+                CoinDispenserEvent e = client.PollForUPOSEvent(id);
+                Assert.Equal(3, e.StatusUpdateEvent.Status);
+                client.SetEventResponse(id, new CoinDispenserEventResponse { StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = e.StatusUpdateEvent.EventID } });
+                Assert.Equal(CoinDispenserStatus.NearEmpty, client.GetDispenserStatus(id));
+                client.Release(id);
+                client.CloseDevice(id);
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void RefusesCallsOutOfOrderOrForUnknownSessions()
+        {
+            CoinDispenser client = Client();
+            string id = Guid.NewGuid().ToString();
+
+            Assert.ThrowsAny<FaultException>(() => client.OpenDevice(Guid.NewGuid().ToString()));
+
+            client.OpenSession(id, null);
+            try
+            {
+                Assert.Equal(ErrorCode.Illegal, Fault(() => client.OpenSession(id, null)));
+                Assert.Equal(ErrorCode.Closed, Fault(() => client.Claim(id, 0)));
+                client.OpenDevice(id);
+                client.CloseDevice(id);
+                Assert.Equal(ErrorCode.Closed, Fault(() => client.DispenseChange(id, 10)));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void DispensingNeedsTheClaimAnEnabledDeviceAndAnAmountTheCoinsMakeUp()
+        {
+            CoinDispenser client = Client();
+            string owner = Guid.NewGuid().ToString(), other = Guid.NewGuid().ToString();
+            client.OpenSession(owner, null);
+            client.OpenSession(other, null);
+            try
+            {
+                client.OpenDevice(owner);
+                client.OpenDevice(other);
+                client.Claim(owner, 1000);
+
+                Assert.Equal(ErrorCode.Timeout, Fault(() => client.Claim(other, 100)));
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.DispenseChange(other, 10)));
+                Assert.Equal(ErrorCode.Disabled, Fault(() => client.DispenseChange(owner, 10)));
+                client.SetDeviceEnabled(owner, true);
+                Assert.Equal(ErrorCode.Illegal, Fault(() => client.DispenseChange(owner, 0)));
+                Assert.Equal(ErrorCode.Illegal, Fault(() => client.DispenseChange(owner, 3881)));
+                Assert.Equal(CoinDispenserStatus.OK, client.GetDispenserStatus(owner));
+            }
+            finally
+            {
+                client.CloseSession(other);
+                client.CloseSession(owner);
+            }
+        }
+    }
+}
