@@ -6,6 +6,14 @@ namespace Microsoft.PointOfService
 
     public enum CashChangerStatus { OK = 0, Empty = 11, NearEmpty = 12, Jam = 31 }
 
+    public enum CashChangerFullStatus { OK = 0, Full = 21, NearFull = 22 }
+
+    public enum CashDepositStatus { Start = 1, End = 2, None = 3, Count = 4, Jam = 5 }
+
+    public enum CashDepositPause { Pause = 11, Restart = 12 }
+
+    public enum CashDepositAction { Change = 1, NoChange = 2, Repay = 3 }
+
     public class CashCount
     {
         public CashCount(CashCountType type, int nominalValue, int count)

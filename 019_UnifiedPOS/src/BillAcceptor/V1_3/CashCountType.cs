@@ -1,0 +1,14 @@
+namespace UnifiedPOS.BillAcceptor.V1_3
+{
+   /// <summary>
+   /// Whether a CashCount counts bills or coins.
+   /// </summary>
+   [System.Runtime.Serialization.DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/BillAcceptor/")]
+   public enum CashCountType
+   {
+      [System.Runtime.Serialization.EnumMember]
+      Bill = 0,
+      [System.Runtime.Serialization.EnumMember]
+      Coin = 1,
+   }
+}

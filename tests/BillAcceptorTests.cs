@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using UnifiedPOS.BillAcceptor.V1_3;
+using Xunit;
+
+namespace Backend.Tests
+{
+    [Collection("Host")]
+    public class BillAcceptorTests
+    {
+        private readonly HostFixture host;
+
+        public BillAcceptorTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        [Fact]
+        public void DepositedBillsAreCountedReportedAndPutIntoTheCashUnits()
+        {
+            Assert.Contains("TorteRo.BillAcceptor.BillAcceptorService Ready.", host.Output);
+            BillAcceptor client = HostFixture.Channel<BillAcceptor>("BillAcceptor");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.KeepAlive(id);
+                OpenClaimEnable(client, id);
+                client.SetDataEventEnabled(id, true);
+                client.SetRealTimeDataEnabled(id, true);
+                client.SetEventRequestProperties(id, new PropertyNameList { "DepositAmount" });
+                int before = TwentiesInTheCashUnits(client, id);
+
+                client.BeginDeposit(id);
+                File.AppendAllText(HostFixture.SimulatorFile("BillAcceptor.in"), "20:2\n");
+
+                BillAcceptorEvent e = client.PollForUPOSEvent(id);
+                Assert.Equal(40, (int)e.DataContainedEvent.Parameters["DepositAmount"]);
+                client.SetEventResponse(id, new BillAcceptorEventResponse { DataContainedEventResponse = new DataContainedEventData { EventID = e.DataContainedEvent.EventID } });
+                Assert.Equal(CashDepositStatus.Count, client.GetDepositStatus(id));
+                client.FixDeposit(id);
+                client.EndDeposit(id, CashDepositAction.NoChange);
+                Assert.Equal(CashDepositStatus.End, client.GetDepositStatus(id));
+                Assert.Equal("20:2", string.Join(",", client.GetDepositCounts(id).Select(c => c.NominalValue + ":" + c.Count)));
+                Assert.Equal(before + 2, TwentiesInTheCashUnits(client, id));
+                client.Release(id);
+                client.CloseDevice(id);
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void RefusesCallsOutOfOrderOrForUnknownSessions()
+        {
+            BillAcceptor client = HostFixture.Channel<BillAcceptor>("BillAcceptor");
+            string id = Guid.NewGuid().ToString();
+
+            Assert.ThrowsAny<FaultException>(() => client.OpenDevice(Guid.NewGuid().ToString()));
+
+            client.OpenSession(id, null);
+            try
+            {
+                Assert.Equal(ErrorCode.Closed, Fault(() => client.Claim(id, 0)));
+                client.OpenDevice(id);
+                client.Claim(id, 1000);
+                Assert.Equal(ErrorCode.Disabled, Fault(() => client.BeginDeposit(id)));
+                client.SetDeviceEnabled(id, true);
+                Assert.Equal(ErrorCode.Illegal, Fault(() => client.FixDeposit(id)));
+                client.BeginDeposit(id);
+                Assert.Equal(ErrorCode.Illegal, Fault(() => client.EndDeposit(id, CashDepositAction.NoChange)));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void ClaimHeldByAnotherConsumerTimesOut()
+        {
+            BillAcceptor client = HostFixture.Channel<BillAcceptor>("BillAcceptor");
+            string owner = Guid.NewGuid().ToString(), other = Guid.NewGuid().ToString();
+            client.OpenSession(owner, null);
+            client.OpenSession(other, null);
+            try
+            {
+                client.OpenDevice(owner);
+                client.Claim(owner, 1000);
+                client.OpenDevice(other);
+
+                Assert.Equal(ErrorCode.Timeout, Fault(() => client.Claim(other, 100)));
+                Assert.True(client.GetClaimed(owner));
+            }
+            finally
+            {
+                client.CloseSession(other);
+                client.CloseSession(owner);
+            }
+        }
+
+        private static void OpenClaimEnable(BillAcceptor client, string id)
+        {
+            client.OpenDevice(id);
+            client.Claim(id, 1000);
+            client.SetDeviceEnabled(id, true);
+        }
+
+        private static int TwentiesInTheCashUnits(BillAcceptor client, string id)
+        {
+            return client.ReadCashCounts(id).Counts.Where(c => c.Type == CashCountType.Bill && c.NominalValue == 20).Sum(c => c.Count);
+        }
+
+        private static ErrorCode Fault(Action call)
+        {
+            return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+    }
+}
