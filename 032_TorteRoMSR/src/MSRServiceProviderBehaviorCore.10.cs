@@ -42,11 +42,11 @@ namespace TorteRo.MSR
                         // Retrying stops once the session is closed.
                         if (sessionContext.IsClosed == true)
                         {
-                            base.Tracer.Verbose(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                             break;
                         }
                         else
-                            base.Tracer.Verbose(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                     }
                     else
                         break;

@@ -17,7 +17,7 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // This starts as null and keeps that value only if the lambda never assigns it.
                 string value = null;
 
@@ -30,7 +30,7 @@ namespace TorteRo.MSR
                         // The enum is sent as its integer value in decimal text, so a card type
                         // whose value is 4 comes back as "4". SetWriteCardType parses the same
                         // form back, so both ends must keep this format.
-                        value = ((int)(sessionContext.device as Microsoft.PointOfService.MSR).CardType).ToString();
+                        value = ((int)ConcretizationDevice(sessionContext.Device).CardType).ToString();
                     });
 
                 return value;
@@ -61,16 +61,16 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                // This empty list is replaced inside the lambda, so it is what is returned only if
-                // the lambda never assigns value.
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                // This empty list is filled inside the lambda, so it is returned empty only if the
+                // lambda never runs.
                 CardTypeList value = new CardTypeList();
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
                         // The device's card type names are converted to the service's list type on
                         // the worker thread, while the device is read.
-                        value = ConvertCardTypeList((sessionContext.device as Microsoft.PointOfService.MSR).CardTypes);
+                        value.AddRange(ConcretizationDevice(sessionContext.Device).CardTypes);
                     });
 
                 return value;
@@ -94,12 +94,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = ((int)(sessionContext.device as Microsoft.PointOfService.MSR).WriteCardType).ToString();
+                        value = ((int)ConcretizationDevice(sessionContext.Device).WriteCardType).ToString();
                     });
 
                 return value;
@@ -124,11 +124,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        (sessionContext.device as Microsoft.PointOfService.MSR).WriteCardType = (Microsoft.PointOfService.DeviceInterfaces.MSR.CardType)Int32.Parse(WriteCardType);
+                        ConcretizationDevice(sessionContext.Device).WriteCardType = (Microsoft.PointOfService.DeviceInterfaces.MSR.CardType)Int32.Parse(WriteCardType);
                     });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -150,12 +150,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).CapISO;
+                        value = ConcretizationDevice(sessionContext.Device).CapISO;
                     });
 
                 return value;
@@ -176,12 +176,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).CapJISOne;
+                        value = ConcretizationDevice(sessionContext.Device).CapJISOne;
                     });
 
                 return value;
@@ -202,12 +202,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).CapJISTwo;
+                        value = ConcretizationDevice(sessionContext.Device).CapJISTwo;
                     });
 
                 return value;
@@ -228,12 +228,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).CapTransmitSentinels;
+                        value = ConcretizationDevice(sessionContext.Device).CapTransmitSentinels;
                     });
 
                 return value;
@@ -258,12 +258,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).AccountNumber;
+                        value = ConcretizationDevice(sessionContext.Device).AccountNumber;
                     });
 
                 return value;
@@ -284,12 +284,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).DecodeData;
+                        value = ConcretizationDevice(sessionContext.Device).DecodeData;
                     });
 
                 return value;
@@ -314,11 +314,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        (sessionContext.device as Microsoft.PointOfService.MSR).DecodeData = DecodeData;
+                        ConcretizationDevice(sessionContext.Device).DecodeData = DecodeData;
                     });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -340,7 +340,7 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // This default is returned only if the lambda never runs.
                 UnifiedPOS.MSR.V1_3.MSRErrorReporting value = default(UnifiedPOS.MSR.V1_3.MSRErrorReporting);
 
@@ -348,7 +348,7 @@ namespace TorteRo.MSR
                     {
                         // The device's reporting enum is turned into the service's enum on the
                         // worker thread.
-                        value = ConvertMSRErrorReporting((sessionContext.device as Microsoft.PointOfService.MSR).ErrorReportingType);
+                        value = (UnifiedPOS.MSR.V1_3.MSRErrorReporting)Convert[ConcretizationDevice(sessionContext.Device).ErrorReportingType];
                     });
 
                 return value;
@@ -372,11 +372,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        (sessionContext.device as Microsoft.PointOfService.MSR).ErrorReportingType = (Microsoft.PointOfService.DeviceInterfaces.MSR.MsrErrorReporting)ErrorReportingType;
+                        ConcretizationDevice(sessionContext.Device).ErrorReportingType = (Microsoft.PointOfService.MsrErrorReporting)Convert[ErrorReportingType];
                     });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -395,12 +395,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).ExpirationDate;
+                        value = ConcretizationDevice(sessionContext.Device).ExpirationDate;
                     });
 
                 return value;
@@ -421,12 +421,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).FirstName;
+                        value = ConcretizationDevice(sessionContext.Device).FirstName;
                     });
 
                 return value;
@@ -447,12 +447,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).MiddleInitial;
+                        value = ConcretizationDevice(sessionContext.Device).MiddleInitial;
                     });
 
                 return value;
@@ -473,12 +473,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).ParseDecodeData;
+                        value = ConcretizationDevice(sessionContext.Device).ParseDecodeData;
                     });
 
                 return value;
@@ -503,11 +503,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        (sessionContext.device as Microsoft.PointOfService.MSR).ParseDecodeData = ParseDecodeData;
+                        ConcretizationDevice(sessionContext.Device).ParseDecodeData = ParseDecodeData;
                     });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -526,12 +526,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).ServiceCode;
+                        value = ConcretizationDevice(sessionContext.Device).ServiceCode;
                     });
 
                 return value;
@@ -552,12 +552,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).Suffix;
+                        value = ConcretizationDevice(sessionContext.Device).Suffix;
                     });
 
                 return value;
@@ -578,12 +578,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).Surname;
+                        value = ConcretizationDevice(sessionContext.Device).Surname;
                     });
 
                 return value;
@@ -604,12 +604,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).Title;
+                        value = ConcretizationDevice(sessionContext.Device).Title;
                     });
 
                 return value;
@@ -634,12 +634,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 byte[] value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).Track1Data;
+                        value = ConcretizationDevice(sessionContext.Device).Track1Data;
                     });
 
                 return value;
@@ -660,12 +660,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 byte[] value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).Track1DiscretionaryData;
+                        value = ConcretizationDevice(sessionContext.Device).Track1DiscretionaryData;
                     });
 
                 return value;
@@ -686,12 +686,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 byte[] value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        value = (sessionContext.device as Microsoft.PointOfService.MSR).Track2Data;
+                        value = ConcretizationDevice(sessionContext.Device).Track2Data;
                     });
 
                 return value;

@@ -22,7 +22,7 @@ namespace TorteRo.MSR
                 byte[] value = null;
                 // The session lookup sits inside the try, so a PosControlException from it is
                 // mapped to a fault the same way as one from the device.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Device access is handed to the session's worker thread rather than done on this
                 // thread. The value is a captured local, so the caller gets what the delegate
@@ -30,10 +30,10 @@ namespace TorteRo.MSR
                 // is returned.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // If PosDevice is not an MSRService, the as cast yields null and reading the
+                    // If Device is not an Msr, ConcretizationDevice yields null and reading the
                     // property throws NullReferenceException, not PosControlException, so it never
                     // becomes a UposException fault.
-                    value = (sessionContext.PosDevice as MSRService).Track2DiscretionaryData;
+                    value = ConcretizationDevice(sessionContext.Device).Track2DiscretionaryData;
                 });
 
                 return value;
@@ -69,11 +69,11 @@ namespace TorteRo.MSR
             try
             {
                 byte[] value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).Track3Data;
+                    value = ConcretizationDevice(sessionContext.Device).Track3Data;
                 });
 
                 return value;
@@ -98,11 +98,11 @@ namespace TorteRo.MSR
             try
             {
                 byte[] value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).Track4Data;
+                    value = ConcretizationDevice(sessionContext.Device).Track4Data;
                 });
 
                 return value;
@@ -128,14 +128,14 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.MSRTracks value = default(UnifiedPOS.MSR.V1_3.MSRTracks);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The enum-to-enum cast copies the number, so it relies on the contract's
                     // MSRTracks and the device's MsrTracks giving the same value to the same track
                     // set. A number with no named member passes through unchanged.
-                    value = (UnifiedPOS.MSR.V1_3.MSRTracks)(sessionContext.PosDevice as MSRService).TracksToRead;
+                    value = (UnifiedPOS.MSR.V1_3.MSRTracks)ConcretizationDevice(sessionContext.Device).TracksToRead;
                 });
 
                 return value;
@@ -160,14 +160,14 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // TracksToRead is captured by the delegate and passed to the device by its numeric
                 // value, under the same matching-number rule as the getter. This method does no
                 // range check of its own, so any rejection comes back from the device as a fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    (sessionContext.PosDevice as MSRService).TracksToRead = (Microsoft.PointOfService.MsrTracks)(object)TracksToRead;
+                    ConcretizationDevice(sessionContext.Device).TracksToRead = (Microsoft.PointOfService.MsrTracks)(object)TracksToRead;
                 });
             }
             catch (PosControlException pce)
@@ -191,11 +191,11 @@ namespace TorteRo.MSR
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).TransmitSentinels;
+                    value = ConcretizationDevice(sessionContext.Device).TransmitSentinels;
                 });
 
                 return value;
@@ -220,11 +220,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    (sessionContext.PosDevice as MSRService).TransmitSentinels = TransmitSentinels;
+                    ConcretizationDevice(sessionContext.Device).TransmitSentinels = TransmitSentinels;
                 });
             }
             catch (PosControlException pce)
@@ -248,11 +248,11 @@ namespace TorteRo.MSR
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).EncodingMaxLength;
+                    value = ConcretizationDevice(sessionContext.Device).EncodingMaxLength;
                 });
 
                 return value;
@@ -274,13 +274,13 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.MSRTracks value = default(UnifiedPOS.MSR.V1_3.MSRTracks);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Same numeric enum mapping as GetTracksToRead; the capability is reported as
                     // the device states it.
-                    value = (UnifiedPOS.MSR.V1_3.MSRTracks)(sessionContext.PosDevice as MSRService).CapWritableTracks;
+                    value = (UnifiedPOS.MSR.V1_3.MSRTracks)ConcretizationDevice(sessionContext.Device).CapWritableTracks;
                 });
 
                 return value;
@@ -302,12 +302,12 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.MSRTracks value = default(UnifiedPOS.MSR.V1_3.MSRTracks);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Converted by number, as in GetTracksToRead.
-                    value = (UnifiedPOS.MSR.V1_3.MSRTracks)(sessionContext.PosDevice as MSRService).TracksToWrite;
+                    value = (UnifiedPOS.MSR.V1_3.MSRTracks)ConcretizationDevice(sessionContext.Device).TracksToWrite;
                 });
 
                 return value;
@@ -328,13 +328,13 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Passed to the device by number, under the same matching-value rule as
                 // SetTracksToRead.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    (sessionContext.PosDevice as MSRService).TracksToWrite = (Microsoft.PointOfService.MsrTracks)(object)TracksToWrite;
+                    ConcretizationDevice(sessionContext.Device).TracksToWrite = (Microsoft.PointOfService.MsrTracks)(object)TracksToWrite;
                 });
             }
             catch (PosControlException pce)
@@ -354,13 +354,13 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.PowerReporting value = default(UnifiedPOS.MSR.V1_3.PowerReporting);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // PowerReporting values are converted by number between the device and
                     // contract enums, so both must number their members alike.
-                    value = (UnifiedPOS.MSR.V1_3.PowerReporting)(sessionContext.PosDevice as MSRService).CapPowerReporting;
+                    value = (UnifiedPOS.MSR.V1_3.PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
                 });
 
                 return value;
@@ -385,11 +385,11 @@ namespace TorteRo.MSR
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
 
                 return value;
@@ -411,11 +411,11 @@ namespace TorteRo.MSR
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 });
 
                 return value;
@@ -441,11 +441,11 @@ namespace TorteRo.MSR
             try
             {
                 string value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 });
 
                 return value;
@@ -471,11 +471,11 @@ namespace TorteRo.MSR
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
                 });
 
                 return value;
@@ -497,11 +497,11 @@ namespace TorteRo.MSR
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 });
 
                 return value;
@@ -526,11 +526,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    (sessionContext.PosDevice as MSRService).DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
                 });
             }
             catch (PosControlException pce)
@@ -550,11 +550,11 @@ namespace TorteRo.MSR
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = (sessionContext.PosDevice as MSRService).FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
 
                 return value;
@@ -579,11 +579,11 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    (sessionContext.PosDevice as MSRService).FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                 });
             }
             catch (PosControlException pce)
@@ -603,12 +603,12 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.PowerNotification value = default(UnifiedPOS.MSR.V1_3.PowerNotification);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Converted by number between the device and contract PowerNotification enums.
-                    value = (UnifiedPOS.MSR.V1_3.PowerNotification)(sessionContext.PosDevice as MSRService).PowerNotify;
+                    value = (UnifiedPOS.MSR.V1_3.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
                 });
 
                 return value;
@@ -629,13 +629,13 @@ namespace TorteRo.MSR
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The contract value is passed to the device by number, so the two
                 // PowerNotification enums must share member values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    (sessionContext.PosDevice as MSRService).PowerNotify = (Microsoft.PointOfService.PowerNotification)(object)PowerNotify;
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)(object)PowerNotify;
                 });
             }
             catch (PosControlException pce)
@@ -655,13 +655,13 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.PowerState value = default(UnifiedPOS.MSR.V1_3.PowerState);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // PowerState is mapped by number; a device value with no contract member is
                     // returned unchanged.
-                    value = (UnifiedPOS.MSR.V1_3.PowerState)(sessionContext.PosDevice as MSRService).PowerState;
+                    value = (UnifiedPOS.MSR.V1_3.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
                 });
 
                 return value;
@@ -683,13 +683,13 @@ namespace TorteRo.MSR
             try
             {
                 UnifiedPOS.MSR.V1_3.ControlState value = default(UnifiedPOS.MSR.V1_3.ControlState);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The device State is cast by number to the contract's ControlState, so both
                     // enums must number their states alike.
-                    value = (UnifiedPOS.MSR.V1_3.ControlState)(sessionContext.PosDevice as MSRService).State;
+                    value = (UnifiedPOS.MSR.V1_3.ControlState)ConcretizationDevice(sessionContext.Device).State;
                 });
 
                 return value;

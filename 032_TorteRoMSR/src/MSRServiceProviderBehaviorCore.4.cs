@@ -30,14 +30,14 @@ namespace TorteRo.MSR
 				// and passing its exceptions back to this thread.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = ((OPOSMSR)sessionContext.MappedDeviceService).CapCompareFirmwareVersion;
+					value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
 				});
 
 				return value;
 			}
 			catch (PosControlException posEx) {
 				// A device error becomes a typed fault, so the client receives a UnifiedPOS error.
-				// Convert maps the OPOS ErrorCode to the contract's enum, and ErrorCodeExtended
+				// Convert maps the device ErrorCode to the contract's enum, and ErrorCodeExtended
 				// and the message pass through unchanged. Every method in this class treats
 				// PosControlException this way.
 				LogWriteLineException(MethodInfo.GetCurrentMethod(), posEx);
@@ -63,7 +63,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = ((OPOSMSR)sessionContext.MappedDeviceService).CapUpdateFirmware;
+					value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
 				});
 
 				return value;
@@ -107,7 +107,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = ((OPOSMSR)sessionContext.MappedDeviceService).DeviceServiceDescription;
+					value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
 				});
 
 				return value;
@@ -134,7 +134,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = ((OPOSMSR)sessionContext.MappedDeviceService).DeviceServiceVersion;
+					value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
 				});
 
 				// Revision is dropped. A device version of 1.13.2 gives Major 1, Minor 13 and
@@ -169,7 +169,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = ((OPOSMSR)sessionContext.MappedDeviceService).PhysicalDeviceDescription;
+					value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
 				});
 
 				return value;
@@ -196,7 +196,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = ((OPOSMSR)sessionContext.MappedDeviceService).PhysicalDeviceName;
+					value = ConcretizationDevice(sessionContext.Device).DeviceName;
 				});
 
 				return value;
@@ -223,13 +223,13 @@ namespace TorteRo.MSR
 				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
 				// A null list clears the setting directly on the calling thread, while a non-null
-				// list stores its Name on the worker thread.
+				// list is stored on the worker thread.
 				if (list == null)
 					sessionContext.EventRequestProperties = null;
 				else
 					sessionContext.DeviceThread.ExecuteOnWorkerThread(
 						targetMethod != null ? targetMethod : (targetMethod = delegate() {
-														sessionContext.EventRequestProperties = list.Name; }));
+														sessionContext.EventRequestProperties = list; }));
 			}
 			catch (PosControlException posEx) {
 				LogWriteLineException(MethodInfo.GetCurrentMethod(), posEx);
@@ -275,7 +275,7 @@ namespace TorteRo.MSR
 
 							sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 							{
-								if (((OPOSMSR)sessionContext.MappedDeviceService).Claimed)
+								if (ConcretizationDevice(sessionContext.Device).Claimed)
 									remoteClaimedConsumerID = ConsumerID;
 							});
 						}
@@ -400,19 +400,16 @@ namespace TorteRo.MSR
 			try {
 				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-				// The poll buffer subscribes to Claimed and Released before Open, so it is already
-				// listening by the time the device can be claimed. Both events are raised by
-				// InternalDeviceService, while Open goes through MappedDeviceService.
+				// Creates the session's device, opens it and hooks its events to the session's
+				// handlers, which DisposeDevice unhooks.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					// hooking to the base device's Free and/or Claim event as necessary
-					((OPOSCommonBase)sessionContext.InternalDeviceService).Claimed
-						+= new StatusUpdateEventHandler(
-							sessionContext.DataEventPollBuffer.OnDevice_Claimed);
-					((OPOSCommonBase)sessionContext.InternalDeviceService).Released
-						+= new StatusUpdateEventHandler(
-							sessionContext.DataEventPollBuffer.OnDevice_Released);
-					((OPOSMSR)sessionContext.MappedDeviceService).Open();
+					base.OpenDeviceInSessionContext(sessionContext, "Msr", sessionContext.DeviceName);
+					ConcretizationDevice(sessionContext.Device).Open();
+					ConcretizationDevice(sessionContext.Device).DataEvent += sessionContext.DeviceDataEventHandler;
+					ConcretizationDevice(sessionContext.Device).DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+					ConcretizationDevice(sessionContext.Device).ErrorEvent += sessionContext.DeviceErrorEventHandler;
+					ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
 				});
 			}
 			catch (PosControlException posEx) {
@@ -434,20 +431,11 @@ namespace TorteRo.MSR
 			try {
 				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-				// Close runs first and the handlers are removed afterwards, so if Close throws
-				// they stay attached. Removing them with new delegate instances works because
-				// delegates compare equal when their target and method match.
+				// DisposeDevice closes the device and then unhooks its handlers, so if Close throws
+				// they stay attached.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).Close();
-
-					// unhooking from the base device's Free and/or Claim event as necessary
-					((OPOSCommonBase)sessionContext.InternalDeviceService).Claimed
-						-= new StatusUpdateEventHandler(
-							sessionContext.DataEventPollBuffer.OnDevice_Claimed);
-					((OPOSCommonBase)sessionContext.InternalDeviceService).Released
-						-= new StatusUpdateEventHandler(
-							sessionContext.DataEventPollBuffer.OnDevice_Released);
+					DisposeDevice(sessionContext);
 				});
 			}
 			catch (PosControlException posEx) {
@@ -503,7 +491,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).ClearInput();
+					ConcretizationDevice(sessionContext.Device).ClearInput();
 				});
 			}
 			catch (PosControlException posEx) {
@@ -527,7 +515,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).ClearInputProperties();
+					ConcretizationDevice(sessionContext.Device).ClearInputProperties();
 				});
 			}
 			catch (PosControlException posEx) {
@@ -551,7 +539,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).UpdateKey(
+					ConcretizationDevice(sessionContext.Device).UpdateKey(
 						Key, KeyName);
 				});
 			}
@@ -576,7 +564,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).AuthenticateDevice(
+					ConcretizationDevice(sessionContext.Device).AuthenticateDevice(
 						Response);
 				});
 			}
@@ -601,7 +589,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).DeauthenticateDevice(
+					ConcretizationDevice(sessionContext.Device).DeauthenticateDevice(
 						Response);
 				});
 			}
@@ -627,7 +615,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).RetrieveDeviceAuthenticationData(
+					ConcretizationDevice(sessionContext.Device).RetrieveDeviceAuthenticationData(
 						out value);
 				});
 
@@ -655,7 +643,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).RetrieveCardProperty(
+					ConcretizationDevice(sessionContext.Device).RetrieveCardProperty(
 						Name, out value);
 				});
 
@@ -683,7 +671,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).WriteTracks(
+					ConcretizationDevice(sessionContext.Device).WriteTracks(
 						Track1Data, Track2Data, Track3Data, Track4Data, Timeout);
 				});
 			}
@@ -714,8 +702,8 @@ namespace TorteRo.MSR
 				// values as the health check levels the device accepts.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).CheckHealth(
-						(int)Level);
+					ConcretizationDevice(sessionContext.Device).CheckHealth(
+						(HealthCheckLevel)(int)Level);
 				});
 			}
 			catch (PosControlException posEx) {
@@ -739,7 +727,7 @@ namespace TorteRo.MSR
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					((OPOSMSR)sessionContext.MappedDeviceService).Claim(Timeout);
+					ConcretizationDevice(sessionContext.Device).Claim(Timeout);
 				});
 			}
 			catch (PosControlException posEx) {

@@ -33,7 +33,7 @@ namespace TorteRo.MSR
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((Microsoft.PointOfService.Msr)this.Device).DirectIO(Command, Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, Obj);
                 });
 
                 result = new UnifiedPOS.MSR.V1_3.DirectIOData();
@@ -68,7 +68,7 @@ namespace TorteRo.MSR
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    this.Release(sessionContext);
+                    ConcretizationDevice(sessionContext.Device).Release();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -100,9 +100,9 @@ namespace TorteRo.MSR
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
-                    string[] statisticsBuffer = StatisticsBuffer.ToArray();
+                    string[] statisticsBuffer = StatisticsBuffer.Select(statistic => statistic.Name).ToArray();
                     // 2) Calls the .NET POS ResetStatistics method.
-                    ((Microsoft.PointOfService.Msr)this.Device).ResetStatistics(ref statisticsBuffer);
+                    ConcretizationDevice(sessionContext.Device).ResetStatistics(statisticsBuffer);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -136,9 +136,9 @@ namespace TorteRo.MSR
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
-                    string[] statisticsBuffer = StatisticsBuffer.ToArray();
+                    string[] statisticsBuffer = StatisticsBuffer.Select(statistic => statistic.Name).ToArray();
                     // 2) Calls the .NET POS RetrieveStatistics method.
-                    result = ((Microsoft.PointOfService.Msr)this.Device).RetrieveStatistics(ref statisticsBuffer);
+                    result = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(statisticsBuffer);
                 });
                 return result;
             }
@@ -171,9 +171,9 @@ namespace TorteRo.MSR
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
-                    string[] statisticsBuffer = StatisticsBuffer.ToArray();
+                    Statistic[] statisticsBuffer = StatisticsBuffer.Select(statistic => new Statistic(statistic.Name, statistic.Value)).ToArray();
                     // 2) Calls the .NET POS UpdateStatistics method.
-                    ((Microsoft.PointOfService.Msr)this.Device).UpdateStatistics(ref statisticsBuffer);
+                    ConcretizationDevice(sessionContext.Device).UpdateStatistics(statisticsBuffer);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -202,13 +202,13 @@ namespace TorteRo.MSR
         {
             try
             {
-                UnifiedPOS.MSR.V1_3.CompareFirmwareResult result = UnifiedPOS.MSR.V1_3.CompareFirmwareResult.FIRMWARE_ERROR;
-                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, delegate(string firmwareFileName, long cookie)
+                UnifiedPOS.MSR.V1_3.CompareFirmwareResult result = UnifiedPOS.MSR.V1_3.CompareFirmwareResult.Unknown;
+                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, delegate(string firmwareFileName)
                 {
                     ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        result = (UnifiedPOS.MSR.V1_3.CompareFirmwareResult)((Microsoft.PointOfService.Msr)this.Device).CompareFirmwareVersion(firmwareFileName);
+                        result = (UnifiedPOS.MSR.V1_3.CompareFirmwareResult)ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(firmwareFileName);
                     });
                 });
                 return result;
@@ -238,12 +238,12 @@ namespace TorteRo.MSR
         {
             try
             {
-                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, delegate(string firmwareFileName, long cookie)
+                UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, delegate(string firmwareFileName)
                 {
                     ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        ((Microsoft.PointOfService.Msr)this.Device).UpdateFirmware(firmwareFileName);
+                        ConcretizationDevice(sessionContext.Device).UpdateFirmware(firmwareFileName);
                     });
                 });
             }
@@ -290,10 +290,9 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
-                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
                         {
-                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
-                            new MarshalingDataEventHandler(receiverPort.FireDataEvent).Invoke(int.Parse(((DeviceBase)sessionContext.Device).Id), new UnifiedPOS.MSR.V1_3.DataEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), Status = e.Status, TimeStamp = e.TimeStamp, }); ;
+                            UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                            receiverPort.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                         }
                     });
 
@@ -357,10 +356,9 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
-                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
                         {
-                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
-                            new MarshalingDirectIOEventHandler(receiverPort.FireDirectIOEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.DirectIOEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), Data = e.Data, Obj = base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object), TimeStamp = e.TimeStamp, EventNumber = e.EventNumber, }); ;
+                            UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                            receiverPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
                         }
                     });
 
@@ -412,10 +410,9 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
-                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
                         {
-                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
-                            new MarshalingErrorEventHandler(receiverPort.FireErrorEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.ErrorEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), ErrorResponse = (UnifiedPOS.MSR.V1_3.ErrorResponse)EventConvert[e.ErrorResponse], ErrorLocus = (UnifiedPOS.MSR.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], ErrorCode = (UnifiedPOS.MSR.V1_3.ErrorCode)EventConvert[e.ErrorCode], ErrorCodeExtended = e.ErrorCodeExtended, TimeStamp = e.TimeStamp, }); ;
+                            UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                            receiverPort.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, (UnifiedPOS.MSREvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.MSREvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.MSREvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
                         }
                     });
 
@@ -471,11 +468,7 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
-                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
-                        {
-                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
-                            new MarshalingOutputCompleteEventHandler(receiverPort.FireOutputCompleteEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.OutputCompleteEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), OutputID = int.Parse(e.OutputId.ToString()), TimeStamp = e.TimeStamp, }); ;
-                        }
+                        // The MSREvents contract has no OutputCompleteEvent: an MSR raises none.
                     });
 
                     eventHandlingThread.Start();
@@ -522,10 +515,9 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
-                        using (ChannelFactory<UnifiedPOS.MSR.V1_3.MSRReceiverClient> factory = OpcServiceProviderBehaviorCore.ChannelFactory1<UnifiedPOS.MSR.V1_3.MSRReceiverClient, UnifiedPOS.MSR.V1_3.MSRReceiver>(APP_CONFIG.Value.MachineName, sessionContext.ServiceSimpleName, sessionContext.DeviceSimpleName, sessionContext.ClientIP, sessionContext.ClientPort))
                         {
-                            UnifiedPOS.MSR.V1_3.MSRReceiverClient receiverPort = factory.CreateChannel();
-                            new MarshalingStatusUpdateEventHandler(receiverPort.FireStatusUpdateEvent).Invoke(int.Parse((((DeviceBase)sessionContext.Device).Id)), new UnifiedPOS.MSR.V1_3.StatusUpdateEvent() { EventID = e.EventId, Source = sessionContext.Device.ToString(), Status = e.Status, TimeStamp = e.TimeStamp, }); ;
+                            UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                            receiverPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                         }
                     });
 

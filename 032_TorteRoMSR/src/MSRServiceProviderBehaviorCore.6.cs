@@ -6,6 +6,8 @@ using UnifiedPOS.MSREvents.V1_3;
 using UnifiedPOS.MSR.V1_3;
 using TorteRo.Common;
 using ErrorCode = UnifiedPOS.MSR.V1_3.ErrorCode;
+using ControlState = Microsoft.PointOfService.ControlState;
+using MSREvent = UnifiedPOS.MSREvents.V1_3.MSREvent;
 namespace TorteRo.MSR
 {
     public partial class MSRServiceProviderBehaviorCore : ServiceProviderBehavior , UnifiedPOS.MSR.V1_3.MSR
@@ -253,14 +255,14 @@ namespace TorteRo.MSR
             }
 
             /// <summary>
-            /// The device is closed before CloseSessionBase runs. Two of its arguments are passed
-            /// as null here.
+            /// The device is closed before CloseSessionBase runs. The transition handler, which
+            /// OpenSession does not hook, is passed as null.
             /// </summary>
             protected override void CloseSessionResources( ISessionContext sessionContext )
             {
                 DisposeDevice( sessionContext );
                 CloseSessionBase( sessionContext
-                    , null
+                    , SessionContext_ServiceDataEvent
                     , SessionContext_ServiceDirectIOEvent
                     , SessionContext_ServiceErrorEvent
                     , SessionContext_ServiceOutputCompleteEvent
@@ -305,15 +307,7 @@ namespace TorteRo.MSR
             protected virtual Msr ConcretizationDevice( PosDevice device )
             {
                 if ( device == ( PosDevice )null )
-                    throw new FaultException<UposException>
-                            (
-                                new UposException()
-                                {
-                                    ErrorCode = ErrorCode.Closed
-                                }
-                                , "Closed"
-                                , new FaultCode( "Server" )
-                            );
+                    throw new PosControlException( "Closed" , Microsoft.PointOfService.ErrorCode.Closed );
                 return device as Msr;
             }
 

@@ -53,7 +53,7 @@ namespace TorteRo.MSR
 			{
 				// The session is looked up before any device access, so an unknown ConsumerID
 				// fails here, in the general catch path, before the worker thread is used.
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				// The result is written by the delegate and read only after ExecuteOnWorkerThread
 				// returns. This method returns the initial 0 whenever the delegate does not assign
@@ -64,7 +64,7 @@ namespace TorteRo.MSR
 						// InvalidCastException. That is not a PosUposException, so it takes the
 						// general catch below and is rethrown without being turned into a
 						// UposException fault.
-						value = (int)sessionContext.DeviceObject.DataCount;
+						value = (int)ConcretizationDevice(sessionContext.Device).DataCount;
 					}
 				);
 				return value;
@@ -93,11 +93,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				bool value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (bool)sessionContext.DeviceObject.DataEventEnabled;
+						value = (bool)ConcretizationDevice(sessionContext.Device).DataEventEnabled;
 					}
 				);
 				return value;
@@ -126,13 +126,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// DataEventEnabled is captured from the parameter. The assignment happens
 						// on the worker thread, and any device rejection comes back as a
 						// UposException fault.
-						sessionContext.DeviceObject.DataEventEnabled = DataEventEnabled;
+						ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
 					}
 				);
 			}
@@ -156,11 +156,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				bool value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (bool)sessionContext.DeviceObject.AutoDisable;
+						value = (bool)ConcretizationDevice(sessionContext.Device).AutoDisable;
 					}
 				);
 				return value;
@@ -185,12 +185,12 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// AutoDisable is applied on the device worker thread, the same as every
 						// other device access in this class.
-						sessionContext.DeviceObject.AutoDisable = AutoDisable;
+						ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
 					}
 				);
 			}
@@ -214,13 +214,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// CapDataEncryption is returned as a raw int. The client interprets the
 						// bit values, and no mapping is done here.
-						value = (int)sessionContext.DeviceObject.CapDataEncryption;
+						value = (int)ConcretizationDevice(sessionContext.Device).CapDataEncryption;
 					}
 				);
 				return value;
@@ -245,13 +245,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// The algorithm value is returned unchanged as an int, the same as the
 						// value accepted by SetDataEncryptionAlgorithm.
-						value = (int)sessionContext.DeviceObject.DataEncryptionAlgorithm;
+						value = (int)ConcretizationDevice(sessionContext.Device).DataEncryptionAlgorithm;
 					}
 				);
 				return value;
@@ -276,12 +276,12 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// The int passes straight to the device with no range check here. The
 						// device decides whether the algorithm value is accepted.
-						sessionContext.DeviceObject.DataEncryptionAlgorithm = DataEncryptionAlgorithm;
+						ConcretizationDevice(sessionContext.Device).DataEncryptionAlgorithm = (Microsoft.PointOfService.EncryptionAlgorithm)DataEncryptionAlgorithm;
 					}
 				);
 			}
@@ -305,7 +305,7 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				// Byte array results start as null, so a client can receive null when the device
 				// gives none or the delegate does not assign one. Callers must handle a null array
 				// as well as an empty one.
@@ -314,7 +314,7 @@ namespace TorteRo.MSR
 					delegate() {
 						// The cast only changes the static type; it does not copy. The returned
 						// array is whatever the device property returned.
-						value = (byte[])sessionContext.DeviceObject.AdditionalSecurityInformation;
+						value = (byte[])ConcretizationDevice(sessionContext.Device).AdditionalSecurityInformation;
 					}
 				);
 				return value;
@@ -339,13 +339,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				byte[] value = null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// Track data is read only when the client asks for it. This class caches
 						// nothing between calls, so each call reflects the device's current value.
-						value = (byte[])sessionContext.DeviceObject.Track1EncryptedData;
+						value = (byte[])ConcretizationDevice(sessionContext.Device).Track1EncryptedData;
 					}
 				);
 				return value;
@@ -370,14 +370,14 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// The length is read in a separate call from the data itself. Another read
 						// on the device between the two calls can make the length and the array
 						// describe different cards.
-						value = (int)sessionContext.DeviceObject.Track1EncryptedDataLength;
+						value = (int)ConcretizationDevice(sessionContext.Device).Track1EncryptedDataLength;
 					}
 				);
 				return value;
@@ -402,11 +402,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				byte[] value = null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (byte[])sessionContext.DeviceObject.Track2EncryptedData;
+						value = (byte[])ConcretizationDevice(sessionContext.Device).Track2EncryptedData;
 					}
 				);
 				return value;
@@ -431,11 +431,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (int)sessionContext.DeviceObject.Track2EncryptedDataLength;
+						value = (int)ConcretizationDevice(sessionContext.Device).Track2EncryptedDataLength;
 					}
 				);
 				return value;
@@ -460,11 +460,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				byte[] value = null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (byte[])sessionContext.DeviceObject.Track3EncryptedData;
+						value = (byte[])ConcretizationDevice(sessionContext.Device).Track3EncryptedData;
 					}
 				);
 				return value;
@@ -489,11 +489,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (int)sessionContext.DeviceObject.Track3EncryptedDataLength;
+						value = (int)ConcretizationDevice(sessionContext.Device).Track3EncryptedDataLength;
 					}
 				);
 				return value;
@@ -518,11 +518,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				byte[] value = null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (byte[])sessionContext.DeviceObject.Track4EncryptedData;
+						value = (byte[])ConcretizationDevice(sessionContext.Device).Track4EncryptedData;
 					}
 				);
 				return value;
@@ -547,11 +547,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (int)sessionContext.DeviceObject.Track4EncryptedDataLength;
+						value = (int)ConcretizationDevice(sessionContext.Device).Track4EncryptedDataLength;
 					}
 				);
 				return value;
@@ -576,13 +576,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				bool value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// CapTrackDataMasking is a capability flag read from the device. No
 						// masking is done in this class.
-						value = (bool)sessionContext.DeviceObject.CapTrackDataMasking;
+						value = (bool)ConcretizationDevice(sessionContext.Device).CapTrackDataMasking;
 					}
 				);
 				return value;
@@ -607,13 +607,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				string value = null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// The string result starts as null, and null is returned as-is if the
 						// device reports none.
-						value = (string)sessionContext.DeviceObject.CapCardAuthentication;
+						value = (string)ConcretizationDevice(sessionContext.Device).CapCardAuthentication;
 					}
 				);
 				return value;
@@ -638,11 +638,11 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				byte[] value = null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (byte[])sessionContext.DeviceObject.CardAuthenticationData;
+						value = (byte[])ConcretizationDevice(sessionContext.Device).CardAuthenticationData;
 					}
 				);
 				return value;
@@ -667,13 +667,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// CardAuthenticationDataLength is read independently of
 						// CardAuthenticationData, in its own worker thread call.
-						value = (int)sessionContext.DeviceObject.CardAuthenticationDataLength;
+						value = (int)ConcretizationDevice(sessionContext.Device).CardAuthenticationDataLength;
 					}
 				);
 				return value;
@@ -698,7 +698,7 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				// The device enum is converted to the contract enum through its numeric value, so
 				// the two enums must keep the same numbers for each member. A member missing from
 				// the contract enum still casts and reaches the client as a bare number.
@@ -708,7 +708,7 @@ namespace TorteRo.MSR
 						// The inner int cast is required: C# has no direct conversion between two
 						// unrelated enum types, so the value goes device enum to int to contract
 						// enum.
-						value = (UnifiedPOS.MSR.V1_3.DeviceAuthenticationLevel)(int)sessionContext.DeviceObject.CapDeviceAuthentication;
+						value = (UnifiedPOS.MSR.V1_3.DeviceAuthenticationLevel)(int)ConcretizationDevice(sessionContext.Device).CapDeviceAuthentication;
 					}
 				);
 				return value;
@@ -733,14 +733,14 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				UnifiedPOS.MSR.V1_3.DeviceAuthenticationProtocol value = (UnifiedPOS.MSR.V1_3.DeviceAuthenticationProtocol)0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// Same numeric mapping as the device authentication level: device protocol
 						// values pass through int unchanged. Both enums must keep matching
 						// numbers, or the client sees a different or unnamed protocol.
-						value = (UnifiedPOS.MSR.V1_3.DeviceAuthenticationProtocol)(int)sessionContext.DeviceObject.DeviceAuthenticationProtocol;
+						value = (UnifiedPOS.MSR.V1_3.DeviceAuthenticationProtocol)(int)ConcretizationDevice(sessionContext.Device).DeviceAuthenticationProtocol;
 					}
 				);
 				return value;
@@ -765,13 +765,13 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				bool value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
 						// DeviceAuthenticated is read fresh on every call, so it reflects the
 						// device state at the moment of the call, not at session start.
-						value = (bool)sessionContext.DeviceObject.DeviceAuthenticated;
+						value = (bool)ConcretizationDevice(sessionContext.Device).DeviceAuthenticated;
 					}
 				);
 				return value;
@@ -796,18 +796,14 @@ namespace TorteRo.MSR
 		{
 			try
 			{
-				ConsumerSessionContext sessionContext = GetSessionContext(ConsumerID);
-				// This fresh instance is only a fallback: a successful read replaces it with the
-				// device's object. The client gets an empty list only if the delegate never
-				// assigns.
+				ISessionContext sessionContext = GetSessionContext(ConsumerID);
+				// This fresh instance is filled from the device's list; the client gets it empty
+				// only if the delegate never runs.
 				UnifiedPOS.MSR.V1_3.CardPropertyList value = new UnifiedPOS.MSR.V1_3.CardPropertyList();
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						// The cast requires the device property to already be a
-						// UnifiedPOS.MSR.V1_3.CardPropertyList at runtime. Any other type throws
-						// InvalidCastException, which takes the general catch and reaches the
-						// client untyped.
-						value = (UnifiedPOS.MSR.V1_3.CardPropertyList)sessionContext.DeviceObject.CardPropertyList;
+						// The device's property names are copied into the contract's list type.
+						value.AddRange(ConcretizationDevice(sessionContext.Device).CardPropertyList);
 					}
 				);
 				return value;
