@@ -6,6 +6,7 @@ namespace TorteRo.PINPad
   using Microsoft.PointOfService;
   using TorteRo.Common;
   using UnifiedPOS.PINPad.V1_3;
+  using ErrorCode = UnifiedPOS.PINPad.V1_3.ErrorCode;
 
   /// <summary>
   /// PINPad provider behavior.
@@ -25,7 +26,7 @@ namespace TorteRo.PINPad
       {
         // The session is looked up from the caller's ConsumerID on every call. Each request works
         // only on the device claimed for that session.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         // The device property is touched only through the session's worker thread, so all device
         // access for the session goes through that one thread.
@@ -35,7 +36,7 @@ namespace TorteRo.PINPad
           // rethrows. The outer handlers log it again and decide whether it becomes a fault.
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).Prompt = Prompt;
+            ConcretizationDevice(sessionContext.Device).Prompt = (PinPadMessage)Prompt;
           }
           catch (Exception ex)
           {
@@ -79,7 +80,7 @@ namespace TorteRo.PINPad
       {
         // The value starts as null and stays null unless the worker delegate assigns it.
         string value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         // The captured value is read only after ExecuteOnWorkerThread returns. This is correct
         // only if the call has run the delegate to completion by the time it returns.
@@ -87,7 +88,7 @@ namespace TorteRo.PINPad
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).PromptLanguage;
+            value = ConcretizationDevice(sessionContext.Device).PromptLanguage;
           }
           catch (Exception ex)
           {
@@ -123,14 +124,14 @@ namespace TorteRo.PINPad
       // Same structure as SetPrompt. The string is passed to the device as given, including null.
       try
       {
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         // The write runs on the session's worker thread, like every other device access.
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).PromptLanguage = PromptLanguage;
+            ConcretizationDevice(sessionContext.Device).PromptLanguage = PromptLanguage;
           }
           catch (Exception ex)
           {
@@ -163,7 +164,7 @@ namespace TorteRo.PINPad
       {
         // The value stays null unless the device read succeeds.
         string value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         // The read happens on the worker thread, and the result is used only after the call
         // returns.
@@ -171,7 +172,7 @@ namespace TorteRo.PINPad
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).TerminalID;
+            value = ConcretizationDevice(sessionContext.Device).TerminalId;
           }
           catch (Exception ex)
           {
@@ -205,13 +206,13 @@ namespace TorteRo.PINPad
       try
       {
         // The terminal ID is written as given, with no checks in this layer.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).TerminalID = TerminalID;
+            ConcretizationDevice(sessionContext.Device).TerminalId = TerminalID;
           }
           catch (Exception ex)
           {
@@ -244,7 +245,7 @@ namespace TorteRo.PINPad
       {
         // The captured array starts as null. The array the device returns is passed back as it is.
         byte[] value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         // The track data is read on the worker thread, and the result is used after the call
         // returns.
@@ -252,7 +253,7 @@ namespace TorteRo.PINPad
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).Track1Data;
+            value = ConcretizationDevice(sessionContext.Device).Track1Data;
           }
           catch (Exception ex)
           {
@@ -287,13 +288,13 @@ namespace TorteRo.PINPad
       {
         // The array reference is handed to the device as given. Null and empty arrays are not
         // checked here.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).Track1Data = Track1Data;
+            ConcretizationDevice(sessionContext.Device).Track1Data = Track1Data;
           }
           catch (Exception ex)
           {
@@ -326,13 +327,13 @@ namespace TorteRo.PINPad
       {
         // Same pattern as GetTrack1Data: null unless the device read assigns a value.
         byte[] value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).Track2Data;
+            value = ConcretizationDevice(sessionContext.Device).Track2Data;
           }
           catch (Exception ex)
           {
@@ -366,13 +367,13 @@ namespace TorteRo.PINPad
       try
       {
         // Same pattern as SetTrack1Data. The caller's array is passed through unchecked.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).Track2Data = Track2Data;
+            ConcretizationDevice(sessionContext.Device).Track2Data = Track2Data;
           }
           catch (Exception ex)
           {
@@ -405,13 +406,13 @@ namespace TorteRo.PINPad
       {
         // Same pattern as GetTrack1Data.
         byte[] value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).Track3Data;
+            value = ConcretizationDevice(sessionContext.Device).Track3Data;
           }
           catch (Exception ex)
           {
@@ -445,13 +446,13 @@ namespace TorteRo.PINPad
       try
       {
         // Same pattern as SetTrack1Data.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).Track3Data = Track3Data;
+            ConcretizationDevice(sessionContext.Device).Track3Data = Track3Data;
           }
           catch (Exception ex)
           {
@@ -484,13 +485,13 @@ namespace TorteRo.PINPad
       {
         // Same pattern as GetTrack1Data.
         byte[] value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).Track4Data;
+            value = ConcretizationDevice(sessionContext.Device).Track4Data;
           }
           catch (Exception ex)
           {
@@ -524,13 +525,13 @@ namespace TorteRo.PINPad
       try
       {
         // Same pattern as SetTrack1Data.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).Track4Data = Track4Data;
+            ConcretizationDevice(sessionContext.Device).Track4Data = Track4Data;
           }
           catch (Exception ex)
           {
@@ -564,7 +565,7 @@ namespace TorteRo.PINPad
         // Credit is only the initial value of the local. A value actually returned always comes
         // from the device, because a failed read throws before the return.
         UnifiedPOS.PINPad.V1_3.EFTTransactionType value = UnifiedPOS.PINPad.V1_3.EFTTransactionType.Credit;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
@@ -573,7 +574,7 @@ namespace TorteRo.PINPad
             // The device's transaction type is cast to the service enum by its underlying numeric
             // value. The two enums must keep matching numbers, or the client receives a different
             // member or an undefined value.
-            value = (UnifiedPOS.PINPad.V1_3.EFTTransactionType)((InternalPINPad)sessionContext.ClaimedDevice).TransactionType;
+            value = (UnifiedPOS.PINPad.V1_3.EFTTransactionType)ConcretizationDevice(sessionContext.Device).TransactionType;
           }
           catch (Exception ex)
           {
@@ -608,13 +609,13 @@ namespace TorteRo.PINPad
       {
         // The write casts in the opposite direction, again by number. A service value with no
         // internal counterpart is passed on as an undefined enum value.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).TransactionType = (InternalEFTTransactionType)TransactionType;
+            ConcretizationDevice(sessionContext.Device).TransactionType = (Microsoft.PointOfService.EftTransactionType)TransactionType;
           }
           catch (Exception ex)
           {
@@ -647,7 +648,7 @@ namespace TorteRo.PINPad
       {
         // None is only the initial value of the local. It is never returned after a failed read.
         UnifiedPOS.PINPad.V1_3.PowerReporting value = UnifiedPOS.PINPad.V1_3.PowerReporting.None;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
@@ -655,7 +656,7 @@ namespace TorteRo.PINPad
           {
             // The device value is cast to the service enum by number, so both enums must keep the
             // same numeric values.
-            value = (UnifiedPOS.PINPad.V1_3.PowerReporting)((InternalPINPad)sessionContext.ClaimedDevice).CapPowerReporting;
+            value = (UnifiedPOS.PINPad.V1_3.PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
           }
           catch (Exception ex)
           {
@@ -690,13 +691,13 @@ namespace TorteRo.PINPad
       {
         // False is only the initial value. A returned false comes from the device.
         bool value = false;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).CapStatisticsReporting;
+            value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
           }
           catch (Exception ex)
           {
@@ -731,13 +732,13 @@ namespace TorteRo.PINPad
       {
         // Same pattern as GetCapStatisticsReporting.
         bool value = false;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).CapUpdateStatistics;
+            value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
           }
           catch (Exception ex)
           {
@@ -772,13 +773,13 @@ namespace TorteRo.PINPad
       {
         // The health text stays null unless the device read assigns it.
         string value = null;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).CheckHealthText;
+            value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
           }
           catch (Exception ex)
           {
@@ -811,16 +812,16 @@ namespace TorteRo.PINPad
     {
       try
       {
-        // This reads the claim state through the session's ClaimedDevice on the worker thread,
+        // This reads the claim state through the session's device on the worker thread,
         // like the other properties.
         bool value = false;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).Claimed;
+            value = ConcretizationDevice(sessionContext.Device).Claimed;
           }
           catch (Exception ex)
           {
@@ -855,13 +856,13 @@ namespace TorteRo.PINPad
       {
         // False is only the initial value. A returned false comes from the device.
         bool value = false;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).DeviceEnabled;
+            value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
           }
           catch (Exception ex)
           {
@@ -896,13 +897,13 @@ namespace TorteRo.PINPad
       {
         // Enabling or disabling runs on the worker thread. A device refusal arrives as a
         // PosControlException and is returned as a fault.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).DeviceEnabled = DeviceEnabled;
+            ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
           }
           catch (Exception ex)
           {
@@ -935,13 +936,13 @@ namespace TorteRo.PINPad
       {
         // False is only the initial value. A returned false comes from the device.
         bool value = false;
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            value = ((InternalPINPad)sessionContext.ClaimedDevice).FreezeEvents;
+            value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
           }
           catch (Exception ex)
           {
@@ -976,13 +977,13 @@ namespace TorteRo.PINPad
       {
         // The freeze state is written on the worker thread, in order with the session's other
         // device calls.
-        SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           try
           {
-            ((InternalPINPad)sessionContext.ClaimedDevice).FreezeEvents = FreezeEvents;
+            ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
           }
           catch (Exception ex)
           {

@@ -15,6 +15,7 @@ using ControlState = UnifiedPOS.PINPad.V1_3.ControlState;
 using ErrorCode = UnifiedPOS.PINPad.V1_3.ErrorCode;
 using PowerNotification = UnifiedPOS.PINPad.V1_3.PowerNotification;
 using PowerState = UnifiedPOS.PINPad.V1_3.PowerState;
+using PINPadEvent = UnifiedPOS.PINPadEvents.V1_3.PINPadEvent;
 using UposException = UnifiedPOS.PINPad.V1_3.UposException;
 using UposVersion = UnifiedPOS.PINPad.V1_3.UposVersion;
 
@@ -38,12 +39,11 @@ namespace TorteRo.PINPad
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            // Convert maps the POS for .NET enum value to the contract enum. The
-                            // cast to PinPad throws InvalidCastException if the session holds
-                            // another device type, and that exception is rethrown unchanged.
+                            // Convert maps the POS for .NET enum value to the contract enum.
+                            // ConcretizationDevice reports a session without a device as Closed.
                             value =
                                 (PowerNotification)
-                                Convert[((PinPad)sessionContext.device).PowerNotify];
+                                Convert[ConcretizationDevice(sessionContext.Device).PowerNotify];
                         });
                 return value;
             }
@@ -82,7 +82,7 @@ namespace TorteRo.PINPad
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            ((PinPad)sessionContext.device).PowerNotify =
+                            ConcretizationDevice(sessionContext.Device).PowerNotify =
                                 (Microsoft.PointOfService.PowerNotification)
                                 Convert[PowerNotify];
                         });
@@ -115,7 +115,7 @@ namespace TorteRo.PINPad
                         {
                             value =
                                 (PowerState)
-                                Convert[((PinPad)sessionContext.device).PowerState];
+                                Convert[ConcretizationDevice(sessionContext.Device).PowerState];
                         });
                 return value;
             }
@@ -147,7 +147,7 @@ namespace TorteRo.PINPad
                         {
                             value =
                                 (ControlState)
-                                Convert[((PinPad)sessionContext.device).State];
+                                Convert[ConcretizationDevice(sessionContext.Device).State];
                         });
                 return value;
             }
@@ -178,7 +178,7 @@ namespace TorteRo.PINPad
                     delegate()
                         {
                             value =
-                                ((PinPad) sessionContext.device).
+                                ConcretizationDevice(sessionContext.Device).
                                     CapCompareFirmwareVersion;
                         });
                 return value;
@@ -210,7 +210,7 @@ namespace TorteRo.PINPad
                     delegate()
                         {
                             value =
-                                ((PinPad) sessionContext.device).
+                                ConcretizationDevice(sessionContext.Device).
                                     CapUpdateFirmware;
                         });
                 return value;
@@ -261,8 +261,8 @@ namespace TorteRo.PINPad
                     delegate()
                         {
                             value =
-                                ((PinPad) sessionContext.device).
-                                    DeviceServiceDescription;
+                                ConcretizationDevice(sessionContext.Device).
+                                    ServiceObjectDescription;
                         });
                 return value;
             }
@@ -294,8 +294,8 @@ namespace TorteRo.PINPad
                     delegate()
                         {
                             value =
-                                ((PinPad) sessionContext.device).
-                                    DeviceServiceVersion;
+                                ConcretizationDevice(sessionContext.Device).
+                                    ServiceObjectVersion;
                         });
                 return new UposVersion()
                            {
@@ -331,8 +331,8 @@ namespace TorteRo.PINPad
                     delegate()
                         {
                             value =
-                                ((PinPad) sessionContext.device).
-                                    PhysicalDeviceDescription;
+                                ConcretizationDevice(sessionContext.Device).
+                                    DeviceDescription;
                         });
                 return value;
             }
@@ -363,8 +363,8 @@ namespace TorteRo.PINPad
                     delegate()
                         {
                             value =
-                                ((PinPad) sessionContext.device).
-                                    PhysicalDeviceName;
+                                ConcretizationDevice(sessionContext.Device).
+                                    DeviceName;
                         });
                 return value;
             }
@@ -463,7 +463,7 @@ namespace TorteRo.PINPad
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(
                                 delegate()
                                     {
-                                        if (((PinPad)sessionContext.device).Claimed) 
+                                        if (ConcretizationDevice(sessionContext.Device).Claimed) 
                                         {
                                             claimedConsumerID = id;
                                         }
@@ -586,13 +586,20 @@ namespace TorteRo.PINPad
         {
             try
             {
-                // Opens the device object held by this session. OpenSession must have run for this
-                // ConsumerID first, or the lookup throws.
+                // Creates the session's device by its configured name, opens it and hooks the events
+                // DisposeDevice unhooks. OpenSession must have run for this ConsumerID first, or
+                // the lookup throws.
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            ((PinPad) sessionContext.device).Open();
+                            base.OpenDeviceInSessionContext(sessionContext, "PinPad", sessionContext.DeviceName);
+                            PinPad device = ConcretizationDevice(sessionContext.Device);
+                            device.Open();
+                            device.DataEvent += sessionContext.DeviceDataEventHandler;
+                            device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                            device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                            device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                         });
             }
             catch (PosControlException pce)
@@ -616,13 +623,13 @@ namespace TorteRo.PINPad
         {
             try
             {
-                // Only the device is closed; the session stays registered under ConsumerID until
-                // CloseSession.
+                // Only the device is closed and unhooked; the session stays registered under
+                // ConsumerID until CloseSession.
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            ((PinPad) sessionContext.device).Close();
+                            DisposeDevice(sessionContext);
                         });
             }
             catch (PosControlException pce)
@@ -677,7 +684,7 @@ namespace TorteRo.PINPad
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            ((PinPad) sessionContext.device).ClearInput();
+                            ConcretizationDevice(sessionContext.Device).ClearInput();
                         });
             }
             catch (PosControlException pce)
@@ -705,7 +712,7 @@ namespace TorteRo.PINPad
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            ((PinPad) sessionContext.device).
+                            ConcretizationDevice(sessionContext.Device).
                                 ClearInputProperties();
                         });
             }
@@ -753,7 +760,7 @@ namespace TorteRo.PINPad
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((PinPad)sessionContext.device).BeginEftTransaction(posForNetPinPadSystem, TransactionHost);
+                        ConcretizationDevice(sessionContext.Device).BeginEftTransaction(posForNetPinPadSystem, TransactionHost);
              
                     });
             }            
@@ -786,7 +793,7 @@ namespace TorteRo.PINPad
                             // InMsg is passed to the device as given; null or empty input is left
                             // to the device to accept or reject.
                             value =
-                                ((PinPad) sessionContext.device).ComputeMac(
+                                ConcretizationDevice(sessionContext.Device).ComputeMac(
                                     InMsg);
                         });
                 return value;
@@ -816,7 +823,7 @@ namespace TorteRo.PINPad
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                         {
-                            ((PinPad) sessionContext.device).EnablePinEntry();
+                            ConcretizationDevice(sessionContext.Device).EnablePinEntry();
                         });
             }
             catch (PosControlException pce)

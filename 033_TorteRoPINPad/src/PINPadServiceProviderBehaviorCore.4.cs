@@ -1,12 +1,12 @@
 namespace TorteRo.PINPad
 {
 	using System;
+	using System.Collections.Generic;
 
 	using UnifiedPOS.PINPad.V1_3;
-	using CodePageEncoding = Microsoft.PointOfService.CodePageEncoding;
 	using ErrorCode       = Microsoft.PointOfService.ErrorCode;
 	using PosControlException = Microsoft.PointOfService.PosControlException;
-	using PropertySetter = Microsoft.PointOfService.PropertySetter;
+	using StatisticCategories = Microsoft.PointOfService.StatisticCategories;
 	using TorteRo = global::TorteRo;
 	using WorkerThreadHolder = TorteRo.Common.WorkerThreadHolder;
 
@@ -14,7 +14,6 @@ namespace TorteRo.PINPad
 	using System.Xml.Serialization;
 	using System.ServiceModel;
 	using System.Threading;
-	using XmlSchema = global::TorteRo.Common.XmlSchema;
 
 	public partial class PINPadServiceProviderBehaviorCore : TorteRo.Common.ServiceProviderBehavior, PINPad, System.IDisposable
 	{
@@ -29,7 +28,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					// The enums are cast by numeric value, so both must keep matching values.
@@ -53,7 +52,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					ConcretizationDevice(wtHolder.Device).UpdateKey
@@ -76,7 +75,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					ConcretizationDevice(wtHolder.Device).VerifyMac
@@ -99,7 +98,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					// The cast is by numeric value, as with the other enum parameters.
@@ -123,7 +122,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					ConcretizationDevice(wtHolder.Device).Claim
@@ -147,7 +146,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				// This is assigned on the worker thread and read only after ExecuteOnWorkerThread
 				// returns.
 				Microsoft.PointOfService.DirectIOData value = default(Microsoft.PointOfService.DirectIOData);
@@ -179,7 +178,7 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					ConcretizationDevice(wtHolder.Device).Release();
@@ -201,12 +200,48 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					// StatisticList reaches the device through its explicit conversion to string.
-					ConcretizationDevice(wtHolder.Device).ResetStatistics
-					((string)StatisticsBuffer);
+					Microsoft.PointOfService.PinPad device = ConcretizationDevice(wtHolder.Device);
+
+					List<string> names = new List<string>();
+					foreach (UnifiedPOS.PINPad.V1_3.Statistic stat in StatisticsBuffer)
+					{
+						names.Add(stat.Name);
+					}
+
+					// The number of names chooses the overload. Zero names resets every statistic.
+					// One name may be a category name ("", "M_" or "U_") or a single
+					// statistic. Two or more are passed as an array, where category names are not
+					// expanded.
+					switch (names.Count)
+					{
+						case 0:
+							device.ResetStatistics();
+							break;
+						case 1:
+							string name = names[0];
+							switch (name)
+							{
+								case "":
+									device.ResetStatistics( StatisticCategories.All );
+									break;
+								case "M_":
+									device.ResetStatistics(StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									device.ResetStatistics(StatisticCategories.Upos);
+									break;
+								default:
+									device.ResetStatistic(name);
+									break;
+							}
+							break;
+						default:
+							device.ResetStatistics(names.ToArray());
+							break;
+					}
 				});
 			}
 			catch(PosControlException exc)
@@ -225,12 +260,47 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				System.String res = null;
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					res = ConcretizationDevice(wtHolder.Device).RetrieveStatistics
-					((string)StatisticsBuffer);
+					Microsoft.PointOfService.PinPad device = ConcretizationDevice(wtHolder.Device);
+
+					List<string> names = new List<string>();
+					foreach (UnifiedPOS.PINPad.V1_3.Statistic stat in StatisticsBuffer)
+					{
+						names.Add(stat.Name);
+					}
+
+					// Same dispatch as ResetStatistics: no names retrieves all, one name may be a
+					// category, and several go through the array overload.
+					switch (names.Count)
+					{
+						case 0:
+							res = device.RetrieveStatistics();
+							break;
+						case 1:
+							string name = names[0];
+							switch (name)
+							{
+								case "":
+									res = device.RetrieveStatistics(StatisticCategories.All);
+									break;
+								case "M_":
+									res = device.RetrieveStatistics(StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									res = device.RetrieveStatistics(StatisticCategories.Upos);
+									break;
+								default:
+									res = device.RetrieveStatistic(name);
+									break;
+							}
+							break;
+						default:
+							res = device.RetrieveStatistics(names.ToArray());
+							break;
+					}
 				});
 				return res;
 			}
@@ -250,11 +320,48 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					ConcretizationDevice(wtHolder.Device).UpdateStatistics
-					((string)StatisticsBuffer);
+					Microsoft.PointOfService.PinPad device = ConcretizationDevice(wtHolder.Device);
+
+					List<Microsoft.PointOfService.Statistic> stats = new List<Microsoft.PointOfService.Statistic>();
+
+					foreach (UnifiedPOS.PINPad.V1_3.Statistic stat in StatisticsBuffer)
+					{
+						stats.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
+					}
+
+					// An empty list still goes through the array overload, as an empty array. A
+					// single category name applies its value to the whole category.
+					switch (stats.Count)
+					{
+						case 0:
+							device.UpdateStatistics(stats.ToArray());
+							break;
+						case 1:
+							Microsoft.PointOfService.Statistic stat = stats[0];
+							string name = stat.Name;
+							switch (name)
+							{
+								case "":
+									device.UpdateStatistics( StatisticCategories.All , stat.Value );
+									break;
+								case "M_":
+									device.UpdateStatistics(StatisticCategories.Manufacturer, stat.Value);
+									break;
+								case "U_":
+									device.UpdateStatistics(StatisticCategories.Upos, stat.Value);
+									break;
+								default:
+									device.UpdateStatistic(stat.Name, stat.Value);
+									break;
+							}
+							break;
+						default:
+							device.UpdateStatistics(stats.ToArray());
+							break;
+					}
 				});
 			}
 			catch(PosControlException exc)
@@ -274,17 +381,17 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				// This stays InternalError if the device call never assigns it, for example when
-				// the callback does not run.
-				CompareFirmwareResult result = CompareFirmwareResult.InternalError;
+				// This stays Unknown if the device call never assigns it, for example when the
+				// callback does not run.
+				CompareFirmwareResult result = CompareFirmwareResult.Unknown;
 				TorteRo.Common.UriToTempFileHelper.UriToTempFileExecuteTargetMethod
 				(FirmwareFileName,
 				 true,
-				 delegate(string tempPath, object optionalValue)
+				 delegate(string tempPath)
 				{
 					// The session is looked up only after the firmware file is available at
 					// tempPath, so a bad ConsumerID is reported after the file has been fetched.
-					WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+					TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 					wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 					{
 						// The device sees only the local temp copy, never the name the client
@@ -292,9 +399,8 @@ namespace TorteRo.PINPad
 						result = (CompareFirmwareResult)ConcretizationDevice(wtHolder.Device).CompareFirmwareVersion(tempPath
 						                                                                                                   );
 					});
-					return result;
 				});
-				// This returns the captured variable, not the helper's return value.
+				// This returns the captured variable the device call assigned.
 				return result;
 			}
 			catch(PosControlException exc)
@@ -317,16 +423,14 @@ namespace TorteRo.PINPad
 				TorteRo.Common.UriToTempFileHelper.UriToTempFileExecuteTargetMethod
 				(FirmwareFileName,
 				 false,
-				 delegate(string tempPath, object optionalValue)
+				 delegate(string tempPath)
 				{
-					WorkerThreadHolder wtHolder = this.GetSessionContext(ConsumerID);
+					TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
 					wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
 					{
 						ConcretizationDevice(wtHolder.Device).UpdateFirmware(tempPath
 						                                                       );
 					});
-					// There is nothing to report; the helper's return value is not used here.
-					return null;
 				});
 			}
 			catch(PosControlException exc)
@@ -362,7 +466,7 @@ namespace TorteRo.PINPad
 					ThreadStart task = null;
 					task = delegate
 					{
-						sessionContext.CallbackOut.DataEvent(e.Status);
+						OnDataEvent(sender, e);
 					};
 					// The callback runs on a fresh thread, but Join blocks this device event
 					// thread until the client call returns. One event is therefore fully delivered
@@ -423,10 +527,7 @@ namespace TorteRo.PINPad
 					{
 						// Obj is converted to the ARTS binary form before it goes to the client,
 						// matching how DirectIO request results are returned.
-						DirectIOData d = new UnifiedPOS.PINPad.V1_3.DirectIOData{Data = e.Data,
-						                                                        	Obj = base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object)
-						                                                        };
-						sessionContext.CallbackOut.DirectIOEvent(e.EventNumber, d.Data, d.Obj);
+						OnDirectIOEvent(sender, e);
 					};
 					Thread taskThread = new Thread(task);
 					taskThread.Start();
@@ -475,12 +576,9 @@ namespace TorteRo.PINPad
 					ThreadStart task = null;
 					task = delegate
 					{
-						ErrorResponse r = (ErrorResponse)sessionContext.CallbackOut.ErrorEvent((int)e.ErrorCode,
-						                                                                       (int)e.ErrorCodeExtended,
-						                                                                       (int)e.ErrorLocus);
 						// The client's answer is mapped through EventConvert and written into the
 						// event arguments, which is where the device reads its error response.
-						e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[r];
+						OnErrorEvent(sender, e);
 					};
 					Thread taskThread = new Thread(task);
 					taskThread.Start();
@@ -529,7 +627,7 @@ namespace TorteRo.PINPad
 					ThreadStart task = null;
 					task = delegate
 					{
-						sessionContext.CallbackOut.OutputCompleteEvent(e.OutputId);
+						// The PINPadEvents contract has no OutputCompleteEvent: nothing is sent.
 					};
 					Thread taskThread = new Thread(task);
 					taskThread.Start();
@@ -570,7 +668,7 @@ namespace TorteRo.PINPad
 					ThreadStart task = null;
 					task = delegate
 					{
-						sessionContext.CallbackOut.StatusUpdateEvent(e.Status);
+						OnStatusUpdateEvent(sender, e);
 					};
 					Thread taskThread = new Thread(task);
 					taskThread.Start();
@@ -609,7 +707,7 @@ namespace TorteRo.PINPad
 					ThreadStart task = null;
 					task = delegate
 					{
-						sessionContext.CallbackOut.TransitionEvent((int)e.Code);
+						// The PINPadEvents contract has no TransitionEvent: nothing is sent.
 					};
 					Thread taskThread = new Thread(task);
 					taskThread.Start();

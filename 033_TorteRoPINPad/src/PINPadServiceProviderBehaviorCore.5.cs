@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using System.Reflection;
 using UnifiedPOS.PINPad.V1_3;
-using UnifiedPOS.PINPadService.V1_3;
 using TorteRo.Common;
 using Microsoft.PointOfService;
 using ErrorCode = UnifiedPOS.PINPad.V1_3.ErrorCode;
@@ -408,13 +407,12 @@ namespace TorteRo.PINPad
         /// <param name="sessionContext"></param>
         protected override void CloseSessionResources(ISessionContext sessionContext)
         {
-            // The device is closed before CloseSessionBase runs. The data and transition handler
-            // slots are passed as null; only the DirectIO, error, output-complete and
-            // status-update service handlers are handed over.
+            // The device is closed before CloseSessionBase runs. The transition handler slot is
+            // passed as null, as OpenSession hooks no transition handler.
             DisposeDevice(sessionContext);
             base.CloseSessionBase(
                 sessionContext,
-                null,  // DataEventHandler
+                SessionContext_ServiceDataEvent,
                 SessionContext_ServiceDirectIOEvent,
                 SessionContext_ServiceErrorEvent,
                 SessionContext_ServiceOutputCompleteEvent,
@@ -472,10 +470,7 @@ namespace TorteRo.PINPad
             // the as-cast returns null.
             if(null == device)
             {
-                throw new FaultException<UposException>(
-                    new UposException() { ErrorCode = ErrorCode.Closed },
-                    "Closed",
-                    new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             return device as Microsoft.PointOfService.PinPad;
         }

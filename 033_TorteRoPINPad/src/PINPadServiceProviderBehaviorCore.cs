@@ -56,13 +56,12 @@ namespace TorteRo.PINPad
                 // The ConsumerID picks the session. Any failure to find it is not a
                 // PosControlException, so it reaches the general catch and is logged and rethrown
                 // unchanged.
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // This is an unboxing cast. If the device returns null or a value that is not
-                    // an int, the cast throws an InvalidCastException or a NullReferenceException.
-                    // That exception goes to the general catch, not the fault path.
-                    retValue = (int)sessionContext.DeviceControlInstance._GetDataCount();
+                    // A device that is not open throws PosControlException, which becomes a
+                    // fault.
+                    retValue = (int)ConcretizationDevice(sessionContext.Device).DataCount;
                 });
 
                 return retValue;
@@ -99,10 +98,10 @@ namespace TorteRo.PINPad
             {
                 bool retValue = false;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)sessionContext.DeviceControlInstance._GetDataEventEnabled();
+                    retValue = (bool)ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 });
 
                 return retValue;
@@ -128,13 +127,12 @@ namespace TorteRo.PINPad
         {
             // Null here on purpose. The delegate below captures the variable itself, not its
             // current value, so it sees the session assigned inside the try.
-            ServiceProviderSessionContext sessionContext = null;
+            ISessionContext sessionContext = null;
             // Built before the session lookup. It must not be invoked until the lookup has run, or
             // it would dereference a null session.
             WorkerThreadHolder.TargetMethod setDataEventEnabled = delegate()
             {
-                // The bool is boxed because the device control's setter takes an object.
-                sessionContext.DeviceControlInstance._SetDataEventEnabled((object)DataEventEnabled);
+                ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
             };
 
             try
@@ -170,12 +168,12 @@ namespace TorteRo.PINPad
                 // overwritten by the device value.
                 PINPadDisplay retValue = 0;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // The boxed device value is cast straight to the contract enum. No check is
+                    // The device value is cast straight to the contract enum by number. No check is
                     // made that the number is a defined member.
-                    retValue = (PINPadDisplay)sessionContext.DeviceControlInstance._GetCapDisplay();
+                    retValue = (PINPadDisplay)ConcretizationDevice(sessionContext.Device).CapDisplay;
                 });
 
                 return retValue;
@@ -203,10 +201,10 @@ namespace TorteRo.PINPad
             {
                 bool retValue = false;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)sessionContext.DeviceControlInstance._GetCapKeyboard();
+                    retValue = (bool)ConcretizationDevice(sessionContext.Device).CapKeyboard;
                 });
 
                 return retValue;
@@ -234,10 +232,10 @@ namespace TorteRo.PINPad
             {
                 PINPadLanguage retValue = 0;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (PINPadLanguage)sessionContext.DeviceControlInstance._GetCapLanguage();
+                    retValue = (PINPadLanguage)ConcretizationDevice(sessionContext.Device).CapLanguage;
                 });
 
                 return retValue;
@@ -265,10 +263,10 @@ namespace TorteRo.PINPad
             {
                 bool retValue = false;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)sessionContext.DeviceControlInstance._GetCapMACCalculation();
+                    retValue = (bool)ConcretizationDevice(sessionContext.Device).CapMacCalculation;
                 });
 
                 return retValue;
@@ -296,10 +294,10 @@ namespace TorteRo.PINPad
             {
                 bool retValue = false;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)sessionContext.DeviceControlInstance._GetCapTone();
+                    retValue = (bool)ConcretizationDevice(sessionContext.Device).CapTone;
                 });
 
                 return retValue;
@@ -329,12 +327,10 @@ namespace TorteRo.PINPad
                 // device that reports no account number returns null without an error.
                 String retValue = null;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // A device value that is not a string throws an InvalidCastException. That
-                    // exception is logged and rethrown by the general catch, not sent as a fault.
-                    retValue = (String)sessionContext.DeviceControlInstance._GetAccountNumber();
+                    retValue = (String)ConcretizationDevice(sessionContext.Device).AccountNumber;
                 });
 
                 return retValue;
@@ -358,14 +354,14 @@ namespace TorteRo.PINPad
 
         public virtual void SetAccountNumber(String ConsumerID, String AccountNumber)
         {
-            ServiceProviderSessionContext sessionContext = null;
+            ISessionContext sessionContext = null;
             // Same capture rule as the other setters. This delegate reads sessionContext only when
             // the device thread runs it, which happens after the lookup below.
             WorkerThreadHolder.TargetMethod setAccountNumber = delegate()
             {
                 // The account number is passed on as given, including null or empty, and any
                 // validation is left to the device control. The value is not logged here.
-                sessionContext.DeviceControlInstance._SetAccountNumber((object)AccountNumber);
+                ConcretizationDevice(sessionContext.Device).AccountNumber = AccountNumber;
             };
 
             try
@@ -396,10 +392,10 @@ namespace TorteRo.PINPad
             {
                 String retValue = null;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)sessionContext.DeviceControlInstance._GetAdditionalSecurityInformation();
+                    retValue = (String)ConcretizationDevice(sessionContext.Device).AdditionalSecurityInformation;
                 });
 
                 return retValue;
@@ -428,12 +424,10 @@ namespace TorteRo.PINPad
                 // A zero fallback, replaced by the device value once the delegate has run.
                 decimal retValue = new decimal(0);
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // An unboxing cast to decimal. A device that stores the amount as another
-                    // numeric type would make this throw, not convert.
-                    retValue = (decimal)sessionContext.DeviceControlInstance._GetAmount();
+                    retValue = (decimal)ConcretizationDevice(sessionContext.Device).Amount;
                 });
 
                 return retValue;
@@ -457,14 +451,14 @@ namespace TorteRo.PINPad
 
         public virtual void SetAmount(String ConsumerID, decimal Amount)
         {
-            ServiceProviderSessionContext sessionContext = null;
+            ISessionContext sessionContext = null;
             // Amount is a parameter captured by the delegate, so the device thread sees the value
             // the caller sent.
             WorkerThreadHolder.TargetMethod setAmount = delegate()
             {
-                // The decimal is boxed and passed unchanged. Precision and range checks belong to
-                // the device control.
-                sessionContext.DeviceControlInstance._SetAmount((object)Amount);
+                // The decimal is passed unchanged. Precision and range checks belong to the
+                // device.
+                ConcretizationDevice(sessionContext.Device).Amount = Amount;
             };
 
             try
@@ -493,16 +487,14 @@ namespace TorteRo.PINPad
         {
             try
             {
-                // This empty list is only returned if the delegate never assigns. The device's
-                // list otherwise replaces it, and may itself be null.
+                // The delegate fills this list with the device's languages.
                 LanguageList retValue = new LanguageList();
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // A reference cast, so a null from the device is returned as null, not as this
-                    // empty list.
-                    retValue = (LanguageList)sessionContext.DeviceControlInstance._GetAvailableLanguagesList();
+                    // The device's language names are copied into the list.
+                    retValue.AddRange(ConcretizationDevice(sessionContext.Device).AvailableLanguagesList);
                 });
 
                 return retValue;
@@ -528,14 +520,14 @@ namespace TorteRo.PINPad
         {
             try
             {
-                // The same rule as the languages list: a null from the device replaces this empty
-                // list.
+                // As with the languages list, the device's prompts are copied into this list, as
+                // numbers.
                 PINPadMessageList retValue = new PINPadMessageList();
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (PINPadMessageList)sessionContext.DeviceControlInstance._GetAvailablePromptsList();
+                    retValue.AddRange(Array.ConvertAll(ConcretizationDevice(sessionContext.Device).AvailablePromptsList, message => (int)message));
                 });
 
                 return retValue;
@@ -565,10 +557,10 @@ namespace TorteRo.PINPad
                 // transformation or logging in this method.
                 String retValue = null;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)sessionContext.DeviceControlInstance._GetEncryptedPIN();
+                    retValue = (String)ConcretizationDevice(sessionContext.Device).EncryptedPin;
                 });
 
                 return retValue;
@@ -596,12 +588,10 @@ namespace TorteRo.PINPad
             {
                 int retValue = 0;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // The same unboxing rule as the other int getters: null or a non-int value
-                    // fails with a cast error on the general path.
-                    retValue = (int)sessionContext.DeviceControlInstance._GetMaximumPINLength();
+                    retValue = (int)ConcretizationDevice(sessionContext.Device).MaximumPinLength;
                 });
 
                 return retValue;
@@ -625,14 +615,14 @@ namespace TorteRo.PINPad
 
         public virtual void SetMaximumPINLength(String ConsumerID, int MaximumPINLength)
         {
-            ServiceProviderSessionContext sessionContext = null;
+            ISessionContext sessionContext = null;
             // The minimum and maximum lengths are set by separate calls. Any check that the
             // minimum does not exceed the maximum happens inside the device control, if at all.
             WorkerThreadHolder.TargetMethod setMaximumPINLength = delegate()
             {
-                // The int is boxed for the object-typed setter. A range error from the device
-                // arrives as a PosControlException and becomes a fault.
-                sessionContext.DeviceControlInstance._SetMaximumPINLength((object)MaximumPINLength);
+                // A range error from the device arrives as a PosControlException and becomes a
+                // fault.
+                ConcretizationDevice(sessionContext.Device).MaximumPinLength = MaximumPINLength;
             };
 
             try
@@ -663,10 +653,10 @@ namespace TorteRo.PINPad
             {
                 String retValue = null;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)sessionContext.DeviceControlInstance._GetMerchantID();
+                    retValue = (String)ConcretizationDevice(sessionContext.Device).MerchantId;
                 });
 
                 return retValue;
@@ -690,11 +680,11 @@ namespace TorteRo.PINPad
 
         public virtual void SetMerchantID(String ConsumerID, String MerchantID)
         {
-            ServiceProviderSessionContext sessionContext = null;
+            ISessionContext sessionContext = null;
             // The merchant ID is forwarded as given, null included.
             WorkerThreadHolder.TargetMethod setMerchantID = delegate()
             {
-                sessionContext.DeviceControlInstance._SetMerchantID((object)MerchantID);
+                ConcretizationDevice(sessionContext.Device).MerchantId = MerchantID;
             };
 
             try
@@ -725,10 +715,10 @@ namespace TorteRo.PINPad
             {
                 int retValue = 0;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (int)sessionContext.DeviceControlInstance._GetMinimumPINLength();
+                    retValue = (int)ConcretizationDevice(sessionContext.Device).MinimumPinLength;
                 });
 
                 return retValue;
@@ -752,12 +742,11 @@ namespace TorteRo.PINPad
 
         public virtual void SetMinimumPINLength(String ConsumerID, int MinimumPINLength)
         {
-            ServiceProviderSessionContext sessionContext = null;
+            ISessionContext sessionContext = null;
             WorkerThreadHolder.TargetMethod setMinimumPINLength = delegate()
             {
-                // Like the maximum setter, this captures its parameter and boxes it for the device
-                // control.
-                sessionContext.DeviceControlInstance._SetMinimumPINLength((object)MinimumPINLength);
+                // Like the maximum setter, this captures its parameter for the device.
+                ConcretizationDevice(sessionContext.Device).MinimumPinLength = MinimumPINLength;
             };
 
             try
@@ -788,12 +777,12 @@ namespace TorteRo.PINPad
             {
                 bool retValue = false;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // When PIN entry is enabled depends on the device control's state. This method
                     // only reads it on the device thread.
-                    retValue = (bool)sessionContext.DeviceControlInstance._GetPINEntryEnabled();
+                    retValue = (bool)ConcretizationDevice(sessionContext.Device).PinEntryEnabled;
                 });
 
                 return retValue;
@@ -821,12 +810,12 @@ namespace TorteRo.PINPad
             {
                 int retValue = 0;
 
-                ServiceProviderSessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The prompt comes back as a plain int, not an enum. Callers get the device's
                     // number without any mapping.
-                    retValue = (int)sessionContext.DeviceControlInstance._GetPrompt();
+                    retValue = (int)ConcretizationDevice(sessionContext.Device).Prompt;
                 });
 
                 return retValue;
