@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel;
 using System.Reflection;
 
@@ -94,8 +95,17 @@ namespace TorteRo.Scale
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
                 // Every device call runs on the session's worker thread. Exceptions thrown there
-                // must reach this method, or the catch blocks below never see them.
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.Open(); });
+                // must reach this method, or the catch blocks below never see them. The delegate
+                // creates the session's device, opens it and hooks the events DisposeDevice unhooks.
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    base.OpenDeviceInSessionContext(mySession, "Scale", mySession.DeviceName);
+                    ConcretizationDevice(mySession.Device).Open();
+                    ConcretizationDevice(mySession.Device).DataEvent += mySession.DeviceDataEventHandler;
+                    ConcretizationDevice(mySession.Device).DirectIOEvent += mySession.DeviceDirectIOEventHandler;
+                    ConcretizationDevice(mySession.Device).ErrorEvent += mySession.DeviceErrorEventHandler;
+                    ConcretizationDevice(mySession.Device).StatusUpdateEvent += mySession.DeviceStatusUpdateEventHandler;
+                });
             }
             catch (PosControlException exception)
             {
@@ -115,7 +125,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.Close(); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { DisposeDevice(mySession); });
             }
             catch (PosControlException exception)
             {
@@ -159,7 +169,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate { mySession.Device.ClearInput(); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(mySession.Device).ClearInput(); });
             }
             catch (PosControlException exception)
             {
@@ -183,7 +193,7 @@ namespace TorteRo.Scale
                 {
                     // Text is converted to the device's encoding according to the session's legacy
                     // flag and code page setting before it is shown.
-                    mySession.Device.DisplayText(ConvertStringToDevice(mySession.IsLegacySO, mySession.CodePageConversion, Data));
+                    ConcretizationDevice(mySession.Device).DisplayText(ConvertARTSBinaryToString(mySession.IsLegacySO, mySession.CodePageConversion, Data));
                 }
                 );
             }
@@ -203,7 +213,7 @@ namespace TorteRo.Scale
         {
             // resvalue is written inside the delegate and read after it returns, so this relies on
             // ExecuteOnWorkerThread blocking until the call is done.
-            try            {                ISessionContext mySession = base.GetSessionContext(ConsumerID);                decimal resvalue = new decimal(0);                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { resvalue = mySession.Device.ReadWeight(Timeout); });
+            try            {                ISessionContext mySession = base.GetSessionContext(ConsumerID);                decimal resvalue = new decimal(0);                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { resvalue = ConcretizationDevice(mySession.Device).ReadWeight(Timeout); });
                 return resvalue;            }            catch (PosControlException exception)            {                base.LogWriteLineException( MethodInfo.GetCurrentMethod(), exception );                throw new FaultException<UnifiedPOS.Scale.V1_3.UposException>( new UnifiedPOS.Scale.V1_3.UposException() { ErrorCode = (UnifiedPOS.Scale.V1_3.ErrorCode)Convert[exception.ErrorCode], ErrorCodeExtended = exception.ErrorCodeExtended }, exception.Message );            }            catch (Exception e)            {                base.LogWriteLineException( MethodInfo.GetCurrentMethod(), e );                throw;            }
         }
 
@@ -213,7 +223,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.ZeroScale(); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).ZeroScale(); });
             }
             catch (PosControlException exception)
             {
@@ -235,7 +245,7 @@ namespace TorteRo.Scale
 
 				// The service health level is mapped to the POS for .NET enum through the Convert
 				// table before it is passed on.
-				mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]); });
+				mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]); });
             }
             catch (PosControlException exception)
             {
@@ -255,7 +265,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.Claim(Timeout); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).Claim(Timeout); });
             }
             catch (PosControlException exception)
             {
@@ -283,7 +293,7 @@ namespace TorteRo.Scale
                     // The incoming object is converted from ARTS binary form to a string for the
                     // device. The reply object is cast to string when it comes back, so a device
                     // that returns another type causes an InvalidCastException.
-                    value = mySession.Device.DirectIO(Command, Data, ConvertARTSBinaryToString(mySession.IsLegacySO, mySession.CodePageConversion, Obj));
+                    value = ConcretizationDevice(mySession.Device).DirectIO(Command, Data, ConvertARTSBinaryToString(mySession.IsLegacySO, mySession.CodePageConversion, (string)Obj));
                 }
                 );
 
@@ -310,7 +320,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.Release(); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).Release(); });
             }
             catch (PosControlException exception)
             {
@@ -330,7 +340,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.ResetStatistics(StatisticsBuffer); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).ResetStatistics(StatisticsBuffer.Select(s => s.Name).ToArray()); });
             }
             catch (PosControlException exception)
             {
@@ -354,7 +364,7 @@ namespace TorteRo.Scale
 
                 mySession.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    res = mySession.Device.RetrieveStatistics(StatisticsBuffer);
+                    res = ConcretizationDevice(mySession.Device).RetrieveStatistics(StatisticsBuffer.Select(s => s.Name).ToArray());
                 }
                 );
 
@@ -378,7 +388,7 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { mySession.Device.UpdateStatistics(StatisticsBuffer); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).UpdateStatistics(StatisticsBuffer.Select(s => new Microsoft.PointOfService.Statistic(s.Name, s.Value)).ToArray()); });
             }
             catch (PosControlException exception)
             {
@@ -412,7 +422,7 @@ namespace TorteRo.Scale
                         // Unlike the other device calls, this one is made on the current thread,
                         // not through DeviceThread. The result is a direct enum cast, so the two
                         // enums must keep matching values.
-                        result = (UnifiedPOS.Scale.V1_3.CompareFirmwareResult)mySession.Device.CompareFirmwareVersion(s); 
+                        result = (UnifiedPOS.Scale.V1_3.CompareFirmwareResult)ConcretizationDevice(mySession.Device).CompareFirmwareVersion(s); 
                     }
                 );
 
@@ -443,7 +453,7 @@ namespace TorteRo.Scale
 
                         // The session is looked up inside the delegate, so an unknown consumer
                         // fails only after the temporary file has been produced.
-                        mySession.DeviceThread.ExecuteOnWorkerThread(delegate { mySession.Device.UpdateFirmware(s); });
+                        mySession.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(mySession.Device).UpdateFirmware(s); });
                     }
                 );
             }
@@ -477,7 +487,7 @@ namespace TorteRo.Scale
 
                 // Capability values are read on the worker thread like other device calls, and
                 // false is returned only if the delegate never assigns a value.
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = mySession.Device.CapFreezeValue; });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = ConcretizationDevice(mySession.Device).CapFreezeValue; });
 
                 return value;
             }
@@ -498,7 +508,7 @@ namespace TorteRo.Scale
 
                 Boolean value = false;
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = mySession.Device.CapReadLiveWeightWithTare; });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = ConcretizationDevice(mySession.Device).CapReadLiveWeightWithTare; });
 
                 return value;
             }
@@ -519,7 +529,7 @@ namespace TorteRo.Scale
 
                 Boolean value = false;
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = mySession.Device.CapSetUnitPriceWithWeightUnit; });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = ConcretizationDevice(mySession.Device).CapSetUnitPriceWithWeightUnit; });
 
                 return value;
             }
@@ -540,7 +550,7 @@ namespace TorteRo.Scale
 
                 Boolean value = false;
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = mySession.Device.CapSpecialTare; });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = ConcretizationDevice(mySession.Device).CapSpecialTare; });
 
                 return value;
             }
@@ -561,7 +571,7 @@ namespace TorteRo.Scale
 
                 Boolean value = false;
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = mySession.Device.CapTarePriority; });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { value = ConcretizationDevice(mySession.Device).CapTarePriority; });
 
                 return value;
             }

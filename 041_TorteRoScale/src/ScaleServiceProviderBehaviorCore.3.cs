@@ -28,7 +28,7 @@ namespace TorteRo.Scale
  
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { value = GetScale(sessionContext).MinimumWeight; });
+                    delegate() { value = ConcretizationDevice(sessionContext.Device).MinimumWeight; });
                 return value;
             }
             catch (PosControlException e)
@@ -67,7 +67,7 @@ namespace TorteRo.Scale
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = GetScale(sessionContext).DoPriceCalculating(
+                        value = ConcretizationDevice(sessionContext.Device).DoPriceCalculating(
                             WeightData,
                             Tare,
                             UnitPrice,
@@ -119,7 +119,7 @@ namespace TorteRo.Scale
             {
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { GetScale(sessionContext).FreezeValue(Item, Freeze); });
+                    delegate() { ConcretizationDevice(sessionContext.Device).FreezeValue(Item, Freeze); });
             }
             catch (PosControlException e)
             {
@@ -154,7 +154,7 @@ namespace TorteRo.Scale
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = GetScale(sessionContext).ReadLiveWeightWithTare(
+                        value = ConcretizationDevice(sessionContext.Device).ReadLiveWeightWithTare(
                             WeightData,
                             Tare,
                             Timeout);
@@ -192,7 +192,7 @@ namespace TorteRo.Scale
             {
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { GetScale(sessionContext).SetPriceCalculationMode(Mode); });
+                    delegate() { ConcretizationDevice(sessionContext.Device).SetPriceCalculationMode(Mode); });
             }
             catch (PosControlException e)
             {
@@ -221,7 +221,7 @@ namespace TorteRo.Scale
             {
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { GetScale(sessionContext).SetSpecialTare(Mode, Data); });
+                    delegate() { ConcretizationDevice(sessionContext.Device).SetSpecialTare(Mode, Data); });
             }
             catch (PosControlException e)
             {
@@ -250,7 +250,7 @@ namespace TorteRo.Scale
             {
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { GetScale(sessionContext).SetTarePriority(Priority); });
+                    delegate() { ConcretizationDevice(sessionContext.Device).SetTarePriority(Priority); });
             }
             catch (PosControlException e)
             {
@@ -279,7 +279,7 @@ namespace TorteRo.Scale
             {
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { GetScale(sessionContext).SetUnitPriceWithWeightUnit(UnitPrice, WeightUnit, WeightNumerator, weightDenominator); });
+                    delegate() { ConcretizationDevice(sessionContext.Device).SetUnitPriceWithWeightUnit(UnitPrice, WeightUnit, WeightNumerator, weightDenominator); });
             }
             catch (PosControlException e)
             {
@@ -324,9 +324,50 @@ namespace TorteRo.Scale
                     // strictly one at a time.
                     Thread thread = new Thread(delegate()
                     {
-                        // Only ConsumerID is sent with the callback, so the client must ask the
-                        // service separately for the event details.
-                        sessionContext.ConsumerEventPort.DataEvent(sessionContext.ConsumerID);
+                        UnifiedPOS.ScaleEvents.V1_3.ScaleEvent proxy = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        // Delivery is retried on TimeoutException or EndpointNotFoundException while the
+                        // session is open; any other failure ends delivery to this consumer.
+                        bool retry;
+                        do
+                        {
+                            retry = false;
+                            try
+                            {
+                                // With requested properties the consumer gets a DataContainedEvent with their values,
+                                // and its reply may turn data events back on.
+                                if (sessionContext.EventRequestProperties == null)
+                                {
+                                    proxy.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                                }
+                                else
+                                {
+                                    Microsoft.PointOfService.Scale device = ConcretizationDevice(sessionContext.Device);
+                                    UnifiedPOS.ScaleEvents.V1_3.ParameterList propertyList = new UnifiedPOS.ScaleEvents.V1_3.ParameterList();
+                                    foreach (string propertyName in sessionContext.EventRequestProperties)
+                                    {
+                                        propertyList.Add(propertyName, device.GetType().GetProperty(propertyName).GetValue(device, null));
+                                    }
+                                    UnifiedPOS.ScaleEvents.V1_3.DataContainedEventData reply = proxy.DataContainedEvent(
+                                        sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, propertyList);
+                                    if (reply.SetDataEventEnabled)
+                                    {
+                                        device.DataEventEnabled = true;
+                                    }
+                                }
+                            }
+                            catch (Exception exception)
+                            {
+                                retry = (exception is TimeoutException || exception is EndpointNotFoundException) && !sessionContext.IsClosed;
+                                if (retry)
+                                {
+                                    LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                }
+                                else
+                                {
+                                    LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
+                                }
+                            }
+                        } while (retry);
                     });
                     thread.Start();
                     thread.Join();
@@ -379,7 +420,35 @@ namespace TorteRo.Scale
                 {
                     Thread thread = new Thread(delegate()
                     {
-                        sessionContext.ConsumerEventPort.DirectIOEvent(sessionContext.ConsumerID);
+                        UnifiedPOS.ScaleEvents.V1_3.ScaleEvent proxy = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        // Delivery is retried on TimeoutException or EndpointNotFoundException while the
+                        // session is open; any other failure ends delivery to this consumer.
+                        bool retry;
+                        do
+                        {
+                            retry = false;
+                            try
+                            {
+                                // The object goes out as ARTS binary text and the reply comes back into the event
+                                // args, converted back, as in the polling branch below.
+                                UnifiedPOS.ScaleEvents.V1_3.DirectIOData reply = proxy.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data,
+                                    this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
+                                e.Data = reply.Data;
+                                e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)reply.Obj);
+                            }
+                            catch (Exception exception)
+                            {
+                                retry = (exception is TimeoutException || exception is EndpointNotFoundException) && !sessionContext.IsClosed;
+                                if (retry)
+                                {
+                                    LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                }
+                                else
+                                {
+                                    LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
+                                }
+                            }
+                        } while (retry);
                     });
                     thread.Start();
                     thread.Join();
@@ -425,7 +494,36 @@ namespace TorteRo.Scale
                 {
                     Thread thread = new Thread(delegate()
                     {
-                        sessionContext.ConsumerEventPort.ErrorEvent(sessionContext.ConsumerID);
+                        UnifiedPOS.ScaleEvents.V1_3.ScaleEvent proxy = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        // Delivery is retried on TimeoutException or EndpointNotFoundException while the
+                        // session is open; any other failure ends delivery to this consumer.
+                        bool retry;
+                        do
+                        {
+                            retry = false;
+                            try
+                            {
+                                // The consumer's ErrorResponse goes back to the device through EventConvert.
+                                UnifiedPOS.ScaleEvents.V1_3.ErrorResponse reply = proxy.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp,
+                                    (UnifiedPOS.ScaleEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended,
+                                    (UnifiedPOS.ScaleEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.ScaleEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+                                e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[reply];
+                            }
+                            catch (Exception exception)
+                            {
+                                retry = (exception is TimeoutException || exception is EndpointNotFoundException) && !sessionContext.IsClosed;
+                                if (retry)
+                                {
+                                    LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                }
+                                else
+                                {
+                                    LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
+                                    // With no consumer left to decide, the error is answered with Clear.
+                                    if (sessionContext.IsClosed) e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                                }
+                            }
+                        } while (retry);
                     });
                     thread.Start();
                     thread.Join();
@@ -473,7 +571,7 @@ namespace TorteRo.Scale
                 {
                     Thread thread = new Thread(delegate()
                     {
-                        sessionContext.ConsumerEventPort.OutputCompleteEvent(sessionContext.ConsumerID);
+                        // The ScaleEvents contract has no callback for this event.
                     });
                     thread.Start();
                     thread.Join();
@@ -512,7 +610,30 @@ namespace TorteRo.Scale
                 {
                     Thread thread = new Thread(delegate()
                     {
-                        sessionContext.ConsumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID);
+                        UnifiedPOS.ScaleEvents.V1_3.ScaleEvent proxy = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        // Delivery is retried on TimeoutException or EndpointNotFoundException while the
+                        // session is open; any other failure ends delivery to this consumer.
+                        bool retry;
+                        do
+                        {
+                            retry = false;
+                            try
+                            {
+                                proxy.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                            }
+                            catch (Exception exception)
+                            {
+                                retry = (exception is TimeoutException || exception is EndpointNotFoundException) && !sessionContext.IsClosed;
+                                if (retry)
+                                {
+                                    LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                }
+                                else
+                                {
+                                    LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
+                                }
+                            }
+                        } while (retry);
                     });
                     thread.Start();
                     thread.Join();
@@ -551,7 +672,7 @@ namespace TorteRo.Scale
                 {
                     Thread thread = new Thread(delegate()
                     {
-                        sessionContext.ConsumerEventPort.TransitionEvent(sessionContext.ConsumerID);
+                        // The ScaleEvents contract has no callback for this event.
                     });
                     thread.Start();
                     thread.Join();

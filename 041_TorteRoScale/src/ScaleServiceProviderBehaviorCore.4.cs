@@ -243,7 +243,7 @@ namespace TorteRo.Scale
         protected override void CloseSessionResources(TorteRo.Common.ISessionContext sessionContext)
         {
             this.DisposeDevice(sessionContext);
-            this.CloseSessionBase(sessionContext, null, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, null);
+            this.CloseSessionBase(sessionContext, SessionContext_ServiceDataEvent, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, null);
         }
 
         /// <summary>
@@ -293,17 +293,15 @@ namespace TorteRo.Scale
         }
 
         /// <summary>
-        /// A null device means the session is closed and produces a Closed fault. A non-Scale
+        /// A null device means the session is closed and throws Closed as a PosControlException,
+        /// which the worker thread passes on and the caller maps to a Closed fault. A non-Scale
         /// device yields null, not a fault.
         /// </summary>
         protected virtual Microsoft.PointOfService.Scale ConcretizationDevice(Microsoft.PointOfService.PosDevice device)
         {
             if (device == null)
             {
-                throw new FaultException<Contract.UposException>
-                    (new Contract.UposException() { ErrorCode = Contract.ErrorCode.Closed },
-                    "Closed",
-                    new FaultCode("Server"));
+                throw new PosControlException("Closed", ErrorCode.Closed);
             }
             return device as Microsoft.PointOfService.Scale;
         }

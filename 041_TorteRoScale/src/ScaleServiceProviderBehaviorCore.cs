@@ -46,13 +46,13 @@ namespace TorteRo.Scale
                 // this lookup, so an unknown or expired consumer fails here before the device is
                 // touched, and that failure leaves through the general catch and is rethrown as
                 // is.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The property is read inside the delegate so that it runs on the device's own
                 // thread rather than the calling service thread. The captured local carries the
                 // result back, so this relies on ExecuteOnWorkerThread finishing the delegate
                 // before returning; if it ran the delegate later, the method would return the
                 // initial 0.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).DataCount;});
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).DataCount;});
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -85,10 +85,10 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Same worker-thread pattern as GetDataCount: the delegate assigns the captured
                 // local, and false is returned if it is never assigned.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).DataEventEnabled; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).DataEventEnabled; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -107,11 +107,11 @@ namespace TorteRo.Scale
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The new value is captured by the delegate and written on the device thread. Any
                 // validation or state checks belong to the device control, and its rejection comes
                 // back through the PosControlException branch as a fault.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).DataEventEnabled = DataEventEnabled; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled; });
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
             {
@@ -130,10 +130,10 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Reads AutoDisable on the device thread; the result reaches the client only after
                 // the worker has finished the delegate.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).AutoDisable; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).AutoDisable; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -152,10 +152,10 @@ namespace TorteRo.Scale
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Written on the device thread, so it is ordered with every other call made on
                 // that same session's thread.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).AutoDisable = AutoDisable; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable; });
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
             {
@@ -174,10 +174,10 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Capability reads go through the worker thread like every other property, even
                 // though they take no arguments.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).CapDisplay; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapDisplay; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -197,8 +197,8 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).CapDisplayText; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapDisplayText; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -218,8 +218,8 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).CapPriceCalculating; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPriceCalculating; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -239,8 +239,8 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).CapTareWeight; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapTareWeight; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -260,8 +260,8 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).CapZeroScale; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapZeroScale; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -281,8 +281,8 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).AsyncMode; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).AsyncMode; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -301,11 +301,11 @@ namespace TorteRo.Scale
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Changing AsyncMode changes how later device methods on this session behave, and
                 // because every call is marshalled to the same thread, the new mode is in place
                 // before any later call from this session runs.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).AsyncMode = AsyncMode; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(sessionContext.Device).AsyncMode = AsyncMode; });
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
             {
@@ -324,9 +324,9 @@ namespace TorteRo.Scale
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Capability value passed through as is; this layer does not clamp or check it.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).MaxDisplayTextChars; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).MaxDisplayTextChars; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -346,10 +346,10 @@ namespace TorteRo.Scale
             try
             {
                 decimal value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Passed through as a decimal with no rounding or unit conversion; the unit is
                 // whatever GetWeightUnit reports for the same device.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).MaximumWeight; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).MaximumWeight; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -369,9 +369,9 @@ namespace TorteRo.Scale
             try
             {
                 decimal value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Read as stored on the device; no price arithmetic happens in this layer.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).SalesPrice; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).SalesPrice; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -391,8 +391,8 @@ namespace TorteRo.Scale
             try
             {
                 decimal value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).TareWeight; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).TareWeight; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -411,11 +411,11 @@ namespace TorteRo.Scale
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The tare is handed to the device control unchanged. Zero, negative or
                 // out-of-range values are accepted or rejected there, and a rejection comes back
                 // as a fault.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).TareWeight = TareWeight; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(sessionContext.Device).TareWeight = TareWeight; });
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
             {
@@ -434,8 +434,8 @@ namespace TorteRo.Scale
             try
             {
                 decimal value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).UnitPrice; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).UnitPrice; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -454,10 +454,10 @@ namespace TorteRo.Scale
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Stored as given. Any price computation from unit price and weight happens in the
                 // device, not here.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).UnitPrice = UnitPrice; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(sessionContext.Device).UnitPrice = UnitPrice; });
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
             {
@@ -478,11 +478,11 @@ namespace TorteRo.Scale
                 // The zero default never reaches the client unless the delegate fails to assign
                 // it, because any device error turns into a fault or is rethrown.
                 WeightUnit value = (WeightUnit)0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The numeric cast between the two WeightUnit enums assumes they share the same
                 // underlying values; a value that has no named member in the service enum still
                 // passes through as a bare number.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = (WeightUnit)((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).WeightUnit; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = (WeightUnit)ConcretizationDevice(sessionContext.Device).WeightUnit; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -502,8 +502,8 @@ namespace TorteRo.Scale
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).CapStatusUpdate; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapStatusUpdate; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -523,10 +523,10 @@ namespace TorteRo.Scale
             try
             {
                 decimal value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Reads the live weight on the device thread; the value is a single snapshot from
                 // the moment the worker runs the delegate.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).ScaleLiveWeight; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).ScaleLiveWeight; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -548,10 +548,10 @@ namespace TorteRo.Scale
                 // Returned only if the delegate never assigns it; any device error becomes a fault
                 // or is rethrown instead.
                 StatusNotify value = (StatusNotify)0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Numeric cast from the device enum to the service enum; it relies on both enums
                 // using the same values.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = (StatusNotify)((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).StatusNotify; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = (StatusNotify)ConcretizationDevice(sessionContext.Device).StatusNotify; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
@@ -570,12 +570,12 @@ namespace TorteRo.Scale
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Cast the other way, from the service enum to the device enum, before assignment.
                 // A value with no matching device member is passed on unchecked, and the device
                 // control decides whether to accept it. The device may also refuse a change at
                 // this point, and that refusal returns to the client as a fault.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ((Microsoft.PointOfService.PosControl.Scale)sessionContext.DeviceControl).StatusNotify = (Microsoft.PointOfService.StatusNotify)StatusNotify; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { ConcretizationDevice(sessionContext.Device).StatusNotify = (Microsoft.PointOfService.StatusNotify)StatusNotify; });
             }
             catch (Microsoft.PointOfService.PosControlException PosControlException)
             {

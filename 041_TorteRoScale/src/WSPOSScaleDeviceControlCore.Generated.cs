@@ -18,12 +18,12 @@ namespace TorteRo.Scale {
                 // This default of 0 is what the caller gets if the worker delegate does not assign
                 // value.
                 UnifiedPOS.Scale.V1_3.PowerReporting value = ((UnifiedPOS.Scale.V1_3.PowerReporting)(0));
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
                     // The cast through int carries the numeric value across from the Point of
                     // Service enum to the service contract enum. Both enums must keep matching
                     // underlying numbers for this to map correctly.
-                    value = ((UnifiedPOS.Scale.V1_3.PowerReporting)(((int)(sessionContext.Device.CapPowerReporting))));
+                    value = ((UnifiedPOS.Scale.V1_3.PowerReporting)(((int)(ConcretizationDevice(sessionContext.Device).CapPowerReporting))));
                 });
                 return value;
             }
@@ -43,9 +43,9 @@ namespace TorteRo.Scale {
         public virtual bool GetCapStatisticsReporting(string ConsumerID) {
             try {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
                 return value;
             }
@@ -65,9 +65,9 @@ namespace TorteRo.Scale {
         public virtual bool GetCapUpdateStatistics(string ConsumerID) {
             try {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 });
                 return value;
             }
@@ -89,9 +89,9 @@ namespace TorteRo.Scale {
                 // The string starts as null and is returned as whatever the device reports, which
                 // may itself be null.
                 System.String value = null;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 });
                 return value;
             }
@@ -113,9 +113,9 @@ namespace TorteRo.Scale {
                 // Claimed is reported per session, from the device held in this consumer's
                 // context.
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
                 });
                 return value;
             }
@@ -135,9 +135,9 @@ namespace TorteRo.Scale {
         public virtual bool GetDeviceEnabled(string ConsumerID) {
             try {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 });
                 return value;
             }
@@ -161,9 +161,9 @@ namespace TorteRo.Scale {
         /// </summary>
         public virtual void SetDeviceEnabled(string ConsumerID, bool DeviceEnabled) {
             try {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    sessionContext.Device.DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ex) {
@@ -182,9 +182,9 @@ namespace TorteRo.Scale {
         public virtual bool GetFreezeEvents(string ConsumerID) {
             try {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
                 return value;
             }
@@ -207,9 +207,9 @@ namespace TorteRo.Scale {
         /// </summary>
         public virtual void SetFreezeEvents(string ConsumerID, bool FreezeEvents) {
             try {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    sessionContext.Device.FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ex) {
@@ -228,9 +228,9 @@ namespace TorteRo.Scale {
         public virtual UnifiedPOS.Scale.V1_3.PowerNotification GetPowerNotify(string ConsumerID) {
             try {
                 UnifiedPOS.Scale.V1_3.PowerNotification value = ((UnifiedPOS.Scale.V1_3.PowerNotification)(0));
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = ((UnifiedPOS.Scale.V1_3.PowerNotification)(((int)(sessionContext.Device.PowerNotify))));
+                    value = ((UnifiedPOS.Scale.V1_3.PowerNotification)(((int)(ConcretizationDevice(sessionContext.Device).PowerNotify))));
                 });
                 return value;
             }
@@ -253,9 +253,9 @@ namespace TorteRo.Scale {
         /// </summary>
         public virtual void SetPowerNotify(string ConsumerID, UnifiedPOS.Scale.V1_3.PowerNotification PowerNotify) {
             try {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    sessionContext.Device.PowerNotify = ((Microsoft.PointOfService.PowerNotification)(((int)(PowerNotify))));
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = ((Microsoft.PointOfService.PowerNotification)(((int)(PowerNotify))));
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ex) {
@@ -276,9 +276,9 @@ namespace TorteRo.Scale {
                 // Power state uses the same int cast as the other enums, so it has the same
                 // requirement that the numbering matches.
                 UnifiedPOS.Scale.V1_3.PowerState value = ((UnifiedPOS.Scale.V1_3.PowerState)(0));
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = ((UnifiedPOS.Scale.V1_3.PowerState)(((int)(sessionContext.Device.PowerState))));
+                    value = ((UnifiedPOS.Scale.V1_3.PowerState)(((int)(ConcretizationDevice(sessionContext.Device).PowerState))));
                 });
                 return value;
             }
@@ -300,9 +300,9 @@ namespace TorteRo.Scale {
                 // The device State is exposed as the contract ControlState through the int cast,
                 // starting from the default 0.
                 UnifiedPOS.Scale.V1_3.ControlState value = ((UnifiedPOS.Scale.V1_3.ControlState)(0));
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = ((UnifiedPOS.Scale.V1_3.ControlState)(((int)(sessionContext.Device.State))));
+                    value = ((UnifiedPOS.Scale.V1_3.ControlState)(((int)(ConcretizationDevice(sessionContext.Device).State))));
                 });
                 return value;
             }
@@ -322,9 +322,9 @@ namespace TorteRo.Scale {
         public virtual bool GetCapCompareFirmwareVersion(string ConsumerID) {
             try {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.CapCompareFirmwareVersion;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                 });
                 return value;
             }
@@ -344,9 +344,9 @@ namespace TorteRo.Scale {
         public virtual bool GetCapUpdateFirmware(string ConsumerID) {
             try {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                 });
                 return value;
             }
@@ -369,7 +369,7 @@ namespace TorteRo.Scale {
         /// given consumer.
         /// </summary>
         public virtual string GetDeviceControlDescription(string ConsumerID) {
-            TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+            TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
             return _deviceControlDescription;
         }
         
@@ -378,16 +378,16 @@ namespace TorteRo.Scale {
         /// depend on the device.
         /// </summary>
         public virtual UnifiedPOS.Scale.V1_3.UposVersion GetDeviceControlVersion(string ConsumerID) {
-            TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+            TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
             return _deviceControlVersion;
         }
         
         public virtual string GetDeviceServiceDescription(string ConsumerID) {
             try {
                 System.String value = null;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.DeviceServiceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 });
                 return value;
             }
@@ -409,9 +409,9 @@ namespace TorteRo.Scale {
                 // The start value 0.0.0 is what gets converted if the worker delegate does not
                 // assign value.
                 System.Version value = new System.Version(0, 0, 0);
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.DeviceServiceVersion;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                 });
                 return new UnifiedPOS.Scale.V1_3.UposVersion() {
                             Build = value.Build,
@@ -435,9 +435,9 @@ namespace TorteRo.Scale {
         public virtual string GetPhysicalDeviceDescription(string ConsumerID) {
             try {
                 System.String value = null;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 });
                 return value;
             }
@@ -457,9 +457,9 @@ namespace TorteRo.Scale {
         public virtual string GetPhysicalDeviceName(string ConsumerID) {
             try {
                 System.String value = null;
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                    value = sessionContext.Device.PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
                 return value;
             }
@@ -528,7 +528,7 @@ namespace TorteRo.Scale {
         /// </summary>
         public void SetEventRequestProperties(string ConsumerID, UnifiedPOS.Scale.V1_3.PropertyNameList list) {
             try {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 if ((list == null)) {
                     sessionContext.EventRequestProperties = null;
                 }
@@ -581,13 +581,13 @@ namespace TorteRo.Scale {
                             if ((claimedConsumerID != null)) {
                                 break;
                             }
-                            TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(id);
+                            TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(id);
                             // Each device is queried on its own session's worker thread, like
                             // every other device access in this class. Code after this call reads
                             // claimedConsumerID, so it relies on the delegate having finished by
                             // the time this returns.
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate () {
-                                if ((sessionContext.Device.Claimed == true)) {
+                                if ((ConcretizationDevice(sessionContext.Device).Claimed == true)) {
                                     claimedConsumerID = id;
                                 }
                             });
