@@ -42,14 +42,14 @@ namespace TorteRo.RemoteOrderDisplay
 
 				// This lookup runs on the calling thread, outside the worker. Any exception it
 				// throws still goes through the catch blocks below.
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				// The device object is reached only from inside the delegate, never directly from
 				// the service thread. Exceptions raised in the delegate reach the catches here
 				// only if ExecuteOnWorkerThread passes them back to the caller.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.EventType;
+						value=(int)ConcretizationDevice(sessionContext.Device).EventType;
 					}
 				);
 				return value;
@@ -91,14 +91,14 @@ namespace TorteRo.RemoteOrderDisplay
 			// whether the delegate threw.
 			try 
 			{
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
 						// The int is cast to RemoteOrderDisplayEventType with no range check here.
 						// Any value, including combined bits or unknown numbers, goes straight to
 						// the device, and only the device's own rejection turns into a fault.
-						sessionContext.RemoteOrderDisplayDevice.EventType=(RemoteOrderDisplayEventType)EventType;
+						ConcretizationDevice(sessionContext.Device).EventType=(RemoteOrderDisplayEventType)EventType;
 					}
 				);
 			}
@@ -133,11 +133,11 @@ namespace TorteRo.RemoteOrderDisplay
 				// really reports zero.
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.EventUnitID;
+						value=(int)ConcretizationDevice(sessionContext.Device).EventUnitId;
 					}
 				);
 				return value;
@@ -171,11 +171,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.EventUnits;
+						value=(int)ConcretizationDevice(sessionContext.Device).EventUnits;
 					}
 				);
 				return value;
@@ -210,11 +210,11 @@ namespace TorteRo.RemoteOrderDisplay
 				// false is only the initial value. It is not a reading from the device.
 				bool value=false;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)sessionContext.RemoteOrderDisplayDevice.MapCharacterSet;
+						value=(bool)ConcretizationDevice(sessionContext.Device).MapCharacterSet;
 					}
 				);
 				return value;
@@ -246,14 +246,14 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
 						// A set goes to the device as given. Whether it is allowed in the current
 						// state (open, claimed, enabled) is left to the device, and its refusal
 						// comes back as a UposException fault.
-						sessionContext.RemoteOrderDisplayDevice.MapCharacterSet=(bool)MapCharacterSet;
+						ConcretizationDevice(sessionContext.Device).MapCharacterSet=(bool)MapCharacterSet;
 					}
 				);
 			}
@@ -286,11 +286,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.SystemClocks;
+						value=(int)ConcretizationDevice(sessionContext.Device).SystemClocks;
 					}
 				);
 				return value;
@@ -324,11 +324,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.SystemVideoSaveBuffers;
+						value=(int)ConcretizationDevice(sessionContext.Device).SystemVideoSaveBuffers;
 					}
 				);
 				return value;
@@ -364,11 +364,11 @@ namespace TorteRo.RemoteOrderDisplay
 				// assigned the value.
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.Timeout;
+						value=(int)ConcretizationDevice(sessionContext.Device).Timeout;
 					}
 				);
 				return value;
@@ -400,13 +400,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
 						// The timeout is passed through unchanged. A negative or zero value is not
 						// filtered here.
-						sessionContext.RemoteOrderDisplayDevice.Timeout=(int)Timeout;
+						ConcretizationDevice(sessionContext.Device).Timeout=(int)Timeout;
 					}
 				);
 			}
@@ -439,11 +439,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.UnitsOnline;
+						value=(int)ConcretizationDevice(sessionContext.Device).UnitsOnline;
 					}
 				);
 				return value;
@@ -477,11 +477,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.VideoDataCount;
+						value=(int)ConcretizationDevice(sessionContext.Device).VideoDataCount;
 					}
 				);
 				return value;
@@ -515,11 +515,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.VideoMode;
+						value=(int)ConcretizationDevice(sessionContext.Device).VideoMode;
 					}
 				);
 				return value;
@@ -551,13 +551,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
 						// The mode number is not checked against GetVideoModesList before it is
 						// sent. An unsupported mode is left for the device to reject.
-						sessionContext.RemoteOrderDisplayDevice.VideoMode=(int)VideoMode;
+						ConcretizationDevice(sessionContext.Device).VideoMode=(int)VideoMode;
 					}
 				);
 			}
@@ -592,7 +592,7 @@ namespace TorteRo.RemoteOrderDisplay
 				// returns an empty VideoModesList, not null.
 				UnifiedPOS.RemoteOrderDisplay.V1_3.VideoModesList value=new UnifiedPOS.RemoteOrderDisplay.V1_3.VideoModesList();
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
@@ -600,7 +600,7 @@ namespace TorteRo.RemoteOrderDisplay
 						// entry is widened. The cast cannot overflow, for example -1 stays -1 and
 						// 32767 stays 32767. Copying happens inside the delegate, so the device
 						// collection is only enumerated on the worker thread.
-						foreach(short cs in sessionContext.RemoteOrderDisplayDevice.VideoModesList.AsReadOnly())
+						foreach(short cs in ConcretizationDevice(sessionContext.Device).VideoModesList.AsReadOnly())
 							value.Add((int)cs);
 					}
 				);
@@ -637,11 +637,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				int value=(int)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)sessionContext.RemoteOrderDisplayDevice.VideoSaveBuffers;
+						value=(int)ConcretizationDevice(sessionContext.Device).VideoSaveBuffers;
 					}
 				);
 				return value;
@@ -677,11 +677,11 @@ namespace TorteRo.RemoteOrderDisplay
 				// value. Both enums must keep matching numbers for the meaning to carry over.
 				UnifiedPOS.RemoteOrderDisplay.V1_3.PowerReporting value=(UnifiedPOS.RemoteOrderDisplay.V1_3.PowerReporting)0;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(UnifiedPOS.RemoteOrderDisplay.V1_3.PowerReporting)sessionContext.RemoteOrderDisplayDevice.CapPowerReporting;
+						value=(UnifiedPOS.RemoteOrderDisplay.V1_3.PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
 					}
 				);
 				return value;
@@ -715,11 +715,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				bool value=false;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)sessionContext.RemoteOrderDisplayDevice.CapStatisticsReporting;
+						value=(bool)ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
 					}
 				);
 				return value;
@@ -753,11 +753,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				bool value=false;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)sessionContext.RemoteOrderDisplayDevice.CapUpdateStatistics;
+						value=(bool)ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
 					}
 				);
 				return value;
@@ -793,11 +793,11 @@ namespace TorteRo.RemoteOrderDisplay
 				// well as an empty string.
 				string value=null;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(string)sessionContext.RemoteOrderDisplayDevice.CheckHealthText;
+						value=(string)ConcretizationDevice(sessionContext.Device).CheckHealthText;
 					}
 				);
 				return value;
@@ -833,11 +833,11 @@ namespace TorteRo.RemoteOrderDisplay
 				// Two calls may differ if another operation changed the device state in between.
 				bool value=false;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)sessionContext.RemoteOrderDisplayDevice.Claimed;
+						value=(bool)ConcretizationDevice(sessionContext.Device).Claimed;
 					}
 				);
 				return value;
@@ -871,11 +871,11 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				bool value=false;
 
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)sessionContext.RemoteOrderDisplayDevice.DeviceEnabled;
+						value=(bool)ConcretizationDevice(sessionContext.Device).DeviceEnabled;
 					}
 				);
 				return value;
@@ -907,14 +907,14 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{
-				SessionContext	sessionContext	=	GetSessionContext(ConsumerID);
+				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
 						// Enabling is sent to the device as is. Any precondition, such as the
 						// device being claimed first, is enforced by the device, and its refusal
 						// surfaces as a fault.
-						sessionContext.RemoteOrderDisplayDevice.DeviceEnabled=(bool)DeviceEnabled;
+						ConcretizationDevice(sessionContext.Device).DeviceEnabled=(bool)DeviceEnabled;
 					}
 				);
 			}

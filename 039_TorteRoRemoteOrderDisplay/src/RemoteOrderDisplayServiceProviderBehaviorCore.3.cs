@@ -42,7 +42,7 @@ namespace TorteRo.RemoteOrderDisplay
                 // Every device access in this class goes through the session's DeviceThread, so
                 // the device is only touched from that session's worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
                 return value;
 
@@ -76,7 +76,7 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    sessionContext.Device.FreezeEvents = tmpFreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = tmpFreezeEvents;
                 });
 
 
@@ -104,7 +104,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = (UnifiedPOS.RemoteOrderDisplay.V1_3.PowerNotification)sessionContext.Device.PowerNotify;
+                    value = (UnifiedPOS.RemoteOrderDisplay.V1_3.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
                 });
                 return value;
 
@@ -135,7 +135,7 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    sessionContext.Device.PowerNotify = tmpPowerNotify;
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = tmpPowerNotify;
                 });
 
             }
@@ -164,7 +164,7 @@ namespace TorteRo.RemoteOrderDisplay
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
                     // The PowerState value is converted by a numeric cast, so the member values of
                     // the two enums must line up.
-                    value = (UnifiedPOS.RemoteOrderDisplay.V1_3.PowerState)sessionContext.Device.PowerState;
+                    value = (UnifiedPOS.RemoteOrderDisplay.V1_3.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
                 });
                 return value;
 
@@ -192,7 +192,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = (UnifiedPOS.RemoteOrderDisplay.V1_3.ControlState)sessionContext.Device.State;
+                    value = (UnifiedPOS.RemoteOrderDisplay.V1_3.ControlState)ConcretizationDevice(sessionContext.Device).State;
                 });
                 return value;
 
@@ -220,7 +220,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.CapCompareFirmwareVersion;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                 });
                 return value;
 
@@ -248,7 +248,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                 });
                 return value;
 
@@ -299,7 +299,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.DeviceServiceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 });
                 return value;
 
@@ -329,7 +329,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.DeviceServiceVersion;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                 });
                 return new UnifiedPOS.RemoteOrderDisplay.V1_3.UposVersion() { Build = value.Build, Major = value.Major, Minor = value.Minor };
 
@@ -357,7 +357,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 });
                 return value;
 
@@ -385,7 +385,7 @@ namespace TorteRo.RemoteOrderDisplay
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    value = sessionContext.Device.PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
                 return value;
 
@@ -480,7 +480,7 @@ namespace TorteRo.RemoteOrderDisplay
                             // thread every other device access in this class uses.
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                             {
-                                if (sessionContext.Device.Claimed)
+                                if (ConcretizationDevice(sessionContext.Device).Claimed)
                                 {
                                     claimedConsumerID = id;
                                 }
@@ -541,14 +541,14 @@ namespace TorteRo.RemoteOrderDisplay
             // AddSession runs, GetSessionContext cannot find this session.
             try
             {
-                RemoteOrderDisplayEvent proxyEvent = null;
+                UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent proxyEvent = null;
                 // With a null EndpointAddress no event proxy is created, and the session is built
                 // with a null proxy. The channel factory uses the "RemoteOrderDisplayEventPort"
                 // client endpoint from configuration, with its address replaced by the one the
                 // caller gives.
                 if (EndpointAddress != null)
                 {
-                    ChannelFactory<RemoteOrderDisplayEvent> channelEvent = new ChannelFactory<RemoteOrderDisplayEvent>("RemoteOrderDisplayEventPort", new EndpointAddress(EndpointAddress));
+                    ChannelFactory<UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent> channelEvent = new ChannelFactory<UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent>("RemoteOrderDisplayEventPort", new EndpointAddress(EndpointAddress));
                     proxyEvent = channelEvent.CreateChannel();
                 }
                 ISessionContext sessionContext = CreateSessionContext(ConsumerID, proxyEvent);
@@ -604,9 +604,17 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    // OpenDeviceBase runs on the session's worker thread, so the open happens on
-                    // the same thread that later reads and writes this device.
-                    base.OpenDeviceBase(sessionContext);
+                    // The device is created, opened and hooked on the session's worker thread, so
+                    // the open happens on the same thread that later reads and writes this device.
+                    // DisposeDevice unhooks the same events.
+                    base.OpenDeviceInSessionContext(sessionContext, "RemoteOrderDisplay", sessionContext.DeviceName);
+                    Microsoft.PointOfService.RemoteOrderDisplay device = ConcretizationDevice(sessionContext.Device);
+                    device.Open();
+                    device.DataEvent += sessionContext.DeviceDataEventHandler;
+                    device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    device.OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                    device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
 
             }
@@ -631,7 +639,7 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    base.CloseDeviceBase(sessionContext);
+                    DisposeDevice(sessionContext);
                 });
 
             }
@@ -688,7 +696,7 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    sessionContext.Device.ClearInput();
+                    ConcretizationDevice(sessionContext.Device).ClearInput();
                 });
 
             }
@@ -714,7 +722,7 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    sessionContext.Device.ClearOutput();
+                    ConcretizationDevice(sessionContext.Device).ClearOutput();
                 });
 
             }

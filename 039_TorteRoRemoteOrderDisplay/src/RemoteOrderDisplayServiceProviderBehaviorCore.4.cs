@@ -18,16 +18,104 @@ namespace TorteRo.RemoteOrderDisplay
 	/// thread. The catch order matters: PosControlException has to be caught before Exception, or
 	/// device errors would never become faults.
 	/// </summary>
-	public class RemoteOrderDisplayServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.RemoteOrderDisplay.V1_3.RemoteOrderDisplay, IDisposable
+	public partial class RemoteOrderDisplayServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.RemoteOrderDisplay.V1_3.RemoteOrderDisplay, IDisposable
 	{
 		/// <summary>
-		/// This maps Microsoft.PointOfService error codes to the service's ErrorCode values and is
-		/// shared by every instance. Each fault translation indexes it directly, so it must be
-		/// filled before the first request and must hold every code a device can raise. A missing
-		/// key throws KeyNotFoundException from inside the catch block, and the client then gets
-		/// that instead of a fault.
+		/// This maps Microsoft.PointOfService error codes to the service's ErrorCode values (and
+		/// the other enums between the contract and the device) and is shared by every instance.
+		/// Each fault translation indexes it directly, so it must hold every code a device can
+		/// raise. A missing key throws KeyNotFoundException from inside the catch block, and the
+		/// client then gets that instead of a fault.
 		/// </summary>
-		protected static Dictionary<Enum, Enum> Convert;
+		protected static Dictionary<Enum, Enum> Convert = new Dictionary<Enum, Enum>()
+		{
+			{Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Busy},
+			{Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Claimed},
+			{Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Closed},
+			{Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Deprecated},
+			{Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Disabled},
+			{Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Exists},
+			{Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Extended},
+			{Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Failure},
+			{Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Illegal},
+			{Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.NoExist},
+			{Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.NoHardware},
+			{Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.NoService},
+			{Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.NotClaimed},
+			{Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Offline},
+			{Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorCode.Timeout},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.HealthCheckLevel.Internal, Microsoft.PointOfService.HealthCheckLevel.Internal},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.HealthCheckLevel.External, Microsoft.PointOfService.HealthCheckLevel.External},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.HealthCheckLevel.Interactive, Microsoft.PointOfService.HealthCheckLevel.Interactive},
+			{Microsoft.PointOfService.CompareFirmwareResult.Older, UnifiedPOS.RemoteOrderDisplay.V1_3.CompareFirmwareResult.Older},
+			{Microsoft.PointOfService.CompareFirmwareResult.Same, UnifiedPOS.RemoteOrderDisplay.V1_3.CompareFirmwareResult.Same},
+			{Microsoft.PointOfService.CompareFirmwareResult.Newer, UnifiedPOS.RemoteOrderDisplay.V1_3.CompareFirmwareResult.Newer},
+			{Microsoft.PointOfService.CompareFirmwareResult.Different, UnifiedPOS.RemoteOrderDisplay.V1_3.CompareFirmwareResult.Different},
+			{Microsoft.PointOfService.CompareFirmwareResult.Unknown, UnifiedPOS.RemoteOrderDisplay.V1_3.CompareFirmwareResult.Unknown},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockFunction.Start, Microsoft.PointOfService.ClockFunction.Start},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockFunction.Pause, Microsoft.PointOfService.ClockFunction.Pause},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockFunction.Resume, Microsoft.PointOfService.ClockFunction.Resume},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockFunction.Move, Microsoft.PointOfService.ClockFunction.Move},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockFunction.Stop, Microsoft.PointOfService.ClockFunction.Stop},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockMode.Short, Microsoft.PointOfService.ClockMode.Short},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockMode.Normal, Microsoft.PointOfService.ClockMode.Normal},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockMode.TwelveHourLong, Microsoft.PointOfService.ClockMode.TwelveHourLong},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockMode.TwentyFourHourShort, Microsoft.PointOfService.ClockMode.TwentyFourHourShort},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ClockMode.TwentyFourHourLong, Microsoft.PointOfService.ClockMode.TwentyFourHourLong},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoCursorType.Line, Microsoft.PointOfService.VideoCursorType.Line},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoCursorType.LineBlink, Microsoft.PointOfService.VideoCursorType.LineBlink},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoCursorType.Block, Microsoft.PointOfService.VideoCursorType.Block},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoCursorType.BlockBlink, Microsoft.PointOfService.VideoCursorType.BlockBlink},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoCursorType.Off, Microsoft.PointOfService.VideoCursorType.Off},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.BorderType.Single, Microsoft.PointOfService.BorderType.Single},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.BorderType.Double, Microsoft.PointOfService.BorderType.Double},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.BorderType.Solid, Microsoft.PointOfService.BorderType.Solid},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.RemoteOrderDisplayTransaction.Transaction, Microsoft.PointOfService.RemoteOrderDisplayTransaction.Transaction},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.RemoteOrderDisplayTransaction.Normal, Microsoft.PointOfService.RemoteOrderDisplayTransaction.Normal},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.Set, Microsoft.PointOfService.VideoAttributeCommand.Set},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.IntensityOn, Microsoft.PointOfService.VideoAttributeCommand.IntensityOn},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.IntensityOff, Microsoft.PointOfService.VideoAttributeCommand.IntensityOff},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.ReverseOn, Microsoft.PointOfService.VideoAttributeCommand.ReverseOn},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.ReverseOff, Microsoft.PointOfService.VideoAttributeCommand.ReverseOff},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.BlinkOn, Microsoft.PointOfService.VideoAttributeCommand.BlinkOn},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.VideoAttributeCommand.BlinkOff, Microsoft.PointOfService.VideoAttributeCommand.BlinkOff}
+		};
+
+		/// <summary>
+		/// Maps the error code, locus and response of a device ErrorEvent to the event contract and
+		/// the consumer's ErrorResponse back to the device. The event contract's enums have the
+		/// members and numbers of the service contract's, so the polling path casts them across.
+		/// </summary>
+		protected static Dictionary<Enum, Enum> EventConvert = new Dictionary<Enum, Enum>()
+		{
+			{Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Busy},
+			{Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Claimed},
+			{Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Closed},
+			{Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Deprecated},
+			{Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Disabled},
+			{Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Exists},
+			{Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Extended},
+			{Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Failure},
+			{Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Illegal},
+			{Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.NoExist},
+			{Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.NoHardware},
+			{Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.NoService},
+			{Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.NotClaimed},
+			{Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Offline},
+			{Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode.Timeout},
+			{Microsoft.PointOfService.ErrorLocus.Output, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorLocus.Output},
+			{Microsoft.PointOfService.ErrorLocus.Input, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorLocus.Input},
+			{Microsoft.PointOfService.ErrorLocus.InputData, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorLocus.InputData},
+			{Microsoft.PointOfService.ErrorResponse.Retry, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse.Retry},
+			{Microsoft.PointOfService.ErrorResponse.Clear, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse.Clear},
+			{Microsoft.PointOfService.ErrorResponse.ContinueInput, UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse.ContinueInput},
+			{UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry},
+			{UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear},
+			{UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear},
+			{UnifiedPOS.RemoteOrderDisplay.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput}
+		};
 
         #region IRemoteOrderDisplay Members
         
@@ -39,10 +127,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).ClearVideo((Microsoft.PointOfService.DeviceUnits)Units, (Microsoft.PointOfService.VideoAttributes)Attribute);
 				});
 			}
 			catch (PosControlException e)
@@ -75,10 +164,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).ClearVideoRegion((Microsoft.PointOfService.DeviceUnits)Units, Row, Column, Height, Width, (Microsoft.PointOfService.VideoAttributes)Attribute);
 				});
 			}
 			catch (PosControlException e)
@@ -103,10 +193,14 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					// Enum arguments go through the Convert lookup rather than a direct cast, because
+					// the contract enums and the platform enums are separate types. Units and
+					// Attribute are plain ints and are cast straight across.
+					ConcretizationDevice(sessionContext.Device).ControlClock((Microsoft.PointOfService.DeviceUnits)Units, (Microsoft.PointOfService.ClockFunction)Convert[ClockFunction], ClockId, Hours, Minutes, Seconds, Row, Column, (Microsoft.PointOfService.VideoAttributes)Attribute, (Microsoft.PointOfService.ClockMode)Convert[Mode]);
 				});
 			}
 			catch (PosControlException e)
@@ -131,10 +225,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).ControlCursor((Microsoft.PointOfService.DeviceUnits)Units, (Microsoft.PointOfService.VideoCursorType)Convert[CursorType]);
 				});
 			}
 			catch (PosControlException e)
@@ -159,10 +254,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).CopyVideoRegion((Microsoft.PointOfService.DeviceUnits)Units, Row, Column, Height, Width, TargetRow, TargetColumn);
 				});
 			}
 			catch (PosControlException e)
@@ -187,10 +283,14 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					// The string is converted according to the session's legacy and code page settings
+					// before it reaches the device.
+					string converted = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data);
+					ConcretizationDevice(sessionContext.Device).DisplayData((Microsoft.PointOfService.DeviceUnits)Units, Row, Column, (Microsoft.PointOfService.VideoAttributes)Attribute, converted);
 				});
 			}
 			catch (PosControlException e)
@@ -215,10 +315,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).DrawBox((Microsoft.PointOfService.DeviceUnits)Units, Row, Column, Height, Width, (Microsoft.PointOfService.VideoAttributes)Attribute, (Microsoft.PointOfService.BorderType)Convert[BorderType]);
 				});
 			}
 			catch (PosControlException e)
@@ -243,10 +344,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).FreeVideoRegion((Microsoft.PointOfService.DeviceUnits)Units, BufferId);
 				});
 			}
 			catch (PosControlException e)
@@ -271,10 +373,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).ResetVideo((Microsoft.PointOfService.DeviceUnits)Units);
 				});
 			}
 			catch (PosControlException e)
@@ -299,10 +402,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).RestoreVideoRegion((Microsoft.PointOfService.DeviceUnits)Units, TargetRow, TargetColumn, BufferId);
 				});
 			}
 			catch (PosControlException e)
@@ -327,10 +431,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).SaveVideoRegion((Microsoft.PointOfService.DeviceUnits)Units, Row, Column, Height, Width, BufferId);
 				});
 			}
 			catch (PosControlException e)
@@ -355,10 +460,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).SelectCharacterSet((Microsoft.PointOfService.DeviceUnits)Units, CharacterSet);
 				});
 			}
 			catch (PosControlException e)
@@ -383,10 +489,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).SetCursor((Microsoft.PointOfService.DeviceUnits)Units, Row, Column);
 				});
 			}
 			catch (PosControlException e)
@@ -411,10 +518,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).TransactionDisplay((Microsoft.PointOfService.DeviceUnits)Units, (Microsoft.PointOfService.RemoteOrderDisplayTransaction)Convert[TransactionFunction]);
 				});
 			}
 			catch (PosControlException e)
@@ -439,10 +547,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).UpdateVideoRegionAttribute((Microsoft.PointOfService.DeviceUnits)Units, (Microsoft.PointOfService.VideoAttributeCommand)Convert[AttributeFunction], Row, Column, Height, Width, (Microsoft.PointOfService.VideoAttributes)Attribute);
 				});
 			}
 			catch (PosControlException e)
@@ -467,10 +576,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).VideoSound((Microsoft.PointOfService.DeviceUnits)Units, Frequency, Duration, NumberOfCycles, InterSoundWait);
 				});
 			}
 			catch (PosControlException e)
@@ -495,10 +605,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]);
 				});
 			}
 			catch (PosControlException e)
@@ -523,10 +634,11 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// Do action for device in thread for device access restriction.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
+					ConcretizationDevice(sessionContext.Device).Claim(Timeout);
 				});
 			}
 			catch (PosControlException e)
@@ -551,7 +663,7 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try{
 				// Acquire session of this session id.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 
 				// This is declared outside the delegate so the worker thread can write the
 				// device's result into it and this request thread can read it after
@@ -565,7 +677,7 @@ namespace TorteRo.RemoteOrderDisplay
 					// so it is converted with this session's legacy flag and code page before the
 					// call. The cast throws InvalidCastException if Obj is some other type, and
 					// that surfaces through the general catch below.
-					value = sessionContext.sampledevice.DirectIO(Command, Data, base.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (ARTSBinary)Obj));
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, base.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
 				});
 
 				// The reply is built on the request thread from the captured value. The returned

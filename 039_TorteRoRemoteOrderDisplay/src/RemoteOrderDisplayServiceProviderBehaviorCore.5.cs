@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
@@ -53,7 +54,41 @@ namespace TorteRo.RemoteOrderDisplay
                 __sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.RemoteOrderDisplay __device = ConcretizationDevice(__sessionContext.Device);
-                    __device.ResetStatistics(StatisticsBuffer);
+                    List<string> statisticNames = new List<string>();
+                    foreach (var name in StatisticsBuffer)
+                        statisticNames.Add(name.Name);
+                    // How the list maps to calls: an empty list means the plain call with no
+                    // arguments, and more than one name passes them all as an array. A single
+                    // name is checked against the category keys: "" means All, "M_" means
+                    // Manufacturer and "U_" means Upos. Any other single name is treated as one
+                    // statistic.
+                    switch (statisticNames.Count)
+                    {
+                        case 0:
+                            __device.ResetStatistics();
+                            break;
+                        case 1:
+                            var statisticName = statisticNames[0];
+                            switch (statisticName)
+                            {
+                                case "":
+                                    __device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    __device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    __device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    __device.ResetStatistic(statisticName);
+                                    break;
+                            }
+                            break;
+                        default:
+                            __device.ResetStatistics(statisticNames.ToArray());
+                            break;
+                    }
                 });
                 return;
             }
@@ -77,7 +112,37 @@ namespace TorteRo.RemoteOrderDisplay
                 __sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.RemoteOrderDisplay __device = ConcretizationDevice(__sessionContext.Device);
-                    res = __device.RetrieveStatistics(StatisticsBuffer);
+                    List<string> statisticNames = new List<string>();
+                    foreach (var name in StatisticsBuffer)
+                        statisticNames.Add(name.Name);
+                    // This uses the same count and name mapping as ResetStatistics.
+                    switch (statisticNames.Count)
+                    {
+                        case 0:
+                            res = __device.RetrieveStatistics();
+                            break;
+                        case 1:
+                            var statisticName = statisticNames[0];
+                            switch (statisticName)
+                            {
+                                case "":
+                                    res = __device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    res = __device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    res = __device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    res = __device.RetrieveStatistic(statisticName);
+                                    break;
+                            }
+                            break;
+                        default:
+                            res = __device.RetrieveStatistics(statisticNames.ToArray());
+                            break;
+                    }
                 });
                 return res;
             }
@@ -100,7 +165,40 @@ namespace TorteRo.RemoteOrderDisplay
                 __sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.RemoteOrderDisplay __device = ConcretizationDevice(__sessionContext.Device);
-                    __device.UpdateStatistics(StatisticsBuffer);
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
+                    foreach (var stat in StatisticsBuffer)
+                        statistics.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
+                    switch (statistics.Count)
+                    {
+                        case 0:
+                            // An empty list still goes through the array overload, which here
+                            // receives a zero-length array.
+                            __device.UpdateStatistics(statistics.ToArray());
+                            break;
+                        case 1:
+                            var statistic = statistics[0];
+                            // The category keys match those in ResetStatistics. For a category
+                            // key, the one entry's value is applied to the whole category.
+                            switch (statistic.Name)
+                            {
+                                case "":
+                                    __device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value);
+                                    break;
+                                case "M_":
+                                    __device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, statistic.Value);
+                                    break;
+                                case "U_":
+                                    __device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, statistic.Value);
+                                    break;
+                                default:
+                                    __device.UpdateStatistic(statistic.Name, statistic.Value);
+                                    break;
+                            }
+                            break;
+                        default:
+                            __device.UpdateStatistics(statistics.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException ex)
@@ -124,7 +222,14 @@ namespace TorteRo.RemoteOrderDisplay
                 // duration of the comparison.
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, tempFileName =>
                 {
-                    result = GenericCompareFirmwareVersion(ConsumerID, tempFileName);
+                    ISessionContext __sessionContext = GetSessionContext(ConsumerID);
+                    __sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        // The temporary file is recorded before the device call, so it is still
+                        // deleted at close even if the compare throws.
+                        __sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(tempFileName);
+                        result = (CompareFirmwareResult)Convert[ConcretizationDevice(__sessionContext.Device).CompareFirmwareVersion(tempFileName)];
+                    });
                 });
                 return result;
             }
@@ -147,7 +252,12 @@ namespace TorteRo.RemoteOrderDisplay
                 // device updates from it.
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, tempFileName =>
                 {
-                    GenericUpdateFirmware(ConsumerID, tempFileName);
+                    ISessionContext __sessionContext = GetSessionContext(ConsumerID);
+                    __sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        __sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(tempFileName);
+                        ConcretizationDevice(__sessionContext.Device).UpdateFirmware(tempFileName);
+                    });
                 });
             }
             catch (PosControlException ex)
@@ -178,27 +288,11 @@ namespace TorteRo.RemoteOrderDisplay
                 {
                     Thread thr = new Thread(delegate()
                     {
-                        RemoteOrderDisplayEvent __devEvent = new RemoteOrderDisplayEvent();
-                        __devEvent.DataContainedEvent = new DataContainedEvent();
-                        __devEvent.DataContainedEvent.Source = __sessionContext.Device.ToString();
-                        __devEvent.DataContainedEvent.EventID = e.EventId;
-                        __devEvent.DataContainedEvent.TimeStamp = e.TimeStamp;
-                        __devEvent.DataContainedEvent.Status = e.Status;
-                        ParameterList eventRequestProperities = new ParameterList();
-                        foreach (string eventRequestPropertyName in __sessionContext.EventRequestProperties)
-                        {
-                            // Each requested property is read by name through reflection from the
-                            // concrete device while the device event is still being handled, so
-                            // the values match this event.
-                            object eventRequestPropertyValue = ConcretizationDevice(__sessionContext.Device).GetType().GetProperty(eventRequestPropertyName).GetValue(ConcretizationDevice(__sessionContext.Device), null);
-                            eventRequestProperities.Add(eventRequestPropertyName, eventRequestPropertyValue);
-                        }
-                        __devEvent.DataContainedEvent.Parameters = eventRequestProperities;
-                        __sessionContext.ConsumerEventPort.FireEvent(__sessionContext.ConsumerEventQueueName, __devEvent);
-                        // The worker waits here until the client acknowledges the event; together
-                        // with Join below this holds the device's event thread until then, so the
-                        // next event is not raised before the client has handled this one.
-                        __sessionContext.ConsumerEventWaitHandle.WaitOne();
+                        // The call returns when the consumer has handled the event (its reply
+                        // decides whether DataEventEnabled is set again); together with Join
+                        // below this holds the device's event thread until then, so the next
+                        // event is not raised before the client has handled this one.
+                        FireDataEvent(__sessionContext, e);
                     });
                     thr.Start();
                     // Join makes the device event thread block until the push thread ends, so
@@ -253,20 +347,8 @@ namespace TorteRo.RemoteOrderDisplay
                 {
                     Thread thr = new Thread(delegate()
                     {
-                        RemoteOrderDisplayEvent __devEvent = new RemoteOrderDisplayEvent();
-                        __devEvent.DirectIOEvent = new DirectIOEvent();
-                        __devEvent.DirectIOEvent.Source = __sessionContext.Device.ToString();
-                        __devEvent.DirectIOEvent.EventID = e.EventId;
-                        __devEvent.DirectIOEvent.TimeStamp = e.TimeStamp;
-                        __devEvent.DirectIOEvent.EventNumber = e.EventNumber;
-                        __devEvent.DirectIOEvent.Data = e.Data;
-                        // The object payload is converted from a string to the ARTS binary form,
-                        // using the session's legacy and code page settings.
-                        __devEvent.DirectIOEvent.Obj = ConvertStringToARTSBinary(__sessionContext.IsLegacySO, __sessionContext.CodePageConversion, (string)e.Object);
-                        __sessionContext.ConsumerEventPort.FireEvent(__sessionContext.ConsumerEventQueueName, __devEvent);
-                        // Blocks until the client acknowledges this event; see the data event
-                        // handler for why the device thread waits too.
-                        __sessionContext.ConsumerEventWaitHandle.WaitOne();
+                        // The consumer's Data and Obj are written back to the event arguments.
+                        FireDirectIOEvent(__sessionContext, e);
                     });
                     thr.Start();
                     thr.Join();
@@ -312,19 +394,7 @@ namespace TorteRo.RemoteOrderDisplay
                 {
                     Thread thr = new Thread(delegate()
                     {
-                        RemoteOrderDisplayEvent __devEvent = new RemoteOrderDisplayEvent();
-                        __devEvent.ErrorEvent = new ErrorEvent();
-                        __devEvent.ErrorEvent.Source = __sessionContext.Device.ToString();
-                        __devEvent.ErrorEvent.EventID = e.EventId;
-                        __devEvent.ErrorEvent.TimeStamp = e.TimeStamp;
-                        // Error code, locus and response are translated to the web service enums
-                        // through the EventConvert table.
-                        __devEvent.ErrorEvent.ErrorCode = (ErrorCode)EventConvert[e.ErrorCode];
-                        __devEvent.ErrorEvent.ErrorCodeExtended = e.ErrorCodeExtended;
-                        __devEvent.ErrorEvent.ErrorLocus = (ErrorLocus)EventConvert[e.ErrorLocus];
-                        __devEvent.ErrorEvent.ErrorResponse = (ErrorResponse)EventConvert[e.ErrorResponse];
-                        __sessionContext.ConsumerEventPort.FireEvent(__sessionContext.ConsumerEventQueueName, __devEvent);
-                        __sessionContext.ConsumerEventWaitHandle.WaitOne();
+                        FireErrorEvent(__sessionContext, e);
                     });
                     thr.Start();
                     thr.Join();
@@ -372,14 +442,7 @@ namespace TorteRo.RemoteOrderDisplay
                 {
                     Thread thr = new Thread(delegate()
                     {
-                        RemoteOrderDisplayEvent __devEvent = new RemoteOrderDisplayEvent();
-                        __devEvent.OutputCompleteEvent = new OutputCompleteEvent();
-                        __devEvent.OutputCompleteEvent.Source = __sessionContext.Device.ToString();
-                        __devEvent.OutputCompleteEvent.EventID = e.EventId;
-                        __devEvent.OutputCompleteEvent.TimeStamp = e.TimeStamp;
-                        __devEvent.OutputCompleteEvent.OutputID = e.OutputId;
-                        __sessionContext.ConsumerEventPort.FireEvent(__sessionContext.ConsumerEventQueueName, __devEvent);
-                        __sessionContext.ConsumerEventWaitHandle.WaitOne();
+                        FireOutputCompleteEvent(__sessionContext, e);
                     });
                     thr.Start();
                     thr.Join();
@@ -418,14 +481,7 @@ namespace TorteRo.RemoteOrderDisplay
                 {
                     Thread thr = new Thread(delegate()
                     {
-                        RemoteOrderDisplayEvent __devEvent = new RemoteOrderDisplayEvent();
-                        __devEvent.StatusUpdateEvent = new StatusUpdateEvent();
-                        __devEvent.StatusUpdateEvent.Source = __sessionContext.Device.ToString();
-                        __devEvent.StatusUpdateEvent.EventID = e.EventId;
-                        __devEvent.StatusUpdateEvent.TimeStamp = e.TimeStamp;
-                        __devEvent.StatusUpdateEvent.Status = e.Status;
-                        __sessionContext.ConsumerEventPort.FireEvent(__sessionContext.ConsumerEventQueueName, __devEvent);
-                        __sessionContext.ConsumerEventWaitHandle.WaitOne();
+                        FireStatusUpdateEvent(__sessionContext, e);
                     });
                     thr.Start();
                     thr.Join();
@@ -464,10 +520,7 @@ namespace TorteRo.RemoteOrderDisplay
                 {
                     Thread thr = new Thread(delegate()
                     {
-                        // Push mode sends an event with none of its members set for a transition.
-                        RemoteOrderDisplayEvent __devEvent = new RemoteOrderDisplayEvent();
-                        __sessionContext.ConsumerEventPort.FireEvent(__sessionContext.ConsumerEventQueueName, __devEvent);
-                        __sessionContext.ConsumerEventWaitHandle.WaitOne();
+                        // RemoteOrderDisplayEvent has no TransitionEvent: nothing is pushed.
                     });
                     thr.Start();
                     thr.Join();
@@ -507,7 +560,7 @@ namespace TorteRo.RemoteOrderDisplay
                     throw new FaultException<UposException>(
                         new UposException
                         {
-                            ErrorCode = ErrorCode.NotInTherightCondition,
+                            ErrorCode = ErrorCode.Illegal,
                         },
                         "bi-direction mode.",
                         new FaultCode("Server"));
@@ -660,6 +713,227 @@ namespace TorteRo.RemoteOrderDisplay
                 LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
                 throw;
             }
+        }
+
+        // Duplex mode: the handlers above push each event to the consumer's
+        // RemoteOrderDisplayEvents endpoint through these methods (brought from pieces .8 and .9,
+        // which are left out of the build).
+
+        /// <summary>
+        /// Relays one data event to the consumer: with the requested property values read from
+        /// the device when the consumer asked for them, otherwise as a plain data event. A timeout
+        /// or unreachable endpoint is retried until the call succeeds or the session closes.
+        /// </summary>
+        public virtual void FireDataEvent(ISessionContext sessionContext, DataEventArgs e)
+        {
+            UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent consumerEventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+            bool retry;
+            do
+            {
+                try
+                {
+                    if (sessionContext.EventRequestProperties != null)
+                    {
+                        Microsoft.PointOfService.RemoteOrderDisplay device = ConcretizationDevice(sessionContext.Device);
+                        Type type = device.GetType();
+                        UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ParameterList list = new UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ParameterList();
+                        foreach (string propertyName in sessionContext.EventRequestProperties)
+                        {
+                            list.Add(propertyName, type.GetProperty(propertyName).GetValue(device, null));
+                        }
+                        UnifiedPOS.RemoteOrderDisplayEvents.V1_3.DataContainedEventData result = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, list);
+                        // Data events are switched back on only when the consumer asks for it in
+                        // its reply.
+                        if (result.SetDataEventEnabled)
+                            device.DataEventEnabled = true;
+                    }
+                    else
+                        consumerEventPort.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException || ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            break;
+                        }
+                        else
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                        break;
+                }
+            }
+            while (retry);
+        }
+
+        /// <summary>
+        /// Forwards a direct I/O event to the client and copies the client's reply back into e. A
+        /// timeout or unreachable endpoint is retried without delay until the call succeeds or the
+        /// session closes. Any other exception is dropped, and e is left as it was.
+        /// </summary>
+        public virtual void FireDirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
+        {
+            UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent consumerEventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry;
+            do
+            {
+                try
+                {
+                    // e.Object must hold a string or null. Any other type throws
+                    // InvalidCastException, which counts as a non-network error and ends delivery
+                    // with no retry.
+                    string data = (string)e.Object;
+                    string src = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, data);
+
+                    UnifiedPOS.RemoteOrderDisplayEvents.V1_3.DirectIOData directIOData = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, src);
+
+                    // Data and Object are written back only after a successful call, so an
+                    // abandoned delivery leaves the device's original values in e.
+                    e.Data = directIOData.Data;
+                    e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)directIOData.Obj);
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    // Only these two network failures lead to a retry. The loop has no count or
+                    // delay, so it keeps going for as long as the session stays open.
+                    if (ex is TimeoutException || ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            // Leaving through break skips the retry check, so the closed session
+                            // ends the loop even though retry was set.
+                            break;
+                        }
+                        else
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                        break;
+                }
+            }
+            while (retry);
+        }
+
+        /// <summary>
+        /// Error codes, locus and response are translated both ways through EventConvert. A value
+        /// with no entry there fails before the call and is not retried.
+        /// </summary>
+        public virtual void FireErrorEvent(ISessionContext sessionContext, DeviceErrorEventArgs e)
+        {
+            UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent consumerEventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+            bool retry;
+            do
+            {
+                try
+                {
+                    UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse errorRes = consumerEventPort.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, (UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorCode)RemoteOrderDisplayServiceProviderBehaviorCore.EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorLocus)RemoteOrderDisplayServiceProviderBehaviorCore.EventConvert[e.ErrorLocus], (UnifiedPOS.RemoteOrderDisplayEvents.V1_3.ErrorResponse)RemoteOrderDisplayServiceProviderBehaviorCore.EventConvert[e.ErrorResponse]);
+                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)RemoteOrderDisplayServiceProviderBehaviorCore.EventConvert[errorRes];
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException || ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+
+                            // The session is gone and no client can choose, so the device is told
+                            // to clear the error rather than keep whatever response it proposed.
+                            e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+
+                            break;
+                        }
+                        else
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                        break;
+                }
+            }
+            while (retry);
+        }
+
+        /// <summary>
+        /// Same retry rule as FireDirectIOEvent. This event returns nothing to copy back.
+        /// </summary>
+        public virtual void FireOutputCompleteEvent(ISessionContext sessionContext, OutputCompleteEventArgs e)
+        {
+            UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent consumerEventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+            bool retry;
+            do
+            {
+                try
+                {
+                    consumerEventPort.OutputCompleteEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.OutputId);
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException || ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+
+                            break;
+                        }
+                        else
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                        break;
+                }
+            }
+            while (retry);
+        }
+
+        public virtual void FireStatusUpdateEvent(ISessionContext sessionContext, StatusUpdateEventArgs e)
+        {
+            UnifiedPOS.RemoteOrderDisplayEvents.V1_3.RemoteOrderDisplayEvent consumerEventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+            bool retry;
+            do
+            {
+                try
+                {
+                    consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                    retry = false;
+                }
+                catch (Exception ex)
+                {
+                    if (ex is TimeoutException || ex is EndpointNotFoundException)
+                    {
+                        retry = true;
+
+                        if (sessionContext.IsClosed)
+                        {
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+
+                            break;
+                        }
+                        else
+                            LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }
+                    else
+                        break;
+                }
+            }
+            while (retry);
         }
     }
 }

@@ -237,7 +237,7 @@ namespace TorteRo.RemoteOrderDisplay
 			// make event handler unuse.
 			this.CloseSessionBase(
 				sessionContext,
-				null, // DataEvent.
+				this.SessionContext_ServiceDataEvent,
 				this.SessionContext_ServiceDirectIOEvent,
 				this.SessionContext_ServiceErrorEvent,
 				this.SessionContext_ServiceOutputCompleteEvent,
@@ -283,17 +283,15 @@ namespace TorteRo.RemoteOrderDisplay
 		/// <summary>Convert DevicePos to Concrete Device.</summary>
 		/// <param name="device">Target of conversion.</param>
 		/// <returns>Device that it cast for a concrete class instance.</returns>
-		/// <exception cref="FaultException">Thrown when device is null.</exception>
+		/// <exception cref="PosCommon.PosControlException">Thrown (Closed) when device is null.</exception>
 		protected virtual PosCommon.RemoteOrderDisplay ConcretizationDevice(PosCommon.PosDevice device)
 		{
 			if (device == null)
 			{
 				// A null device is reported to the client as ErrorCode.Closed, not as a general
-				// failure.
-				throw new FaultException<UposException>(
-					new UposException() { ErrorCode = ErrorCode.Closed },
-					"Closed",
-					new FaultCode("Server"));
+				// failure: as a PosControlException, which the worker thread passes on and the
+				// operation maps to the Closed fault.
+				throw new PosCommon.PosControlException("Closed", PosCommon.ErrorCode.Closed);
 			}
 			// A PosDevice that is not a RemoteOrderDisplay comes back as null, not as an
 			// exception.
@@ -368,7 +366,7 @@ namespace TorteRo.RemoteOrderDisplay
 				{
 					// The enum is returned as its underlying int so it can be carried in the
 					// service contract.
-					getValue = (int)sessionContext.Device.BinaryConversion;
+					getValue = (int)((PosCommon.ILegacyControlObject)sessionContext.Device).BinaryConversion;
 				});
 				return getValue;
 			}
@@ -406,8 +404,8 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// The enum cast does not check the range, so an int with no named
-					// BinaryConversionMode value reaches the device as it stands.
-					sessionContext.Device.BinaryConversion = (PosCommon.BinaryConversionMode)binaryConversion;
+					// BinaryConversion value reaches the device as it stands.
+					((PosCommon.ILegacyControlObject)sessionContext.Device).BinaryConversion = (PosCommon.BinaryConversion)binaryConversion;
 				});
 			}
 			catch (PosCommon.PosControlException posControlException)

@@ -46,7 +46,7 @@ namespace TorteRo.RemoteOrderDisplay
                 // The session context is looked up from the consumer ID before anything touches
                 // the device. Any exception raised by the lookup lands in the same catch blocks as
                 // device errors.
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // The delegate runs on the session's device worker thread, and the property is
                 // read there. The closure writes into the local, which is returned only after
                 // ExecuteOnWorkerThread comes back. The caller therefore sees the device value
@@ -55,7 +55,7 @@ namespace TorteRo.RemoteOrderDisplay
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // DataCount is read from the device object on the worker thread.
-                    value = sessionContext.RemoteOrderDisplayObj.DataCount;
+                    value = ConcretizationDevice(sessionContext.Device).DataCount;
                 });
                 return value;
             }
@@ -85,10 +85,10 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 // The result is false if the delegate does not run.
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.RemoteOrderDisplayObj.DataEventEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 });
                 return value;
             }
@@ -107,14 +107,14 @@ namespace TorteRo.RemoteOrderDisplay
         {
             try
             {
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // Setting the property runs on the worker thread as well. A PosControlException
                 // raised by the device setter reaches the caller as a UposException fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // DataEventEnabled is forwarded unchanged. Any checking is left to the device
                     // object.
-                    sessionContext.RemoteOrderDisplayObj.DataEventEnabled = DataEventEnabled;
+                    ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
                 });
             }
             catch (PosControlException e)
@@ -133,11 +133,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // OutputID is read on the same worker thread as the other device properties.
-                    value = sessionContext.RemoteOrderDisplayObj.OutputID;
+                    value = ConcretizationDevice(sessionContext.Device).OutputId;
                 });
                 return value;
             }
@@ -159,12 +159,12 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Capability flags are read from the device object each time; nothing is
                     // cached here.
-                    value = sessionContext.RemoteOrderDisplayObj.CapMapCharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).CapMapCharacterSet;
                 });
                 return value;
             }
@@ -184,10 +184,10 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.RemoteOrderDisplayObj.CapSelectCharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).CapSelectCharacterSet;
                 });
                 return value;
             }
@@ -207,10 +207,10 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.RemoteOrderDisplayObj.CapTone;
+                    value = ConcretizationDevice(sessionContext.Device).CapTone;
                 });
                 return value;
             }
@@ -230,10 +230,10 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.RemoteOrderDisplayObj.CapTouch;
+                    value = ConcretizationDevice(sessionContext.Device).CapTouch;
                 });
                 return value;
             }
@@ -253,10 +253,10 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.RemoteOrderDisplayObj.CapTransaction;
+                    value = ConcretizationDevice(sessionContext.Device).CapTransaction;
                 });
                 return value;
             }
@@ -276,11 +276,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Boolean value = false;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Read back from the device, not from a value stored by the setter above.
-                    value = sessionContext.RemoteOrderDisplayObj.AsyncMode;
+                    value = ConcretizationDevice(sessionContext.Device).AsyncMode;
                 });
                 return value;
             }
@@ -299,11 +299,11 @@ namespace TorteRo.RemoteOrderDisplay
         {
             try
             {
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // AsyncMode is forwarded unchanged to the device object on its worker thread.
-                    sessionContext.RemoteOrderDisplayObj.AsyncMode = AsyncMode;
+                    ConcretizationDevice(sessionContext.Device).AsyncMode = AsyncMode;
                 });
             }
             catch (PosControlException e)
@@ -322,11 +322,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Read back from the device, not from a value stored by the setter below.
-                    value = sessionContext.RemoteOrderDisplayObj.AutoToneDuration;
+                    value = ConcretizationDevice(sessionContext.Device).AutoToneDuration;
                 });
                 return value;
             }
@@ -345,12 +345,12 @@ namespace TorteRo.RemoteOrderDisplay
         {
             try
             {
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The duration is passed through with no range check here. Out-of-range values
                     // surface only as a device error fault.
-                    sessionContext.RemoteOrderDisplayObj.AutoToneDuration = AutoToneDuration;
+                    ConcretizationDevice(sessionContext.Device).AutoToneDuration = AutoToneDuration;
                 });
             }
             catch (PosControlException e)
@@ -369,11 +369,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Read back from the device, not from a value stored by the setter below.
-                    value = sessionContext.RemoteOrderDisplayObj.AutoToneFrequency;
+                    value = ConcretizationDevice(sessionContext.Device).AutoToneFrequency;
                 });
                 return value;
             }
@@ -392,12 +392,12 @@ namespace TorteRo.RemoteOrderDisplay
         {
             try
             {
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The frequency is passed through with no range check here. Out-of-range
                     // values surface only as a device error fault.
-                    sessionContext.RemoteOrderDisplayObj.AutoToneFrequency = AutoToneFrequency;
+                    ConcretizationDevice(sessionContext.Device).AutoToneFrequency = AutoToneFrequency;
                 });
             }
             catch (PosControlException e)
@@ -416,11 +416,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The value is returned as the device's numeric character set.
-                    value = sessionContext.RemoteOrderDisplayObj.CharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).CharacterSet;
                 });
                 return value;
             }
@@ -442,13 +442,13 @@ namespace TorteRo.RemoteOrderDisplay
                 // Starts as an empty list so the method never returns null, even if the delegate
                 // does not assign it.
                 CharacterSetList value = new CharacterSetList();
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The device's character set list is wrapped in a new service-side
                     // CharacterSetList on the worker thread. This replaces the empty list created
                     // above.
-                    value = new CharacterSetList(sessionContext.RemoteOrderDisplayObj.CharacterSetList);
+                    value = new CharacterSetList(ConcretizationDevice(sessionContext.Device).CharacterSetList);
                 });
                 return value;
             }
@@ -468,11 +468,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The clock count is read directly from the device.
-                    value = sessionContext.RemoteOrderDisplayObj.Clocks;
+                    value = ConcretizationDevice(sessionContext.Device).Clocks;
                 });
                 return value;
             }
@@ -492,11 +492,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Returns the device's current unit selection for this session.
-                    value = sessionContext.RemoteOrderDisplayObj.CurrentUnitID;
+                    value = (Int32)ConcretizationDevice(sessionContext.Device).CurrentUnitId;
                 });
                 return value;
             }
@@ -515,12 +515,12 @@ namespace TorteRo.RemoteOrderDisplay
         {
             try
             {
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The unit ID is passed through as given. Any unit the device rejects surfaces
                     // as a fault from the device setter.
-                    sessionContext.RemoteOrderDisplayObj.CurrentUnitID = CurrentUnitID;
+                    ConcretizationDevice(sessionContext.Device).CurrentUnitId = (Microsoft.PointOfService.DeviceUnits)CurrentUnitID;
                 });
             }
             catch (PosControlException e)
@@ -541,11 +541,11 @@ namespace TorteRo.RemoteOrderDisplay
                 // The default is null, so a client can get null back if the delegate does not
                 // assign a value.
                 String value = null;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Read on the worker thread together with the other properties.
-                    value = sessionContext.RemoteOrderDisplayObj.ErrorString;
+                    value = ConcretizationDevice(sessionContext.Device).ErrorString;
                 });
                 return value;
             }
@@ -565,11 +565,11 @@ namespace TorteRo.RemoteOrderDisplay
             try
             {
                 Int32 value = 0;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Returns the device value as is.
-                    value = sessionContext.RemoteOrderDisplayObj.ErrorUnits;
+                    value = (Int32)ConcretizationDevice(sessionContext.Device).ErrorUnits;
                 });
                 return value;
             }
@@ -590,11 +590,11 @@ namespace TorteRo.RemoteOrderDisplay
             {
                 // The default is null, the same as for ErrorString.
                 String value = null;
-                WSPOSSessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Returns the device value as is.
-                    value = sessionContext.RemoteOrderDisplayObj.EventString;
+                    value = ConcretizationDevice(sessionContext.Device).EventString;
                 });
                 return value;
             }
