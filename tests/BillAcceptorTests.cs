@@ -36,7 +36,7 @@ namespace Backend.Tests
                 client.BeginDeposit(id);
                 File.AppendAllText(HostFixture.SimulatorFile("BillAcceptor.in"), "20:2\n");
 
-                BillAcceptorEvent e = client.PollForUPOSEvent(id);
+                BillAcceptorEvent e = HostFixture.Poll(() => client.PollForUPOSEvent(id));
                 Assert.Equal(40, (int)e.DataContainedEvent.Parameters["DepositAmount"]);
                 client.SetEventResponse(id, new BillAcceptorEventResponse { DataContainedEventResponse = new DataContainedEventData { EventID = e.DataContainedEvent.EventID } });
                 Assert.Equal(CashDepositStatus.Count, client.GetDepositStatus(id));

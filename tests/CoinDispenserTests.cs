@@ -44,7 +44,7 @@ namespace Backend.Tests
                 client.DispenseChange(id, 1688);
 
                 Assert.Equal("DispenseChange 1688 200:8,50:1,20:1,10:1,5:1,2:1,1:1", File.ReadLines(HostFixture.SimulatorFile("CoinDispenser.out")).Last());
-                CoinDispenserEvent e = client.PollForUPOSEvent(id);
+                CoinDispenserEvent e = HostFixture.Poll(() => client.PollForUPOSEvent(id));
                 Assert.Equal(3, e.StatusUpdateEvent.Status);
                 client.SetEventResponse(id, new CoinDispenserEventResponse { StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = e.StatusUpdateEvent.EventID } });
                 Assert.Equal(CoinDispenserStatus.NearEmpty, client.GetDispenserStatus(id));

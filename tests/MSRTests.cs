@@ -52,7 +52,7 @@ namespace Backend.Tests
             Assert.True(msr.GetProviderSessionTimeout(id) > 0);
 
             SwipeCard(Swipe);
-            MSREvent polled = msr.PollForUPOSEvent(id);
+            MSREvent polled = HostFixture.Poll(() => msr.PollForUPOSEvent(id));
 
             Assert.NotNull(polled.DataEvent);
             Assert.Equal(42 | 27 << 8, polled.DataEvent.Status);
@@ -81,7 +81,7 @@ namespace Backend.Tests
             string id = OpenEnabled(msr);
 
             SwipeCard(";4111111111111111=2512");
-            MSREvent polled = msr.PollForUPOSEvent(id);
+            MSREvent polled = HostFixture.Poll(() => msr.PollForUPOSEvent(id));
 
             Assert.NotNull(polled.ErrorEvent);
             Assert.Equal(ErrorCode.Extended, polled.ErrorEvent.ErrorCode);

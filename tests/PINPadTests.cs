@@ -62,7 +62,7 @@ namespace Backend.Tests
                 Assert.Equal("EnterPin Debit 12.50", File.ReadLines(HostFixture.SimulatorFile("PINPad.out")).Last());
 
                 Type("1234");
-                DataEvent entered = pad.PollForUPOSEvent(id).DataEvent;
+                DataEvent entered = HostFixture.Poll(() => pad.PollForUPOSEvent(id)).DataEvent;
                 Assert.Equal(1, entered.Status);
                 pad.SetEventResponse(id, new PINPadEventResponse { DataEventResponse = new DataEventResponse { EventID = entered.EventID } });
                 // ISO 9564 format 0 block of PIN 1234 and account 4111111111111111.
@@ -94,7 +94,7 @@ namespace Backend.Tests
             {
                 StartPinEntry(pad, id);
                 Type("12");
-                ErrorEvent error = pad.PollForUPOSEvent(id).ErrorEvent;
+                ErrorEvent error = HostFixture.Poll(() => pad.PollForUPOSEvent(id)).ErrorEvent;
                 Assert.Equal(ErrorLocus.Input, error.ErrorLocus);
                 pad.SetEventResponse(id, new PINPadEventResponse
                 {
@@ -102,7 +102,7 @@ namespace Backend.Tests
                 });
 
                 Type("cancel");
-                DataEvent cancelled = pad.PollForUPOSEvent(id).DataEvent;
+                DataEvent cancelled = HostFixture.Poll(() => pad.PollForUPOSEvent(id)).DataEvent;
                 Assert.Equal(3, cancelled.Status);
                 pad.SetEventResponse(id, new PINPadEventResponse { DataEventResponse = new DataEventResponse { EventID = cancelled.EventID } });
                 Assert.Equal("", pad.GetEncryptedPIN(id));

@@ -30,7 +30,7 @@ namespace Backend.Tests
                 display.DisplayData(id, DeviceUnits.ROD_UID_1 | DeviceUnits.ROD_UID_2, 1, 0, VideoAttributes.ROD_ATTR_FG_GREEN, order);
                 int outputId = display.GetOutputID(id);
 
-                RemoteOrderDisplayEvent done = display.PollForUPOSEvent(id);
+                RemoteOrderDisplayEvent done = HostFixture.Poll(() => display.PollForUPOSEvent(id));
                 Assert.Equal(outputId, done.OutputCompleteEvent.OutputID);
                 display.SetEventResponse(id, new RemoteOrderDisplayEventResponse
                 {
@@ -110,7 +110,7 @@ namespace Backend.Tests
                 display.SetPowerNotify(id, PowerNotification.Enabled);
                 display.SetDeviceEnabled(id, true);
 
-                StatusUpdateEvent online = display.PollForUPOSEvent(id).StatusUpdateEvent;
+                StatusUpdateEvent online = HostFixture.Poll(() => display.PollForUPOSEvent(id)).StatusUpdateEvent;
                 Assert.Equal(2001, online.Status);
                 FaultException<UposException> wrong = Assert.Throws<FaultException<UposException>>(() => display.SetEventResponse(id,
                     new RemoteOrderDisplayEventResponse { StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = online.EventID + 1 } }));

@@ -58,7 +58,7 @@ namespace Backend.Tests
             scale.SetDataEventEnabled(id, true);
             Assert.Equal(0m, scale.ReadWeight(id, 5000));
             PutOnScale("0.600");
-            ScaleEvent polled = scale.PollForUPOSEvent(id);
+            ScaleEvent polled = HostFixture.Poll(() => scale.PollForUPOSEvent(id));
             Assert.Equal(500, polled.DataEvent.Status);
             Assert.Equal(5m, scale.GetSalesPrice(id));
             scale.SetEventResponse(id, new ScaleEventResponse { DataEventResponse = new DataEventResponse { EventID = polled.DataEvent.EventID } });

@@ -55,7 +55,7 @@ namespace Backend.Tests
                 pad.BeginCapture(id, "Sign here");
                 Sign("10,20 30,40 / 50,60");
 
-                SignatureCaptureEvent e = pad.PollForUPOSEvent(id);
+                SignatureCaptureEvent e = HostFixture.Poll(() => pad.PollForUPOSEvent(id));
 
                 Assert.NotNull(e.DataEvent);
                 pad.SetEventResponse(id, new SignatureCaptureEventResponse { DataEventResponse = new DataEventResponse { EventID = e.DataEvent.EventID } });
@@ -84,7 +84,7 @@ namespace Backend.Tests
                 pad.BeginCapture(id, "Sign here");
                 Sign("10,20 999,999");
 
-                SignatureCaptureEvent e = pad.PollForUPOSEvent(id);
+                SignatureCaptureEvent e = HostFixture.Poll(() => pad.PollForUPOSEvent(id));
 
                 Assert.Equal(ErrorCode.Failure, e.ErrorEvent.ErrorCode);
                 Assert.Equal(ErrorLocus.Input, e.ErrorEvent.ErrorLocus);
