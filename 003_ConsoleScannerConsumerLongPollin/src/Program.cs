@@ -62,6 +62,8 @@ namespace Console_ScannerConsumerLongPollingSample
             scannerChannel.OpenDevice(consumerID);
             scannerChannel.Claim(consumerID, 1000);
             scannerChannel.SetDeviceEnabled(consumerID, true);
+            // decoded data gives each scan its label and symbology type
+            scannerChannel.SetDecodeData(consumerID, true);
 
             // get first data
             scannerChannel.SetDataEventEnabled(consumerID, true);
@@ -184,6 +186,8 @@ namespace Console_ScannerConsumerLongPollingSample
                 var scanData = scannerChannel.GetScanData(consumerID);
                 var barcode = Encoding.ASCII.GetString(scanData);
                 Console.WriteLine("ScanData = {0}", barcode);
+                Console.WriteLine("ScanDataLabel = {0}, ScanDataType = {1}",
+                    Encoding.ASCII.GetString(scannerChannel.GetScanDataLabel(consumerID)), scannerChannel.GetScanDataType(consumerID));
 
                 // A DataEvent disables further data events on the device, so they are enabled
                 // again here after the scan data has been read, or no second barcode would be
@@ -206,6 +210,8 @@ namespace Console_ScannerConsumerLongPollingSample
                 var scanData = (byte[])deviceEvent.DataContainedEvent.Parameters["ScanData"];
                 var barcode = Encoding.ASCII.GetString(scanData);
                 Console.WriteLine("ScanData = {0}", barcode);
+                Console.WriteLine("ScanDataLabel = {0}, ScanDataType = {1}",
+                    Encoding.ASCII.GetString(scannerChannel.GetScanDataLabel(consumerID)), scannerChannel.GetScanDataType(consumerID));
 
                 // For a DataContainedEvent the re-enable travels inside the response instead of a
                 // separate SetDataEventEnabled call.
