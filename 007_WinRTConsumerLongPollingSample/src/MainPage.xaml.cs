@@ -138,7 +138,7 @@ namespace WinRT_ConsumerLongPollingSample
             // OpenSession via Service Contract.
             //
             var binding = new System.ServiceModel.BasicHttpBinding();
-            var remoteAddress = new System.ServiceModel.EndpointAddress("http://192.168.2.247:8087/POSPrinter.svc/DefaultPOSPrinter");
+            var remoteAddress = new System.ServiceModel.EndpointAddress("http://localhost:8087/POSPrinter.svc/POSPrinterSimulator");
             var channelFactory = new System.ServiceModel.ChannelFactory<UnifiedPOS.POSPrinter.V1_3.POSPrinter>(binding, remoteAddress);
             this.posprinterChannel = channelFactory.CreateChannel();
             // The session must be open before any other call, including GetProviderSessionTimeout.
