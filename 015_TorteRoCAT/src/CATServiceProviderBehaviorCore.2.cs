@@ -28,14 +28,14 @@ namespace TorteRo.CAT
 				// Stays null unless the delegate assigns it, so a null result can mean either a
 				// null device value or a delegate that never ran before the return.
 				System.String value = null;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				// The result is written by the delegate and read on the next line, so the device
 				// value is returned only if this call has run the delegate before it returns; if
 				// it returned earlier, the caller would silently get the initial value.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.GetPaymentDetail();
+						value = ConcretizationDevice(sessionContext.Device).PaymentDetail;
 					});
 				// The value is captured by the delegate, so it must be declared outside it and
 				// read only after the worker call.
@@ -75,14 +75,14 @@ namespace TorteRo.CAT
 				// Unknown is returned if the delegate never assigns a value, so callers cannot
 				// tell that case from a device reporting Unknown.
 				PaymentMedia value = PaymentMedia.Unknown;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// The enum cast is numeric and does no validation, so it depends on both
 						// PaymentMedia types sharing values; a value missing from the service enum
 						// still passes through unchanged.
-						value = (PaymentMedia)sessionContext.CAT.GetPaymentMedia();
+						value = (PaymentMedia)ConcretizationDevice(sessionContext.Device).PaymentMedia;
 					});
 				return value;
 			}
@@ -113,13 +113,13 @@ namespace TorteRo.CAT
             {
 				// A set has no return value, so the only signs of failure a client gets are the
 				// faults thrown below.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// Converted by number into the device library's enum; an out-of-range
 						// value from the client is not checked here and reaches the device as is.
-						sessionContext.CAT.SetPaymentMedia((Microsoft.PointOfService.PaymentMedia)PaymentMedia);
+						ConcretizationDevice(sessionContext.Device).PaymentMedia = (Microsoft.PointOfService.PaymentMedia)PaymentMedia;
 					});
 			}
 			catch (PosControlException exeption)
@@ -150,11 +150,11 @@ namespace TorteRo.CAT
 				// Zero is also what the client gets if the delegate does not run, so it cannot be
 				// told apart from a real sequence number of zero.
 				System.Int32 value = 0;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.GetSequenceNumber();
+						value = ConcretizationDevice(sessionContext.Device).SequenceNumber;
 					});
 				return value;
 			}
@@ -184,11 +184,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.String value = null;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.GetSlipNumber();
+						value = ConcretizationDevice(sessionContext.Device).SlipNumber;
 					});
 				return value;
 			}
@@ -220,11 +220,11 @@ namespace TorteRo.CAT
 				// False is the fallback, the same value as a device reporting that training mode
 				// is off.
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.GetTrainingMode();
+						value = ConcretizationDevice(sessionContext.Device).TrainingMode;
 					});
 				return value;
 			}
@@ -253,13 +253,13 @@ namespace TorteRo.CAT
 		{
             try
             {
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// The setting goes through the worker thread like every read, so it is
 						// applied in order with the other calls on the same session.
-						sessionContext.CAT.SetTrainingMode(TrainingMode);
+						ConcretizationDevice(sessionContext.Device).TrainingMode = TrainingMode;
 					});
 			}
 			catch (PosControlException exeption)
@@ -288,11 +288,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.String value = null;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.GetTransactionNumber();
+						value = ConcretizationDevice(sessionContext.Device).TransactionNumber;
 					});
 				return value;
 			}
@@ -324,13 +324,13 @@ namespace TorteRo.CAT
 				// The default is the enum's zero value, whatever member that is, and it is
 				// returned unchanged if the delegate does not assign.
 				CreditTransactionType value = default(CreditTransactionType);
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// Numeric cast between enums with no range check; both types must keep
 						// matching values.
-						value = (CreditTransactionType)sessionContext.CAT.GetTransactionType();
+						value = (CreditTransactionType)ConcretizationDevice(sessionContext.Device).TransactionType;
 					});
 				return value;
 			}
@@ -361,11 +361,11 @@ namespace TorteRo.CAT
 			{
 				// Decimal keeps the device's amount without binary rounding; zero is the fallback.
 				System.Decimal value = Decimal.Zero;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.GetBalance();
+						value = ConcretizationDevice(sessionContext.Device).Balance;
 					});
 				return value;
 			}
@@ -394,11 +394,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CapCashDeposit;
+						value = ConcretizationDevice(sessionContext.Device).CapCashDeposit;
 					});
 				return value;
 			}
@@ -425,11 +425,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CapLockTerminal;
+						value = ConcretizationDevice(sessionContext.Device).CapLockTerminal;
 					});
 				return value;
 			}
@@ -456,11 +456,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CapLogStatus;
+						value = ConcretizationDevice(sessionContext.Device).CapLogStatus;
 					});
 				return value;
 			}
@@ -487,11 +487,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CapUnlockTerminal;
+						value = ConcretizationDevice(sessionContext.Device).CapUnlockTerminal;
 					});
 				return value;
 			}
@@ -519,13 +519,13 @@ namespace TorteRo.CAT
 			{
 				// Default is the zero value of DealingLogStatus if the delegate does not assign.
 				DealingLogStatus value = default(DealingLogStatus);
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// Numeric enum cast; the service and device DealingLogStatus values must
 						// stay aligned.
-						value = (DealingLogStatus)sessionContext.CAT.LogStatus;
+						value = (DealingLogStatus)ConcretizationDevice(sessionContext.Device).LogStatus;
 					});
 				return value;
 			}
@@ -554,11 +554,11 @@ namespace TorteRo.CAT
 				// Zero is returned if the delegate does not run, which looks the same as a settled
 				// amount of zero.
 				System.Decimal value = Decimal.Zero;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.SettledAmount;
+						value = ConcretizationDevice(sessionContext.Device).SettledAmount;
 					});
 				return value;
 			}
@@ -585,13 +585,13 @@ namespace TorteRo.CAT
 			try
 			{
 				PowerReporting value = default(PowerReporting);
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// Numeric enum cast with no validation; an unmatched device value is
 						// passed through as a raw number.
-						value = (PowerReporting)sessionContext.CAT.CapPowerReporting;
+						value = (PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
 					});
 				return value;
 			}
@@ -618,11 +618,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CapStatisticsReporting;
+						value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
 					});
 				return value;
 			}
@@ -649,11 +649,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CapUpdateStatistics;
+						value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
 					});
 				return value;
 			}
@@ -681,11 +681,11 @@ namespace TorteRo.CAT
 			{
 				// Null is the fallback if the delegate does not assign the health text.
 				System.String value = null;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.CheckHealthText;
+						value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
 					});
 				return value;
 			}
@@ -714,11 +714,11 @@ namespace TorteRo.CAT
 				// Reads the claim state of this session's device instance only; other sessions
 				// have their own context.
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.Claimed;
+						value = ConcretizationDevice(sessionContext.Device).Claimed;
 					});
 				return value;
 			}
@@ -748,11 +748,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.DeviceEnabled;
+						value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
 					});
 				return value;
 			}
@@ -781,13 +781,13 @@ namespace TorteRo.CAT
 		{
             try
             {
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// Enabling or disabling is done on the worker thread, so it cannot
 						// interleave with another call on the same session.
-						sessionContext.CAT.DeviceEnabled = DeviceEnabled;
+						ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
 					});
 			}
 			catch (PosControlException exeption)
@@ -816,11 +816,11 @@ namespace TorteRo.CAT
 			try
 			{
 				System.Boolean value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
-						value = sessionContext.CAT.FreezeEvents;
+						value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					});
 				return value;
 			}
@@ -849,13 +849,13 @@ namespace TorteRo.CAT
 		{
             try
             {
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate
 					{
 						// Freezing events is a per-session device setting, applied through the
 						// same worker thread as all other calls.
-						sessionContext.CAT.FreezeEvents = FreezeEvents;
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
 					});
 			}
 			catch (PosControlException exeption)

@@ -38,7 +38,7 @@ namespace TorteRo.CAT
                     {
                         // The POS for .NET enum is cast to the contract enum by number, so the two
                         // enums must keep the same numeric values.
-                        value = (UnifiedPOS.CAT.V1_3.PowerNotification)((ICAT)sessionContext.device).PowerNotify;
+                        value = (UnifiedPOS.CAT.V1_3.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
                     });
                 return value;
             }
@@ -77,7 +77,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).PowerNotify
+                        ConcretizationDevice(sessionContext.Device).PowerNotify
                         = (Microsoft.PointOfService.PowerNotification)PowerNotify;
                     });
             }
@@ -107,7 +107,7 @@ namespace TorteRo.CAT
                     delegate()
                     {
                         // Cast by numeric value, as in GetPowerNotify.
-                        value = (UnifiedPOS.CAT.V1_3.PowerState)((ICAT)sessionContext.device).PowerState;
+                        value = (UnifiedPOS.CAT.V1_3.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
                     });
                 return value;
             }
@@ -137,7 +137,7 @@ namespace TorteRo.CAT
                     delegate()
                     {
                         // Cast by numeric value, as in GetPowerNotify.
-                        value = (UnifiedPOS.CAT.V1_3.ControlState)((ICAT)sessionContext.device).State;
+                        value = (UnifiedPOS.CAT.V1_3.ControlState)ConcretizationDevice(sessionContext.Device).State;
                     });
                 return value;
             }
@@ -166,7 +166,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = ((ICAT)sessionContext.device).CapCompareFirmwareVersion;
+                        value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                     });
                 return value;
             }
@@ -195,7 +195,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = ((ICAT)sessionContext.device).CapUpdateFirmware;
+                        value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                     });
                 return value;
             }
@@ -253,7 +253,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = ((ICAT)sessionContext.device).DeviceServiceDescription;
+                        value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                     });
                 return value;
             }
@@ -283,7 +283,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = ((ICAT)sessionContext.device).DeviceServiceVersion;
+                        value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                     });
                 return new UnifiedPOS.CAT.V1_3.UposVersion() { Build = value.Build, Major = value.Major, Minor = value.Minor };
             }
@@ -313,7 +313,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = ((ICAT)sessionContext.device).PhysicalDeviceDescription;
+                        value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                     });
                 return value;
             }
@@ -343,7 +343,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        value = ((ICAT)sessionContext.device).PhysicalDeviceName;
+                        value = ConcretizationDevice(sessionContext.Device).DeviceName;
                     });
                 return value;
             }
@@ -402,7 +402,7 @@ namespace TorteRo.CAT
                                     // Runs on the session's own device thread, like every other
                                     // device access in this class. The captured claimedConsumerID
                                     // is read only after ExecuteOnWorkerThread returns.
-                                    if (((ICAT)sessionContext.device).Claimed)
+                                    if (ConcretizationDevice(sessionContext.Device).Claimed)
                                     {
                                         claimedConsumerID = sessionID;
                                     }
@@ -530,12 +530,19 @@ namespace TorteRo.CAT
             try
             {
                 // Open runs on the session's device thread, so later calls on this session use the
-                // same thread as the open.
+                // same thread as the open. The device is created by its configured name, opened,
+                // and its events are hooked to the session (DisposeDevice unhooks them).
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).Open();
+                        base.OpenDeviceInSessionContext(sessionContext, "Cat", sessionContext.DeviceName);
+                        Cat device = ConcretizationDevice(sessionContext.Device);
+                        device.Open();
+                        device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                        device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                        device.OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                        device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                     });
             }
             catch (PosControlException e)
@@ -563,7 +570,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).Close();
+                        DisposeDevice(sessionContext);
                     });
             }
             catch (PosControlException e)
@@ -622,7 +629,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).ClearOutput();
+                        ConcretizationDevice(sessionContext.Device).ClearOutput();
                     });
             }
             catch (PosControlException e)
@@ -648,13 +655,13 @@ namespace TorteRo.CAT
             try
             {
                 // SequenceNumber, Type and Timeout go to the device unchanged; only Type is cast
-                // by numeric value to the POS for .NET CATLogs enum.
+                // by numeric value to the POS for .NET CatLogs enum.
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).AccessDailyLog(SequenceNumber
-                                                                    , (CATLogs)Type
+                        ConcretizationDevice(sessionContext.Device).AccessDailyLog(SequenceNumber
+                                                                    , (CatLogs)Type
                                                                     , Timeout);
                     });
             }
@@ -687,7 +694,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).AuthorizeCompletion(SequenceNumber
+                        ConcretizationDevice(sessionContext.Device).AuthorizeCompletion(SequenceNumber
                                                                          , Amount
                                                                          , TaxOthers
                                                                          , Timeout);
@@ -722,7 +729,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).AuthorizePreSales(SequenceNumber
+                        ConcretizationDevice(sessionContext.Device).AuthorizePreSales(SequenceNumber
                                                                        , Amount
                                                                        , TaxOthers
                                                                        , Timeout);
@@ -757,7 +764,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).AuthorizeRefund(SequenceNumber
+                        ConcretizationDevice(sessionContext.Device).AuthorizeRefund(SequenceNumber
                                                                      , Amount
                                                                      , TaxOthers
                                                                      , Timeout);
@@ -792,7 +799,7 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        ((ICAT)sessionContext.device).AuthorizeSales(SequenceNumber
+                        ConcretizationDevice(sessionContext.Device).AuthorizeSales(SequenceNumber
                                                                     , Amount
                                                                     , TaxOthers
                                                                     , Timeout);

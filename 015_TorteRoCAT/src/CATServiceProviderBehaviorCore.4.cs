@@ -30,7 +30,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).AuthorizeVoid(SequenceNumber, Amount, TaxOthers, Timeout);
+                    ConcretizationDevice(sessionContext.Device).AuthorizeVoid(SequenceNumber, Amount, TaxOthers, Timeout);
                 });
             }
             catch (PosControlException pce)
@@ -57,7 +57,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).AuthorizeVoidPreSales(SequenceNumber, Amount, TaxOthers, Timeout);
+                    ConcretizationDevice(sessionContext.Device).AuthorizeVoidPreSales(SequenceNumber, Amount, TaxOthers, Timeout);
                 });
             }
             catch (PosControlException pce)
@@ -79,7 +79,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).CheckCard(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).CheckCard(SequenceNumber, Timeout);
                 });
             }
             catch (PosControlException pce)
@@ -101,7 +101,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).CashDeposit(SequenceNumber, Amount, Timeout);
+                    ConcretizationDevice(sessionContext.Device).CashDeposit(SequenceNumber, Amount, Timeout);
                 });
             }
             catch (PosControlException pce)
@@ -123,7 +123,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).LockTerminal();
+                    ConcretizationDevice(sessionContext.Device).LockTerminal();
                 });
             }
             catch (PosControlException pce)
@@ -145,7 +145,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).UnlockTerminal();
+                    ConcretizationDevice(sessionContext.Device).UnlockTerminal();
                 });
             }
             catch (PosControlException pce)
@@ -167,7 +167,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).CheckHealth((int)Level);
+                    ConcretizationDevice(sessionContext.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]);
                 });
             }
             catch (PosControlException pce)
@@ -189,7 +189,7 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).Claim(Timeout);
+                    ConcretizationDevice(sessionContext.Device).Claim(Timeout);
                 });
             }
             catch (PosControlException pce)
@@ -215,7 +215,7 @@ namespace TorteRo.CAT
                 Microsoft.PointOfService.DirectIOData value = default(Microsoft.PointOfService.DirectIOData);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = ((CATSessionContext)sessionContext).DirectIO(Command, Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, Obj);
                 });
                 // The device returns the DirectIO object as a string. It is re-encoded for the
                 // wire using the session's legacy flag and code-page setting, the reverse of the
@@ -241,7 +241,13 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).Release();
+                    // The current FreezeEvents value is saved so that it can be restored
+                    // afterwards; the client's own setting survives the release. If Release
+                    // throws, the restore is skipped.
+                    bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
+                    ConcretizationDevice(sessionContext.Device).Release();
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
                 });
             }
             catch (PosControlException pce)
@@ -263,7 +269,43 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).ResetStatistics(StatisticsBuffer.StatisticList);
+                    var device = ConcretizationDevice(sessionContext.Device);
+                    var nameList = new System.Collections.Generic.List<string>();
+                    // A null StatisticsBuffer makes this loop throw on the device thread.
+                    foreach (var item in StatisticsBuffer)
+                    {
+                        nameList.Add(item.Name);
+                    }
+                    switch (nameList.Count)
+                    {
+                        case 0:
+                            device.ResetStatistics();
+                            break;
+                        case 1:
+                            var statisticName = nameList[0];
+                            switch (statisticName)
+                            {
+                                // Single-name keys: an empty name means all categories, "M_" means
+                                // manufacturer statistics, "U_" means UPOS statistics, and any other
+                                // string is reset as one statistic.
+                                case "":
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    device.ResetStatistic(statisticName);
+                                    break;
+                            }
+                            break;
+                        default:
+                            device.ResetStatistics(nameList.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException pce)
@@ -287,7 +329,41 @@ namespace TorteRo.CAT
             string res = null;
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    res = ((CATSessionContext)sessionContext).RetrieveStatistics(StatisticsBuffer.StatisticList);
+                    var device = ConcretizationDevice(sessionContext.Device);
+                    var nameList = new System.Collections.Generic.List<string>();
+                    foreach (var item in StatisticsBuffer)
+                    {
+                        nameList.Add(item.Name);
+                    }
+                    switch (nameList.Count)
+                    {
+                        case 0:
+                            res = device.RetrieveStatistics();
+                            break;
+                        case 1:
+                            var statisticName = nameList[0];
+                            switch (statisticName)
+                            {
+                                // An empty name returns all categories. For example, a buffer
+                                // holding only "U_" returns just the UPOS category.
+                                case "":
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    res = device.RetrieveStatistic(statisticName);
+                                    break;
+                            }
+                            break;
+                        default:
+                            res = device.RetrieveStatistics(nameList.ToArray());
+                            break;
+                    }
                 });
             return res;
             }
@@ -310,7 +386,41 @@ namespace TorteRo.CAT
                 var sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    ((CATSessionContext)sessionContext).UpdateStatistics(StatisticsBuffer.StatisticList);
+                    var device = ConcretizationDevice(sessionContext.Device);
+                    var nameList = new System.Collections.Generic.List<Microsoft.PointOfService.Statistic>();
+                    foreach (var item in StatisticsBuffer)
+                    {
+                        nameList.Add(new Microsoft.PointOfService.Statistic(item.Name, item.Value));
+                    }
+                    switch (nameList.Count)
+                    {
+                        case 0:
+                            // With no entries, an empty array is passed; unlike reset and
+                            // retrieve, no no-argument overload is used here.
+                            device.UpdateStatistics(nameList.ToArray());
+                            break;
+                        case 1:
+                            var statistic = nameList[0];
+                            switch (statistic.Name)
+                            {
+                                case "":
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value);
+                                    break;
+                                case "M_":
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, statistic.Value);
+                                    break;
+                                case "U_":
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, statistic.Value);
+                                    break;
+                                default:
+                                    device.UpdateStatistic(statistic.Name, statistic.Value);
+                                    break;
+                            }
+                            break;
+                        default:
+                            device.UpdateStatistics(nameList.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException pce)
@@ -337,17 +447,11 @@ namespace TorteRo.CAT
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, (firmwareFileName) =>
                 {
                     var sessionContext = this.GetSessionContext(ConsumerID);
-                    // The session's current firmware file name is saved here. The temporary name
-                    // is set for this one device call, and the saved value is written back after
-                    // the worker call returns.
-                    var val = ((CATSessionContext)sessionContext).FirmwareFileName;
-                    ((CATSessionContext)sessionContext).FirmwareFileName = firmwareFileName;
+                    // Only the resolved local file name is passed to the device for this one call.
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        res = (CompareFirmwareResult)((CATSessionContext)sessionContext).CompareFirmwareVersion();
+                        res = (CompareFirmwareResult)ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(firmwareFileName);
                     });
-
-                    ((CATSessionContext)sessionContext).FirmwareFileName = val;
                 });
                 return res;
             }
@@ -372,16 +476,10 @@ namespace TorteRo.CAT
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, (firmwareFileName) =>
                 {
                     var sessionContext = this.GetSessionContext(ConsumerID);
-                    // The previous firmware file name is kept so it can be written back once the
-                    // update call has returned.
-                    var val = ((CATSessionContext)sessionContext).FirmwareFileName;
-                    ((CATSessionContext)sessionContext).FirmwareFileName = firmwareFileName;
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
-                        ((CATSessionContext)sessionContext).UpdateFirmware();
+                        ConcretizationDevice(sessionContext.Device).UpdateFirmware(firmwareFileName);
                     });
-
-                    ((CATSessionContext)sessionContext).FirmwareFileName = val;
                 });
             }
             catch (PosControlException pce)
@@ -421,17 +519,39 @@ namespace TorteRo.CAT
                 if (sessionContext.ConsumerEventPort != null)
                 {
                     if(upointerToIndirect == null) upointerToIndirect = () => {
-                        // One queued entry is taken per event raised, so this dequeue has to stay
-                        // paired with the enqueue for the same event.
-                        DataEvent dataEvent = sessionContext.ConsumerEventPort.DataEventQueue.Dequeue();
-                            TorteRo.CAT.CATSessionContext.CATDataEventArgs _e = (TorteRo.CAT.CATSessionContext.CATDataEventArgs)e;
-
-                        bridaRen.WSPOS.CAT.DataEventCallback dataEventCallback;
-                        dataEventCallback = new bridaRen.WSPOS.CAT.DataEventCallback(_e.Status);
-                            CATClient catClient = (CATClient)sessionContext.CATClient;
-                            // Milliseconds is only the millisecond part of the TimeSpan, from 0 to
-                            // 999. A delay of 1.5 seconds is sent as 500.
-                            catClient.DataEvent(dataEvent.Delay.Value.Milliseconds, dataEventCallback);
+                        UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        // A timeout or missing endpoint is retried with no delay until the session
+                        // closes. Any other error drops the event.
+                        bool bRetry = false;
+                        do
+                        {
+                            bRetry = false;
+                            try
+                            {
+                                port.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                            }
+                            catch (Exception ex)
+                            {
+                                if (ex is System.TimeoutException || ex is System.ServiceModel.EndpointNotFoundException)
+                                {
+                                    bRetry = true;
+                                    if (sessionContext.IsClosed)
+                                    {
+                                        this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                        break;
+                                    }
+                                    else
+                                    {
+                                        this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    }
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                        while (bRetry);
                     };
                     thread = new Thread(upointerToIndirect);
                     thread.Start();
@@ -481,22 +601,44 @@ namespace TorteRo.CAT
                     {
                         if (upointerToIndirect == null) upointerToIndirect = () =>
                             {
-                                // The dequeued entry must be the DirectIO event that matches this
-                                // call. Otherwise the cast throws, and the exception is only
-                                // logged.
-                                DeviceEvent deviceEvent= sessionContext.ConsumerEventPort.DeviceEventQueue.Dequeue();
-                                DirectIOEvent directIOEvent  = (DirectIOEvent)deviceEvent.DeviceEventArgs;
-                                TorteRo.CAT.CATSessionContext.CATDirectIOEventArgs _e = (TorteRo.CAT.CATSessionContext.CATDirectIOEventArgs)e;
-                                bridaRen.WSPOS.CAT.DirectIOEventCallback directIOEventCallback;
-                                string directIOEventObject;
-                                int directIOEventCommand;
-                                int directIOEventData;
-                                // Command, data and object are read from the event port, not from
-                                // the queued entry.
-                                sessionContext.ConsumerEventPort.GetDirectIOEventDetails(out directIOEventObject, out directIOEventCommand, out directIOEventData);
-                                directIOEventCallback = new bridaRen.WSPOS.CAT.DirectIOEventCallback(_e.Status);
-                                CATClient catClient = (CATClient)sessionContext.CATClient;
-                                catClient.DirectIOEvent(deviceEvent.Delay.Value.Milliseconds, directIOEventCallback, directIOEventCommand, directIOEventData, directIOEventObject);
+                                UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                                bool bRetry = false;
+                                do
+                                {
+                                    bRetry = false;
+                                    try
+                                    {
+                                        // e.Object must be a string or null, or this cast throws and the
+                                        // event is dropped.
+                                        string retStr = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
+                                        UnifiedPOS.CATEvents.V1_3.DirectIOData result = port.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, retStr);
+                                        e.Data = result.Data;
+                                        // The client's reply goes through the reverse conversion before the
+                                        // device reads it.
+                                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)result.Obj);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        if (ex is System.TimeoutException || ex is System.ServiceModel.EndpointNotFoundException)
+                                        {
+                                            bRetry = true;
+                                            if (sessionContext.IsClosed)
+                                            {
+                                                this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                                break;
+                                            }
+                                            else
+                                            {
+                                                this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            }
+                                        }
+                                        else
+                                        {
+                                            break;
+                                        }
+                                    }
+                                }
+                                while (bRetry);
                             };
                         thread = new Thread(upointerToIndirect);
                         thread.Start();
@@ -549,19 +691,44 @@ namespace TorteRo.CAT
                     {
                         if (upointerToIndirect == null) upointerToIndirect = () =>
                             {
-                                DeviceEvent deviceEvent = sessionContext.ConsumerEventPort.DeviceEventQueue.Dequeue();
-                                DeviceErrorEvent deviceErrorEvent = (DeviceErrorEvent)deviceEvent.DeviceEventArgs;
-                                TorteRo.CAT.CATSessionContext.CATErrorEventArgs _e = (TorteRo.CAT.CATSessionContext.CATErrorEventArgs)e;
-                                bridaRen.WSPOS.CAT.ErrorEventCallback errorEventCallback;
-                                int extendedErrorCodeData;
-                                int errorLocus;
-                                Microsoft.PointOfService.PropertyString errorResponse;
-                                // The extended code, locus and suggested response come from the
-                                // event port.
-                                sessionContext.ConsumerEventPort.GetErrorEventDetails(out extendedErrorCodeData, out errorLocus, out errorResponse);
-                                errorEventCallback = new bridaRen.WSPOS.CAT.ErrorEventCallback(_e.Status);
-                                CATClient catClient = (CATClient)sessionContext.CATClient;
-                                catClient.ErrorEvent(deviceEvent.Delay.Value.Milliseconds, errorEventCallback, extendedErrorCodeData, errorLocus, errorResponse);
+                                UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                                bool bRetry = false;
+                                do
+                                {
+                                    bRetry = false;
+                                    try
+                                    {
+                                        UnifiedPOS.CATEvents.V1_3.ErrorResponse result = port.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp,
+                                            (UnifiedPOS.CATEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended,
+                                            (UnifiedPOS.CATEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.CATEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+                                        // The client's chosen ErrorResponse replaces the driver's default.
+                                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[result];
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        if (ex is System.TimeoutException || ex is System.ServiceModel.EndpointNotFoundException)
+                                        {
+                                            bRetry = true;
+                                            if (sessionContext.IsClosed)
+                                            {
+                                                this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                                // A closed session cannot answer, so the device is told to
+                                                // clear.
+                                                e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                                                break;
+                                            }
+                                            else
+                                            {
+                                                this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            }
+                                        }
+                                        else
+                                        {
+                                            break;
+                                        }
+                                    }
+                                }
+                                while (bRetry);
                             };
                         thread = new Thread(upointerToIndirect);
                         thread.Start();
@@ -613,19 +780,37 @@ namespace TorteRo.CAT
                     if (sessionContext.ConsumerEventPort != null)
                     {
                         if (upointerToIndirect == null) upointerToIndirect = () => {
-
-                        DeviceEvent deviceEvent = sessionContext.ConsumerEventPort.DeviceEventQueue.Dequeue();
-                            OutputCompleteEvent outputCompleteEvent = (OutputCompleteEvent)deviceEvent.DeviceEventArgs;
-                            TorteRo.CAT.CATSessionContext.CATOutputCompleteEventArgs _e = (TorteRo.CAT.CATSessionContext.CATOutputCompleteEventArgs)e;
-
-                        bridaRen.WSPOS.CAT.OutputCompleteEventCallback outputCompleteEventCallback;
-                        int outputID;
-                        // The output ID identifies which asynchronous output finished, and the
-                        // client uses it to match the completion.
-                        sessionContext.ConsumerEventPort.GetOutputCompleteEventDetails(out outputID);
-                        outputCompleteEventCallback = new bridaRen.WSPOS.CAT.OutputCompleteEventCallback(_e.Status);
-                            CATClient catClient = (CATClient)sessionContext.CATClient;
-                            catClient.OutputCompleteEvent(deviceEvent.Delay.Value.Milliseconds, outputCompleteEventCallback, outputID);
+                        UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        bool bRetry = false;
+                        do
+                        {
+                            bRetry = false;
+                            try
+                            {
+                                port.OutputCompleteEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.OutputId);
+                            }
+                            catch (Exception ex)
+                            {
+                                if (ex is System.TimeoutException || ex is System.ServiceModel.EndpointNotFoundException)
+                                {
+                                    bRetry = true;
+                                    if (sessionContext.IsClosed)
+                                    {
+                                        this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                        break;
+                                    }
+                                    else
+                                    {
+                                        this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    }
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                        while (bRetry);
                     };
                     thread = new Thread(upointerToIndirect);
                     thread.Start();
@@ -667,19 +852,37 @@ namespace TorteRo.CAT
                 {
                         if (upointerToIndirect == null) upointerToIndirect = () =>
                         {
-
-                            DeviceEvent deviceEvent = sessionContext.ConsumerEventPort.DeviceEventQueue.Dequeue();
-                            StatusUpdateEvent statusUpdateEvent = (StatusUpdateEvent)deviceEvent.DeviceEventArgs;
-                            TorteRo.CAT.CATSessionContext.CATStatusUpdateEventArgs _e = (TorteRo.CAT.CATSessionContext.CATStatusUpdateEventArgs)e;
-
-                            bridaRen.WSPOS.CAT.StatusUpdateEventCallback statusUpdateEventCallback;
-                            int status;
-                            // The status value is read from the event port and passed straight to
-                            // the client callback.
-                            sessionContext.ConsumerEventPort.GetStatusUpdateEventDetails(out status);
-                            statusUpdateEventCallback = new bridaRen.WSPOS.CAT.StatusUpdateEventCallback(_e.Status);
-                            CATClient catClient = (CATClient)sessionContext.CATClient;
-                            catClient.StatusUpdateEvent(deviceEvent.Delay.Value.Milliseconds, statusUpdateEventCallback, status);
+                                UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                                bool bRetry = false;
+                                do
+                                {
+                                    bRetry = false;
+                                    try
+                                    {
+                                        port.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        if (ex is System.TimeoutException || ex is System.ServiceModel.EndpointNotFoundException)
+                                        {
+                                            bRetry = true;
+                                            if (sessionContext.IsClosed)
+                                            {
+                                                this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                                break;
+                                            }
+                                            else
+                                            {
+                                                this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            }
+                                        }
+                                        else
+                                        {
+                                            break;
+                                        }
+                                    }
+                                }
+                                while (bRetry);
                         };
                         thread = new Thread(upointerToIndirect);
                     thread.Start();

@@ -11,6 +11,71 @@ namespace TorteRo.CAT
 
     public partial class CATServiceProviderBehaviorCore : ServiceProviderBehavior, CAT
 	{
+		#region Enum conversion
+		/// <summary>
+		/// Maps the POS for .NET enums to the contract enums and back, for the values the core
+		/// passes through Convert[...]: error codes of faults and CheckHealth levels.
+		/// </summary>
+		protected static System.Collections.Generic.Dictionary<Enum, Enum> Convert = new System.Collections.Generic.Dictionary<Enum, Enum>()
+		{
+			{ Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.CAT.V1_3.ErrorCode.Busy },
+			{ Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.CAT.V1_3.ErrorCode.Claimed },
+			{ Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.CAT.V1_3.ErrorCode.Closed },
+			{ Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.CAT.V1_3.ErrorCode.Deprecated },
+			{ Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.CAT.V1_3.ErrorCode.Disabled },
+			{ Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.CAT.V1_3.ErrorCode.Exists },
+			{ Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.CAT.V1_3.ErrorCode.Extended },
+			{ Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.CAT.V1_3.ErrorCode.Failure },
+			{ Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.CAT.V1_3.ErrorCode.Illegal },
+			{ Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.CAT.V1_3.ErrorCode.NoExist },
+			{ Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.CAT.V1_3.ErrorCode.NoHardware },
+			{ Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.CAT.V1_3.ErrorCode.NoService },
+			{ Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.CAT.V1_3.ErrorCode.NotClaimed },
+			{ Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.CAT.V1_3.ErrorCode.Offline },
+			{ Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.CAT.V1_3.ErrorCode.Timeout },
+
+			{ UnifiedPOS.CAT.V1_3.HealthCheckLevel.External, Microsoft.PointOfService.HealthCheckLevel.External },
+			{ UnifiedPOS.CAT.V1_3.HealthCheckLevel.Interactive, Microsoft.PointOfService.HealthCheckLevel.Interactive },
+			{ UnifiedPOS.CAT.V1_3.HealthCheckLevel.Internal, Microsoft.PointOfService.HealthCheckLevel.Internal },
+		};
+
+		/// <summary>
+		/// Same scheme for events: error code, locus and response of an ErrorEvent to the CAT
+		/// contract enums (the CATEvents enums carry the same numbers, so the duplex pushers cast
+		/// these values to them), and a consumer's ErrorResponse back to the POS for .NET one.
+		/// </summary>
+		protected static System.Collections.Generic.Dictionary<Enum, Enum> EventConvert = new System.Collections.Generic.Dictionary<Enum, Enum>()
+		{
+			{ Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.CAT.V1_3.ErrorCode.Busy },
+			{ Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.CAT.V1_3.ErrorCode.Claimed },
+			{ Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.CAT.V1_3.ErrorCode.Closed },
+			{ Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.CAT.V1_3.ErrorCode.Deprecated },
+			{ Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.CAT.V1_3.ErrorCode.Disabled },
+			{ Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.CAT.V1_3.ErrorCode.Exists },
+			{ Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.CAT.V1_3.ErrorCode.Extended },
+			{ Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.CAT.V1_3.ErrorCode.Failure },
+			{ Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.CAT.V1_3.ErrorCode.Illegal },
+			{ Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.CAT.V1_3.ErrorCode.NoExist },
+			{ Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.CAT.V1_3.ErrorCode.NoHardware },
+			{ Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.CAT.V1_3.ErrorCode.NoService },
+			{ Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.CAT.V1_3.ErrorCode.NotClaimed },
+			{ Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.CAT.V1_3.ErrorCode.Offline },
+			{ Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.CAT.V1_3.ErrorCode.Timeout },
+			{ Microsoft.PointOfService.ErrorLocus.Input, UnifiedPOS.CAT.V1_3.ErrorLocus.Input },
+			{ Microsoft.PointOfService.ErrorLocus.InputData, UnifiedPOS.CAT.V1_3.ErrorLocus.InputData },
+			{ Microsoft.PointOfService.ErrorLocus.Output, UnifiedPOS.CAT.V1_3.ErrorLocus.Output },
+			{ Microsoft.PointOfService.ErrorResponse.Clear, UnifiedPOS.CAT.V1_3.ErrorResponse.Clear },
+			{ Microsoft.PointOfService.ErrorResponse.ContinueInput, UnifiedPOS.CAT.V1_3.ErrorResponse.ContinueInput },
+			{ Microsoft.PointOfService.ErrorResponse.Retry, UnifiedPOS.CAT.V1_3.ErrorResponse.Retry },
+			{ UnifiedPOS.CAT.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear },
+			{ UnifiedPOS.CAT.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput },
+			{ UnifiedPOS.CAT.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry },
+			{ UnifiedPOS.CATEvents.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear },
+			{ UnifiedPOS.CATEvents.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput },
+			{ UnifiedPOS.CATEvents.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry },
+		};
+		#endregion Enum conversion
+
         #region SessionContext events handler
 		protected override void SessionContext_ServiceTransitionEvent(object sender, TransitionEventArgs e)
 		{
@@ -383,10 +448,10 @@ namespace TorteRo.CAT
 		{
 			DisposeDevice(sessionContext);
 
-			// The four device event handlers are passed in. The first and last handler slots are
-			// null.
+			// The five handlers OpenSession attached are passed in. The last (transition) handler
+			// slot is null.
 			CloseSessionBase(sessionContext, 
-                null,
+                SessionContext_ServiceDataEvent,
                 SessionContext_ServiceDirectIOEvent,
                 SessionContext_ServiceErrorEvent,
                 SessionContext_ServiceOutputCompleteEvent,
@@ -438,14 +503,14 @@ namespace TorteRo.CAT
 		}
         
         /// <summary>
-        /// This throws a Closed fault when there is no device. It returns null when the device is
-        /// not a Cat.
+        /// This throws a Closed PosControlException when there is no device, which the calling
+        /// operation maps to a Closed fault. It returns null when the device is not a Cat.
         /// </summary>
         protected virtual Cat ConcretizationDevice(PosDevice device)
         {
 			if (device == null)
 			{
-				throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+				throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
 			}
 
         	return device as Cat;
@@ -467,11 +532,15 @@ namespace TorteRo.CAT
 
    				sessionContext = GetSessionContext(consumerID);
                 // The device property is accessed inside the delegate given to DeviceThread, and
-                // value carries the result out through the closure.
+                // value carries the result out through the closure. Only legacy service objects
+                // have BinaryConversion; for the others, 0 is reported.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
-                        value = (int)sessionContext.Device.BinaryConversion;
+                        if (sessionContext.IsLegacySO)
+                        {
+                            value = (int)((Microsoft.PointOfService.ILegacyControlObject)sessionContext.Device).BinaryConversion;
+                        }
 						return;
 					}
 				);
@@ -503,8 +572,11 @@ namespace TorteRo.CAT
 					delegate
 					{
 						// Casting an int to the enum never throws, so out-of-range values are not
-						// rejected here.
-						sessionContext.Device.BinaryConversion = (BinaryConversion)binaryConversion;
+						// rejected here. Service objects that are not legacy ignore the value.
+						if (sessionContext.IsLegacySO)
+						{
+							((Microsoft.PointOfService.ILegacyControlObject)sessionContext.Device).BinaryConversion = (BinaryConversion)binaryConversion;
+						}
 						return;
 					}
 				);

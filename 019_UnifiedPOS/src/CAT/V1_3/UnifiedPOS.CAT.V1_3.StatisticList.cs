@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace UnifiedPOS.CAT.V1_3 
+{
+	/// <summary>
+	/// Statistics are serialized as Statistic items; order is kept.
+	/// </summary>
+	[CollectionDataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/CAT/", ItemName="Statistic")]
+	public class StatisticList : System.Collections.Generic.List<Statistic> {
+	}
+}
