@@ -2,12 +2,8 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using Microsoft.PointOfService;
-using TorteRo.EventSource;
-using TorteRo.PauseResume;
-using TorteRo.StateHandling;
 using System.Xml.Serialization;
 using System.Configuration;
-using TorteRo.MultiWrite;
 using TorteRo.Common;
 
 namespace TorteRo.ElectronicJournal

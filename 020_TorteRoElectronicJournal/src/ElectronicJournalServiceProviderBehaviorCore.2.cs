@@ -24,7 +24,7 @@ namespace TorteRo.ElectronicJournal
                 Function.FlagWhenIdle = FlagWhenIdle;
                 Function.sessionContext = base.GetSessionContext(ConsumerID);
                 // Delegates to the session's own device thread, so every access to
-                // ElectronicJournalObject stays on one thread per session. GetSessionContext sits
+                // the device stays on one thread per session. GetSessionContext sits
                 // inside the try. Any PosControlException it raises is therefore turned into a
                 // fault the same way as one raised by the device.
                 Function.sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(Function.DoWork));
@@ -58,7 +58,7 @@ namespace TorteRo.ElectronicJournal
         /// </summary>
         class SetFlagWhenIdle_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean FlagWhenIdle;
 
             /// <summary>
@@ -67,7 +67,7 @@ namespace TorteRo.ElectronicJournal
             /// </summary>
             public void DoWork()
             {
-                this.sessionContext.ElectronicJournalObject.FlagWhenIdle = FlagWhenIdle;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).FlagWhenIdle = FlagWhenIdle;
             }
 
         }
@@ -110,7 +110,7 @@ namespace TorteRo.ElectronicJournal
         /// </summary>
         class GetMediumFreeSpace_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Decimal value;
 
             public void DoWork()
@@ -118,7 +118,7 @@ namespace TorteRo.ElectronicJournal
                 // A device-side failure raised here escapes to the caller's catch blocks, assuming
                 // ExecuteOnWorkerThread passes it back. The value is left at its placeholder in
                 // that case.
-                this.value = this.sessionContext.ElectronicJournalObject.MediumFreeSpace;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).MediumFreeSpace;
             }
 
         }
@@ -156,12 +156,12 @@ namespace TorteRo.ElectronicJournal
         #region GetMediumID Helper Class
         class GetMediumID_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public String value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.MediumID;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).MediumID;
             }
 
         }
@@ -197,12 +197,12 @@ namespace TorteRo.ElectronicJournal
         #region GetMediumIsAvailable Helper Class
         class GetMediumIsAvailable_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.MediumIsAvailable;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).MediumIsAvailable;
             }
 
         }
@@ -237,12 +237,12 @@ namespace TorteRo.ElectronicJournal
         #region GetMediumSize Helper Class
         class GetMediumSize_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Decimal value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.MediumSize;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).MediumSize;
             }
 
         }
@@ -278,12 +278,12 @@ namespace TorteRo.ElectronicJournal
         #region GetStation Helper Class
         class GetStation_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Int32 value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.Station;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).Station;
             }
 
         }
@@ -320,7 +320,7 @@ namespace TorteRo.ElectronicJournal
         #region SetStation Helper Class
         class SetStation_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Int32 Station;
 
             /// <summary>
@@ -329,7 +329,7 @@ namespace TorteRo.ElectronicJournal
             /// </summary>
             public void DoWork()
             {
-                this.sessionContext.ElectronicJournalObject.Station = Station;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).Station = Station;
             }
 
         }
@@ -363,12 +363,12 @@ namespace TorteRo.ElectronicJournal
         #region GetStorageEnabled Helper Class
         class GetStorageEnabled_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.StorageEnabled;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).StorageEnabled;
             }
 
         }
@@ -404,7 +404,7 @@ namespace TorteRo.ElectronicJournal
         #region SetStorageEnabled Helper Class
         class SetStorageEnabled_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean StorageEnabled;
 
             /// <summary>
@@ -413,7 +413,7 @@ namespace TorteRo.ElectronicJournal
             /// </summary>
             public void DoWork()
             {
-                this.sessionContext.ElectronicJournalObject.StorageEnabled = StorageEnabled;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).StorageEnabled = StorageEnabled;
             }
 
         }
@@ -447,12 +447,12 @@ namespace TorteRo.ElectronicJournal
         #region GetSuspended Helper Class
         class GetSuspended_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.Suspended;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).Suspended;
             }
 
         }
@@ -486,12 +486,12 @@ namespace TorteRo.ElectronicJournal
         #region GetWaterMark Helper Class
         class GetWaterMark_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.WaterMark;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).WaterMark;
             }
 
         }
@@ -527,12 +527,12 @@ namespace TorteRo.ElectronicJournal
         #region SetWaterMark Helper Class
         class SetWaterMark_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean WaterMark;
 
             public void DoWork()
             {
-                this.sessionContext.ElectronicJournalObject.WaterMark = WaterMark;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).WaterMark = WaterMark;
             }
 
         }
@@ -568,7 +568,7 @@ namespace TorteRo.ElectronicJournal
         #region GetCapPowerReporting Helper Class
         class GetCapPowerReporting_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public UnifiedPOS.ElectronicJournal.V1_3.PowerReporting value;
 
             public void DoWork()
@@ -576,7 +576,7 @@ namespace TorteRo.ElectronicJournal
                 // Converts from the library enum to the contract enum by underlying numeric value,
                 // not by name. The two enums must keep matching numbers. An unmatched number still
                 // casts without error and reaches the client as an undefined enum value.
-                this.value = (UnifiedPOS.ElectronicJournal.V1_3.PowerReporting)this.sessionContext.ElectronicJournalObject.CapPowerReporting;
+                this.value = (UnifiedPOS.ElectronicJournal.V1_3.PowerReporting)((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).CapPowerReporting;
             }
 
         }
@@ -610,12 +610,12 @@ namespace TorteRo.ElectronicJournal
         #region GetCapStatisticsReporting Helper Class
         class GetCapStatisticsReporting_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.CapStatisticsReporting;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).CapStatisticsReporting;
             }
 
         }
@@ -649,12 +649,12 @@ namespace TorteRo.ElectronicJournal
         #region GetCapUpdateStatistics Helper Class
         class GetCapUpdateStatistics_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.CapUpdateStatistics;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).CapUpdateStatistics;
             }
 
         }
@@ -689,12 +689,12 @@ namespace TorteRo.ElectronicJournal
         #region GetCheckHealthText Helper Class
         class GetCheckHealthText_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public String value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.CheckHealthText;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).CheckHealthText;
             }
 
         }
@@ -728,12 +728,12 @@ namespace TorteRo.ElectronicJournal
         #region GetClaimed Helper Class
         class GetClaimed_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.Claimed;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).Claimed;
             }
 
         }
@@ -767,12 +767,12 @@ namespace TorteRo.ElectronicJournal
         #region GetDeviceEnabled Helper Class
         class GetDeviceEnabled_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.DeviceEnabled;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).DeviceEnabled;
             }
 
         }
@@ -808,7 +808,7 @@ namespace TorteRo.ElectronicJournal
         #region SetDeviceEnabled Helper Class
         class SetDeviceEnabled_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean DeviceEnabled;
 
             /// <summary>
@@ -817,7 +817,7 @@ namespace TorteRo.ElectronicJournal
             /// </summary>
             public void DoWork()
             {
-                this.sessionContext.ElectronicJournalObject.DeviceEnabled = DeviceEnabled;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).DeviceEnabled = DeviceEnabled;
             }
 
         }
@@ -851,12 +851,12 @@ namespace TorteRo.ElectronicJournal
         #region GetFreezeEvents Helper Class
         class GetFreezeEvents_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean value;
 
             public void DoWork()
             {
-                this.value = this.sessionContext.ElectronicJournalObject.FreezeEvents;
+                this.value = ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).FreezeEvents;
             }
 
         }
@@ -892,7 +892,7 @@ namespace TorteRo.ElectronicJournal
         #region SetFreezeEvents Helper Class
         class SetFreezeEvents_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public Boolean FreezeEvents;
 
             /// <summary>
@@ -901,7 +901,7 @@ namespace TorteRo.ElectronicJournal
             /// </summary>
             public void DoWork()
             {
-                this.sessionContext.ElectronicJournalObject.FreezeEvents = FreezeEvents;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).FreezeEvents = FreezeEvents;
             }
 
         }
@@ -937,14 +937,14 @@ namespace TorteRo.ElectronicJournal
         #region GetPowerNotify Helper Class
         class GetPowerNotify_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public UnifiedPOS.ElectronicJournal.V1_3.PowerNotification value;
 
             public void DoWork()
             {
                 // Numeric cast from the library enum to the contract enum. The two enums must
                 // share underlying values for the meaning to carry over.
-                this.value = (UnifiedPOS.ElectronicJournal.V1_3.PowerNotification)this.sessionContext.ElectronicJournalObject.PowerNotify;
+                this.value = (UnifiedPOS.ElectronicJournal.V1_3.PowerNotification)((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).PowerNotify;
             }
 
         }
@@ -979,7 +979,7 @@ namespace TorteRo.ElectronicJournal
         #region SetPowerNotify Helper Class
         class SetPowerNotify_WorkerFunction
         {
-            public SessionContext sessionContext;
+            public ISessionContext sessionContext;
             public UnifiedPOS.ElectronicJournal.V1_3.PowerNotification PowerNotify;
 
             public void DoWork()
@@ -987,7 +987,7 @@ namespace TorteRo.ElectronicJournal
                 // Casts the contract value to the library enum by number. An undefined number from
                 // the client is not rejected by the cast; only the device setter can reject it,
                 // and any PosControlException it throws becomes a fault.
-                this.sessionContext.ElectronicJournalObject.PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
+                ((Microsoft.PointOfService.ElectronicJournal)this.sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
             }
 
         }

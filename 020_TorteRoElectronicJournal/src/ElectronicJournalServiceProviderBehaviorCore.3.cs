@@ -173,7 +173,7 @@ namespace TorteRo.ElectronicJournal
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
                     Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.DeviceServiceDescription;
+                    value = elctrnc.ServiceObjectDescription;
                 });
                 return value;
             }
@@ -205,7 +205,7 @@ namespace TorteRo.ElectronicJournal
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
                     Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.DeviceServiceVersion;
+                    value = elctrnc.ServiceObjectVersion;
                 });
                 return new UnifiedPOS.ElectronicJournal.V1_3.UposVersion()
                 {
@@ -241,7 +241,7 @@ namespace TorteRo.ElectronicJournal
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
                     Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.PhysicalDeviceDescription;
+                    value = elctrnc.DeviceDescription;
                 });
                 return value;
             }
@@ -270,7 +270,7 @@ namespace TorteRo.ElectronicJournal
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
                     Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.PhysicalDeviceName;
+                    value = elctrnc.DeviceName;
                 });
                 return value;
             }
@@ -315,13 +315,13 @@ namespace TorteRo.ElectronicJournal
                     {
                         Microsoft.PointOfService.ElectronicJournal ejInstance = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
                         // List of selectable properties
-                        IList<string> selectableProperties = ejInstance.GetValidatedList(PropertyName.Names);
+                        IList<string> selectableProperties = ejInstance.GetType().GetProperties().Select(p => p.Name).ToList();
                         List<string> tempList = new List<string>();
                         // Every requested name must appear in the device's selectable list. The
                         // first name that does not causes an Illegal error, and the stored
                         // selection is then left unchanged, because it is replaced only after the
                         // whole list has been checked.
-                        foreach (UnifiedPOS.ElectronicJournal.V1_3.PropertyName item in list)
+                        foreach (string item in list)
                         {
                             //Check SelectableProperties
                             if (selectableProperties.Contains(item.ToString()))
@@ -393,11 +393,11 @@ namespace TorteRo.ElectronicJournal
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                             {
                                 Microsoft.PointOfService.ElectronicJournal ec = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                                // ClaimedConsumerID is read only when the device reports Claimed,
+                                // The session's ID is taken only when the device reports Claimed,
                                 // so sessions whose device is not claimed leave the result null.
                                 if (ec.Claimed)
                                 {
-                                    claimedConsumerID = ((Microsoft.PointOfService.ElectronicJournal)sessionContext.Device).ClaimedConsumerID;
+                                    claimedConsumerID = id;
                                 }
                             });
                         }
@@ -517,10 +517,18 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
+                    // Creates the session's device by its configured name, opens it and hooks the
+                    // events DisposeDevice unhooks.
+                    base.OpenDeviceInSessionContext(sessionContext, "ElectronicJournal", sessionContext.DeviceName);
                     Microsoft.PointOfService.ElectronicJournal device = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
                     // Opening happens on the session's worker thread, like every other device
                     // call, so each device is always touched from one thread.
                     device.Open();
+                    device.DataEvent += sessionContext.DeviceDataEventHandler;
+                    device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    device.OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                    device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
             }
             catch (PosControlException ex)
@@ -546,8 +554,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal device = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    device.Close();
+                    // Closes the device, unhooks its events and drops it from the session.
+                    DisposeDevice(sessionContext);
                 });
             }
             catch (PosControlException ex)

@@ -81,10 +81,10 @@ namespace TorteRo.ElectronicJournal
 				// Unlike most methods, the device is resolved on the calling thread, because its
 				// AsyncMode is needed before the helper runs.
 				var device = this.ConcretizationDevice(sessionContext.Device);
-				onWT = delegate ()
+				onWT = delegate (string tempFileName)
 				{
 					// Call Device Class
-					device.PrintContentFile(UriToTempFileHelper.GetTemporaryFileName());
+					device.PrintContentFile(tempFileName);
 				};
 				// The flag is true only when the device is not in asynchronous mode. The device is
 				// handed the helper's temporary file name, never the caller's FileName.
@@ -136,9 +136,9 @@ namespace TorteRo.ElectronicJournal
 				if (!(device.AsyncMode))
 				{
 					string fileName = FileName;
-					if (onWT == null) onWT = delegate () {
+					if (onWT == null) onWT = delegate (string tempFileName) {
 						// Call Device Class
-						device.QueryContent(UriToTempFileHelper.GetTemporaryFileName(), FromMarker, ToMarker);
+						device.QueryContent(tempFileName, FromMarker, ToMarker);
 					};
 
 					// In synchronous mode the helper runs the device query into a temporary file
@@ -707,7 +707,40 @@ namespace TorteRo.ElectronicJournal
 				WorkerThreadHolder.TargetMethod tm = delegate ()
 				{
 					// Call Device Class
-					this.ConcretizationDevice(sessionContext.Device).ResetStatistics(StatisticsBuffer.ToStringArray());
+					Microsoft.PointOfService.ElectronicJournal realDevice = this.ConcretizationDevice(sessionContext.Device);
+					List<string> keys = new List<string>();
+					foreach (UnifiedPOS.ElectronicJournal.V1_3.Statistic stat in StatisticsBuffer)
+					{
+						keys.Add(stat.Name);
+					}
+					// No name resets all statistics; a single "", "M_" or "U_" names a category.
+					switch (keys.Count)
+					{
+						case 0:
+							realDevice.ResetStatistics();
+							break;
+						case 1:
+							string name = keys[0];
+							switch (name)
+							{
+								case "":
+									realDevice.ResetStatistics(StatisticCategories.All);
+									break;
+								case "M_":
+									realDevice.ResetStatistics(StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									realDevice.ResetStatistics(StatisticCategories.Upos);
+									break;
+								default:
+									realDevice.ResetStatistic(name);
+									break;
+							}
+							break;
+						default:
+							realDevice.ResetStatistics(keys.ToArray());
+							break;
+					}
 				};
 				// Execute Device Class Method
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(tm);
@@ -747,10 +780,41 @@ namespace TorteRo.ElectronicJournal
 
 				WorkerThreadHolder.TargetMethod tm = delegate ()
 				{
-					// escape backslash
-					StatisticsBuffer = base.UnescapeBackslash(StatisticsBuffer);
 					// Call Device Class
-					res = this.ConcretizationDevice(sessionContext.Device).RetrieveStatistics(StatisticsBuffer.ToStringArray());
+					Microsoft.PointOfService.ElectronicJournal realDevice = this.ConcretizationDevice(sessionContext.Device);
+					List<string> keys = new List<string>();
+					foreach (UnifiedPOS.ElectronicJournal.V1_3.Statistic stat in StatisticsBuffer)
+					{
+						keys.Add(stat.Name);
+					}
+					// No name retrieves all statistics; a single "", "M_" or "U_" names a category.
+					switch (keys.Count)
+					{
+						case 0:
+							res = realDevice.RetrieveStatistics();
+							break;
+						case 1:
+							string name = keys[0];
+							switch (name)
+							{
+								case "":
+									res = realDevice.RetrieveStatistics(StatisticCategories.All);
+									break;
+								case "M_":
+									res = realDevice.RetrieveStatistics(StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									res = realDevice.RetrieveStatistics(StatisticCategories.Upos);
+									break;
+								default:
+									res = realDevice.RetrieveStatistic(name);
+									break;
+							}
+							break;
+						default:
+							res = realDevice.RetrieveStatistics(keys.ToArray());
+							break;
+					}
 				};
 				// Execute Device Class Method
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(tm);
@@ -789,7 +853,37 @@ namespace TorteRo.ElectronicJournal
 				WorkerThreadHolder.TargetMethod tm = delegate ()
 				{
 					// Call Device Class
-					this.ConcretizationDevice(sessionContext.Device).UpdateStatistics(StatisticsBuffer.ToStringArray());
+					Microsoft.PointOfService.ElectronicJournal realDevice = this.ConcretizationDevice(sessionContext.Device);
+					List<Microsoft.PointOfService.Statistic> stats = new List<Microsoft.PointOfService.Statistic>();
+					foreach (UnifiedPOS.ElectronicJournal.V1_3.Statistic stat in StatisticsBuffer)
+					{
+						stats.Add(new Microsoft.PointOfService.Statistic(stat.Name, (object)stat.Value));
+					}
+					// A single statistic named "", "M_" or "U_" sets its value on a whole category.
+					switch (stats.Count)
+					{
+						case 1:
+							Microsoft.PointOfService.Statistic stat1 = stats[0];
+							switch (stat1.Name)
+							{
+								case "":
+									realDevice.UpdateStatistics(StatisticCategories.All, stat1.Value);
+									break;
+								case "M_":
+									realDevice.UpdateStatistics(StatisticCategories.Manufacturer, stat1.Value);
+									break;
+								case "U_":
+									realDevice.UpdateStatistics(StatisticCategories.Upos, stat1.Value);
+									break;
+								default:
+									realDevice.UpdateStatistic(stat1.Name, stat1.Value);
+									break;
+							}
+							break;
+						default:
+							realDevice.UpdateStatistics(stats.ToArray());
+							break;
+					}
 				};
 				// Execute Device Class Method
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(tm);
@@ -829,16 +923,16 @@ namespace TorteRo.ElectronicJournal
 			try	
 			{	
 				// This is the value returned if the helper returns without running the delegate.
-				result = UnifiedPOS.ElectronicJournal.V1_3.CompareFirmwareResult.FirmwareFileInvalid; // FirmwareFileInvalid
+				result = UnifiedPOS.ElectronicJournal.V1_3.CompareFirmwareResult.Unknown;
 	            
 				// When a file URI is specified locally, it converts to a path.
 				UriToTempFileHelper.UriToTempFileExecuteTargetMethod(
 					FirmwareFileName,
 					true,
-					delegate
+					delegate (string tempFileName)
 					{
 						// Call Device Class
-						result = (UnifiedPOS.ElectronicJournal.V1_3.CompareFirmwareResult)this.ConcretizationDevice(this.GetSessionContext(ConsumerID).Device).CompareFirmwareVersion(UriToTempFileHelper.GetTemporaryFileName());
+						result = (UnifiedPOS.ElectronicJournal.V1_3.CompareFirmwareResult)this.ConcretizationDevice(this.GetSessionContext(ConsumerID).Device).CompareFirmwareVersion(tempFileName);
 					});
 	            
 				return result;
@@ -876,9 +970,9 @@ namespace TorteRo.ElectronicJournal
 			{
 				string fileName = FirmwareFileName;
 				bool async = false;
-				if (onWT == null) onWT = delegate () {
+				if (onWT == null) onWT = delegate (string tempFileName) {
 					// Call Device Class
-					this.ConcretizationDevice(this.GetSessionContext(ConsumerID).Device).UpdateFirmware(UriToTempFileHelper.GetTemporaryFileName());
+					this.ConcretizationDevice(this.GetSessionContext(ConsumerID).Device).UpdateFirmware(tempFileName);
 				};
 				// The same helper is used as in CompareFirmwareVersion, but the flag is always
 				// false here. The device receives the temporary file, not FirmwareFileName.

@@ -352,6 +352,179 @@ namespace TorteRo.ElectronicJournal
         }
 
 
+        #region Event delivery to the consumer's event port
+
+        /// <summary>
+        /// Pushes a data event to the consumer's event port: a DataContainedEvent with the values of
+        /// the requested properties when the consumer asked for some, otherwise a DataEvent. A
+        /// network timeout is retried while the session is open; any other failure ends delivery.
+        /// </summary>
+        private void DoEventModeAsync(ISessionContext sessionContext, Microsoft.PointOfService.DataEventArgs e, Func<PosDevice, Microsoft.PointOfService.ElectronicJournal> concretizationDevice)
+        {
+            UnifiedPOS.ElectronicJournalEvents.V1_3.ElectronicJournalEvent port = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                retry = false;
+                try
+                {
+                    if (sessionContext.EventRequestProperties != null)
+                    {
+                        Microsoft.PointOfService.ElectronicJournal device = concretizationDevice(sessionContext.Device);
+                        Type type = ((object)device).GetType();
+                        UnifiedPOS.ElectronicJournalEvents.V1_3.ParameterList list = new UnifiedPOS.ElectronicJournalEvents.V1_3.ParameterList();
+
+                        foreach (string property in sessionContext.EventRequestProperties)
+                        {
+                            object obj = type.GetProperty(property).GetValue(device, null);
+                            list.Add(property, obj);
+                        }
+
+                        UnifiedPOS.ElectronicJournalEvents.V1_3.DataContainedEventData edata = port.DataContainedEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, list);
+                        if (edata.SetDataEventEnabled == true)
+                        {
+                            device.DataEventEnabled = true;
+                        }
+                    }
+                    else
+                    {
+                        port.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                    }
+                }
+                catch (Exception inner)
+                {
+                    retry = RetryEventDelivery(sessionContext, inner);
+                }
+            } while (retry);
+        }
+
+        /// <summary>
+        /// Pushes a DirectIOEvent; the consumer's reply replaces the event's Data and Object.
+        /// </summary>
+        private void DoEventModeAsync(ISessionContext sessionContext, Microsoft.PointOfService.DirectIOEventArgs e)
+        {
+            UnifiedPOS.ElectronicJournalEvents.V1_3.ElectronicJournalEvent port = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                retry = false;
+                try
+                {
+                    string value2 = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
+
+                    UnifiedPOS.ElectronicJournalEvents.V1_3.DirectIOData _edata = port.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, value2);
+                    e.Data = _edata.Data;
+
+                    e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)(_edata.Obj));
+                }
+                catch (Exception inner)
+                {
+                    retry = RetryEventDelivery(sessionContext, inner);
+                }
+            } while (retry);
+        }
+
+        /// <summary>
+        /// Pushes an ErrorEvent; the consumer's reply becomes the event's ErrorResponse, and a
+        /// session closed during a network timeout answers Clear.
+        /// </summary>
+        private void DoEventModeAsync(ISessionContext sessionContext, Microsoft.PointOfService.DeviceErrorEventArgs e)
+        {
+            UnifiedPOS.ElectronicJournalEvents.V1_3.ElectronicJournalEvent port = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                retry = false;
+                try
+                {
+                    UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorResponse _e = port.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[_e];
+                }
+                catch (Exception inner)
+                {
+                    retry = RetryEventDelivery(sessionContext, inner);
+                    if (!retry && sessionContext.IsClosed)
+                    {
+                        e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                    }
+                }
+            } while (retry);
+        }
+
+        private void DoEventModeAsync(ISessionContext sessionContext, Microsoft.PointOfService.OutputCompleteEventArgs e)
+        {
+            UnifiedPOS.ElectronicJournalEvents.V1_3.ElectronicJournalEvent port = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                retry = false;
+                try
+                {
+                    port.OutputCompleteEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.OutputId);
+                }
+                catch (Exception inner)
+                {
+                    retry = RetryEventDelivery(sessionContext, inner);
+                }
+            } while (retry);
+        }
+
+        private void DoEventModeAsync(ISessionContext sessionContext, Microsoft.PointOfService.StatusUpdateEventArgs e)
+        {
+            UnifiedPOS.ElectronicJournalEvents.V1_3.ElectronicJournalEvent port = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+
+            bool retry = false;
+            do
+            {
+                retry = false;
+                try
+                {
+                    port.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                }
+                catch (Exception inner)
+                {
+                    retry = RetryEventDelivery(sessionContext, inner);
+                }
+            } while (retry);
+        }
+
+        /// <summary>
+        /// The ElectronicJournalEvent port has no transition operation, so a transition event is
+        /// not pushed.
+        /// </summary>
+        private void DoEventModeAsync(ISessionContext sessionContext, Microsoft.PointOfService.TransitionEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// True when a failed push is to be sent again: a network timeout while the session is
+        /// still open. Any other failure ends delivery of the event.
+        /// </summary>
+        private bool RetryEventDelivery(ISessionContext sessionContext, Exception inner)
+        {
+            if (inner is TimeoutException
+                || inner is EndpointNotFoundException)
+            {
+                if (sessionContext.IsClosed)
+                {
+                    this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                    return false;
+                }
+
+                this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                return true;
+            }
+            // Other failures are logged and the event is dropped.
+            this.LogWriteLineException(MethodBase.GetCurrentMethod(), inner);
+            return false;
+        }
+
+        #endregion
+
 
         #region public method.
 
@@ -520,7 +693,7 @@ namespace TorteRo.ElectronicJournal
                     {
                         // Only the five event kinds above can be delivered by polling. Any other
                         // pending args reach the client as this fault.
-                        var fex = new FaultException<UposException>(new UposException() { ErrorCode = ErrorCode.Failed }, "Invalid Device Event type.", new FaultCode("Server"));
+                        var fex = new FaultException<UposException>(new UposException() { ErrorCode = ErrorCode.Failure }, "Invalid Device Event type.", new FaultCode("Server"));
                         throw fex;
                     }
                 }

@@ -23,7 +23,7 @@ namespace TorteRo.ElectronicJournal
 			DisposeDevice(sessionContext);
 			// Runs after DisposeDevice, so the device is already closed and unhooked before the
 			// session's service-side event handlers are handed to the base for teardown.
-			CloseSessionBase(sessionContext, null, this.SessionContext_ServiceDirectIOEvent, this.SessionContext_ServiceErrorEvent, this.SessionContext_ServiceOutputCompleteEvent, this.SessionContext_ServiceStatusUpdateEvent, null);
+			CloseSessionBase(sessionContext, this.SessionContext_ServiceDataEvent, this.SessionContext_ServiceDirectIOEvent, this.SessionContext_ServiceErrorEvent, this.SessionContext_ServiceOutputCompleteEvent, this.SessionContext_ServiceStatusUpdateEvent, null);
 		}
 
 
@@ -71,13 +71,11 @@ namespace TorteRo.ElectronicJournal
 		protected virtual Microsoft.PointOfService.ElectronicJournal ConcretizationDevice(PosDevice device)
 		{
 			// A null Device means the session has no open device, either never opened or already
-			// released by DisposeDevice, and is reported as a Closed fault with a Server fault
-			// code.
+			// released by DisposeDevice, and is reported as a Closed error, which the callers map
+			// to the Closed fault.
 			if (device == null)
 			{
-				UposException uposException = new UposException();
-				uposException.ErrorCode = UnifiedPOS.ElectronicJournal.V1_3.ErrorCode.Closed;
-				throw new FaultException<UposException>(uposException, "Closed", new FaultCode("Server"));
+				throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
 			}
 
 			// A PosDevice of any other type gives null here, not an exception, and callers use the
@@ -106,7 +104,7 @@ namespace TorteRo.ElectronicJournal
 
 
 		/// <summary>
-		/// Concretization property DataCount to public access.
+		/// BinaryConversion of a legacy service object; 0 for other devices.
 		/// </summary>
 		public int GetBinaryConversion(string consumerID)
 		{
@@ -121,7 +119,7 @@ namespace TorteRo.ElectronicJournal
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value = ConcretizationDevice(sessionContext.Device).DataCount;
+						value = sessionContext.IsLegacySO ? (int)((ILegacyControlObject)sessionContext.Device).BinaryConversion : 0;
 					});
 
 				return value;
@@ -138,14 +136,12 @@ namespace TorteRo.ElectronicJournal
 			catch (Exception e)
 			{
 				this.LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
-				// A FaultException from ConcretizationDevice, such as the Closed fault, is not a
-				// PosControlException, so it lands here and is rethrown as is after logging.
 				throw;
 			}
 		}
 
 		/// <summary>
-		/// Concretization setter of DataEventEnabled to public access.
+		/// Sets BinaryConversion of a legacy service object; other devices ignore it.
 		/// </summary>
 		public void SetBinaryConversion(string consumerID, int binaryConversion)
 		{
@@ -156,9 +152,8 @@ namespace TorteRo.ElectronicJournal
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						// Any nonzero value enables, so 1 and 2 both set true and only 0 sets
-						// false.
-						ConcretizationDevice(sessionContext.Device).DataEventEnabled = binaryConversion != 0;
+						if (sessionContext.IsLegacySO)
+							((ILegacyControlObject)sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion)binaryConversion;
 					});
 			}
 			catch (PosControlException e)
@@ -171,8 +166,6 @@ namespace TorteRo.ElectronicJournal
 			catch (Exception e)
 			{
 				this.LogWriteLineException(MethodInfo.GetCurrentMethod(), e);
-				// A FaultException from ConcretizationDevice is not a PosControlException, so it
-				// is rethrown here unchanged after logging.
 				throw;
 			}
 		}

@@ -55,10 +55,10 @@ namespace TorteRo.ElectronicJournal
                 // cannot see that the assignment happens. The 0 is returned only if the lambda
                 // never assigns it.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The lambda captures both value and sessionContext. The result is read on the
                 // next line, after ExecuteOnWorkerThread returns.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.DataCount; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DataCount; });
                 return value;
             }
             catch (PosControlException pe)
@@ -91,8 +91,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.DataEventEnabled; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DataEventEnabled; });
                 return value;
             }
             catch (PosControlException pe)
@@ -115,10 +115,10 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The parameter has the same name as the property. The right-hand side is the
                 // captured argument and the left-hand side is the device property.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.DeviceControl.DataEventEnabled = DataEventEnabled; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled; });
             }
             catch (PosControlException pe)
             {
@@ -144,8 +144,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.OutputID; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).OutputId; });
                 return value;
             }
             catch (PosControlException pe)
@@ -172,8 +172,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.AutoDisable; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).AutoDisable; });
                 return value;
             }
             catch (PosControlException pe)
@@ -196,9 +196,9 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // AutoDisable on the right-hand side is the captured parameter, not the property.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.DeviceControl.AutoDisable = AutoDisable; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable; });
             }
             catch (PosControlException pe)
             {
@@ -224,8 +224,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.AsyncMode; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).AsyncMode; });
                 return value;
             }
             catch (PosControlException pe)
@@ -247,9 +247,9 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // AsyncMode on the right-hand side is the captured parameter, not the property.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.DeviceControl.AsyncMode = AsyncMode; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).AsyncMode = AsyncMode; });
             }
             catch (PosControlException pe)
             {
@@ -276,8 +276,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapAddMarker; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapAddMarker; });
                 return value;
             }
             catch (PosControlException pe)
@@ -300,8 +300,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapErasableMedium; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapErasableMedium; });
                 return value;
             }
             catch (PosControlException pe)
@@ -324,8 +324,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapInitializeMedium; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapInitializeMedium; });
                 return value;
             }
             catch (PosControlException pe)
@@ -348,8 +348,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapMediumIsAvailable; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapMediumIsAvailable; });
                 return value;
             }
             catch (PosControlException pe)
@@ -372,8 +372,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapPrintContent; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapPrintContent; });
                 return value;
             }
             catch (PosControlException pe)
@@ -396,8 +396,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapPrintContentFile; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapPrintContentFile; });
                 return value;
             }
             catch (PosControlException pe)
@@ -420,8 +420,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapRetrieveCurrentMarker; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapRetrieveCurrentMarker; });
                 return value;
             }
             catch (PosControlException pe)
@@ -444,8 +444,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapRetrieveMarker; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapRetrieveMarker; });
                 return value;
             }
             catch (PosControlException pe)
@@ -468,8 +468,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapRetrieveMarkerByDateTime; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapRetrieveMarkerByDateTime; });
                 return value;
             }
             catch (PosControlException pe)
@@ -492,8 +492,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapRetrieveMarkersDateTime; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapRetrieveMarkersDateTime; });
                 return value;
             }
             catch (PosControlException pe)
@@ -521,8 +521,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapStation; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapStation; });
                 return value;
             }
             catch (PosControlException pe)
@@ -545,8 +545,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapStorageEnabled; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapStorageEnabled; });
                 return value;
             }
             catch (PosControlException pe)
@@ -569,8 +569,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapSuspendPrintContent; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapSuspendPrintContent; });
                 return value;
             }
             catch (PosControlException pe)
@@ -593,8 +593,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapSuspendQueryContent; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapSuspendQueryContent; });
                 return value;
             }
             catch (PosControlException pe)
@@ -617,8 +617,8 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.CapWaterMark; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).CapWaterMark; });
                 return value;
             }
             catch (PosControlException pe)
@@ -645,8 +645,8 @@ namespace TorteRo.ElectronicJournal
             {
                 // Initialised for definite assignment; the lambda sets it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.DeviceControl.FlagWhenIdle; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).FlagWhenIdle; });
                 return value;
             }
             catch (PosControlException pe)

@@ -1,0 +1,165 @@
+using System.Runtime.Serialization;
+
+namespace UnifiedPOS.ElectronicJournal.V1_3
+{
+    // Member names as the core names them, in alphabetical order. Enums the core casts by number to
+    // or from the POS for .NET ones carry the numbers of the UnifiedPOS constants.
+    /// <summary>
+    /// Error code of a fault or an ErrorEvent; numbered as the ElectronicJournalEvents one, since
+    /// PollForUPOSEvent casts between them by number.
+    /// </summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum ErrorCode
+    {
+        [EnumMember]
+        Busy,
+        [EnumMember]
+        Claimed,
+        [EnumMember]
+        Closed,
+        [EnumMember]
+        Deprecated,
+        [EnumMember]
+        Disabled,
+        [EnumMember]
+        Exists,
+        [EnumMember]
+        Extended,
+        [EnumMember]
+        Failure,
+        [EnumMember]
+        Illegal,
+        [EnumMember]
+        NoExist,
+        [EnumMember]
+        NoHardware,
+        [EnumMember]
+        NoService,
+        [EnumMember]
+        NotClaimed,
+        [EnumMember]
+        Offline,
+        [EnumMember]
+        Timeout,
+    }
+
+    /// <summary>Where an ErrorEvent arose; numbered as the ElectronicJournalEvents one.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum ErrorLocus
+    {
+        [EnumMember]
+        Input,
+        [EnumMember]
+        InputData,
+        [EnumMember]
+        Output,
+    }
+
+    /// <summary>Answer to an ErrorEvent; numbered as the ElectronicJournalEvents one.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum ErrorResponse
+    {
+        [EnumMember]
+        Clear,
+        [EnumMember]
+        ContinueInput,
+        [EnumMember]
+        Retry,
+    }
+
+    /// <summary>Result of CompareFirmwareVersion.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum CompareFirmwareResult
+    {
+        [EnumMember]
+        Different = 4,
+        [EnumMember]
+        Newer = 3,
+        [EnumMember]
+        Older = 1,
+        [EnumMember]
+        Same = 2,
+        [EnumMember]
+        Unknown = 5,
+    }
+
+    /// <summary>Usage state of the device.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum ControlState
+    {
+        [EnumMember]
+        Busy = 3,
+        [EnumMember]
+        Closed = 1,
+        [EnumMember]
+        Error = 4,
+        [EnumMember]
+        Idle = 2,
+    }
+
+    /// <summary>Level of CheckHealth.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum HealthCheckLevel
+    {
+        [EnumMember]
+        External = 2,
+        [EnumMember]
+        Interactive = 3,
+        [EnumMember]
+        Internal = 1,
+    }
+
+    /// <summary>Kind of journal position a marker names (EJ_MT_*).</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum MarkerType
+    {
+        [EnumMember]
+        Document = 4,
+        [EnumMember]
+        Head = 8,
+        [EnumMember]
+        SessionBegin = 1,
+        [EnumMember]
+        SessionEnd = 2,
+        [EnumMember]
+        Tail = 16,
+    }
+
+    /// <summary>Whether power state changes are reported.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum PowerNotification
+    {
+        [EnumMember]
+        Disabled = 0,
+        [EnumMember]
+        Enabled = 1,
+    }
+
+    /// <summary>Power reporting capability.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum PowerReporting
+    {
+        [EnumMember]
+        Advanced = 2,
+        [EnumMember]
+        None = 0,
+        [EnumMember]
+        Standard = 1,
+    }
+
+    /// <summary>Power state of the device.</summary>
+    [DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/ElectronicJournal/")]
+    public enum PowerState
+    {
+        [EnumMember]
+        Off = 2002,
+        [EnumMember]
+        Offline = 2003,
+        [EnumMember]
+        OffOffline = 2004,
+        [EnumMember]
+        Online = 2001,
+        [EnumMember]
+        Unknown = 2000,
+    }
+}
