@@ -3,12 +3,13 @@
 // journal it keeps lives in memory for the life of the process and is shared by every instance, as
 // one medium is shared by the applications that open it. While the device is enabled, each line
 // written to simulator/ElectronicJournal.in is one printed document; with StorageEnabled it is
-// stored in the journal's current session under the marker "S<session>D<document>" (a session
-// begins with each Open). AddMarker stores a marker of the application's own. PrintContent and
-// PrintContentFile append the lines they print to simulator/ElectronicJournal.out (through the
-// output queue in AsyncMode), QueryContent writes them to the file it is given (in AsyncMode it
-// then reports a DataEvent), and the Retrieve*Marker* methods read the markers back. Enum values
-// follow the UnifiedPOS constants; properties and methods carry the names the provider calls.
+// stored in the journal's current session under the marker "S<session>D<document>" (a new session
+// begins with each Open once the current one holds records). AddMarker stores a marker of the
+// application's own. PrintContent and PrintContentFile append the lines they print to
+// simulator/ElectronicJournal.out (through the output queue in AsyncMode; with WaterMark each line
+// is marked "COPY "), QueryContent writes them to the file it is given (in AsyncMode it then
+// reports a DataEvent), and the Retrieve*Marker* methods read the markers back. Enum values follow
+// the UnifiedPOS constants; properties and methods carry the names the provider calls.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -91,7 +92,7 @@ namespace Microsoft.PointOfService
 
         public bool MediumIsAvailable { get { VerifyOpen(); return true; } }
 
-        /// <summary>The printer stations whose printed data the journal stores.</summary>
+        /// <summary>The printer stations whose printed data the journal stores (kept, not told apart).</summary>
         public int Station
         {
             get { VerifyOpen(); return station; }
@@ -272,7 +273,7 @@ namespace Microsoft.PointOfService
                     return;
                 }
                 int document = Records.Count(r => r.Session == session && r.Document > 0) + 1;
-                Records.Add(new Record { Text = line, Station = station, Session = session, Document = document, Time = DateTime.Now });
+                Records.Add(new Record { Text = line, Session = session, Document = document, Time = DateTime.Now });
             }
         }
 
@@ -322,7 +323,6 @@ namespace Microsoft.PointOfService
         {
             public string Text;
             public string Marker;
-            public int Station;
             public int Session;
             public int Document;
             public DateTime Time;
