@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.ServiceModel;
@@ -7,7 +8,6 @@ using System.ServiceModel.Channels;
 using TorteRo.Common;
 
 //SmartCardRW
-using UnifiedPOS.SmartCardRW.V1_3;
 using UnifiedPOS.SmartCardRWEvents.V1_3;
 
 
@@ -25,7 +25,139 @@ namespace TorteRo.SmartCardRW
 
         // globaler Enum-Converter (Enum -> Enum) Um Optimierungen zu ermöglichen
         // ist der Converter als static-member aufgebaut.
-        static protected EnumConvert EventConvert = new EnumConvert();
+        // EventConvert maps between the POS for .NET enums and those of the SmartCardRWEvents
+        // contract (and the SmartCardRW ErrorResponse of a polled answer to the POS one).
+        static protected Dictionary<Enum, Enum> EventConvert = new Dictionary<Enum, Enum>()
+        {
+            { Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Busy },
+            { Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Claimed },
+            { Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Closed },
+            { Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Deprecated },
+            { Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Disabled },
+            { Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Exists },
+            { Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Extended },
+            { Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Failure },
+            { Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Illegal },
+            { Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NoExist },
+            { Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NoHardware },
+            { Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NoService },
+            { Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NotClaimed },
+            { Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Offline },
+            { Microsoft.PointOfService.ErrorCode.Success, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Success },
+            { Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Timeout },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Busy, Microsoft.PointOfService.ErrorCode.Busy },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Claimed, Microsoft.PointOfService.ErrorCode.Claimed },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Closed, Microsoft.PointOfService.ErrorCode.Closed },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Deprecated, Microsoft.PointOfService.ErrorCode.Deprecated },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Disabled, Microsoft.PointOfService.ErrorCode.Disabled },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Exists, Microsoft.PointOfService.ErrorCode.Exists },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Extended, Microsoft.PointOfService.ErrorCode.Extended },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Failure, Microsoft.PointOfService.ErrorCode.Failure },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Illegal, Microsoft.PointOfService.ErrorCode.Illegal },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NoExist, Microsoft.PointOfService.ErrorCode.NoExist },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NoHardware, Microsoft.PointOfService.ErrorCode.NoHardware },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NoService, Microsoft.PointOfService.ErrorCode.NoService },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.NotClaimed, Microsoft.PointOfService.ErrorCode.NotClaimed },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Offline, Microsoft.PointOfService.ErrorCode.Offline },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Success, Microsoft.PointOfService.ErrorCode.Success },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorCode.Timeout, Microsoft.PointOfService.ErrorCode.Timeout },
+            { Microsoft.PointOfService.ErrorLocus.Input, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus.Input },
+            { Microsoft.PointOfService.ErrorLocus.InputData, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus.InputData },
+            { Microsoft.PointOfService.ErrorLocus.Output, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus.Output },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus.Input, Microsoft.PointOfService.ErrorLocus.Input },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus.InputData, Microsoft.PointOfService.ErrorLocus.InputData },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorLocus.Output, Microsoft.PointOfService.ErrorLocus.Output },
+            { Microsoft.PointOfService.ErrorResponse.Clear, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse.Clear },
+            { Microsoft.PointOfService.ErrorResponse.ContinueInput, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse.ContinueInput },
+            { Microsoft.PointOfService.ErrorResponse.Retry, UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse.Retry },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput },
+            { UnifiedPOS.SmartCardRWEvents.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry },
+            { UnifiedPOS.SmartCardRW.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear },
+            { UnifiedPOS.SmartCardRW.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput },
+            { UnifiedPOS.SmartCardRW.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry }
+        };
+
+        // Convert maps between the POS for .NET enums and those of the SmartCardRW contract.
+        static protected Dictionary<Enum, Enum> Convert = new Dictionary<Enum, Enum>()
+        {
+            { Microsoft.PointOfService.PowerReporting.Advanced, UnifiedPOS.SmartCardRW.V1_3.PowerReporting.Advanced },
+            { Microsoft.PointOfService.PowerReporting.None, UnifiedPOS.SmartCardRW.V1_3.PowerReporting.None },
+            { Microsoft.PointOfService.PowerReporting.Standard, UnifiedPOS.SmartCardRW.V1_3.PowerReporting.Standard },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerReporting.Advanced, Microsoft.PointOfService.PowerReporting.Advanced },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerReporting.None, Microsoft.PointOfService.PowerReporting.None },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerReporting.Standard, Microsoft.PointOfService.PowerReporting.Standard },
+            { Microsoft.PointOfService.PowerNotification.Disabled, UnifiedPOS.SmartCardRW.V1_3.PowerNotification.Disabled },
+            { Microsoft.PointOfService.PowerNotification.Enabled, UnifiedPOS.SmartCardRW.V1_3.PowerNotification.Enabled },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerNotification.Disabled, Microsoft.PointOfService.PowerNotification.Disabled },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerNotification.Enabled, Microsoft.PointOfService.PowerNotification.Enabled },
+            { Microsoft.PointOfService.PowerState.Off, UnifiedPOS.SmartCardRW.V1_3.PowerState.Off },
+            { Microsoft.PointOfService.PowerState.Offline, UnifiedPOS.SmartCardRW.V1_3.PowerState.Offline },
+            { Microsoft.PointOfService.PowerState.OffOffline, UnifiedPOS.SmartCardRW.V1_3.PowerState.OffOffline },
+            { Microsoft.PointOfService.PowerState.Online, UnifiedPOS.SmartCardRW.V1_3.PowerState.Online },
+            { Microsoft.PointOfService.PowerState.Unknown, UnifiedPOS.SmartCardRW.V1_3.PowerState.Unknown },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerState.Off, Microsoft.PointOfService.PowerState.Off },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerState.Offline, Microsoft.PointOfService.PowerState.Offline },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerState.OffOffline, Microsoft.PointOfService.PowerState.OffOffline },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerState.Online, Microsoft.PointOfService.PowerState.Online },
+            { UnifiedPOS.SmartCardRW.V1_3.PowerState.Unknown, Microsoft.PointOfService.PowerState.Unknown },
+            { Microsoft.PointOfService.ControlState.Busy, UnifiedPOS.SmartCardRW.V1_3.ControlState.Busy },
+            { Microsoft.PointOfService.ControlState.Closed, UnifiedPOS.SmartCardRW.V1_3.ControlState.Closed },
+            { Microsoft.PointOfService.ControlState.Error, UnifiedPOS.SmartCardRW.V1_3.ControlState.Error },
+            { Microsoft.PointOfService.ControlState.Idle, UnifiedPOS.SmartCardRW.V1_3.ControlState.Idle },
+            { UnifiedPOS.SmartCardRW.V1_3.ControlState.Busy, Microsoft.PointOfService.ControlState.Busy },
+            { UnifiedPOS.SmartCardRW.V1_3.ControlState.Closed, Microsoft.PointOfService.ControlState.Closed },
+            { UnifiedPOS.SmartCardRW.V1_3.ControlState.Error, Microsoft.PointOfService.ControlState.Error },
+            { UnifiedPOS.SmartCardRW.V1_3.ControlState.Idle, Microsoft.PointOfService.ControlState.Idle },
+            { Microsoft.PointOfService.HealthCheckLevel.External, UnifiedPOS.SmartCardRW.V1_3.HealthCheckLevel.External },
+            { Microsoft.PointOfService.HealthCheckLevel.Interactive, UnifiedPOS.SmartCardRW.V1_3.HealthCheckLevel.Interactive },
+            { Microsoft.PointOfService.HealthCheckLevel.Internal, UnifiedPOS.SmartCardRW.V1_3.HealthCheckLevel.Internal },
+            { UnifiedPOS.SmartCardRW.V1_3.HealthCheckLevel.External, Microsoft.PointOfService.HealthCheckLevel.External },
+            { UnifiedPOS.SmartCardRW.V1_3.HealthCheckLevel.Interactive, Microsoft.PointOfService.HealthCheckLevel.Interactive },
+            { UnifiedPOS.SmartCardRW.V1_3.HealthCheckLevel.Internal, Microsoft.PointOfService.HealthCheckLevel.Internal },
+            { Microsoft.PointOfService.CompareFirmwareResult.Different, UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Different },
+            { Microsoft.PointOfService.CompareFirmwareResult.Newer, UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Newer },
+            { Microsoft.PointOfService.CompareFirmwareResult.Older, UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Older },
+            { Microsoft.PointOfService.CompareFirmwareResult.Same, UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Same },
+            { Microsoft.PointOfService.CompareFirmwareResult.Unknown, UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Unknown },
+            { UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Different, Microsoft.PointOfService.CompareFirmwareResult.Different },
+            { UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Newer, Microsoft.PointOfService.CompareFirmwareResult.Newer },
+            { UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Older, Microsoft.PointOfService.CompareFirmwareResult.Older },
+            { UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Same, Microsoft.PointOfService.CompareFirmwareResult.Same },
+            { UnifiedPOS.SmartCardRW.V1_3.CompareFirmwareResult.Unknown, Microsoft.PointOfService.CompareFirmwareResult.Unknown },
+            { Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Busy },
+            { Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Claimed },
+            { Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Closed },
+            { Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Deprecated },
+            { Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Disabled },
+            { Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Exists },
+            { Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Extended },
+            { Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Failure },
+            { Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Illegal },
+            { Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.NoExist },
+            { Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.NoHardware },
+            { Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.NoService },
+            { Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.NotClaimed },
+            { Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Offline },
+            { Microsoft.PointOfService.ErrorCode.Success, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Success },
+            { Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.SmartCardRW.V1_3.ErrorCode.Timeout },
+            { Microsoft.PointOfService.ErrorLocus.Input, UnifiedPOS.SmartCardRW.V1_3.ErrorLocus.Input },
+            { Microsoft.PointOfService.ErrorLocus.InputData, UnifiedPOS.SmartCardRW.V1_3.ErrorLocus.InputData },
+            { Microsoft.PointOfService.ErrorLocus.Output, UnifiedPOS.SmartCardRW.V1_3.ErrorLocus.Output },
+            { Microsoft.PointOfService.ErrorResponse.Clear, UnifiedPOS.SmartCardRW.V1_3.ErrorResponse.Clear },
+            { Microsoft.PointOfService.ErrorResponse.ContinueInput, UnifiedPOS.SmartCardRW.V1_3.ErrorResponse.ContinueInput },
+            { Microsoft.PointOfService.ErrorResponse.Retry, UnifiedPOS.SmartCardRW.V1_3.ErrorResponse.Retry },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardReadAction.ExecuteAndReadData, Microsoft.PointOfService.SmartCardReadAction.ExecuteAndReadData },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardReadAction.ReadData, Microsoft.PointOfService.SmartCardReadAction.ReadData },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardReadAction.ReadProgram, Microsoft.PointOfService.SmartCardReadAction.ReadProgram },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardReadAction.XmlReadBlockData, Microsoft.PointOfService.SmartCardReadAction.XmlReadBlockData },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardWriteAction.ExecuteData, Microsoft.PointOfService.SmartCardWriteAction.ExecuteData },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardWriteAction.Reset, Microsoft.PointOfService.SmartCardWriteAction.Reset },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardWriteAction.SecurityFuse, Microsoft.PointOfService.SmartCardWriteAction.SecurityFuse },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardWriteAction.StoreData, Microsoft.PointOfService.SmartCardWriteAction.StoreData },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardWriteAction.StoreProgram, Microsoft.PointOfService.SmartCardWriteAction.StoreProgram },
+            { UnifiedPOS.SmartCardRW.V1_3.SmartCardWriteAction.XmlBlockData, Microsoft.PointOfService.SmartCardWriteAction.XmlBlockData }
+        };
 
 
 
@@ -43,16 +175,15 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-        override protected void  NotifyDataEvent(object device, DataEventArgs e)
+        protected virtual void NotifyDataEvent(ISessionContext sessionContext, DataEventArgs e)
         {
             // A new event message configuration
             SmartCardRWEvent consumer;
 
-            // Find each session / client that is open a device, than send the data event.
-            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            // The event goes to the session's consumer, unless the session is closed.
             {
                 // session is closed
-                if (!sessionContext.IsActive)
+                if (sessionContext.IsClosed)
                     return;
 
                 #region SmartCardRWEvents
@@ -64,8 +195,7 @@ namespace TorteRo.SmartCardRW
                 do
                 {
                     // There is no delay or retry cap, so while the session stays open a client
-                    // that keeps timing out holds this thread in the loop and keeps the remaining
-                    // sessions waiting.
+                    // that keeps timing out holds this thread in the loop.
                     try
                     {
                         // When the client asked for event request properties, their current device
@@ -157,12 +287,12 @@ namespace TorteRo.SmartCardRW
                             // while a send is under way ends with that attempt.
                             if (sessionContext.IsClosed)
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 break;
                             }
                             else
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                                 
                             }
                         }
@@ -183,7 +313,7 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-      override protected  void NotifyDirectIOEvent(object device, DirectIOEventArgs e)
+      protected virtual void NotifyDirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
         {
 
 
@@ -191,13 +321,11 @@ namespace TorteRo.SmartCardRW
             SmartCardRWEvent consumer;
 
 
-            // The IsActive check below uses return, not continue, so the first inactive session
-            // stops delivery to every session after it in the list; the same holds in the other
-            // Notify methods.
-            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            // Each Notify method serves one session: its Service*Event handler calls it in duplex
+            // mode.
             {
                 // session is closed
-                if (!sessionContext.IsActive)
+                if (sessionContext.IsClosed)
                     return;
 
                 // Convert the abstract ConsumerEventPort instance to an typed ConsumerEventPort instance
@@ -220,10 +348,10 @@ namespace TorteRo.SmartCardRW
                         // The string in e.Object is converted for the client before sending, and
                         // the client's reply is converted back on the way in, so both directions
                         // use the session's code page setting.
-                        string request = ConvertCodePageOnRequest(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
+                        string request = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
 
                         // Client-side Method callback.
-                        DirectIOData response = consumer.DirectIOEvent(
+                        UnifiedPOS.SmartCardRWEvents.V1_3.DirectIOData response = consumer.DirectIOEvent(
                             sessionContext.ConsumerID,
                             sessionContext.Device.ToString(),
                             e.EventId,
@@ -234,10 +362,9 @@ namespace TorteRo.SmartCardRW
                                 );
 
                         // The client's Data and Obj are written back into the event args so the
-                        // device gets the client's answer; with several sessions, a later session
-                        // sees the values left by the one before it.
+                        // device gets the client's answer.
                         e.Data = response.Data;
-                        e.Object = ConvertCodePageOnResponse(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
+                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
                         #endregion DirectIOEvent
                         break;
                     }
@@ -250,12 +377,12 @@ namespace TorteRo.SmartCardRW
                             doRetry = true; // loop !!
                             if (sessionContext.IsClosed)
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 break;
                             }
                             else
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                                 
                             }
                         }
@@ -275,7 +402,7 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-        override protected void  NotifyErrorEvent(object device, DeviceErrorEventArgs e)
+        protected virtual void NotifyErrorEvent(ISessionContext sessionContext, DeviceErrorEventArgs e)
         {
             // A new event message configuration
             SmartCardRWEvent consumer;
@@ -283,10 +410,9 @@ namespace TorteRo.SmartCardRW
 
             // For error events the client's ErrorResponse is written back into the event args and
             // decides how the device goes on.
-            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
             {
                 // session is closed
-                if (!sessionContext.IsActive)
+                if (sessionContext.IsClosed)
                     return;
 
 
@@ -326,14 +452,13 @@ namespace TorteRo.SmartCardRW
 
                     catch (Exception ex)
                     {
-                        // On a retry the request is built again from e, so any ErrorResponse
-                        // written back by an earlier session is what gets sent.
+                        // On a retry the request is built again from e.
                         if ((ex is TimeoutException) || (ex is EndpointNotFoundException))
                         {
                             doRetry = true; // loop !!
                             if (sessionContext.IsClosed)
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 // When a session closes mid-retry, ErrorResponse is set to Clear
                                 // so the device does not keep the value that was passed in.
                                 e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
@@ -341,7 +466,7 @@ namespace TorteRo.SmartCardRW
                             }
                             else
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                                 
                             }
                         }
@@ -361,18 +486,16 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-       override protected void  NotifyOutputCompleteEvent(object device, OutputCompleteEventArgs e)
+       protected virtual void NotifyOutputCompleteEvent(ISessionContext sessionContext, OutputCompleteEventArgs e)
         {
             // A new event message configuration
             SmartCardRWEvent consumer;
 
 
-            // finde alle sessioncontexts zum device, die noch aktiv sind.
-            // und feuer die events auf die vorhandenen ports.
-            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            // The event goes to the session's consumer, unless the session is closed.
             {
                 // session is closed
-                if (!sessionContext.IsActive)
+                if (sessionContext.IsClosed)
                     return;
 
 
@@ -408,12 +531,12 @@ namespace TorteRo.SmartCardRW
                             doRetry = true; // loop !!
                             if (sessionContext.IsClosed)
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 break;
                             }
                             else
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                                 
                             }
                         }
@@ -431,18 +554,16 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-        override protected void NotifyStatusUpdateEvent(object device, StatusUpdateEventArgs e)
+        protected virtual void NotifyStatusUpdateEvent(ISessionContext sessionContext, StatusUpdateEventArgs e)
         {
             // A new event message configuration
             SmartCardRWEvent consumer;
 
 
-            // finde alle sessioncontexts zum device, die noch aktiv sind.
-            // und feuer die events auf die vorhandenen ports.
-            foreach (ISessionContext sessionContext in DeviceSessions.GetSessionsForDevice(device as PosCommon))
+            // The event goes to the session's consumer, unless the session is closed.
             {
                 // session is closed
-                if (!sessionContext.IsActive)
+                if (sessionContext.IsClosed)
                     return;
 
 
@@ -478,12 +599,12 @@ namespace TorteRo.SmartCardRW
                             doRetry = true; // loop !!
                             if (sessionContext.IsClosed)
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 break;
                             }
                             else
                             {
-                                log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                                 
                             }
                         }
@@ -507,7 +628,7 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-        override protected void NotifyEmergencyStopEvent(object device, EventArgs e)
+        protected virtual void NotifyEmergencyStopEvent(object device, EventArgs e)
         {
 
 
@@ -519,7 +640,7 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-        override protected void NotifyEmergencyStopEndEvent(object device, EventArgs e)
+        protected virtual void NotifyEmergencyStopEndEvent(object device, EventArgs e)
         {
 
         }
@@ -530,7 +651,7 @@ namespace TorteRo.SmartCardRW
         /// </summary>
         /// <param name="device"></param>
         /// <param name="e"></param>
-        override protected void NotifyDeviceTopologyEvent(object device, EventArgs e)
+        protected virtual void NotifyDeviceTopologyEvent(object device, EventArgs e)
         {
 
         }
@@ -564,6 +685,55 @@ namespace TorteRo.SmartCardRW
         {
             if (sessionContext.IsLegacySO)
                 ((ILegacyControlObject)(sessionContext.Device)).BinaryConversion = (BinaryConversion)binaryConversion;
+        }
+
+        /// <summary>
+        /// The consumer's BinaryConversion: the helpers above, run on the session's worker thread.
+        /// </summary>
+        public virtual int GetBinaryConversion(string ConsumerID)
+        {
+            try
+            {
+                int value = 0;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = GetLegacyControlObjectBinaryConversion(sessionContext);
+                });
+                return value;
+            }
+            catch (PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UnifiedPOS.SmartCardRW.V1_3.UposException>(new UnifiedPOS.SmartCardRW.V1_3.UposException { ErrorCode = (UnifiedPOS.SmartCardRW.V1_3.ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual void SetBinaryConversion(string ConsumerID, int BinaryConversion)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    SetLegacyControlObjectBinaryConversion(sessionContext, BinaryConversion);
+                });
+            }
+            catch (PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UnifiedPOS.SmartCardRW.V1_3.UposException>(new UnifiedPOS.SmartCardRW.V1_3.UposException { ErrorCode = (UnifiedPOS.SmartCardRW.V1_3.ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
         }
 
         #endregion Compatibility checker and helper methods

@@ -44,16 +44,16 @@ namespace TorteRo.SmartCardRW
                 int value = 0;
                 // The session lookup sits inside the try, so a failed lookup for an unknown or
                 // expired ConsumerID is logged by the same handlers as device errors.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The device component is touched only inside this delegate, so every device
                 // access goes through the session's worker thread. The result is passed back
                 // through the captured local.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // If the session's DeviceComponent is not an ISmartCardRW, the cast throws
-                    // InvalidCastException. That exception falls to the general catch and is
-                    // rethrown, not mapped to a UposException.
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).DataCount;
+                    // If the session's device is not a SmartCardRW, ConcretizationDevice gives null
+                    // and the access throws NullReferenceException. That exception falls to the
+                    // general catch and is rethrown, not mapped to a UposException.
+                    value = ConcretizationDevice(sessionContext.Device).DataCount;
                 });
 
                 return value;
@@ -86,10 +86,10 @@ namespace TorteRo.SmartCardRW
             {
                 // The default is false if the delegate does not assign the value.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).DataEventEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 });
 
                 return value;
@@ -110,13 +110,13 @@ namespace TorteRo.SmartCardRW
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The new value is a captured parameter. A device rejection of it, such as a value
                 // out of range or an unclaimed device, surfaces as a PosControlException and is
                 // mapped to a fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((POS.ISmartCardRW)sessionContext.DeviceComponent).DataEventEnabled = DataEventEnabled;
+                    ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
                 });
             }
             catch (POS.PosControlException ex)
@@ -137,10 +137,10 @@ namespace TorteRo.SmartCardRW
             {
                 // The default is zero if the delegate does not assign the value.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).OutputID;
+                    value = ConcretizationDevice(sessionContext.Device).OutputId;
                 });
 
                 return value;
@@ -162,10 +162,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapCardErrorDetection;
+                    value = ConcretizationDevice(sessionContext.Device).CapCardErrorDetection;
                 });
 
                 return value;
@@ -187,10 +187,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapInterfaceMode;
+                    value = ConcretizationDevice(sessionContext.Device).CapInterfaceMode;
                 });
 
                 return value;
@@ -212,10 +212,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapIsoEmvMode;
+                    value = ConcretizationDevice(sessionContext.Device).CapIsoEmvMode;
                 });
 
                 return value;
@@ -237,10 +237,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapSCPresentSensor;
+                    value = ConcretizationDevice(sessionContext.Device).CapSCPresentSensor;
                 });
 
                 return value;
@@ -262,10 +262,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapSCSlots;
+                    value = ConcretizationDevice(sessionContext.Device).CapSCSlots;
                 });
 
                 return value;
@@ -287,10 +287,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapTransmissionProtocol;
+                    value = ConcretizationDevice(sessionContext.Device).CapTransmissionProtocol;
                 });
 
                 return value;
@@ -312,10 +312,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).InterfaceMode;
+                    value = ConcretizationDevice(sessionContext.Device).InterfaceMode;
                 });
 
                 return value;
@@ -336,12 +336,12 @@ namespace TorteRo.SmartCardRW
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The interface mode is passed to the device as given, with no range check here;
                 // validation is left to the device component.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((POS.ISmartCardRW)sessionContext.DeviceComponent).InterfaceMode = InterfaceMode;
+                    ConcretizationDevice(sessionContext.Device).InterfaceMode = InterfaceMode;
                 });
             }
             catch (POS.PosControlException ex)
@@ -361,10 +361,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).IsoEmvMode;
+                    value = ConcretizationDevice(sessionContext.Device).IsoEmvMode;
                 });
 
                 return value;
@@ -385,12 +385,12 @@ namespace TorteRo.SmartCardRW
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The ISO/EMV mode is forwarded unchecked, so an unsupported mode is reported only
                 // through the device's exception.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((POS.ISmartCardRW)sessionContext.DeviceComponent).IsoEmvMode = IsoEmvMode;
+                    ConcretizationDevice(sessionContext.Device).IsoEmvMode = IsoEmvMode;
                 });
             }
             catch (POS.PosControlException ex)
@@ -410,10 +410,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).SCPresentSensor;
+                    value = ConcretizationDevice(sessionContext.Device).SCPresentSensor;
                 });
 
                 return value;
@@ -435,10 +435,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).SCSlot;
+                    value = ConcretizationDevice(sessionContext.Device).SCSlot;
                 });
 
                 return value;
@@ -459,12 +459,12 @@ namespace TorteRo.SmartCardRW
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The slot number is forwarded unchecked, so an invalid slot is reported only by
                 // the device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((POS.ISmartCardRW)sessionContext.DeviceComponent).SCSlot = SCSlot;
+                    ConcretizationDevice(sessionContext.Device).SCSlot = SCSlot;
                 });
             }
             catch (POS.PosControlException ex)
@@ -484,12 +484,12 @@ namespace TorteRo.SmartCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // This reads the device's transaction state at the moment of the call; it may
                     // change before the client acts on it.
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).TransactionInProgress;
+                    value = ConcretizationDevice(sessionContext.Device).TransactionInProgress;
                 });
 
                 return value;
@@ -511,10 +511,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).TransmissionProtocol;
+                    value = ConcretizationDevice(sessionContext.Device).TransmissionProtocol;
                 });
 
                 return value;
@@ -538,14 +538,14 @@ namespace TorteRo.SmartCardRW
                 // The starting value is the enum's default, which is what comes back if the
                 // delegate never assigns it.
                 PowerReporting value = default(PowerReporting);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // This is the only getter that converts its result. The device enum goes
+                    // Unlike the getters above, this one converts its result. The device enum goes
                     // through the Convert table before the cast to the contract's PowerReporting.
                     // The lookup runs on the worker thread, so a failed lookup propagates out of
                     // ExecuteOnWorkerThread to the catches below.
-                    value = (PowerReporting)Convert[((POS.ISmartCardRW)sessionContext.DeviceComponent).CapPowerReporting];
+                    value = (PowerReporting)Convert[ConcretizationDevice(sessionContext.Device).CapPowerReporting];
                 });
 
                 return value;
@@ -567,10 +567,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
 
                 return value;
@@ -592,10 +592,10 @@ namespace TorteRo.SmartCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 });
 
                 return value;
@@ -619,10 +619,10 @@ namespace TorteRo.SmartCardRW
                 // The starting value is null, so a delegate that never assigns it yields a null
                 // reply.
                 string value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 });
 
                 return value;
@@ -644,12 +644,371 @@ namespace TorteRo.SmartCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // This reports the device component's claim state for this session's
                     // component, read on the worker thread like every other property.
-                    value = ((POS.ISmartCardRW)sessionContext.DeviceComponent).Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        // The common properties below are read and set on the device in the same way as the ones
+        // above (their ConsumerID-less versions in the _1_3 piece are left out of the build).
+
+        public virtual bool GetDeviceEnabled(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual void SetDeviceEnabled(string ConsumerID, bool DeviceEnabled)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
+                });
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual bool GetFreezeEvents(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual void SetFreezeEvents(string ConsumerID, bool FreezeEvents)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
+                });
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual PowerNotification GetPowerNotify(string ConsumerID)
+        {
+            try
+            {
+                PowerNotification value = PowerNotification.Disabled;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = (PowerNotification)Convert[ConcretizationDevice(sessionContext.Device).PowerNotify];
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual void SetPowerNotify(string ConsumerID, PowerNotification PowerNotify)
+        {
+            try
+            {
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (POS.PowerNotification)Convert[PowerNotify];
+                });
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual PowerState GetPowerState(string ConsumerID)
+        {
+            try
+            {
+                PowerState value = PowerState.Unknown;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = (PowerState)Convert[ConcretizationDevice(sessionContext.Device).PowerState];
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual ControlState GetState(string ConsumerID)
+        {
+            try
+            {
+                ControlState value = ControlState.Closed;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = (ControlState)Convert[ConcretizationDevice(sessionContext.Device).State];
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual bool GetCapCompareFirmwareVersion(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual bool GetCapUpdateFirmware(string ConsumerID)
+        {
+            try
+            {
+                bool value = false;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual string GetDeviceControlDescription(string ConsumerID)
+        {
+            // The session is looked up so that an unknown ConsumerID fails as on the other calls;
+            // the value itself was fixed at construction and does not come from the device.
+            GetSessionContext(ConsumerID);
+            return _deviceControlDescription;
+        }
+
+        public virtual UposVersion GetDeviceControlVersion(string ConsumerID)
+        {
+            GetSessionContext(ConsumerID);
+            return _deviceControlVersion;
+        }
+
+        public virtual string GetDeviceServiceDescription(string ConsumerID)
+        {
+            try
+            {
+                string value = null;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual UposVersion GetDeviceServiceVersion(string ConsumerID)
+        {
+            try
+            {
+                Version value = new Version(0, 0, 0);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
+                });
+
+                // The Revision part of the service object's version is not sent.
+                return new UposVersion { Major = value.Major, Minor = value.Minor, Build = value.Build };
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual string GetPhysicalDeviceDescription(string ConsumerID)
+        {
+            try
+            {
+                string value = null;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
+                });
+
+                return value;
+            }
+            catch (POS.PosControlException ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw new FaultException<UposException>(new UposException { ErrorCode = (ErrorCode)Convert[ex.ErrorCode], ErrorCodeExtended = ex.ErrorCodeExtended }, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                throw;
+            }
+        }
+
+        public virtual string GetPhysicalDeviceName(string ConsumerID)
+        {
+            try
+            {
+                string value = null;
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
 
                 return value;
