@@ -1,8 +1,6 @@
 using System;
 using UnifiedPOS;
 using UnifiedPOS.ElectronicValueRW.V1_3;
-using TorteRo.Common.Device;
-using TorteRo.Common.Device.Managers;
 using TorteRo.Common;
 using System.Reflection;
 using System.ServiceModel;
@@ -48,7 +46,7 @@ namespace TorteRo.ElectronicValueRW
                  // GetSessionContext runs inside the try. A failure to find the session for
                  // ConsumerID is therefore logged by the general handler before it reaches the
                  // caller.
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // Device members are touched only inside this delegate, which
                  // ExecuteOnWorkerThread runs on the session's device thread. The result comes
@@ -56,10 +54,10 @@ namespace TorteRo.ElectronicValueRW
                  // read-on-the-device-thread pattern is repeated in every getter below.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         // The cast assumes the session device is a UnifiedPOSElectronicValueRW.
-                         // Any other device type raises InvalidCastException, which the general
+                         // ConcretizationDevice gives null for a device that is not an ElectronicValueRW.
+                         // Any other device type raises NullReferenceException, which the general
                          // handler logs and rethrows.
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapEnumerateCardServices;
+                         value = ConcretizationDevice(sessionContext.Device).CapEnumerateCardServices;
                      }));
                  // The local is read only after ExecuteOnWorkerThread has returned. If the
                  // delegate never assigns it, the caller gets the false seeded above rather than
@@ -94,13 +92,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // Same pattern as above: the device read runs on the worker thread and the result
                  // is read after the call.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapIndirectTransactionLog;
+                         value = ConcretizationDevice(sessionContext.Device).CapIndirectTransactionLog;
                      }));
                  return value;
             }
@@ -129,13 +127,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The capability is read on the device thread. False is returned if no value is
                  // assigned.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapLockTerminal;
+                         value = ConcretizationDevice(sessionContext.Device).CapLockTerminal;
                      }));
                  return value;
             }
@@ -164,12 +162,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The device read is marshalled to the session's worker thread.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapLogStatus;
+                         value = ConcretizationDevice(sessionContext.Device).CapLogStatus;
                      }));
                  return value;
             }
@@ -197,13 +195,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The result is only valid after ExecuteOnWorkerThread returns. Until then it
                  // holds the false seed.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapMediumID;
+                         value = ConcretizationDevice(sessionContext.Device).CapMediumID;
                      }));
                  return value;
             }
@@ -231,13 +229,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The capability read runs on the device thread, like every other device access
                  // here.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapPoint;
+                         value = ConcretizationDevice(sessionContext.Device).CapPoint;
                      }));
                  return value;
             }
@@ -265,13 +263,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The device property is read on the worker thread. The local carries the result
                  // out of the delegate.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapSubtractValue;
+                         value = ConcretizationDevice(sessionContext.Device).CapSubtractValue;
                      }));
                  return value;
             }
@@ -298,13 +296,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The device read is marshalled to the worker. The false seed is returned if
                  // nothing is assigned.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapTransaction;
+                         value = ConcretizationDevice(sessionContext.Device).CapTransaction;
                      }));
                  return value;
             }
@@ -332,12 +330,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // This read of the device property is made on the worker thread.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapTransactionLog;
+                         value = ConcretizationDevice(sessionContext.Device).CapTransactionLog;
                      }));
                  return value;
             }
@@ -364,12 +362,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The capability read runs on the device thread through the captured local.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapUnlockTerminal;
+                         value = ConcretizationDevice(sessionContext.Device).CapUnlockTerminal;
                      }));
                  return value;
             }
@@ -396,12 +394,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The device read is marshalled to the worker thread.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapUpdateKey;
+                         value = ConcretizationDevice(sessionContext.Device).CapUpdateKey;
                      }));
                  return value;
             }
@@ -428,12 +426,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The capability is read on the device thread. The seed is false.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapVoucher;
+                         value = ConcretizationDevice(sessionContext.Device).CapVoucher;
                      }));
                  return value;
             }
@@ -460,13 +458,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The device read runs on the worker. The result is read back after the call
                  // returns.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CapWriteValue;
+                         value = ConcretizationDevice(sessionContext.Device).CapWriteValue;
                      }));
                  return value;
             }
@@ -493,7 +491,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // The list is seeded with an empty instance, so the value returned is never null
                  // unless the delegate assigns one.
                  CardServiceList value = new CardServiceList();
@@ -501,7 +499,7 @@ namespace TorteRo.ElectronicValueRW
                     {
                          // The device's list is wrapped in the contract's CardServiceList type.
                          // The client never receives the device library's own object.
-                         value = new CardServiceList(((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CardServiceList);
+                         value = new CardServiceList(ConcretizationDevice(sessionContext.Device).CardServiceList);
                      }));
                  return value;
             }
@@ -529,13 +527,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // The seed is null. If the delegate never assigns a value, the caller receives
                  // null rather than an empty string.
                  string value = null;
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CurrentService;
+                         value = ConcretizationDevice(sessionContext.Device).CurrentService;
                      }));
                  return value;
             }
@@ -562,7 +560,7 @@ namespace TorteRo.ElectronicValueRW
         {
             // The context is declared outside the try but assigned inside it. The delegate below
             // captures this variable and reads it on the device thread.
-            SessionContext sessionContext;
+            ISessionContext sessionContext;
             try
             {
                  sessionContext = GetSessionContext(ConsumerID);
@@ -570,7 +568,7 @@ namespace TorteRo.ElectronicValueRW
                  // handed to the device as received, including null, with no check here.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).CurrentService = CurrentService;
+                         ConcretizationDevice(sessionContext.Device).CurrentService = CurrentService;
                      }));
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -598,13 +596,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  bool value = false;
                  // The flag is read on the device thread. False is returned if the delegate does
                  // not assign it.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).DetectionControl;
+                         value = ConcretizationDevice(sessionContext.Device).DetectionControl;
                      }));
                  return value;
             }
@@ -629,7 +627,7 @@ namespace TorteRo.ElectronicValueRW
         /// --------------------------------------------------------------------------
         public virtual void SetDetectionControl(string ConsumerID, bool DetectionControl)
         {
-            SessionContext sessionContext;
+            ISessionContext sessionContext;
             try
             {
                  sessionContext = GetSessionContext(ConsumerID);
@@ -637,7 +635,7 @@ namespace TorteRo.ElectronicValueRW
                  // device calls made through the same worker.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).DetectionControl = DetectionControl;
+                         ConcretizationDevice(sessionContext.Device).DetectionControl = DetectionControl;
                      }));
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -664,7 +662,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // default(DetectionState) is the enum member with value zero. It is returned only
                  // if the delegate does not assign the value.
                  DetectionState value = default(DetectionState);
@@ -674,7 +672,7 @@ namespace TorteRo.ElectronicValueRW
                          // contract enum. It relies on the two enums having the same underlying
                          // values. A value with no matching contract member is passed on as an
                          // undefined enum value, not rejected.
-                         value = (DetectionState)((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).DetectionStatus;
+                         value = (DetectionState)ConcretizationDevice(sessionContext.Device).DetectionStatus;
                      }));
                  return value;
             }
@@ -702,7 +700,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // DateTime.MinValue is the value returned if the delegate never assigns one.
                  // Callers cannot tell it apart from a device that reports that date.
                  System.DateTime value = System.DateTime.MinValue;
@@ -710,7 +708,7 @@ namespace TorteRo.ElectronicValueRW
                     {
                          // The DateTime is passed on as the device reports it, with no conversion
                          // of kind or time zone here.
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).ExpirationDate;
+                         value = ConcretizationDevice(sessionContext.Device).ExpirationDate;
                      }));
                  return value;
             }
@@ -738,13 +736,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // As with the expiration date, MinValue stands in only when the delegate does not
                  // assign a value.
                  System.DateTime value = System.DateTime.MinValue;
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).LastUsedDate;
+                         value = ConcretizationDevice(sessionContext.Device).LastUsedDate;
                      }));
                  return value;
             }
@@ -772,7 +770,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // default(LogState) is the zero-valued member. It is returned only if the
                  // delegate never runs the assignment.
                  LogState value = default(LogState);
@@ -781,7 +779,7 @@ namespace TorteRo.ElectronicValueRW
                          // This numeric cast between enums has no range check. Device values
                          // missing from the contract's LogState reach the client as undefined
                          // members.
-                         value = (LogState)((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).LogStatus;
+                         value = (LogState)ConcretizationDevice(sessionContext.Device).LogStatus;
                      }));
                  return value;
             }
@@ -809,12 +807,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                 SessionContext sessionContext = GetSessionContext(ConsumerID);
+                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                  // A null seed means an unassigned read returns null to the client.
                  string value = null;
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         value = ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).MediumID;
+                         value = ConcretizationDevice(sessionContext.Device).MediumID;
                      }));
                  return value;
             }
@@ -842,7 +840,7 @@ namespace TorteRo.ElectronicValueRW
         {
             // The context is declared outside the try so the anonymous delegate can capture it
             // after the assignment inside the try.
-            SessionContext sessionContext;
+            ISessionContext sessionContext;
             try
             {
                  sessionContext = GetSessionContext(ConsumerID);
@@ -850,7 +848,7 @@ namespace TorteRo.ElectronicValueRW
                  // including null or empty values.
                  sessionContext.DeviceThread.ExecuteOnWorkerThread(new WorkerThreadHolder.TargetMethod(delegate ()
                     {
-                         ((Microsoft.PointOfService.UnifiedPOSElectronicValueRW)(sessionContext.Device)).MediumID = MediumID;
+                         ConcretizationDevice(sessionContext.Device).MediumID = MediumID;
                      }));
             }
             catch (Microsoft.PointOfService.PosControlException ex)

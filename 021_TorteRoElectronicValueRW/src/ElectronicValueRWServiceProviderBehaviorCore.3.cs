@@ -14,7 +14,7 @@ namespace TorteRo.ElectronicValueRW
             {
                 // This default is returned only if the lambda never assigns the value.
                 decimal value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Every device access goes through the session's device thread rather than the WCF
                 // request thread. Any result is captured in a local so it can be returned after
@@ -23,7 +23,7 @@ namespace TorteRo.ElectronicValueRW
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).Point;
+                    value = ConcretizationDevice(sessionContext.Device).Point;
                 }
                 );
 
@@ -51,7 +51,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The Point value is captured by the lambda and written to the device on the
                 // device thread. Validation of the value is left to the device, which reports
@@ -59,7 +59,7 @@ namespace TorteRo.ElectronicValueRW
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    ((Microsoft.PointOfService.ElectronicValueRW)this.Device).Point = Point;
+                    ConcretizationDevice(sessionContext.Device).Point = Point;
                 }
                 );
 
@@ -84,14 +84,13 @@ namespace TorteRo.ElectronicValueRW
                 // This instance is replaced by whatever the device property returns. It is only
                 // the result if the lambda does not run.
                 ReaderWriterServiceList value = new ReaderWriterServiceList();
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    // The returned list is the object the device property hands back, not a copy
-                    // made here.
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).ReaderWriterServiceList;
+                    // The device's list is copied into the contract's list type.
+                    value = new ReaderWriterServiceList(ConcretizationDevice(sessionContext.Device).ReaderWriterServiceList);
                 }
                 );
 
@@ -114,13 +113,13 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 int value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The sequence number is read live from the device on the device thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).SequenceNumber;
+                    value = ConcretizationDevice(sessionContext.Device).SequenceNumber;
                 }
                 );
 
@@ -143,14 +142,14 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 decimal value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The settled amount is read on the device thread; this method does no arithmetic
                 // on it.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).SettledAmount;
+                    value = ConcretizationDevice(sessionContext.Device).SettledAmount;
                 }
                 );
 
@@ -173,14 +172,14 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 decimal value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The settled point is read on the device thread, the same way as the settled
                 // amount.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).SettledPoint;
+                    value = ConcretizationDevice(sessionContext.Device).SettledPoint;
                 }
                 );
 
@@ -205,13 +204,13 @@ namespace TorteRo.ElectronicValueRW
                 // Null is the default here, so a null log from the device and an unassigned value
                 // both look the same to the client.
                 string value = null;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The transaction log text is returned to the client as the device gives it.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).TransactionLog;
+                    value = ConcretizationDevice(sessionContext.Device).TransactionLog;
                 }
                 );
 
@@ -237,12 +236,12 @@ namespace TorteRo.ElectronicValueRW
                 // ExecuteOnWorkerThread. So the value is only valid once the worker call has
                 // completed.
                 string[] fields = null;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    string buffer = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).VoucherID;
+                    string buffer = ConcretizationDevice(sessionContext.Device).VoucherID;
                     // Splitting happens on the device thread, but only the resulting array leaves
                     // the lambda. A null buffer leaves fields null.
                     fields = (buffer != null ? buffer.Split(',') : null);
@@ -272,7 +271,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The voucher is sent back in the same "TicketID,Count" layout that GetVoucherID
                 // splits. For example, TicketID "T7" and Count 3 become "T7,3". String
@@ -280,7 +279,7 @@ namespace TorteRo.ElectronicValueRW
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    ((Microsoft.PointOfService.ElectronicValueRW)this.Device).VoucherID = ((VoucherID != null ? VoucherID.TicketID : null) + "," + (VoucherID != null ? VoucherID.Count.ToString() : null));
+                    ConcretizationDevice(sessionContext.Device).VoucherID = ((VoucherID != null ? VoucherID.TicketID : null) + "," + (VoucherID != null ? VoucherID.Count.ToString() : null));
                 }
                 );
 
@@ -302,14 +301,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                // The device's own list object replaces this placeholder.
+                // The device's "TicketID,Count" entries are added to this list.
                 VoucherIDList value = new VoucherIDList();
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).VoucherIDList;
+                    value.AddRange(Array.ConvertAll(ConcretizationDevice(sessionContext.Device).VoucherIDList, v => new VoucherID() { TicketID = v.Split(',')[0], Count = int.Parse(v.Split(',')[1]) }));
                 }
                 );
 
@@ -331,13 +330,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
-                // The caller's list is assigned as given, with no conversion or checking here.
+                // The caller's list is passed on in the "TicketID,Count" layout, with no checking here.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    ((Microsoft.PointOfService.ElectronicValueRW)this.Device).VoucherIDList = VoucherIDList;
+                    ConcretizationDevice(sessionContext.Device).VoucherIDList = VoucherIDList.ConvertAll(v => v.TicketID + "," + v.Count).ToArray();
                 }
                 );
 
@@ -360,14 +359,14 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 UnifiedPOS.ElectronicValueRW.V1_3.PowerReporting value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
                     // This is a plain numeric cast between the Point of Service enum and the
                     // contract enum. It depends on both enums using the same underlying values.
-                    value = (UnifiedPOS.ElectronicValueRW.V1_3.PowerReporting)((Microsoft.PointOfService.ElectronicValueRW)this.Device).CapPowerReporting;
+                    value = (UnifiedPOS.ElectronicValueRW.V1_3.PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
                 }
                 );
 
@@ -391,11 +390,11 @@ namespace TorteRo.ElectronicValueRW
             {
                 // The capability flag is read from the device on each call and is not cached here.
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
 
                 return value;
@@ -417,12 +416,12 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 }
                 );
 
@@ -447,12 +446,12 @@ namespace TorteRo.ElectronicValueRW
                 // The health text is read as-is from the device. This call does not run a health
                 // check.
                 string value = null;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 }
                 );
 
@@ -475,14 +474,14 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Claimed is read through the same device thread, so the answer reflects the
                 // device after any earlier queued calls.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
                 }
                 );
 
@@ -505,12 +504,12 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 }
                 );
 
@@ -532,14 +531,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Enabling or disabling runs on the device thread like every other property write.
                 // A PosControlException thrown by the device comes back as a fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    ((Microsoft.PointOfService.ElectronicValueRW)this.Device).DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
                 }
                 );
 
@@ -562,12 +561,12 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 bool value = false;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)this.Device).FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 }
                 );
 
@@ -589,14 +588,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // FreezeEvents is written on the device thread so it is ordered with the other
                 // device calls made through the same session.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    ((Microsoft.PointOfService.ElectronicValueRW)this.Device).FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                 }
                 );
 
@@ -619,14 +618,14 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 UnifiedPOS.ElectronicValueRW.V1_3.PowerNotification value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
                     // This is a numeric enum cast from the device's PowerNotification to the
                     // contract's type. Unmatched values pass through as bare numbers.
-                    value = (UnifiedPOS.ElectronicValueRW.V1_3.PowerNotification)((Microsoft.PointOfService.ElectronicValueRW)this.Device).PowerNotify;
+                    value = (UnifiedPOS.ElectronicValueRW.V1_3.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
                 }
                 );
 
@@ -648,14 +647,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The reverse cast turns the contract enum into the device's PowerNotification.
                 // The device decides whether the value is accepted.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    ((Microsoft.PointOfService.ElectronicValueRW)this.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
                 }
                 );
 
@@ -678,14 +677,14 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 UnifiedPOS.ElectronicValueRW.V1_3.PowerState value = 0;
-                TorteRo.Common.SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
                     // The PowerState is cast numerically into the contract enum, the same way as
                     // the other power properties.
-                    value = (UnifiedPOS.ElectronicValueRW.V1_3.PowerState)((Microsoft.PointOfService.ElectronicValueRW)this.Device).PowerState;
+                    value = (UnifiedPOS.ElectronicValueRW.V1_3.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
                 }
                 );
 

@@ -12,6 +12,7 @@ using ErrorCode = UnifiedPOS.ElectronicValueRW.V1_3.ErrorCode;
 using EVRWResult = UnifiedPOS.ElectronicValueRW.V1_3.EVRWResult;
 using TransactionLogType = UnifiedPOS.ElectronicValueRW.V1_3.TransactionLogType;
 using BeginDetectionType = UnifiedPOS.ElectronicValueRW.V1_3.BeginDetectionType;
+using ElectronicValueRWEvent = UnifiedPOS.ElectronicValueRWEvents.V1_3.ElectronicValueRWEvent;
 
 namespace TorteRo.ElectronicValueRW
 {
@@ -30,7 +31,7 @@ namespace TorteRo.ElectronicValueRW
                 // request thread, so calls to one device are serialized.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = (ControlState)((PosControl)sessionContext.DeviceObject).State;
+                    value = (ControlState)ConcretizationDevice(sessionContext.Device).State;
                 });
 
                 return value;
@@ -59,7 +60,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).CapCompareFirmwareVersion;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                 });
 
                 return value;
@@ -85,7 +86,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                 });
 
                 return value;
@@ -128,7 +129,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).DeviceServiceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 });
 
                 return value;
@@ -155,7 +156,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).DeviceServiceVersion;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                 });
 
                 return new UposVersion{Build = value.Build, Major = value.Major, Minor = value.Minor};
@@ -180,7 +181,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 });
 
                 return value;
@@ -205,7 +206,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
 
                 return value;
@@ -229,9 +230,8 @@ namespace TorteRo.ElectronicValueRW
                 WorkerThreadHolder.TargetMethod targetMethod = null;
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
-                // A null list clears the session's stored properties directly and never touches
-                // the device. A non-null list is passed to the device as a copy, so later changes
-                // by the caller do not affect it.
+                // A null list clears the session's stored properties directly. A non-null list is
+                // stored in the session as a copy, so later changes by the caller do not affect it.
                 if (list == null)
                 {
                     sessionContext.EventRequestProperties = null;
@@ -242,7 +242,7 @@ namespace TorteRo.ElectronicValueRW
                     // anonymous method is always the one that runs.
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod ?? (targetMethod = delegate
                         {
-                            ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).SetEventRequestProperties(list.GetListCopy());
+                            sessionContext.EventRequestProperties = new List<string>(list);
                         }));
                 }
             }
@@ -291,7 +291,7 @@ namespace TorteRo.ElectronicValueRW
                             ISessionContext sessionContext = GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                                 {
-                                    if (((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).Claimed)
+                                    if (ConcretizationDevice(sessionContext.Device).Claimed)
                                     {
                                         claimedConsumerID = id;
                                     }
@@ -406,9 +406,18 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                // Creates the session's device, opens it and hooks its events to the session's
+                // handlers, which DisposeDevice unhooks.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    sessionContext.DeviceObject.Open();
+                    base.OpenDeviceInSessionContext(sessionContext, "ElectronicValueRW", sessionContext.DeviceName);
+                    ConcretizationDevice(sessionContext.Device).Open();
+                    ConcretizationDevice(sessionContext.Device).DataEvent += sessionContext.DeviceDataEventHandler;
+                    ConcretizationDevice(sessionContext.Device).DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    ConcretizationDevice(sessionContext.Device).ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    ConcretizationDevice(sessionContext.Device).OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                    ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
+                    ConcretizationDevice(sessionContext.Device).TransitionEvent += sessionContext.DeviceTransitionEventHandler;
                 });
             }
             catch (PosControlException e)
@@ -429,7 +438,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    sessionContext.DeviceObject.Close();
+                    DisposeDevice(sessionContext);
                 });
             }
             catch (PosControlException e)
@@ -474,7 +483,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).ClearInput();
+                    ConcretizationDevice(sessionContext.Device).ClearInput();
                 });
             }
             catch (PosControlException e)
@@ -496,7 +505,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).ClearOutput();
+                    ConcretizationDevice(sessionContext.Device).ClearOutput();
                 });
             }
             catch (PosControlException e)
@@ -518,7 +527,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).ClearInputProperties();
+                    ConcretizationDevice(sessionContext.Device).ClearInputProperties();
                 });
             }
             catch (PosControlException e)
@@ -542,7 +551,7 @@ namespace TorteRo.ElectronicValueRW
                 // enums must keep matching numeric values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).AccessLog(SequenceNumber, (Microsoft.PointOfService.TransactionLogType)Type, Timeout);
+                    ConcretizationDevice(sessionContext.Device).AccessLog(SequenceNumber, (Microsoft.PointOfService.TransactionLogType)Type, Timeout);
                 });
             }
             catch (PosControlException e)
@@ -568,7 +577,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).ActivateService(Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).ActivateService(Data, Obj);
                 });
 
                 return new EVRWResult{Data = value.Data, Obj = value.Object};
@@ -591,7 +600,7 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).AddValue(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).AddValue(SequenceNumber, Timeout);
                 });
             }
             catch (PosControlException e)
@@ -614,7 +623,7 @@ namespace TorteRo.ElectronicValueRW
                 // define the same values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((TorteRo.ElectronicValueRW.ReaderWriter)sessionContext.DeviceObject).BeginDetection((Microsoft.PointOfService.BeginDetectionType)Type, Timeout);
+                    ConcretizationDevice(sessionContext.Device).BeginDetection((Microsoft.PointOfService.BeginDetectionType)Type, Timeout);
                 });
             }
             catch (PosControlException e)

@@ -28,20 +28,15 @@ namespace TorteRo.ElectronicValueRW
             {
                 // The session is resolved on the calling thread inside the try, so a bad
                 // ConsumerID is dealt with before anything reaches the device thread.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Every device call for a session goes through its DeviceThread. The catches below
                 // only see device errors if ExecuteOnWorkerThread passes exceptions from the
                 // delegate back to this thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    // Claim is checked before enable, so a client that has not claimed gets the
-                    // claim error even when the device is also disabled.
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).BeginRemoval(Timeout);
+                    ConcretizationDevice(sessionContext.Device).BeginRemoval(Timeout);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -83,17 +78,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // SequenceNumber and Timeout reach the device unchanged; nothing here checks their
                 // range.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).CancelValue(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).CancelValue(SequenceNumber, Timeout);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -120,17 +112,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Same claim-then-enable order as the value operations; the device rejects nothing
                 // earlier than these checks.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).CaptureCard();
+                    ConcretizationDevice(sessionContext.Device).CaptureCard();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -157,17 +146,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Same claim-then-enable order as the other operations, so detection can only be
                 // ended on a claimed, enabled device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).EndDetection();
+                    ConcretizationDevice(sessionContext.Device).EndDetection();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -194,17 +180,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Same claim-then-enable order as the other operations, so removal can only be
                 // ended on a claimed, enabled device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).EndRemoval();
+                    ConcretizationDevice(sessionContext.Device).EndRemoval();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -231,17 +214,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Same claim-then-enable order as the other operations; the enumeration is
                 // requested only on a claimed, enabled device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).EnumerateCardServices();
+                    ConcretizationDevice(sessionContext.Device).EnumerateCardServices();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -268,17 +248,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Locking requires the device claimed and enabled, in that order, like the other
                 // operations.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).LockTerminal();
+                    ConcretizationDevice(sessionContext.Device).LockTerminal();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -309,17 +286,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // SequenceNumber and Timeout reach the device unchanged; nothing here checks their
                 // range.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).ReadValue(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).ReadValue(SequenceNumber, Timeout);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -350,17 +324,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // SequenceNumber and Timeout reach the device unchanged; nothing here checks their
                 // range.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).SubtractValue(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).SubtractValue(SequenceNumber, Timeout);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -389,17 +360,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Control is cast to the library's TransactionControl by numeric value, so the two
                 // enums must keep the same values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).TransactionAccess((Microsoft.PointOfService.TransactionControl)Control);
+                    ConcretizationDevice(sessionContext.Device).TransactionAccess((Microsoft.PointOfService.TransactionControl)Control);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -426,17 +394,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Unlocking requires the same claim and enable state as locking, so a disabled
                 // device cannot be unlocked through this call.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).UnlockTerminal();
+                    ConcretizationDevice(sessionContext.Device).UnlockTerminal();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -467,18 +432,15 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 Microsoft.PointOfService.EVRWResult value = default(Microsoft.PointOfService.EVRWResult);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
                     // Data and Obj reach the device without conversion, unlike the DirectIO
                     // result, which is converted before returning.
-                    value = ((POS.ElectronicValueRW)sessionContext.Device).UpdateKey(Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).UpdateKey(Data, Obj);
                 });
                 UnifiedPOS.ElectronicValueRW.V1_3.EVRWResult retValue = new UnifiedPOS.ElectronicValueRW.V1_3.EVRWResult();
                 // value is assigned inside the worker-thread delegate and read here. This copy
@@ -516,17 +478,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // SequenceNumber and Timeout reach the device unchanged; nothing here checks their
                 // range.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    sessionContext.ExclusionControl.EnableCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).WriteValue(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).WriteValue(SequenceNumber, Timeout);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -555,19 +514,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Level is cast to the library's HealthCheckLevel by numeric value, so the two
                 // enums must keep matching values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.ClaimCheck();
-                    // A health check needs the device claimed and open but not enabled, so it can
-                    // run while the device is disabled.
-                    sessionContext.ExclusionControl.OpenCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).CheckHealth((HealthCheckLevel)Level);
+                    ConcretizationDevice(sessionContext.Device).CheckHealth((HealthCheckLevel)Level);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -595,16 +549,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Only an open check runs before Claim; neither claim nor enable state is
                 // required.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Add general is device usable judgment that is needed, when this device is a multi port device.
-                    sessionContext.ExclusionControl.OpenCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).Claim(Timeout);
+                    ConcretizationDevice(sessionContext.Device).Claim(Timeout);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -636,14 +588,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 Microsoft.PointOfService.DirectIOData value = default(Microsoft.PointOfService.DirectIOData);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // DirectIO runs with no claim, open or enable check, so whether the command is
                     // allowed in the current state is left to the device.
-                    value = ((POS.ElectronicValueRW)sessionContext.Device).DirectIO(Command, Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, Obj);
                 });
                 UnifiedPOS.ElectronicValueRW.V1_3.DirectIOData retValue = new UnifiedPOS.ElectronicValueRW.V1_3.DirectIOData();
                 // As in UpdateKey, value only carries the device result once the delegate has run
@@ -680,15 +632,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Release needs the device claimed but not enabled, so a client can release a
-                    // disabled device.
-                    sessionContext.ExclusionControl.ClaimCheck();
 
-                    ((POS.ElectronicValueRW)sessionContext.Device).Release();
+                    ConcretizationDevice(sessionContext.Device).Release();
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -716,13 +665,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Statistics calls make no claim, open or enable check. The StatisticList reaches
-                // the device through its explicit conversion to string.
+                // the device as the names of its statistics.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((POS.ElectronicValueRW)sessionContext.Device).ResetStatistics((System.String)StatisticsBuffer);
+                    ConcretizationDevice(sessionContext.Device).ResetStatistics(StatisticsBuffer.ConvertAll(statistic => statistic.Name).ToArray());
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -750,14 +699,14 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 string res = null;
                 // As with the other statistics calls, no state check runs, and the list is passed
-                // through its explicit conversion to string.
+                // as the names of its statistics.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    res = ((POS.ElectronicValueRW)sessionContext.Device).RetrieveStatistics((System.String)StatisticsBuffer);
+                    res = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(StatisticsBuffer.ConvertAll(statistic => statistic.Name).ToArray());
                 });
                 // res stays null unless the delegate has run before ExecuteOnWorkerThread returns.
                 // A null returned by the device goes to the client as is.
@@ -788,13 +737,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                // No claim, open or enable check runs before the update; the list is converted to
-                // string as in ResetStatistics.
+                // No claim, open or enable check runs before the update; the list is passed as
+                // its names and values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((POS.ElectronicValueRW)sessionContext.Device).UpdateStatistics((System.String)StatisticsBuffer);
+                    ConcretizationDevice(sessionContext.Device).UpdateStatistics(StatisticsBuffer.ConvertAll(statistic => new Statistic(statistic.Name, statistic.Value)).ToArray());
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -833,7 +782,7 @@ namespace TorteRo.ElectronicValueRW
                     // thread rather than through DeviceThread, and with no claim or enable check.
                     // The result is cast to the V1_3 enum by numeric value, so both enums must
                     // keep the same values.
-                    result = (UnifiedPOS.ElectronicValueRW.V1_3.CompareFirmwareResult)((POS.ElectronicValueRW)this.GetSessionContext(ConsumerID).Device).CompareFirmwareVersion(tmpFileName);
+                    result = (UnifiedPOS.ElectronicValueRW.V1_3.CompareFirmwareResult)ConcretizationDevice(this.GetSessionContext(ConsumerID).Device).CompareFirmwareVersion(tmpFileName);
                 });
                 return result;
             }

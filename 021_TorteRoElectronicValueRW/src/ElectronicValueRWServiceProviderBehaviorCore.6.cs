@@ -7,6 +7,7 @@ using System.ServiceModel;
 using TorteRo.Common;
 using UnifiedPOS.ElectronicValueRW.V1_3;
 using V1_3 = UnifiedPOS.ElectronicValueRW.V1_3;
+using EVRWResult = Microsoft.PointOfService.EVRWResult;
 
 namespace TorteRo.ElectronicValueRW
 {
@@ -35,15 +36,15 @@ namespace TorteRo.ElectronicValueRW
                                                                         // after the file has been fetched. An unknown
                                                                         // ConsumerID is therefore reported only after the
                                                                         // download work is done.
-                                                                        ElectronicValueRWSessionContext sessionContext =
-                                                                                    (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                                                                        sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                                                                        ISessionContext sessionContext =
+                                                                                    GetSessionContext(ConsumerID);
+                                                                        sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                                                                         {
                                                                             // FirmwareFileNameLocal belongs to the helper. The
                                                                             // device must finish with it inside this callback,
                                                                             // since the path is not kept anywhere after the
                                                                             // call.
-                                                                            sessionContext.Device.UpdateFirmware(FirmwareFileNameLocal);
+                                                                            ConcretizationDevice(sessionContext.Device).UpdateFirmware(FirmwareFileNameLocal);
                                                                         });
                                                                     }
                     );
@@ -92,7 +93,7 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // This initial value is only a placeholder. It is returned only if the
                 // worker-thread delegate did not assign it.
                 bool value = false;
@@ -100,9 +101,9 @@ namespace TorteRo.ElectronicValueRW
                 // soon as ExecuteOnWorkerThread returns, so this relies on the delegate having run
                 // by then. Otherwise the false set above would be returned instead of the device's
                 // answer.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.CapPINDevice;
+                    value = ConcretizationDevice(sessionContext.Device).CapPINDevice;
                 });
                 return value;
             }
@@ -133,11 +134,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.CapTrainingMode;
+                    value = ConcretizationDevice(sessionContext.Device).CapTrainingMode;
                 });
                 return value;
             }
@@ -167,12 +168,12 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // None is only a placeholder until the worker thread fills in the device's value.
                 Microsoft.PointOfService.PinEntryType value = Microsoft.PointOfService.PinEntryType.None;
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.PINEntry;
+                    value = ConcretizationDevice(sessionContext.Device).PINEntry;
                 });
                 // The enum is cast to int with no change in value. For example, the member whose
                 // underlying value is 2 is sent as 2.
@@ -205,10 +206,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.PINEntry = (Microsoft.PointOfService.PinEntryType)PINEntry;
+                    ConcretizationDevice(sessionContext.Device).PINEntry = (Microsoft.PointOfService.PinEntryType)PINEntry;
                 });
             }
             catch (PosControlException e)
@@ -237,11 +238,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 Microsoft.PointOfService.TrainingModeState value = Microsoft.PointOfService.TrainingModeState.Unknown;
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.TrainingModeState;
+                    value = ConcretizationDevice(sessionContext.Device).TrainingModeState;
                 });
                 return (int)value;
             }
@@ -271,10 +272,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.TrainingModeState = (Microsoft.PointOfService.TrainingModeState)TrainingModeState;
+                    ConcretizationDevice(sessionContext.Device).TrainingModeState = (Microsoft.PointOfService.TrainingModeState)TrainingModeState;
                 });
             }
             catch (PosControlException e)
@@ -303,10 +304,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.ClearParameterInformation();
+                    ConcretizationDevice(sessionContext.Device).ClearParameterInformation();
                 });
             }
             catch (PosControlException e)
@@ -335,10 +336,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.QueryLastSuccessfulTransactionResult();
+                    ConcretizationDevice(sessionContext.Device).QueryLastSuccessfulTransactionResult();
                 });
             }
             catch (PosControlException e)
@@ -367,13 +368,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // A fresh object is used as the starting value and is replaced by the device's
                 // result on the worker thread.
                 EVRWResultInformation value = new EVRWResultInformation();
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.RetrieveResultInformation(Name, Value);
+                    value = ConcretizationDevice(sessionContext.Device).RetrieveResultInformation(Name, Value);
                 });
                 // The result is read after the worker thread finishes. If the device returned null
                 // here, this line would throw, and that exception would be rethrown rather than
@@ -406,10 +407,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.SetParameterInformation(Name, Value);
+                    ConcretizationDevice(sessionContext.Device).SetParameterInformation(Name, Value);
                 });
             }
             catch (PosControlException e)
@@ -437,11 +438,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 bool value = false;
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.CapMembershipCertificate;
+                    value = ConcretizationDevice(sessionContext.Device).CapMembershipCertificate;
                 });
                 return value;
             }
@@ -471,13 +472,13 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // This placeholder is overwritten by the worker thread. The return statement reads
                 // whatever is here once ExecuteOnWorkerThread returns.
                 EVRWResult value = new EVRWResult();
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.AccessData(DataType, Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).AccessData(DataType, Data, Obj);
                 });
                 // Only Data and Object are carried back. Any other members of EVRWResult do not
                 // reach the client.
@@ -509,11 +510,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 Microsoft.PointOfService.ServiceType value = default(Microsoft.PointOfService.ServiceType);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.ServiceType;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceType;
                 });
                 return (int)value;
             }
@@ -543,10 +544,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.CheckServiceRegistrationToMedium(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).CheckServiceRegistrationToMedium(SequenceNumber, Timeout);
                 });
             }
             catch (PosControlException e)
@@ -575,11 +576,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 EVRWResult value = new EVRWResult();
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.ActivateEVService(Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).ActivateEVService(Data, Obj);
                 });
                 // The device's Object member maps to the contract's Obj field.
                 return new ActivateEVServiceData() { Data = value.Data, Obj = value.Object };
@@ -609,11 +610,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 EVRWResult value = new EVRWResult();
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.CloseDailyEVService(Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).CloseDailyEVService(Data, Obj);
                 });
                 return new CloseDailyEVServiceData() { Data = value.Data, Obj = value.Object };
             }
@@ -642,11 +643,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 EVRWResult value = new EVRWResult();
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.DeactivateEVService(Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).DeactivateEVService(Data, Obj);
                 });
                 return new DeactivateEVServiceData() { Data = value.Data, Obj = value.Object };
             }
@@ -675,11 +676,11 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 EVRWResult value = new EVRWResult();
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.Device.OpenDailyEVService(Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).OpenDailyEVService(Data, Obj);
                 });
                 return new OpenDailyEVServiceData() { Data = value.Data, Obj = value.Object };
             }
@@ -709,10 +710,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.RegisterServiceToMedium(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).RegisterServiceToMedium(SequenceNumber, Timeout);
                 });
             }
             catch (PosControlException e)
@@ -740,10 +741,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                ElectronicValueRWSessionContext sessionContext = (ElectronicValueRWSessionContext)GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread((SessionContext) =>
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.Device.UnregisterServiceToMedium(SequenceNumber, Timeout);
+                    ConcretizationDevice(sessionContext.Device).UnregisterServiceToMedium(SequenceNumber, Timeout);
                 });
             }
             catch (PosControlException e)

@@ -5,6 +5,7 @@ using System.Threading;
 using Microsoft.PointOfService;
 using TorteRo.Common;
 using UnifiedPOS.ElectronicValueRW.V1_3;
+using EVRWResult = Microsoft.PointOfService.EVRWResult;
 
 namespace TorteRo.ElectronicValueRW
 {
@@ -69,13 +70,36 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        DataEventResponse Consuer_EventResponse = (DataEventResponse)
-                            sessionContext.ConsumerEventPort.DataEventCallBack(ServiceConversion.ServiceConversion.ConvertUPOSEventArgsToServiceEventArgs(e));
+                        UnifiedPOS.ElectronicValueRWEvents.V1_3.ElectronicValueRWEvent consumerEventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                        if (sessionContext.EventRequestProperties != null)
+                        {
+                            // The named properties go with a DataContainedEvent, whose answer
+                            // says whether to clear the input properties and re-enable data events.
+                            var device = ConcretizationDevice(sessionContext.Device);
+                            var paramList = new UnifiedPOS.ElectronicValueRWEvents.V1_3.ParameterList();
+                            foreach (string propName in sessionContext.EventRequestProperties)
+                            {
+                                paramList.Add(propName, device.GetType().GetProperty(propName).GetValue(device, null));
+                            }
+                            UnifiedPOS.ElectronicValueRWEvents.V1_3.DataContainedEventData eventProcessInfo = consumerEventPort.DataContainedEvent(
+                                sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, paramList);
+                            if (eventProcessInfo.CallClearInputProperties)
+                            {
+                                device.ClearInputProperties();
+                            }
+                            if (eventProcessInfo.SetDataEventEnabled)
+                            {
+                                device.DataEventEnabled = true;
+                            }
+                        }
+                        else
+                        {
+                            consumerEventPort.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                        }
                     };
                     // The callback runs on its own thread, but Join keeps this device event
                     // handler blocked until the client's callback returns. Events therefore reach
-                    // a bidirectional client one at a time. The response object from the callback
-                    // is not used.
+                    // a bidirectional client one at a time.
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();
                     thread.Join();
@@ -137,8 +161,11 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        DirectIOEventResponse Consuer_EventResponse = (DirectIOEventResponse)
-                            sessionContext.ConsumerEventPort.DirectIOEventCallBack(ServiceConversion.ServiceConversion.ConvertUPOSEventArgsToServiceEventArgs(e));
+                        UnifiedPOS.ElectronicValueRWEvents.V1_3.DirectIOData Consuer_EventResponse = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).DirectIOEvent(
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
+                        // The consumer's Data and Obj go back to the device in the event args.
+                        e.Data = Consuer_EventResponse.Data;
+                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Consuer_EventResponse.Obj);
                     };
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();
@@ -187,8 +214,13 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        UnifiedPOS.ElectronicValueRW.V1_3.ErrorResponse _e = (UnifiedPOS.ElectronicValueRW.V1_3.ErrorResponse)sessionContext.ConsumerEventPort.ErrorEventCallBack(
-                            ServiceConversion.ServiceConversion.ConvertUPOSEventArgsToServiceEventArgs(e));
+                        UnifiedPOS.ElectronicValueRWEvents.V1_3.ErrorResponse _e = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).ErrorEvent(
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp,
+                            (UnifiedPOS.ElectronicValueRWEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended,
+                            (UnifiedPOS.ElectronicValueRWEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus],
+                            (UnifiedPOS.ElectronicValueRWEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+                        // The consumer's answer tells the device how to go on.
+                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[_e];
                     };
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();
@@ -240,8 +272,8 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        OutputCompleteEventResponse Consuer_EventResponse = (OutputCompleteEventResponse)
-                            sessionContext.ConsumerEventPort.OutputCompleteEventCallBack(ServiceConversion.ServiceConversion.ConvertUPOSEventArgsToServiceEventArgs(e));
+                        ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).OutputCompleteEvent(
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.OutputId);
                     };
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();
@@ -283,7 +315,8 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        sessionContext.ConsumerEventPort.StatusUpdateEventCallBack(ServiceConversion.ServiceConversion.ConvertUPOSEventArgsToServiceEventArgs(e));
+                        ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).StatusUpdateEvent(
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                     };
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();
@@ -322,7 +355,8 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        sessionContext.ConsumerEventPort.TransitionEventCallBack(ServiceConversion.ServiceConversion.ConvertUPOSEventArgsToServiceEventArgs(e));
+                        ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).TransitionEvent(
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, e.String);
                     };
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();

@@ -220,7 +220,7 @@ namespace TorteRo.ElectronicValueRW
 			DisposeDevice(sessionContext);
 
 			//デバイス共通のセッションリソース解放。サブ側でフックするイベントは第2引数を指定すること
-			base.CloseSessionBase(sessionContext, null, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, SessionContext_ServiceTransitionEvent);
+			base.CloseSessionBase(sessionContext, SessionContext_ServiceDataEvent, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent, SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, SessionContext_ServiceTransitionEvent);
 		}
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace TorteRo.ElectronicValueRW
 			if (device == null)
 			{
     			// A missing device is reported to clients as the UPOS Closed error.
-    			throw new FaultException<UposException>(new UposException() { ErrorCode = ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+    			throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
      		}
 
             // Returns null when the device is not an ElectronicValueRW.
@@ -317,7 +317,7 @@ namespace TorteRo.ElectronicValueRW
 					// デバイスアクセス
 
 					// レスポンスへセット
-					binaryConversion = sessionContext.Device.BinaryConversion;
+					binaryConversion = GetLegacyBinaryConversion(sessionContext);
 				});
 
 				// レスポンスを返却
@@ -349,7 +349,7 @@ namespace TorteRo.ElectronicValueRW
 				// thread.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// デバイスアクセス
-					sessionContext.Device.BinaryConversion = binaryConversion;
+					SetLegacyBinaryConversion(sessionContext, binaryConversion);
 				});
 			}
 			catch (PosControlException posEx)
@@ -362,6 +362,34 @@ namespace TorteRo.ElectronicValueRW
 				LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
 				throw;
 			}
+        }
+
+        #endregion
+
+        #region "Private method helper"
+
+        private int GetLegacyBinaryConversion(ISessionContext sessionContext)
+        {
+            int returnValue;
+
+            if (sessionContext.IsLegacySO)
+            {
+                returnValue = (int)((ILegacyControlObject)(sessionContext.Device)).BinaryConversion;
+            }
+            else
+            {
+                returnValue = 0;
+            }
+
+            return returnValue;
+        }
+
+        private void SetLegacyBinaryConversion(ISessionContext sessionContext, int binaryConversion)
+        {
+            if (sessionContext.IsLegacySO)
+            {
+                ((ILegacyControlObject)(sessionContext.Device)).BinaryConversion = (BinaryConversion)binaryConversion;
+            }
         }
 
         #endregion

@@ -55,7 +55,7 @@ namespace TorteRo.ElectronicValueRW
                 // An unknown or expired ConsumerID fails here, before any device access. Any
                 // exception GetSessionContext raises is handled by the catch blocks below like a
                 // device error.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // All device access is marshalled onto the session's worker thread, and the result
                 // comes back through the captured local. The returned value is only valid if
                 // ExecuteOnWorkerThread waits for the delegate to finish. A device exception
@@ -65,8 +65,8 @@ namespace TorteRo.ElectronicValueRW
                 {
                     // DataCount is read straight from the library ElectronicValueRW class. Unlike
                     // the capability getters, there is no type guard first, so a mismatched device
-                    // object throws InvalidCastException, which the generic catch rethrows.
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).DataCount;
+                    // object throws NullReferenceException, which the generic catch rethrows.
+                    value = ConcretizationDevice(sessionContext.Device).DataCount;
                 });
                 return value;
             }
@@ -95,10 +95,10 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).DataEventEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 });
                 return value;
             }
@@ -126,10 +126,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).DataEventEnabled = DataEventEnabled;
+                    ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
                 });
                 
             }
@@ -154,10 +154,10 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Int32 value = 0;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).OutputID;
+                    value = ConcretizationDevice(sessionContext.Device).OutputId;
                 });
                 return value;
             }
@@ -182,22 +182,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // The guard is checked against Microsoft.PointOfService.ElectronicValueRW, but
-                    // the read on the next line goes through UnifiedPOS.IElectronicValueRW120. A
-                    // device object that passes the guard yet lacks that interface fails the cast
-                    // with InvalidCastException. That escapes the PosControlException branch and
-                    // reaches the client as a plain rethrow, not as a UposException fault.
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    // AutoDisable is read through the version 1.2.0 interface rather than the
-                    // library class. Only devices exposing that interface can answer it.
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).AutoDisable;
+                    value = ConcretizationDevice(sessionContext.Device).AutoDisable;
                 });
                 return value;
             }
@@ -224,15 +217,15 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).AutoDisable = AutoDisable;
+                    ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
                 });
             }
             catch (PosControlException pe)
@@ -258,10 +251,10 @@ namespace TorteRo.ElectronicValueRW
                 // Stays null if the device has no account number to report. Null is passed back to
                 // the client unchanged.
                 System.String value = null;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).AccountNumber;
+                    value = ConcretizationDevice(sessionContext.Device).AccountNumber;
                 });
                 return value;
             }
@@ -286,10 +279,10 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 System.String value = null;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).AdditionalSecurityInformation;
+                    value = ConcretizationDevice(sessionContext.Device).AdditionalSecurityInformation;
                 });
                 return value;
             }
@@ -317,10 +310,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).AdditionalSecurityInformation = AdditionalSecurityInformation;
+                    ConcretizationDevice(sessionContext.Device).AdditionalSecurityInformation = AdditionalSecurityInformation;
                 });
             }
             catch (PosControlException pe)
@@ -348,15 +341,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 System.Decimal value = 0;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).Amount;
+                    value = ConcretizationDevice(sessionContext.Device).Amount;
                 });
                 return value;
             }
@@ -384,15 +377,15 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).Amount = Amount;
+                    ConcretizationDevice(sessionContext.Device).Amount = Amount;
                 });
             }
             catch (PosControlException pe)
@@ -416,15 +409,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 System.String value = null;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).ApprovalCode;
+                    value = ConcretizationDevice(sessionContext.Device).ApprovalCode;
                 });
                 return value;
             }
@@ -451,15 +444,15 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).ApprovalCode = ApprovalCode;
+                    ConcretizationDevice(sessionContext.Device).ApprovalCode = ApprovalCode;
                 });
             }
             catch (PosControlException pe)
@@ -483,10 +476,10 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).AsyncMode;
+                    value = ConcretizationDevice(sessionContext.Device).AsyncMode;
                 });
                 return value;
             }
@@ -514,10 +507,10 @@ namespace TorteRo.ElectronicValueRW
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ((Microsoft.PointOfService.ElectronicValueRW)(sessionContext.LogicalDeviceObject)).AsyncMode = AsyncMode;
+                    ConcretizationDevice(sessionContext.Device).AsyncMode = AsyncMode;
                 });
             }
             catch (PosControlException pe)
@@ -541,15 +534,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 System.Decimal value = 0;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).Balance;
+                    value = ConcretizationDevice(sessionContext.Device).Balance;
                 });
                 return value;
             }
@@ -570,7 +563,7 @@ namespace TorteRo.ElectronicValueRW
         }
 
         /// <summary>
-        /// Same guarded 1.2.0 read pattern as GetBalance, applied to the point balance instead of
+        /// Same guarded read pattern as GetBalance, applied to the point balance instead of
         /// the money balance.
         /// </summary>
         public virtual System.Decimal GetBalanceOfPoint(String ConsumerID)
@@ -578,15 +571,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 System.Decimal value = 0;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).BalanceOfPoint;
+                    value = ConcretizationDevice(sessionContext.Device).BalanceOfPoint;
                 });
                 return value;
             }
@@ -611,15 +604,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).CapActivateService;
+                    value = ConcretizationDevice(sessionContext.Device).CapActivateService;
                 });
                 return value;
             }
@@ -644,15 +637,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).CapAddValue;
+                    value = ConcretizationDevice(sessionContext.Device).CapAddValue;
                 });
                 return value;
             }
@@ -677,15 +670,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).CapCancelValue;
+                    value = ConcretizationDevice(sessionContext.Device).CapCancelValue;
                 });
                 return value;
             }
@@ -715,15 +708,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Int32 value = 0;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = (Int32)((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).CapCardSensor;
+                    value = (Int32)ConcretizationDevice(sessionContext.Device).CapCardSensor;
                 });
                 return value;
             }
@@ -751,15 +744,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Int32 value = 0;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = (Int32)((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).CapDetectionControl;
+                    value = (Int32)ConcretizationDevice(sessionContext.Device).CapDetectionControl;
                 });
                 return value;
             }
@@ -788,15 +781,15 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 Boolean value = false;
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.LogicalDeviceObject is Microsoft.PointOfService.ElectronicValueRW == false)
+                    if (ConcretizationDevice(sessionContext.Device) is Microsoft.PointOfService.ElectronicValueRW == false)
                     {
                         // Exported UD_NOT_SUPPORTED
                         throw new PosControlException("Device does not support this operation.", Microsoft.PointOfService.ErrorCode.NoExist);
                     }
-                    value = ((UnifiedPOS.IElectronicValueRW120)(sessionContext.LogicalDeviceObject)).CapElectronicMoney;
+                    value = ConcretizationDevice(sessionContext.Device).CapElectronicMoney;
                 });
                 return value;
             }
