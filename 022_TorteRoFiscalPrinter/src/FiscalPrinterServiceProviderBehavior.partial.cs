@@ -28,11 +28,11 @@ namespace TorteRo.FiscalPrinter
                 FiscalDateType value = 0;
                 // GetSessionContext sits inside the try so that a failure to resolve the session
                 // is logged by the general catch and rethrown unchanged.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The library enum is cast to the contract enum through its underlying integer.
                 // The two enums must therefore keep matching numeric values, and a value with no
                 // contract member is passed through unchecked.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalDateType)(_FiscalPrinter.FiscalDateType)sessionContext.Device.DateType; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalDateType)(_FiscalPrinter.FiscalDateType)ConcretizationDevice(sessionContext.Device).DateType; });
                 // The captured local is read only after ExecuteOnWorkerThread returns, so this
                 // relies on that call having run the lambda by then.
                 return value;
@@ -62,10 +62,10 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The first cast is an identity cast on the contract enum. The second maps it by
                 // number onto the library enum, so both enums must share numeric values.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.Device.DateType = (_FiscalPrinter.FiscalDateType)(FiscalDateType)DateType; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).DateType = (_FiscalPrinter.FiscalDateType)(FiscalDateType)DateType; });
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -89,8 +89,8 @@ namespace TorteRo.FiscalPrinter
             {
                 // The initializer only satisfies definite assignment; the lambda overwrites it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.DayOpened; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DayOpened; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -113,8 +113,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.DescriptionLength; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DescriptionLength; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -137,8 +137,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.DuplicateReceipt; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DuplicateReceipt; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -161,8 +161,8 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.Device.DuplicateReceipt = DuplicateReceipt; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).DuplicateReceipt = DuplicateReceipt; });
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -187,8 +187,8 @@ namespace TorteRo.FiscalPrinter
                 // Zero serves only as the definite-assignment start value; the device value
                 // replaces it.
                 FiscalErrorLevel value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalErrorLevel)(_FiscalPrinter.FiscalErrorLevel)sessionContext.Device.ErrorLevel; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalErrorLevel)(_FiscalPrinter.FiscalErrorLevel)ConcretizationDevice(sessionContext.Device).ErrorLevel; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -211,8 +211,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.ErrorOutID; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).ErrorOutId; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -237,10 +237,10 @@ namespace TorteRo.FiscalPrinter
                 // FiscalReceiptEnding is only a start value for definite assignment. It is what
                 // the caller would see if the lambda never ran.
                 FiscalPrinterState value = FiscalPrinterState.FiscalReceiptEnding;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The contract and library FiscalPrinterState enums must keep identical numeric
                 // values for this cast.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalPrinterState)(_FiscalPrinter.FiscalPrinterState)sessionContext.Device.ErrorState; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalPrinterState)(_FiscalPrinter.FiscalPrinterState)ConcretizationDevice(sessionContext.Device).ErrorState; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -265,10 +265,10 @@ namespace TorteRo.FiscalPrinter
                 // Journal is only a start value for definite assignment; the device value replaces
                 // it.
                 FiscalPrinterStations value = FiscalPrinterStations.Journal;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // FiscalPrinterStations is cast by numeric value. Any combined bit values the
                 // device reports pass through as the same integer.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalPrinterStations)(_FiscalPrinter.FiscalPrinterStations)sessionContext.Device.ErrorStation; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalPrinterStations)(_FiscalPrinter.FiscalPrinterStations)ConcretizationDevice(sessionContext.Device).ErrorStation; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -293,8 +293,8 @@ namespace TorteRo.FiscalPrinter
                 // Null here matches what a device returning no string would give, so callers must
                 // handle null either way.
                 string value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.ErrorString; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).ErrorString; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -318,8 +318,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 FiscalReceiptStation value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalReceiptStation)(_FiscalPrinter.FiscalReceiptStation)sessionContext.Device.FiscalReceiptStation; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalReceiptStation)(_FiscalPrinter.FiscalReceiptStation)ConcretizationDevice(sessionContext.Device).FiscalReceiptStation; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -343,8 +343,8 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.Device.FiscalReceiptStation = (_FiscalPrinter.FiscalReceiptStation)(FiscalReceiptStation)FiscalReceiptStation; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).FiscalReceiptStation = (_FiscalPrinter.FiscalReceiptStation)(FiscalReceiptStation)FiscalReceiptStation; });
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -368,8 +368,8 @@ namespace TorteRo.FiscalPrinter
                 // CashOut is only a start value for definite assignment; the device value
                 // overwrites it.
                 FiscalReceiptType value = FiscalReceiptType.CashOut;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalReceiptType)(_FiscalPrinter.FiscalReceiptType)sessionContext.Device.FiscalReceiptType; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalReceiptType)(_FiscalPrinter.FiscalReceiptType)ConcretizationDevice(sessionContext.Device).FiscalReceiptType; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -392,8 +392,8 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.Device.FiscalReceiptType = (_FiscalPrinter.FiscalReceiptType)(FiscalReceiptType)FiscalReceiptType; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).FiscalReceiptType = (_FiscalPrinter.FiscalReceiptType)(FiscalReceiptType)FiscalReceiptType; });
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -415,8 +415,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.FlagWhenIdle; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).FlagWhenIdle; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -438,8 +438,8 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.Device.FlagWhenIdle = FlagWhenIdle; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).FlagWhenIdle = FlagWhenIdle; });
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -461,8 +461,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.JrnEmpty; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).JrnEmpty; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -486,8 +486,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.JrnNearEnd; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).JrnNearEnd; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -510,8 +510,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.MessageLength; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).MessageLength; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -535,8 +535,8 @@ namespace TorteRo.FiscalPrinter
             {
                 // Zero is only the definite-assignment start value.
                 FiscalMessageType value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalMessageType)(_FiscalPrinter.FiscalMessageType)sessionContext.Device.MessageType; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = (FiscalMessageType)(_FiscalPrinter.FiscalMessageType)ConcretizationDevice(sessionContext.Device).MessageType; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -559,8 +559,8 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { sessionContext.Device.MessageType = (_FiscalPrinter.FiscalMessageType)(FiscalMessageType)MessageType; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).MessageType = (_FiscalPrinter.FiscalMessageType)(FiscalMessageType)MessageType; });
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -582,8 +582,8 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = sessionContext.Device.NumHeaderLines; });
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).NumHeaderLines; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException e)

@@ -165,7 +165,7 @@ namespace TorteRo.FiscalPrinter
             // handlers.
             DisposeDevice(sessionContext);
             CloseSessionBase(sessionContext,
-                null,
+                SessionContext_ServiceDataEvent,
                 SessionContext_ServiceDirectIOEvent,
                 SessionContext_ServiceErrorEvent,
                 SessionContext_ServiceOutputCompleteEvent,
@@ -192,7 +192,7 @@ namespace TorteRo.FiscalPrinter
                     device.OutputCompleteEvent -= new OutputCompleteEventHandler(sessionContext.DeviceOutputCompleteEventHandler);
                     device.StatusUpdateEvent -= new StatusUpdateEventHandler(sessionContext.DeviceStatusUpdateEventHandler);
                     // Device is cleared only after Close and unhooking, so ConcretizationDevice on
-                    // this session then faults with NoExist.
+                    // this session then faults with Closed.
                     sessionContext.Device = null;
                     DeleteAsyncTemporaryFiles(sessionContext);
                 }
@@ -204,23 +204,22 @@ namespace TorteRo.FiscalPrinter
         #region Device concretization
 
         /// <summary>
-        /// A null device faults with NoExist "Closed". A device of another type gives null, because
-        /// of the "as" cast.
+        /// A null device (never opened or already closed) is reported as PosControlException
+        /// Closed, which the worker thread passes on and the callers map to the UposException
+        /// fault. A device of another type gives null, because of the "as" cast.
         /// </summary>
         protected virtual Microsoft.PointOfService.FiscalPrinter ConcretizationDevice(PosDevice device)
         {
             if (null == device)
             {
-                throw new FaultException<UposException>(
-                    new UposException()
-                    { ErrorCode = ErrorCode.NoExist }, "Closed", new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             return device as Microsoft.PointOfService.FiscalPrinter;
         }
 
-        protected virtual FiscalPrinterEvent ConcretizationConsumerEventPort(Object deviceEvent)
+        protected virtual UnifiedPOS.FiscalPrinterEvents.V1_3.FiscalPrinterEvent ConcretizationConsumerEventPort(Object deviceEvent)
         {
-            return deviceEvent as FiscalPrinterEvent;
+            return deviceEvent as UnifiedPOS.FiscalPrinterEvents.V1_3.FiscalPrinterEvent;
         }
 
         #endregion Device concretization
@@ -238,7 +237,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The property is read on the session's device worker thread; the captured
                     // local carries the value back to the caller.
-                    binaryConversion = ConcretizationDevice(sessionContext.Device).BinaryConversion;
+                    binaryConversion = (int)ConcretizationDevice(sessionContext.Device).BinaryConversion;
                 });
                 return binaryConversion;
             }
@@ -267,7 +266,7 @@ namespace TorteRo.FiscalPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // Set on the device worker thread, like the read in GetBinaryConversion.
-                    ConcretizationDevice(sessionContext.Device).BinaryConversion = binaryConversion;
+                    ConcretizationDevice(sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion)binaryConversion;
                 });
             }
             catch (PosControlException e)

@@ -4,7 +4,6 @@ using System.Linq;
 using UnifiedPOS.FiscalPrinter.V1_3;
 using TorteRo.Common;
 using System.ServiceModel;
-using TorteRo.Common.Behavior;
 
 namespace TorteRo.FiscalPrinter
 {

@@ -68,7 +68,7 @@ namespace TorteRo.FiscalPrinter
             {
                 // The session lookup sits inside the try block, so a lookup failure for an unknown
                 // ConsumerID is logged under this method's name before it propagates.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -79,7 +79,7 @@ namespace TorteRo.FiscalPrinter
                 // back to this thread, and the return below reads it after this call returns. If
                 // the delegate were ever queued instead of completed before the call returns, the
                 // caller would silently get the initial false rather than the device's answer.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPackageAdjustment; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPackageAdjustment; });
                 // False is the default only when the delegate did not assign a value; when the
                 // read succeeds, this is the device's own answer.
                 return value;
@@ -132,7 +132,7 @@ namespace TorteRo.FiscalPrinter
             // on the worker thread differs.
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -140,7 +140,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The property is read on the worker thread. The captured local is assigned there
                 // and read back here once the call returns.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPercentAdjustment; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPercentAdjustment; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -183,7 +183,7 @@ namespace TorteRo.FiscalPrinter
             {
                 // The session is resolved per call from ConsumerID. Nothing is cached between
                 // getters, so each call sees the session's current FiscalPrinter.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -191,7 +191,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The captured value is written on the worker thread and read back on the calling
                 // thread after this returns.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPositiveAdjustment; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPositiveAdjustment; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -230,7 +230,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -238,7 +238,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The property is read through the worker thread like every other capability here.
                 // The device object is never touched directly from the service thread.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPositiveSubtotalAdjustment; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPositiveSubtotalAdjustment; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -277,7 +277,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -285,7 +285,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the device worker thread. False is returned only if the
                 // delegate never assigned it.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPostPreLine; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPostPreLine; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -324,7 +324,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -332,7 +332,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The property is read on the worker thread. The result returns through the
                 // captured local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPowerLossReport; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPowerLossReport; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -371,7 +371,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -379,7 +379,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapPredefinedPaymentLines; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapPredefinedPaymentLines; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -417,7 +417,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -425,7 +425,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapReceiptNotPaid; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapReceiptNotPaid; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -463,7 +463,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -471,7 +471,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapRecEmptySensor; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapRecEmptySensor; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -509,7 +509,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -517,7 +517,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapRecNearEndSensor; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapRecNearEndSensor; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -555,7 +555,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -563,7 +563,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapRecPresent; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapRecPresent; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -601,7 +601,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -609,7 +609,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The contract exposes CapRemainingFiscalMemory as a bool, matching the local's
                 // type here.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapRemainingFiscalMemory; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapRemainingFiscalMemory; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -647,7 +647,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -655,7 +655,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapReservedWord; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapReservedWord; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -693,7 +693,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -701,7 +701,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSetCurrency; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSetCurrency; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -739,7 +739,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -747,7 +747,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSetHeader; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSetHeader; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -785,7 +785,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -793,7 +793,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSetPOSID; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSetPosId; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -831,7 +831,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -839,7 +839,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSetStoreFiscalID; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSetStoreFiscalId; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -877,7 +877,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -885,7 +885,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSetTrailer; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSetTrailer; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -923,7 +923,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -931,7 +931,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSetVatTable; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSetVatTable; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -969,7 +969,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -977,7 +977,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSlpEmptySensor; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSlpEmptySensor; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -1015,7 +1015,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -1023,7 +1023,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSlpFiscalDocument; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSlpFiscalDocument; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -1061,7 +1061,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -1069,7 +1069,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSlpFullSlip; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSlpFullSlip; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -1107,7 +1107,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -1115,7 +1115,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSlpNearEndSensor; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSlpNearEndSensor; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -1153,7 +1153,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -1161,7 +1161,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSlpPresent; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSlpPresent; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)
@@ -1199,7 +1199,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // In a pure perfect implementation our return type from BeginExecute would be the method result for this property.
                 // but our adapter library requires the behavior parameters to be returned synchronously from this method when it is a sync behavior,
@@ -1207,7 +1207,7 @@ namespace TorteRo.FiscalPrinter
                 bool value = false;
                 // The value is read on the worker thread and passed back through the captured
                 // local.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = sessionContext.FiscalPrinter.CapSlpValidation; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate { value = ConcretizationDevice(sessionContext.Device).CapSlpValidation; });
                 return value;
             }
             catch (Microsoft.PointOfService.PosControlException posEx)

@@ -20,7 +20,7 @@ namespace TorteRo.FiscalPrinter
             // ConsumerID reaches the client as a fault like any device error.
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The delegate fills this captured local on the worker thread. It is read only
                 // after ExecuteOnWorkerThread returns, so this pattern assumes that call completes
@@ -32,7 +32,7 @@ namespace TorteRo.FiscalPrinter
                 // request thread. Every accessor in this class keeps that rule.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapSubAmountAdjustment;
+                    value = ConcretizationDevice(sessionContext.Device).CapSubAmountAdjustment;
                 });
 
                 return value;
@@ -67,13 +67,13 @@ namespace TorteRo.FiscalPrinter
             // anything else after logging it.
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapSubPercentAdjustment;
+                    value = ConcretizationDevice(sessionContext.Device).CapSubPercentAdjustment;
                 });
 
                 return value;
@@ -98,13 +98,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapSubtotal;
+                    value = ConcretizationDevice(sessionContext.Device).CapSubtotal;
                 });
 
                 return value;
@@ -131,13 +131,13 @@ namespace TorteRo.FiscalPrinter
             // true or false.
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapTotalizerType;
+                    value = ConcretizationDevice(sessionContext.Device).CapTotalizerType;
                 });
 
                 return value;
@@ -162,13 +162,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapTrainingMode;
+                    value = ConcretizationDevice(sessionContext.Device).CapTrainingMode;
                 });
 
                 return value;
@@ -193,13 +193,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapValidateJournal;
+                    value = ConcretizationDevice(sessionContext.Device).CapValidateJournal;
                 });
 
                 return value;
@@ -224,13 +224,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CapXReport;
+                    value = ConcretizationDevice(sessionContext.Device).CapXReport;
                 });
 
                 return value;
@@ -255,7 +255,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // This placeholder is returned only if the delegate does not assign value.
                 // Otherwise the device value replaces it.
@@ -266,7 +266,7 @@ namespace TorteRo.FiscalPrinter
                     // This cast between the library's currency enum and the contract's
                     // FiscalCurrency keeps the numeric value. It relies on both enums using the
                     // same numbers for the same members.
-                    value = (UnifiedPOS.FiscalPrinter.V1_3.FiscalCurrency)sessionContext.Device.ActualCurrency;
+                    value = (UnifiedPOS.FiscalPrinter.V1_3.FiscalCurrency)ConcretizationDevice(sessionContext.Device).ActualCurrency;
                 });
 
                 return value;
@@ -291,7 +291,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // null is returned as is when the delegate does not assign value. Otherwise the
                 // client receives the device's string unchanged, including null or empty.
@@ -299,7 +299,7 @@ namespace TorteRo.FiscalPrinter
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.AdditionalHeader;
+                    value = ConcretizationDevice(sessionContext.Device).AdditionalHeader;
                 });
 
                 return value;
@@ -326,7 +326,7 @@ namespace TorteRo.FiscalPrinter
             // exception, and any PosControlException becomes a typed fault.
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The AdditionalHeader parameter is captured by the delegate and written on the
                 // worker thread. If the device rejects it, the PosControlException surfaces here
@@ -335,7 +335,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // Whatever the client sends, including null or empty, is passed to the device
                     // without checks here.
-                    sessionContext.Device.AdditionalHeader = AdditionalHeader;
+                    ConcretizationDevice(sessionContext.Device).AdditionalHeader = AdditionalHeader;
                 });
 
             }
@@ -359,13 +359,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.AdditionalTrailer;
+                    value = ConcretizationDevice(sessionContext.Device).AdditionalTrailer;
                 });
 
                 return value;
@@ -390,13 +390,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // As with the header, the trailer is assigned on the worker thread. A device
                 // rejection is mapped to a fault by the catch below.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.AdditionalTrailer = AdditionalTrailer;
+                    ConcretizationDevice(sessionContext.Device).AdditionalTrailer = AdditionalTrailer;
                 });
 
             }
@@ -420,7 +420,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 int value = 0;
 
@@ -428,7 +428,7 @@ namespace TorteRo.FiscalPrinter
                 // scale amounts, and this layer does no scaling of its own.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.AmountDecimalPlaces;
+                    value = ConcretizationDevice(sessionContext.Device).AmountDecimalPlaces;
                 });
 
                 return value;
@@ -453,7 +453,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
@@ -461,7 +461,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The flag is read from the device on the worker thread, the same as any other
                     // property.
-                    value = sessionContext.Device.AsyncMode;
+                    value = ConcretizationDevice(sessionContext.Device).AsyncMode;
                 });
 
                 return value;
@@ -486,13 +486,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // This changes only the device's mode flag, and the change is made on the worker
                 // thread. It does not change how this service waits for ExecuteOnWorkerThread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.AsyncMode = AsyncMode;
+                    ConcretizationDevice(sessionContext.Device).AsyncMode = AsyncMode;
                 });
 
             }
@@ -516,13 +516,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 string value = null;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.ChangeDue;
+                    value = ConcretizationDevice(sessionContext.Device).ChangeDue;
                 });
 
                 return value;
@@ -547,13 +547,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // ChangeDue is a string both here and on the device. No numeric parsing or
                 // formatting happens in this layer.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.ChangeDue = ChangeDue;
+                    ConcretizationDevice(sessionContext.Device).ChangeDue = ChangeDue;
                 });
 
             }
@@ -577,13 +577,13 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CheckTotal;
+                    value = ConcretizationDevice(sessionContext.Device).CheckTotal;
                 });
 
                 return value;
@@ -610,13 +610,13 @@ namespace TorteRo.FiscalPrinter
             {
                 // The session is looked up per call, so each ConsumerID acts only on its own
                 // session's device and worker thread.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The bool is written to the device on the worker thread. A refusal comes back to
                 // the client as a fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.CheckTotal = CheckTotal;
+                    ConcretizationDevice(sessionContext.Device).CheckTotal = CheckTotal;
                 });
 
             }
@@ -640,7 +640,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // This placeholder is returned only if the delegate does not assign value.
                 // Otherwise the device value replaces it.
@@ -651,7 +651,7 @@ namespace TorteRo.FiscalPrinter
                     // The library's FiscalContractorId is cast by number to the contract's
                     // FiscalContractorID. This relies on both enums sharing the same numeric
                     // values.
-                    value = (FiscalContractorID)sessionContext.Device.ContractorId;
+                    value = (FiscalContractorID)ConcretizationDevice(sessionContext.Device).ContractorId;
                 });
 
                 return value;
@@ -676,14 +676,14 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The cast goes the other way, from contract to library, by numeric value. A
                     // value that neither enum defines still passes the cast and reaches the device
                     // unchecked.
-                    sessionContext.Device.ContractorId = (Microsoft.PointOfService.FiscalContractorId)ContractorID;
+                    ConcretizationDevice(sessionContext.Device).ContractorId = (Microsoft.PointOfService.FiscalContractorId)ContractorID;
                 });
 
             }
@@ -707,7 +707,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 int value = 0;
 
@@ -715,7 +715,7 @@ namespace TorteRo.FiscalPrinter
                 // interpretation.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CountryCode;
+                    value = ConcretizationDevice(sessionContext.Device).CountryCode;
                 });
 
                 return value;
@@ -740,7 +740,7 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 bool value = false;
 
@@ -748,7 +748,7 @@ namespace TorteRo.FiscalPrinter
                 // cover may change state right after this returns.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = sessionContext.Device.CoverOpen;
+                    value = ConcretizationDevice(sessionContext.Device).CoverOpen;
                 });
 
                 return value;

@@ -24,14 +24,14 @@ namespace TorteRo.FiscalPrinter
                 // The session is looked up on the calling thread, before any device access. A
                 // lookup failure therefore reaches the general catch below and is rethrown
                 // unchanged rather than becoming a device fault.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The captured local is read only after this call returns, so the method relies on
                 // the delegate having finished by then. If the worker call were made asynchronous,
                 // the caller would get the initial 0.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetNumTrailerLines();
+                    value = ConcretizationDevice(sessionContext.Device).NumTrailerLines;
 
 
                 });
@@ -63,11 +63,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetNumVatRates();
+                    value = ConcretizationDevice(sessionContext.Device).NumVatRates;
 
 
                 });
@@ -92,11 +92,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetPostLine();
+                    value = ConcretizationDevice(sessionContext.Device).PostLine;
 
 
                 });
@@ -125,11 +125,11 @@ namespace TorteRo.FiscalPrinter
 
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    _device.SetPostLine(PostLine);
+                    ConcretizationDevice(sessionContext.Device).PostLine = PostLine;
 
                 });
             }
@@ -155,15 +155,15 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 PaymentLinesList res = new PaymentLinesList();
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Both Count and the indexer are read inside the delegate so that every device
                     // access stays on the worker thread. The items are copied into a contract
                     // list, so no library collection leaves the worker thread.
-                    for (int i = 0; i < _device.PredefinedPaymentLines.Count; i++)
-                        res.Add(_device.PredefinedPaymentLines[i]);
+                    for (int i = 0; i < ConcretizationDevice(sessionContext.Device).PredefinedPaymentLines.Count; i++)
+                        res.Add(ConcretizationDevice(sessionContext.Device).PredefinedPaymentLines[i]);
 
                 });
 
@@ -187,11 +187,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetPreLine();
+                    value = ConcretizationDevice(sessionContext.Device).PreLine;
 
 
                 });
@@ -219,11 +219,11 @@ namespace TorteRo.FiscalPrinter
 
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    _device.SetPreLine(PreLine);
+                    ConcretizationDevice(sessionContext.Device).PreLine = PreLine;
 
                 });
             }
@@ -247,7 +247,7 @@ namespace TorteRo.FiscalPrinter
                 // This starting value is returned only if the delegate did not assign one. The
                 // real state always comes from the device.
                 FiscalPrinterState value = FiscalPrinterState.FixedOutput;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
@@ -255,7 +255,7 @@ namespace TorteRo.FiscalPrinter
                     // relies on the two enums sharing underlying values. A device value with no
                     // contract member passes through as an undefined enum value and is not
                     // rejected.
-                    value = (FiscalPrinterState)_device.PrinterState;
+                    value = (FiscalPrinterState)ConcretizationDevice(sessionContext.Device).PrinterState;
 
 
                 });
@@ -280,11 +280,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetQuantityDecimalPlaces();
+                    value = ConcretizationDevice(sessionContext.Device).QuantityDecimalPlaces;
 
 
                 });
@@ -309,11 +309,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetQuantityLength();
+                    value = ConcretizationDevice(sessionContext.Device).QuantityLength;
 
 
                 });
@@ -342,11 +342,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetRecEmpty();
+                    value = ConcretizationDevice(sessionContext.Device).RecEmpty;
 
 
                 });
@@ -371,11 +371,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetRecNearEnd();
+                    value = ConcretizationDevice(sessionContext.Device).RecNearEnd;
 
 
                 });
@@ -404,11 +404,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetRemainingFiscalMemory();
+                    value = ConcretizationDevice(sessionContext.Device).RemainingFiscalMemory;
 
 
                 });
@@ -433,11 +433,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string value = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetReservedWord();
+                    value = ConcretizationDevice(sessionContext.Device).ReservedWord;
 
 
                 });
@@ -462,11 +462,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetSlpEmpty();
+                    value = ConcretizationDevice(sessionContext.Device).SlpEmpty;
 
 
                 });
@@ -491,11 +491,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetSlpNearEnd();
+                    value = ConcretizationDevice(sessionContext.Device).SlpNearEnd;
 
 
                 });
@@ -520,13 +520,13 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 FiscalSlipSelection value = default(FiscalSlipSelection);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // Slip selection crosses from the library enum to the contract enum by numeric
                     // cast, and relies on matching values in the same way as the printer state.
-                    value = (FiscalSlipSelection)_device.SlipSelection;
+                    value = (FiscalSlipSelection)ConcretizationDevice(sessionContext.Device).SlipSelection;
 
 
                 });
@@ -556,13 +556,13 @@ namespace TorteRo.FiscalPrinter
 
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The setter runs on the worker thread so that the property write follows any
                     // earlier calls queued for this session.
-                    _device.SlipSelection = (Microsoft.PointOfService.FiscalSlipSelection)SlipSelection;
+                    ConcretizationDevice(sessionContext.Device).SlipSelection = (Microsoft.PointOfService.FiscalSlipSelection)SlipSelection;
 
                 });
             }
@@ -584,13 +584,13 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 FiscalTotalizerType value = default(FiscalTotalizerType);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The totalizer type is cast by number between the library and contract enums,
                     // as with the printer state.
-                    value = (FiscalTotalizerType)_device.TotalizerType;
+                    value = (FiscalTotalizerType)ConcretizationDevice(sessionContext.Device).TotalizerType;
 
 
                 });
@@ -619,13 +619,13 @@ namespace TorteRo.FiscalPrinter
 
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // The totalizer type is written on the worker thread, in the same way as slip
                     // selection.
-                    _device.TotalizerType = (Microsoft.PointOfService.FiscalTotalizerType)TotalizerType;
+                    ConcretizationDevice(sessionContext.Device).TotalizerType = (Microsoft.PointOfService.FiscalTotalizerType)TotalizerType;
 
                 });
             }
@@ -651,11 +651,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.GetTrainingModeActive();
+                    value = ConcretizationDevice(sessionContext.Device).TrainingModeActive;
 
 
                 });
@@ -685,13 +685,13 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 PowerReporting value = default(PowerReporting);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // This is a numeric enum cast that relies on the two definitions sharing
                     // values.
-                    value = (PowerReporting)_device.CapPowerReporting;
+                    value = (PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
 
 
                 });
@@ -720,11 +720,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = _device.CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
 
 
                 });

@@ -42,15 +42,14 @@ namespace TorteRo.FiscalPrinter
                 // value the delegate wrote, because ret is read only after ExecuteOnWorkerThread
                 // returns.
                 bool ret = false;
-                // The cast assumes every session stored by this provider is a
-                // WSPOSISessionContextFiscalPrinter. Any other context type throws
-                // InvalidCastException, which goes through the general catch below.
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                // An unknown ConsumerID fails in this lookup, which goes through the general catch
+                // below.
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // The device object is only touched inside a delegate run on the session's worker
                 // thread, never directly on the WCF request thread. New device calls should be
                 // added the same way.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.CapUpdateStatistics; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics; }
                     );
                 return ret;
             }
@@ -97,9 +96,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string ret = null;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.CheckHealthText; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).CheckHealthText; }
                     );
                 return ret;
             }
@@ -139,9 +138,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool ret = false ;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.Claimed; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).Claimed; }
                     );
                 return ret;
             }
@@ -180,9 +179,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool ret = false;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.DeviceEnabled; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).DeviceEnabled; }
                     );
                 return ret;
             }
@@ -217,9 +216,9 @@ namespace TorteRo.FiscalPrinter
             // refusal from the device comes back to the caller as a UposException fault.
             try
             {
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { sessionContext.FiscalPrinter.DeviceEnabled = DeviceEnabled; }
+                    delegate() { ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled; }
                     );
             }
             catch (PosControlException ex)
@@ -256,9 +255,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool ret = false ;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.FreezeEvents; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).FreezeEvents; }
                     );
                 return ret;
             }
@@ -302,9 +301,9 @@ namespace TorteRo.FiscalPrinter
             // effect depends on DeviceEnabled at the time, as the remarks above describe.
             try
             {
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { sessionContext.FiscalPrinter.FreezeEvents = FreezeEvents; }
+                    delegate() { ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents; }
                     );
             }
             catch (PosControlException ex)
@@ -342,11 +341,11 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 PowerNotification ret = PowerNotification.Disabled;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // The library's PowerNotify value is mapped to the contract enum through Convert.
                 // Disabled is only the definite-assignment start.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = (PowerNotification)Convert[sessionContext.FiscalPrinter.PowerNotify]; }
+                    delegate() { ret = (PowerNotification)Convert[ConcretizationDevice(sessionContext.Device).PowerNotify]; }
                     );
                 return ret;
             }
@@ -387,11 +386,11 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // The mapping runs the other way here. The contract value goes through Convert and
                 // is then cast to the library's PowerNotification before it is assigned.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { sessionContext.FiscalPrinter.PowerNotify = (Microsoft.PointOfService.PowerNotification)Convert[PowerNotify]; }
+                    delegate() { ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)Convert[PowerNotify]; }
                     );
             }
             catch (PosControlException ex)
@@ -426,12 +425,12 @@ namespace TorteRo.FiscalPrinter
         {
             try
             {
-                // UnkownOnline is only the definite-assignment start. The returned state always
+                // Unknown is only the definite-assignment start. The returned state always
                 // comes from the device, mapped through Convert.
-                PowerState ret = PowerState.UnkownOnline;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                PowerState ret = PowerState.Unknown;
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = (PowerState)Convert[sessionContext.FiscalPrinter.PowerState]; }
+                    delegate() { ret = (PowerState)Convert[ConcretizationDevice(sessionContext.Device).PowerState]; }
                     );
                 return ret;
             }
@@ -470,9 +469,9 @@ namespace TorteRo.FiscalPrinter
                 // Idle is only the definite-assignment start. The device's State is mapped to the
                 // contract's ControlState through Convert.
                 ControlState ret = ControlState.Idle;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = (ControlState)Convert[sessionContext.FiscalPrinter.State]; }
+                    delegate() { ret = (ControlState)Convert[ConcretizationDevice(sessionContext.Device).State]; }
                     );
                 return ret;
             }
@@ -516,9 +515,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool ret = false;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.CapCompareFirmwareVersion; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion; }
                     );
                 return ret;
             }
@@ -556,9 +555,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 bool ret = false;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.CapUpdateFirmware; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware; }
                     );
                 return ret;
             }
@@ -635,9 +634,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string ret = null;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.DeviceServiceDescription; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription; }
                     );
                 return ret;
             }
@@ -674,9 +673,9 @@ namespace TorteRo.FiscalPrinter
             {
                 // The 0.0.0 start value is only for definite assignment.
                 Version ret = new Version(0, 0, 0);
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.DeviceServiceVersion; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion; }
                     );
                 return new UposVersion()
                     {
@@ -717,9 +716,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string ret = null;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.PhysicalDeviceDescription; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).DeviceDescription; }
                     );
                 return ret;
             }
@@ -757,9 +756,9 @@ namespace TorteRo.FiscalPrinter
             try
             {
                 string ret = null;
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { ret = sessionContext.FiscalPrinter.PhysicalDeviceName; }
+                    delegate() { ret = ConcretizationDevice(sessionContext.Device).DeviceName; }
                     );
                 return ret;
             }
@@ -830,7 +829,7 @@ namespace TorteRo.FiscalPrinter
 
                             // A session that was removed after the id list was taken throws
                             // KeyNotFoundException here, and that session is skipped.
-                            WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)GetSessionContext(id);
+                            ISessionContext sessionContext = GetSessionContext(id);
 
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(
                                 delegate()
@@ -838,7 +837,7 @@ namespace TorteRo.FiscalPrinter
                                     // Claimed is read through each session's own context on that
                                     // session's worker thread. The first session reporting true
                                     // wins, and later sessions are not checked.
-                                    if (sessionContext.FiscalPrinter.Claimed)
+                                    if (ConcretizationDevice(sessionContext.Device).Claimed)
                                     { 
                                         claimedConsumerID = id;
                                     }
@@ -986,19 +985,23 @@ namespace TorteRo.FiscalPrinter
         /// <exception cref="FaultException{T}">When the UnifiedPOS exception is thrown.</exception>
         public virtual void OpenDevice(string ConsumerID)
         {
-            // Open is skipped when the device already reports DeviceEnabled. A call on an enabled
-            // device therefore does nothing and raises no error.
             try
             {
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate()
                     {
-                        // The check and the Open run in the same delegate on the session's worker
-                        // thread, not as two separate calls from the request thread.
-                        if (!sessionContext.FiscalPrinter.DeviceEnabled)
-                            sessionContext.FiscalPrinter.Open();
+                        // The device is created for the session, opened, and its events are
+                        // handed to the session context, which raises them to this core; all of
+                        // it runs in one delegate on the session's worker thread.
+                        base.OpenDeviceInSessionContext(sessionContext, "FiscalPrinter", sessionContext.DeviceName);
+                        Microsoft.PointOfService.FiscalPrinter device = ConcretizationDevice(sessionContext.Device);
+                        device.Open();
+                        device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                        device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                        device.OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                        device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                     }
                     );
             }
@@ -1031,13 +1034,13 @@ namespace TorteRo.FiscalPrinter
         /// <exception cref="FaultException{T}">When the UnifiedPOS exception is thrown.</exception>
         public virtual void CloseDevice(string ConsumerID)
         {
-            // Close runs unconditionally. Whatever the device reports for closing a device that is
-            // not open comes back to the caller as a UposException fault.
+            // DisposeDevice closes the device, unhooks the events OpenDevice hooked and drops it
+            // from the session, so a later OpenDevice creates it afresh.
             try
             {
-                WSPOSISessionContextFiscalPrinter sessionContext = (WSPOSISessionContextFiscalPrinter)base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
-                    delegate() { sessionContext.FiscalPrinter.Close(); }
+                    delegate() { DisposeDevice(sessionContext); }
                     );
             }
             catch (PosControlException ex)

@@ -8,7 +8,6 @@ using System.Threading;
 using Microsoft.PointOfService;
 
 using TorteRo.Common;
-using TorteRo.Common.Utilities;
 
 using UnifiedPOS.FiscalPrinter.V1_3;
 
@@ -62,21 +61,7 @@ namespace TorteRo.FiscalPrinter
 				// sessionContext and the arguments.
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (sessionContext.FiscalPrinter.State != FiscalPrinterState.Simple && sessionContext.FiscalPrinter.State != FiscalPrinterState.Error)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.BeginRemoval(Timeout);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).BeginRemoval(Timeout);
 				});
 				// Presumably blocks until the lambda finishes, since the caller reads results
 				// right after; exceptions from the lambda reach the catch blocks below.
@@ -106,21 +91,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (sessionContext.FiscalPrinter.State != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.BeginTraining();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).BeginTraining();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -148,25 +119,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-                    {
-                        errors.OrErrorCode(ErrorCode.CLAIMED);                        
-                    }
-					else if (sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.ClearError();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).ClearError();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -194,40 +147,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					// PrintNeeded wins over the print-state test, so a pending print reports
-					// EXTENDED with NEEDS_PRINTING rather than ILLEGAL.
-					if (sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.PrintNeeded)
-					{
-						errors.OrErrorCode(ErrorCode.EXTENDED)
-							.OrExtendedErrorCode(ExtendedErrorCode.NEEDS_PRINTING);
-					}
-					else if (sessionContext.FiscalPrinter.PrintState != FiscalPrinterState.Fiscal)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndFiscalDocument();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndFiscalDocument();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -255,39 +175,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					// PrintNeeded is tested first so a pending print reports NEEDS_PRINTING
-					// instead of ILLEGAL.
-					if (sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.PrintNeeded)
-					{
-						errors.OrErrorCode(ErrorCode.EXTENDED)
-							.OrExtendedErrorCode(ExtendedErrorCode.NEEDS_PRINTING);
-					}
-					else if (sessionContext.FiscalPrinter.PrintState != FiscalPrinterState.Fiscal)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndFiscalReceipt(PrintHeader);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndFiscalReceipt(PrintHeader);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -315,24 +203,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndFixedOutput();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndFixedOutput();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -360,29 +231,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndInsertion();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndInsertion();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -410,33 +259,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					else if (sessionContext.FiscalPrinter.State != FiscalPrinterState.InItemList)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndItemList();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndItemList();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -464,28 +287,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndNonfiscal();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndNonFiscal();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -513,21 +315,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (sessionContext.FiscalPrinter.State != FiscalPrinterState.Removal)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndRemoval();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndRemoval();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -555,21 +343,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (sessionContext.FiscalPrinter.State != FiscalPrinterState.Training)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.EndTraining();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).EndTraining();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -601,32 +375,9 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					// OptArgs is passed as an out argument, so the value the caller sent is
-					// overwritten by the device and never read, and whatever comes back is not
-					// returned to the client.
-					value = sessionContext.FiscalPrinter.GetData((Microsoft.PointOfService.FiscalData)(Int32)DataItem, out OptArgs);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					// The data item is passed across by its integer value, so the contract enum and
+					// the POS for .NET enum must keep the same numbering.
+					value = ConcretizationDevice(sessionContext.Device).GetData((Microsoft.PointOfService.FiscalData)(Int32)DataItem, OptArgs);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 
@@ -667,29 +418,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					value = sessionContext.FiscalPrinter.Date;
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					value = ConcretizationDevice(sessionContext.Device).GetDate();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 
@@ -723,31 +452,9 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
 					// The totalizer is passed across by its integer value, so the contract enum
 					// and the POS for .NET enum must keep the same numbering.
-					value = sessionContext.FiscalPrinter.GetTotalizer(VatID, (Microsoft.PointOfService.FiscalTotalizer)(int)OptArgs);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					value = ConcretizationDevice(sessionContext.Device).GetTotalizer(VatID, (Microsoft.PointOfService.FiscalTotalizer)(int)OptArgs);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 
@@ -780,29 +487,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					value = sessionContext.FiscalPrinter.GetVatEntry(VatID, OptArgs);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					value = ConcretizationDevice(sessionContext.Device).GetVatEntry(VatID, OptArgs);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 
@@ -833,29 +518,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.PrintDuplicateReceipt();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintDuplicateReceipt();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -883,45 +546,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.PrintNeeded)
-					{
-						errors.OrErrorCode(ErrorCode.EXTENDED)
-							.OrExtendedErrorCode(ExtendedErrorCode.NEEDS_PRINTING);
-					}
-					else if (sessionContext.FiscalPrinter.PrintState != FiscalPrinterState.Fiscal)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					else if ((sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple && sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Error) 
-						|| ((sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.Error) 
-						&& ((sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_COVER_OPEN) && (sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_EJ) 
-							&& (sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_EJ_NEAR_END) && (sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_EJ_NEAR_END))))
-					{
-						// With ErrorState Error, a result code of RC_COVER_OPEN, RC_EJ or
-						// RC_EJ_NEAR_END lets the line print anyway; any other Error code, or an
-						// ErrorState other than Simple or Error, blocks it with the converted UPOS
-						// code.
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.PrintFiscalDocumentLine(DocumentLine);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintFiscalDocumentLine(DocumentLine);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -949,33 +574,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					else if (sessionContext.FiscalPrinter.State != FiscalPrinterState.FixedOutput)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.PrintFixedOutput(DocumentType, LineNumber, Data);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintFixedOutput(DocumentType, LineNumber, Data);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -1003,30 +602,9 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
 					// The station is cast by its integer value, so both station enums must agree
 					// numerically.
-					sessionContext.FiscalPrinter.PrintNormal((Microsoft.PointOfService.FiscalPrinterStation)(int)Station, Data);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintNormal((Microsoft.PointOfService.FiscalPrinterStations)(int)Station, Data);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -1054,29 +632,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.PrintPeriodicTotalsReport(Date1, Date2);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintPeriodicTotalsReport(Date1, Date2);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -1104,29 +660,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-					errors.IsPreCheck = true;
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					else if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					else if (sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple)
-					{
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.PrintPowerLossReport();
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintPowerLossReport();
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}
@@ -1154,46 +688,7 @@ namespace TorteRo.FiscalPrinter
 
 				WorkerThreadHolder.TargetMethod targetMethod = new WorkerThreadHolder.TargetMethod(() =>
 				{
-					ErrorProcessing errors = new ErrorProcessing();
-
-					// 事前准备错误处理
-					if (!sessionContext.Device.ClaimedDevice)
-					{
-						errors.OrErrorCode(ErrorCode.CLAIMED);
-					}
-					if (!sessionContext.FiscalPrinter.Device.DeviceEnabled)
-					{
-						errors.OrErrorCode(ErrorCode.DISABLED);
-					}
-					// PrintNeeded is tested first, so a pending print is reported as
-					// NEEDS_PRINTING even outside fiscal print state.
-					if (sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.PrintNeeded)
-					{
-						errors.OrErrorCode(ErrorCode.EXTENDED)
-							.OrExtendedErrorCode(ExtendedErrorCode.NEEDS_PRINTING);
-					}
-					else if (sessionContext.FiscalPrinter.PrintState != FiscalPrinterState.Fiscal)
-					{
-						errors.OrErrorCode(ErrorCode.ILLEGAL);
-					}
-					else if ((sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Simple && sessionContext.FiscalPrinter.ErrorState != FiscalPrinterState.Error) 
-						|| ((sessionContext.FiscalPrinter.ErrorState == FiscalPrinterState.Error)
-						&& ((sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_COVER_OPEN) && (sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_EJ)
-							&& (sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_EJ_NEAR_END) && (sessionContext.FiscalPrinter.ResultCode != ErrorString.RC_EJ_NEAR_END))))
-					{
-						// With ErrorState Error, a result code of RC_COVER_OPEN, RC_EJ or
-						// RC_EJ_NEAR_END does not block the cash line; any other Error code, or an
-						// ErrorState other than Simple or Error, is reported through the converted
-						// UPOS code.
-						errors.OrErrorCode(Common.ErrorStringConvert.ConvertToUposErrorCode(sessionContext.FiscalPrinter.ResultCode));
-					}
-					errors.ExecutePreCheckErrorProcessing();
-
-					sessionContext.FiscalPrinter.PrintRecCash(Amount);
-
-					// 副作用之后的错误处理
-					errors = new ErrorProcessing();
-					errors.ExecutePostErrorProcessing();
+					ConcretizationDevice(sessionContext.Device).PrintRecCash(Amount);
 				});
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod);
 			}

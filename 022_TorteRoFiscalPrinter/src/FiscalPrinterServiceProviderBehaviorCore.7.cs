@@ -34,7 +34,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // Price, quantity, VAT index and unit data are forwarded without conversion,
                     // so units and scaling follow whatever the device expects.
-                    OposDevice.PrintRecItem(Description, Price, Quantity, VatInfo, UnitPrice, UnitName);
+                    ConcretizationDevice(sessionContext.Device).PrintRecItem(Description, Price, Quantity, VatInfo, UnitPrice, UnitName);
                 });
             }
             catch (PosControlException e)
@@ -76,7 +76,7 @@ namespace TorteRo.FiscalPrinter
                     // Its members must keep the same numbers as the device's adjustment constants,
                     // and a value outside the enum still reaches the device, which then decides
                     // whether to reject it.
-                    OposDevice.PrintRecItemAdjustment((int)AdjustmentType, Description, Amount, VatInfo);
+                    ConcretizationDevice(sessionContext.Device).PrintRecItemAdjustment((Microsoft.PointOfService.FiscalAdjustment)(int)AdjustmentType, Description, Amount, VatInfo);
                 });
             }
             catch (PosControlException e)
@@ -108,7 +108,7 @@ namespace TorteRo.FiscalPrinter
                     // Same numeric enum cast as PrintRecItemAdjustment. The void must use the same
                     // type, amount and VAT as the adjustment it cancels, because this layer does
                     // no matching itself.
-                    OposDevice.PrintRecItemAdjustmentVoid((int)AdjustmentType, Description, Amount, VatInfo);
+                    ConcretizationDevice(sessionContext.Device).PrintRecItemAdjustmentVoid((Microsoft.PointOfService.FiscalAdjustment)(int)AdjustmentType, Description, Amount, VatInfo);
                 });
             }
             catch (PosControlException e)
@@ -140,7 +140,7 @@ namespace TorteRo.FiscalPrinter
                     // The fuel item adds SpecialTax and SpecialTaxName to the normal item fields.
                     // All values reach the device unchanged, because this layer does no rounding
                     // or validation.
-                    OposDevice.PrintRecItemFuel(Description, Price, Quantity, VatInfo, UnitPrice, UnitName, SpecialTax, SpecialTaxName);
+                    ConcretizationDevice(sessionContext.Device).PrintRecItemFuel(Description, Price, Quantity, VatInfo, UnitPrice, UnitName, SpecialTax, SpecialTaxName);
                 });
             }
             catch (PosControlException e)
@@ -171,7 +171,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The fuel void takes fewer fields than the fuel item (no quantity, unit price
                     // or unit name). The device is left to match it against the earlier item.
-                    OposDevice.PrintRecItemFuelVoid(Description, Price, VatInfo, SpecialTax);
+                    ConcretizationDevice(sessionContext.Device).PrintRecItemFuelVoid(Description, Price, VatInfo, SpecialTax);
                 });
             }
             catch (PosControlException e)
@@ -202,7 +202,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The values are forwarded as given. The device, not this layer, decides
                     // whether they match an item already printed.
-                    OposDevice.PrintRecItemVoid(Description, Price, Quantity, VatInfo, UnitPrice, UnitName);
+                    ConcretizationDevice(sessionContext.Device).PrintRecItemVoid(Description, Price, Quantity, VatInfo, UnitPrice, UnitName);
                 });
             }
             catch (PosControlException e)
@@ -233,7 +233,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The message text goes to the device unchanged, including empty or null
                     // values.
-                    OposDevice.PrintRecMessage(Message);
+                    ConcretizationDevice(sessionContext.Device).PrintRecMessage(Message);
                 });
             }
             catch (PosControlException e)
@@ -264,7 +264,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The amount is passed as is, and any sign or range rules are left to the
                     // device.
-                    OposDevice.PrintRecNotPaid(Description, Amount);
+                    ConcretizationDevice(sessionContext.Device).PrintRecNotPaid(Description, Amount);
                 });
             }
             catch (PosControlException e)
@@ -293,19 +293,19 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    // The Vats are copied into an int array because the device call takes int[]
-                    // and not the service list type. The copy runs on the worker thread. If
-                    // VatAdjustments or its Vats is null, the loop throws, and the general catch
-                    // logs and rethrows that error instead of a device fault. An empty list passes
-                    // an empty array to the device.
-                    List<int> p2 = new List<int>();
-                    foreach (var p in VatAdjustments.Vats)
+                    // The VAT entries are copied into POS for .NET VatInfo values because the
+                    // device call takes those and not the service list type. The copy runs on the
+                    // worker thread. If VatAdjustments is null, the loop throws, and the general
+                    // catch logs and rethrows that error instead of a device fault. An empty list
+                    // passes an empty array to the device.
+                    List<Microsoft.PointOfService.VatInfo> p2 = new List<Microsoft.PointOfService.VatInfo>();
+                    foreach (var p in VatAdjustments)
                     {
-                        p2.Add(p);
+                        p2.Add(new Microsoft.PointOfService.VatInfo(p.ID, p.Amount));
                     }
                     // The package adjustment type is a different enum (FiscalAdjustmentType) from
                     // the item adjustments, and it is also cast straight to int with no check.
-                    OposDevice.PrintRecPackageAdjustment((int)AdjustmentType, Description, p2.ToArray());
+                    ConcretizationDevice(sessionContext.Device).PrintRecPackageAdjustment((Microsoft.PointOfService.FiscalAdjustmentType)(int)AdjustmentType, Description, p2.ToArray());
                 });
             }
             catch (PosControlException e)
@@ -334,17 +334,18 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);//セッション情報取得
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    // Same copy as in PrintRecPackageAdjustment: the list is turned into the int[]
-                    // the device expects. A null list fails here and surfaces through the general
-                    // catch, and an empty list reaches the device as an empty array.
-                    List<int> p1 = new List<int>();
-                    foreach (var p in VatAdjustments.Vats)
+                    // Same copy as in PrintRecPackageAdjustment: the list is turned into the
+                    // VatInfo values the device expects. A null list fails here and surfaces
+                    // through the general catch, and an empty list reaches the device as an empty
+                    // array.
+                    List<Microsoft.PointOfService.VatInfo> p1 = new List<Microsoft.PointOfService.VatInfo>();
+                    foreach (var p in VatAdjustments)
                     {
-                        p1.Add(p);
+                        p1.Add(new Microsoft.PointOfService.VatInfo(p.ID, p.Amount));
                     }
                     // Unlike the package adjustment, the void has no description. Only the type
                     // and the VAT list reach the device.
-                    OposDevice.PrintRecPackageAdjustVoid((int)AdjustmentType, p1.ToArray());
+                    ConcretizationDevice(sessionContext.Device).PrintRecPackageAdjustVoid((Microsoft.PointOfService.FiscalAdjustmentType)(int)AdjustmentType, p1.ToArray());
                 });
             }
             catch (PosControlException e)
@@ -374,7 +375,7 @@ namespace TorteRo.FiscalPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // The refund amount and VAT index go to the device unchanged.
-                    OposDevice.PrintRecRefund(Description, Amount, VatInfo);
+                    ConcretizationDevice(sessionContext.Device).PrintRecRefund(Description, Amount, VatInfo);
                 });
             }
             catch (PosControlException e)
@@ -405,7 +406,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The refund void takes the same arguments as PrintRecRefund, so a caller can
                     // repeat the original values.
-                    OposDevice.PrintRecRefundVoid(Description, Amount, VatInfo);
+                    ConcretizationDevice(sessionContext.Device).PrintRecRefundVoid(Description, Amount, VatInfo);
                 });
             }
             catch (PosControlException e)
@@ -436,7 +437,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The subtotal amount goes to the device unchanged. Whether it must match the
                     // printer's own running total is left to the device.
-                    OposDevice.PrintRecSubtotal(Amount);
+                    ConcretizationDevice(sessionContext.Device).PrintRecSubtotal(Amount);
                 });
             }
             catch (PosControlException e)
@@ -467,7 +468,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The subtotal adjustment enum is cast to int just like the item adjustments,
                     // so its values must match the same device constants.
-                    OposDevice.PrintRecSubtotalAdjustment((int)AdjustmentType, Description, Amount);
+                    ConcretizationDevice(sessionContext.Device).PrintRecSubtotalAdjustment((Microsoft.PointOfService.FiscalAdjustment)(int)AdjustmentType, Description, Amount);
                 });
             }
             catch (PosControlException e)
@@ -498,7 +499,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // No description is sent when voiding a subtotal adjustment. Type and amount
                     // are passed through unchanged.
-                    OposDevice.PrintRecSubtotalAdjustVoid((int)AdjustmentType, Amount);
+                    ConcretizationDevice(sessionContext.Device).PrintRecSubtotalAdjustVoid((Microsoft.PointOfService.FiscalAdjustment)(int)AdjustmentType, Amount);
                 });
             }
             catch (PosControlException e)
@@ -528,7 +529,7 @@ namespace TorteRo.FiscalPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // TaxID is sent as given, with no formatting or length check here.
-                    OposDevice.PrintRecTaxID(TaxID);
+                    ConcretizationDevice(sessionContext.Device).PrintRecTaxId(TaxID);
                 });
             }
             catch (PosControlException e)
@@ -560,7 +561,7 @@ namespace TorteRo.FiscalPrinter
                     // The argument order is Total, Payment, Description. Total and Payment are
                     // both decimals, so swapping them still compiles but sends the wrong amounts
                     // to the printer.
-                    OposDevice.PrintRecTotal(Total, Payment, Description);
+                    ConcretizationDevice(sessionContext.Device).PrintRecTotal(Total, Payment, Description);
                 });
             }
             catch (PosControlException e)
@@ -590,7 +591,7 @@ namespace TorteRo.FiscalPrinter
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // Description is the only argument passed when the whole receipt is voided.
-                    OposDevice.PrintRecVoid(Description);
+                    ConcretizationDevice(sessionContext.Device).PrintRecVoid(Description);
                 });
             }
             catch (PosControlException e)
@@ -621,7 +622,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // The report type is cast to int. StartNum and EndNum are passed as strings
                     // without parsing, so their format and range are checked only by the device.
-                    OposDevice.PrintReport((int)ReportType, StartNum, EndNum);
+                    ConcretizationDevice(sessionContext.Device).PrintReport((Microsoft.PointOfService.ReportType)(int)ReportType, StartNum, EndNum);
                 });
             }
             catch (PosControlException e)
@@ -652,7 +653,7 @@ namespace TorteRo.FiscalPrinter
                 {
                     // Takes no arguments beyond the session. Any device state error comes back as
                     // a mapped fault like the other calls.
-                    OposDevice.PrintXReport();
+                    ConcretizationDevice(sessionContext.Device).PrintXReport();
                 });
             }
             catch (PosControlException e)

@@ -7,7 +7,6 @@ namespace TorteRo.FiscalPrinter
     using System.Threading;
     using Microsoft.PointOfService;
     using TorteRo.Common;
-    using TorteRo.Common.Diagnostics;
     using UnifiedPOS.FiscalPrinter.V1_3;
     
     public partial class FiscalPrinterServiceProviderBehaviorCore
@@ -25,7 +24,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.12 PrintZReport*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // Device calls go through the session's own worker thread rather than the WCF
                 // request thread, so requests for one device run one after another.
@@ -34,6 +33,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.12 PrintZReport ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).PrintZReport();
                         }  
                     });
             }
@@ -69,7 +69,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.13 ResetPrinter*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the device worker thread bound to this consumer's session.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -77,6 +77,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.13 ResetPrinter ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).ResetPrinter();
                         }  
                     });
             }
@@ -105,7 +106,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.14 SetCurrency*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -113,6 +114,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.14 SetCurrency ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetCurrency((Microsoft.PointOfService.FiscalCurrency)Convert[NewCurrency]);
                         }  
                     });
             }
@@ -140,7 +142,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.15 SetDate*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -148,6 +150,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.15 SetDate ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetDate(Date);
                         }  
                     });
             }
@@ -174,7 +177,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.16 SetHeaderLine*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -182,6 +185,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.16 SetHeaderLine ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetHeaderLine(LineNumber, Text, DoubleWidth);
                         }  
                     });
             }
@@ -207,7 +211,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.17 SetPOSID*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -215,6 +219,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.17 SetPOSID ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetPosId(POSID, CashierID);
                         }  
                     });
             }
@@ -240,7 +245,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.18 SetStoreFiscalID*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -248,6 +253,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.18 SetStoreFiscalID ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetStoreFiscalId(ID);
                         }  
                     });
             }
@@ -273,7 +279,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.19 SetTrailerLine*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -281,6 +287,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.19 SetTrailerLine ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetTrailerLine(LineNumber, Text, DoubleWidth);
                         }  
                     });
             }
@@ -306,7 +313,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.20 SetVatTable*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -314,6 +321,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.20 SetVatTable ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetVatTable();
                         }  
                     });
             }
@@ -339,7 +347,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.21 SetVatValue*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -347,6 +355,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.21 SetVatValue ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).SetVatValue(VatID, VatValue);
                         }  
                     });
             }
@@ -372,7 +381,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.22 VerifyItem*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -380,6 +389,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.22 VerifyItem ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).VerifyItem(ItemName, VatID);
                         }  
                     });
             }
@@ -406,7 +416,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.23 PrintRecItemRefund*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -414,6 +424,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.23 PrintRecItemRefund ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).PrintRecItemRefund(Description, Amount, Quantity, VatInfo, UnitAmount, UnitName);
                         }  
                     });
             }
@@ -439,7 +450,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.1.24 PrintRecItemRefundVoid*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -447,6 +458,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.1.24 PrintRecItemRefundVoid ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).PrintRecItemRefundVoid(Description, Amount, Quantity, VatInfo, UnitAmount, UnitName);
                         }  
                     });
             }
@@ -472,7 +484,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.5 ClearOutput*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -480,6 +492,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.5 ClearOutput ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).ClearOutput();
                         }  
                     });
             }
@@ -505,7 +518,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.6 BeginFiscalDocument*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -513,6 +526,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.6 BeginFiscalDocument ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).BeginFiscalDocument(DocumentAmount);
                         }  
                     });
             }
@@ -538,7 +552,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.7 BeginFiscalReceipt*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -546,6 +560,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.7 BeginFiscalReceipt ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).BeginFiscalReceipt(PrintHeader);
                         }  
                     });
             }
@@ -571,7 +586,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.8 BeginFixedOutput*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -579,6 +594,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.8 BeginFixedOutput ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).BeginFixedOutput((Microsoft.PointOfService.FiscalReceiptStation)Convert[Station], DocumentType);
                         }  
                     });
             }
@@ -604,7 +620,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.9 BeginInsertion*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -612,6 +628,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.9 BeginInsertion ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).BeginInsertion(Timeout);
                         }  
                     });
             }
@@ -637,7 +654,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.10 BeginItemList*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -645,6 +662,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.10 BeginItemList ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).BeginItemList(VatID);
                         }  
                     });
             }
@@ -670,7 +688,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.11 BeginNonFiscal*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -678,6 +696,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.11 BeginNonFiscal ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).BeginNonFiscal();
                         }  
                     });
             }
@@ -703,7 +722,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.2.12 CheckHealth*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -711,6 +730,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.2.12 CheckHealth ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]);
                         }  
                     });
             }
@@ -736,7 +756,7 @@ namespace TorteRo.FiscalPrinter
             {
 /*V1.3 11.3.3.2 Claim*/
                 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // This runs on the session's device worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -744,6 +764,7 @@ namespace TorteRo.FiscalPrinter
                     {
 /*V1.3 11.3.3.2 Claim ExecuteOnWorkerThread*/
                         {
+                            ConcretizationDevice(sessionContext.Device).Claim(Timeout);
                         }  
                     });
             }

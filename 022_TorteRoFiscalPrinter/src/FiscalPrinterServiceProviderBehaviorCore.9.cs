@@ -83,7 +83,7 @@ namespace TorteRo.FiscalPrinter
 					// otherwise and that reaches the client as an unmapped exception. The object
 					// is converted from ARTS binary using the session's legacy and code page
 					// settings before the device sees it.
-					value = sessionContext.Device.DirectIO(Command, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
 				});
 				
 				// The returned Object goes through the reverse conversion with the same session
@@ -134,7 +134,7 @@ namespace TorteRo.FiscalPrinter
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() 
 				{
-					sessionContext.Device.Release();
+					ConcretizationDevice(sessionContext.Device).Release();
 				});
 
 				#endregion
@@ -180,9 +180,41 @@ namespace TorteRo.FiscalPrinter
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() 
 				{
-					// StatisticsBuffer must not be null, and only its StatisticName is passed to
-					// the device.
-					sessionContext.Device.ResetStatistics(StatisticsBuffer.StatisticName);
+					// StatisticsBuffer must not be null. Its names pick the device call: none
+					// resets all statistics, a lone "", "M_" or "U_" a whole category, any other
+					// single name that statistic, and two or more names that list.
+					Microsoft.PointOfService.FiscalPrinter posDev = ConcretizationDevice(sessionContext.Device);
+					System.Collections.Generic.List<string> tmpList = new System.Collections.Generic.List<string>();
+					foreach (WSPOS_TYPE_1_3.Statistic tmp in StatisticsBuffer)
+					{
+						tmpList.Add(tmp.Name);
+					}
+					switch (tmpList.Count)
+					{
+						case 0:
+							posDev.ResetStatistics();
+							break;
+						case 1:
+							switch (tmpList[0])
+							{
+								case "":
+									posDev.ResetStatistics(StatisticCategories.All);
+									break;
+								case "M_":
+									posDev.ResetStatistics(StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									posDev.ResetStatistics(StatisticCategories.Upos);
+									break;
+								default:
+									posDev.ResetStatistic(tmpList[0]);
+									break;
+							}
+							break;
+						default:
+							posDev.ResetStatistics(tmpList.ToArray());
+							break;
+					}
 				});
 
 				#endregion
@@ -232,9 +264,41 @@ namespace TorteRo.FiscalPrinter
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() 
 				{
-					// Declared outside the delegate so the statistics text set on the worker
-					// thread can be returned.
-					res = sessionContext.Device.RetrieveStatistics(StatisticsBuffer.StatisticName);
+					// res is declared outside the delegate so the statistics text set on the
+					// worker thread can be returned. The names pick the device call as in
+					// ResetStatistics.
+					Microsoft.PointOfService.FiscalPrinter posDev = ConcretizationDevice(sessionContext.Device);
+					System.Collections.Generic.List<string> tmpList = new System.Collections.Generic.List<string>();
+					foreach (WSPOS_TYPE_1_3.Statistic tmp in StatisticsBuffer)
+					{
+						tmpList.Add(tmp.Name);
+					}
+					switch (tmpList.Count)
+					{
+						case 0:
+							res = posDev.RetrieveStatistics();
+							break;
+						case 1:
+							switch (tmpList[0])
+							{
+								case "":
+									res = posDev.RetrieveStatistics(StatisticCategories.All);
+									break;
+								case "M_":
+									res = posDev.RetrieveStatistics(StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									res = posDev.RetrieveStatistics(StatisticCategories.Upos);
+									break;
+								default:
+									res = posDev.RetrieveStatistic(tmpList[0]);
+									break;
+							}
+							break;
+						default:
+							res = posDev.RetrieveStatistics(tmpList.ToArray());
+							break;
+					}
 				});
 
 				return res;
@@ -282,7 +346,39 @@ namespace TorteRo.FiscalPrinter
 
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() 
 				{
-					sessionContext.Device.UpdateStatistics(StatisticsBuffer.StatisticName);
+					// Each entry becomes a name/value pair, values passed through unconverted. A
+					// lone "", "M_" or "U_" entry sets its value on a whole category, any other
+					// single name that statistic; other lists go to the array overload.
+					Microsoft.PointOfService.FiscalPrinter posDev = ConcretizationDevice(sessionContext.Device);
+					System.Collections.Generic.List<Microsoft.PointOfService.Statistic> tmpList = new System.Collections.Generic.List<Microsoft.PointOfService.Statistic>();
+					foreach (WSPOS_TYPE_1_3.Statistic tmp in StatisticsBuffer)
+					{
+						tmpList.Add(new Microsoft.PointOfService.Statistic(tmp.Name, tmp.Value));
+					}
+					switch (tmpList.Count)
+					{
+						case 1:
+							Microsoft.PointOfService.Statistic single = tmpList[0];
+							switch (single.Name)
+							{
+								case "":
+									posDev.UpdateStatistics(StatisticCategories.All, single.Value);
+									break;
+								case "M_":
+									posDev.UpdateStatistics(StatisticCategories.Manufacturer, single.Value);
+									break;
+								case "U_":
+									posDev.UpdateStatistics(StatisticCategories.Upos, single.Value);
+									break;
+								default:
+									posDev.UpdateStatistic(single.Name, single.Value);
+									break;
+							}
+							break;
+						default:
+							posDev.UpdateStatistics(tmpList.ToArray());
+							break;
+					}
 				});
 				
 				#endregion
@@ -349,7 +445,7 @@ namespace TorteRo.FiscalPrinter
 						{
                             // A plain numeric cast, which depends on the device's comparison
                             // values lining up with enumUPOSResult.
-                            result = (enumUPOSResult) sessionContext.Device.CompareFirmware(tempFileName);
+                            result = (enumUPOSResult) ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(tempFileName);
 						});
 					});
 				return result;
@@ -407,9 +503,13 @@ namespace TorteRo.FiscalPrinter
 
 					sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() 
 					{
+                        // The temporary file is kept for the update and deleted when the device is
+                        // closed.
+                        sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(tempFileName);
+
                         // The call only starts the download, and completion reaches clients later
                         // as a StatusUpdate event.
-                        sessionContext.Device.UpdateFirmware(tempFileName);
+                        ConcretizationDevice(sessionContext.Device).UpdateFirmware(tempFileName);
 					});
 				};
 
@@ -527,23 +627,11 @@ namespace TorteRo.FiscalPrinter
 					
 					if (sessionContext.ConsumerEventPort != null)
 					{
+						// The event is pushed to the consumer's FiscalPrinterEvents endpoint, which
+						// answers with the Data and Object handed back to the device.
 						thread = new Thread(delegate()
 						{
-							sessionContext.DeviceEventArgs = e;
-							sessionContext.DeviceEventHappened.Signal();
-
-							// On timeout, e keeps the values the device sent. On a response, Data
-							// and Object are replaced with the client's values, and Object is
-							// converted from ARTS binary.
-							if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
-							{
-								// The "as" cast gives null when the stored response is not
-								// DirectIOData. The exception from the next line is then caught
-								// and logged, and e is left unchanged.
-								WSPOS_TYPE_1_3.DirectIOData result = sessionContext.DeviceEventResponse as WSPOS_TYPE_1_3.DirectIOData;
-								e.Data = result.Data;
-								e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)result.Obj);
-							}
+							PushDirectIOEvent(sessionContext, e);
 						});
 						thread.Start();
 						thread.Join();
@@ -553,9 +641,14 @@ namespace TorteRo.FiscalPrinter
 						sessionContext.DeviceEventArgs = e;
 						sessionContext.DeviceEventHappened.Signal();
 						
+						// On timeout, e keeps the values the device sent. On a response, Data and
+						// Object are replaced with the client's values, and Object is converted
+						// from ARTS binary.
 						if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
 						{
-							// Same response handling as the callback branch above.
+							// The "as" cast gives null when the stored response is not
+							// DirectIOData. The exception from the next line is then caught and
+							// logged, and e is left unchanged.
 							WSPOS_TYPE_1_3.DirectIOData result = sessionContext.DeviceEventResponse as WSPOS_TYPE_1_3.DirectIOData;
 							e.Data = result.Data;
 							e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)result.Obj);
@@ -596,27 +689,11 @@ namespace TorteRo.FiscalPrinter
 					
 					if (sessionContext.ConsumerEventPort != null)
 					{
+						// The event is pushed to the consumer's FiscalPrinterEvents endpoint, whose
+						// answer becomes the device's ErrorResponse.
 						thread = new Thread(delegate()
 						{
-							sessionContext.DeviceEventArgs = e;
-							sessionContext.DeviceEventHappened.Signal();
-
-							if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
-							{
-								// Direct cast, so a response of another type throws
-								// InvalidCastException. That exception is logged below, and the
-								// device's own ErrorResponse is left in e.
-								WSPOS_TYPE_1_3.ErrorResponse errorResponse = (WSPOS_TYPE_1_3.ErrorResponse)sessionContext.DeviceEventResponse;
-
-								e.ErrorResponse = (ErrorResponse)EventConvert[errorResponse];
-							}
-							else
-							{
-								// If there is no answer within EventResponseTimeout, the device is
-								// told Clear.
-								e.ErrorResponse = ErrorResponse.Clear;
-							}
-
+							PushErrorEvent(sessionContext, e);
 						});
 						thread.Start();
 						thread.Join();
@@ -628,12 +705,17 @@ namespace TorteRo.FiscalPrinter
 						
 						if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
 						{
+							// Direct cast, so a response of another type throws
+							// InvalidCastException. That exception is logged below, and the
+							// device's own ErrorResponse is left in e.
 							WSPOS_TYPE_1_3.ErrorResponse result = (WSPOS_TYPE_1_3.ErrorResponse)sessionContext.DeviceEventResponse;
 
 							e.ErrorResponse = (ErrorResponse)EventConvert[result];
 						}
 						else
 						{
+							// If there is no answer within EventResponseTimeout, the device is
+							// told Clear.
 							e.ErrorResponse = ErrorResponse.Clear;
 						}
 					}
@@ -672,12 +754,10 @@ namespace TorteRo.FiscalPrinter
 					
 					if (sessionContext.ConsumerEventPort != null)
 					{
+						// The event is pushed to the consumer's FiscalPrinterEvents endpoint.
 						thread = new Thread(delegate()
 						{
-							sessionContext.DeviceEventArgs = e;
-							sessionContext.DeviceEventHappened.Signal();
-
-							sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
+							PushOutputCompleteEvent(sessionContext, e);
 						});
 						thread.Start();
 						thread.Join();
@@ -724,12 +804,10 @@ namespace TorteRo.FiscalPrinter
 					
 					if (sessionContext.ConsumerEventPort != null)
 					{
+						// The event is pushed to the consumer's FiscalPrinterEvents endpoint.
 						thread = new Thread(delegate()
 						{
-							sessionContext.DeviceEventArgs = e;
-							sessionContext.DeviceEventHappened.Signal();
-
-							sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
+							PushStatusUpdateEvent(sessionContext, e);
 						});
 						thread.Start();
 						thread.Join();
@@ -810,6 +888,135 @@ namespace TorteRo.FiscalPrinter
 				ISessionContext sessionContext = sender as ISessionContext;
 				sessionContext.UPOSEventHandlingOnGoing = false;
 			}
+		}
+
+		#endregion
+
+		#region Consumer event port
+
+		// Duplex mode: the handlers above push each event to the consumer's FiscalPrinterEvents
+		// endpoint through these methods (brought from piece .15, which is left out of the build).
+		// Only timeouts and unreachable endpoints are retried, with no limit while the session
+		// stays open; any other exception drops the event without logging.
+
+		private void PushStatusUpdateEvent(ISessionContext sessionContext, StatusUpdateEventArgs e)
+		{
+			UnifiedPOS.FiscalPrinterEvents.V1_3.FiscalPrinterEvent eventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+			bool retry;
+			do
+			{
+				retry = false;
+				try
+				{
+					eventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(),
+							e.EventId, e.TimeStamp, e.Status);
+				}
+				catch (Exception ex)
+				{
+					retry = RetryEventNotify(sessionContext, ex);
+				}
+			} while (retry);
+		}
+
+		private void PushErrorEvent(ISessionContext sessionContext, DeviceErrorEventArgs e)
+		{
+			UnifiedPOS.FiscalPrinterEvents.V1_3.FiscalPrinterEvent eventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+			bool retry;
+			do
+			{
+				retry = false;
+				try
+				{
+					// The client's reply is written back into the event's ErrorResponse, which the
+					// device reads once this handler returns.
+					UnifiedPOS.FiscalPrinterEvents.V1_3.ErrorResponse errRes =
+						eventPort.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(),
+							e.EventId,
+							e.TimeStamp,
+							(UnifiedPOS.FiscalPrinterEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode],
+							e.ErrorCodeExtended,
+							(UnifiedPOS.FiscalPrinterEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus],
+							(UnifiedPOS.FiscalPrinterEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+
+					e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[errRes];
+				}
+				catch (Exception ex)
+				{
+					retry = RetryEventNotify(sessionContext, ex);
+					if (!retry && sessionContext.IsClosed)
+					{
+						// No reply can come from a closed session: the device is told Clear.
+						e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+					}
+				}
+			} while (retry);
+		}
+
+		private void PushOutputCompleteEvent(ISessionContext sessionContext, OutputCompleteEventArgs e)
+		{
+			UnifiedPOS.FiscalPrinterEvents.V1_3.FiscalPrinterEvent eventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+			bool retry;
+			do
+			{
+				retry = false;
+				try
+				{
+					// OutputId is forwarded unchanged so the client can match it to the
+					// asynchronous output it started.
+					eventPort.OutputCompleteEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(),
+							e.EventId, e.TimeStamp, e.OutputId);
+				}
+				catch (Exception ex)
+				{
+					retry = RetryEventNotify(sessionContext, ex);
+				}
+			} while (retry);
+		}
+
+		private void PushDirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
+		{
+			UnifiedPOS.FiscalPrinterEvents.V1_3.FiscalPrinterEvent eventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+			bool retry;
+			do
+			{
+				retry = false;
+				try
+				{
+					// Object goes out as ARTS binary and the reply's Object comes back through the
+					// reverse conversion, as in PollForUPOSEvent and SetEventResponse.
+					UnifiedPOS.FiscalPrinterEvents.V1_3.DirectIOData direct =
+						eventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(),
+							e.EventId, e.TimeStamp, e.EventNumber, e.Data,
+							ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
+
+					// The client may change Data and Object; they are carried back to the device.
+					e.Data = direct.Data;
+					e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)direct.Obj);
+				}
+				catch (Exception ex)
+				{
+					retry = RetryEventNotify(sessionContext, ex);
+				}
+			} while (retry);
+		}
+
+		/// <summary>
+		/// True when a failed event notify should be sent again: a network timeout on a session
+		/// that is still open.
+		/// </summary>
+		private bool RetryEventNotify(ISessionContext sessionContext, Exception ex)
+		{
+			if ((ex is System.TimeoutException) || (ex is System.ServiceModel.EndpointNotFoundException))
+			{
+				if (sessionContext.IsClosed) // abandon event-nofity because already close session
+				{
+					LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+					return false;
+				}
+				LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+				return true;
+			}
+			return false;
 		}
 
 		#endregion

@@ -59,10 +59,9 @@ namespace TorteRo.FiscalPrinter
                 // closure and written there.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    // The session holds the device under a general type. If it is not a
-                    // Microsoft.PointOfService.FiscalPrinter, the cast throws
-                    // InvalidCastException, which the generic handler logs and rethrows unchanged.
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).OutputID;
+                    // The session holds the device under a general type; ConcretizationDevice
+                    // reports a session without a device as PosControlException Closed.
+                    value = ConcretizationDevice(sessionContext.Device).OutputId;
 
                 });
                 // This return is meaningful only if the delegate has run by the time
@@ -108,7 +107,7 @@ namespace TorteRo.FiscalPrinter
                 // thread, and the captured local carries the result back.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapAdditionalHeader;
+                    value = ConcretizationDevice(sessionContext.Device).CapAdditionalHeader;
 
                 });
                 return value;
@@ -144,7 +143,7 @@ namespace TorteRo.FiscalPrinter
                 // on the WCF request thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapAdditionalLines;
+                    value = ConcretizationDevice(sessionContext.Device).CapAdditionalLines;
 
                 });
                 return value;
@@ -176,7 +175,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapAdditionalTrailer;
+                    value = ConcretizationDevice(sessionContext.Device).CapAdditionalTrailer;
 
                 });
                 return value;
@@ -208,9 +207,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    // A cast failure here reaches the generic handler, not the UposException
-                    // fault.
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapAmountAdjustment;
+                    value = ConcretizationDevice(sessionContext.Device).CapAmountAdjustment;
 
                 });
                 return value;
@@ -240,7 +237,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapChangeDue;
+                    value = ConcretizationDevice(sessionContext.Device).CapChangeDue;
 
                 });
                 return value;
@@ -271,7 +268,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapCheckTotal;
+                    value = ConcretizationDevice(sessionContext.Device).CapCheckTotal;
 
                 });
                 return value;
@@ -303,7 +300,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapCoverSensor;
+                    value = ConcretizationDevice(sessionContext.Device).CapCoverSensor;
 
                 });
                 return value;
@@ -333,7 +330,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapDoubleWidth;
+                    value = ConcretizationDevice(sessionContext.Device).CapDoubleWidth;
 
                 });
                 return value;
@@ -363,7 +360,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapDuplicateReceipt;
+                    value = ConcretizationDevice(sessionContext.Device).CapDuplicateReceipt;
 
                 });
                 return value;
@@ -393,7 +390,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapEmptyReceiptIsVoidable;
+                    value = ConcretizationDevice(sessionContext.Device).CapEmptyReceiptIsVoidable;
 
                 });
                 return value;
@@ -423,7 +420,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapFiscalReceiptStation;
+                    value = ConcretizationDevice(sessionContext.Device).CapFiscalReceiptStation;
 
                 });
                 return value;
@@ -453,7 +450,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapFiscalReceiptType;
+                    value = ConcretizationDevice(sessionContext.Device).CapFiscalReceiptType;
 
                 });
                 return value;
@@ -483,7 +480,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapFixedOutput;
+                    value = ConcretizationDevice(sessionContext.Device).CapFixedOutput;
 
                 });
                 return value;
@@ -513,7 +510,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapHasVatTable;
+                    value = ConcretizationDevice(sessionContext.Device).CapHasVatTable;
 
                 });
                 return value;
@@ -543,7 +540,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapIndependentHeader;
+                    value = ConcretizationDevice(sessionContext.Device).CapIndependentHeader;
 
                 });
                 return value;
@@ -573,7 +570,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapItemList;
+                    value = ConcretizationDevice(sessionContext.Device).CapItemList;
 
                 });
                 return value;
@@ -603,7 +600,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapJrnEmptySensor;
+                    value = ConcretizationDevice(sessionContext.Device).CapJrnEmptySensor;
 
                 });
                 return value;
@@ -633,7 +630,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapJrnNearEndSensor;
+                    value = ConcretizationDevice(sessionContext.Device).CapJrnNearEndSensor;
 
                 });
                 return value;
@@ -663,7 +660,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapJrnPresent;
+                    value = ConcretizationDevice(sessionContext.Device).CapJrnPresent;
 
                 });
                 return value;
@@ -693,7 +690,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapMultiContractor;
+                    value = ConcretizationDevice(sessionContext.Device).CapMultiContractor;
 
                 });
                 return value;
@@ -723,7 +720,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapNonFiscalMode;
+                    value = ConcretizationDevice(sessionContext.Device).CapNonFiscalMode;
 
                 });
                 return value;
@@ -753,7 +750,7 @@ namespace TorteRo.FiscalPrinter
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapOnlyVoidLastItem;
+                    value = ConcretizationDevice(sessionContext.Device).CapOnlyVoidLastItem;
 
                 });
                 return value;
@@ -786,7 +783,7 @@ namespace TorteRo.FiscalPrinter
                     // Like every getter here, this reads one device property on the worker thread.
                     // Error handling is the same as GetOutputID: device errors become typed
                     // faults, and all other errors are logged and rethrown.
-                    value = ((Microsoft.PointOfService.FiscalPrinter)sessionContext.Device).CapOrderAdjustmentFirst;
+                    value = ConcretizationDevice(sessionContext.Device).CapOrderAdjustmentFirst;
 
                 });
                 return value;
