@@ -30,14 +30,13 @@ namespace TorteRo.CheckScanner
             {
                 // This lookup sits inside the try, so any PosControlException it raises is also
                 // reported to the client as a UposException fault, not as a raw exception.
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
                 // The device is only touched inside this delegate, so every device access for the
-                // session happens on its worker thread. The delegate ignores its parameters array
-                // and reads DocumentWidth from the enclosing method instead.
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                // session happens on its worker thread.
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetDocumentWidth(SessionContext.Device, DocumentWidth);
+                        Document_Width(SessionContext, DocumentWidth);
                     });
             }
             catch (PosControlException ex)
@@ -66,15 +65,15 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 String value = null;
 
                 // The local is assigned inside the delegate and read right after this call. The
                 // returned value is only meaningful if ExecuteOnWorkerThread has finished running
                 // the delegate when it returns.
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetFileID(SessionContext.Device);
+                        value = Image_FileId(SessionContext);
                     });
 
                 return value;
@@ -95,11 +94,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetFileID(SessionContext.Device, FileID);
+                        Image_FileId(SessionContext, FileID);
                     });
             }
             catch (PosControlException ex)
@@ -121,14 +120,14 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
                 // The assignment happens on the worker thread; the caller's thread reads the
                 // captured local afterwards.
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetFileIndex(SessionContext.Device);
+                        value = Image_FileIndex(SessionContext);
                     });
 
                 return value;
@@ -149,11 +148,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetFileIndex(SessionContext.Device, FileIndex);
+                        Image_FileIndex(SessionContext, FileIndex);
                     });
             }
             catch (PosControlException ex)
@@ -176,17 +175,17 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
                 // The stream is disposed when the using block ends. The caller receives only the
                 // array copied from it, so a closed stream is never handed out.
                 using (MemoryStream res = new MemoryStream())
                 {
-                    SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                    SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                         {
                             // The device writes into the stream rather than returning an array. If
                             // it writes nothing, the caller gets an empty array, not null.
-                            Device_GetImageData(SessionContext.Device, res);
+                            Image_ImageData(SessionContext).WriteTo(res);
                         });
 
                     // ToArray copies the written bytes before disposal. Reading the stream after
@@ -216,12 +215,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetImageFormat(SessionContext.Device);
+                        value = Image_Format(SessionContext);
                     });
 
                 return value;
@@ -246,11 +245,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetImageFormat(SessionContext.Device, ImageFormat);
+                        Image_Format(SessionContext, ImageFormat);
                     });
             }
             catch (PosControlException ex)
@@ -266,19 +265,19 @@ namespace TorteRo.CheckScanner
         }
 
         /// <summary>
-        /// Free is only the starting value and is returned only if the delegate does not assign
+        /// Empty is only the starting value and is returned only if the delegate does not assign
         /// one. It is not a reading from the device.
         /// </summary>
         public virtual ImageMemoryStatus GetImageMemoryStatus(string ConsumerID)
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
-                ImageMemoryStatus value = ImageMemoryStatus.Free;
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ImageMemoryStatus value = ImageMemoryStatus.Empty;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetImageMemoryStatus(SessionContext.Device);
+                        value = Image_MemoryStatus(SessionContext);
                     });
 
                 return value;
@@ -303,12 +302,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 string value = null;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetImageTagData(SessionContext.Device);
+                        value = Image_ImageTagData(SessionContext);
                     });
 
                 return value;
@@ -332,11 +331,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetImageTagData(SessionContext.Device, ImageTagData);
+                        Image_ImageTagData(SessionContext, ImageTagData);
                     });
             }
             catch (PosControlException ex)
@@ -358,12 +357,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 MapMode value = MapMode.Dots;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetMapMode(SessionContext.Device);
+                        value = Image_Mode(SessionContext);
                     });
 
                 return value;
@@ -388,11 +387,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetMapMode(SessionContext.Device, MapMode);
+                        Image_Mode(SessionContext, MapMode);
                     });
             }
             catch (PosControlException ex)
@@ -414,12 +413,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetMaxCropAreas(SessionContext.Device);
+                        value = Image_MaxCropAreas(SessionContext);
                     });
 
                 return value;
@@ -443,12 +442,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetQuality(SessionContext.Device);
+                        value = Image_Quality(SessionContext);
                     });
 
                 return value;
@@ -473,11 +472,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetQuality(SessionContext.Device, Quality);
+                        Image_Quality(SessionContext, Quality);
                     });
             }
             catch (PosControlException ex)
@@ -500,14 +499,14 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 QualityList value = new QualityList();
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
                         // This assignment replaces the list object; it does not fill the one
                         // created above.
-                        value = Device_GetQualityList(SessionContext.Device);
+                        value = Image_QualityList(SessionContext);
                     });
 
                 return value;
@@ -531,12 +530,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetRemainingImagesEstimate(SessionContext.Device);
+                        value = Image_RemainingImagesEstimate(SessionContext);
                     });
 
                 return value;
@@ -561,12 +560,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 bool value = false;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetCapAutoContrast(SessionContext.Device);
+                        value = Image_Auto_Contrast(SessionContext);
                     });
 
                 return value;
@@ -590,12 +589,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 bool value = false;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetCapContrast(SessionContext.Device);
+                        value = Image_CapContrast(SessionContext);
                     });
 
                 return value;
@@ -619,12 +618,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetContrast(SessionContext.Device);
+                        value = Image_Contrast(SessionContext);
                     });
 
                 return value;
@@ -648,11 +647,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Device_SetContrast(SessionContext.Device, Contrast);
+                        Image_Contrast(SessionContext, Contrast);
                     });
             }
             catch (PosControlException ex)
@@ -674,12 +673,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 PowerReporting value = PowerReporting.None;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetCapPowerReporting(SessionContext.Device);
+                        value = Device_CapPowerReporting(SessionContext);
                     });
 
                 return value;
@@ -703,12 +702,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                BaseServiceProviderSessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
                 bool value = false;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(object[] parameters)
+                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_GetCapStatisticsReporting(SessionContext.Device);
+                        value = Device_CapStatisticsReporting(SessionContext);
                     });
 
                 return value;

@@ -34,7 +34,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].CapUpdateStatistics;
+					value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
 				});
 				return value;
 			}
@@ -70,7 +70,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].CheckHealthText;
+					value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
 				});
 				return value;
 			}
@@ -101,7 +101,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].Claimed;
+					value = ConcretizationDevice(sessionContext.Device).Claimed;
 				});
 				return value;
 			}
@@ -132,7 +132,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].DeviceEnabled;
+					value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
 				});
 				return value;
 			}
@@ -164,7 +164,7 @@ namespace TorteRo.CheckScanner
 				// back as PosControlException and reaches the client as a fault.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					this[ConsumerID].DeviceEnabled = DeviceEnabled;
+					ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
 				});
 			}
 			catch (PosControlException e)
@@ -194,7 +194,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].FreezeEvents;
+					value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 				});
 				return value;
 			}
@@ -224,7 +224,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					this[ConsumerID].FreezeEvents = FreezeEvents;
+					ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
 				});
 			}
 			catch (PosControlException e)
@@ -257,7 +257,7 @@ namespace TorteRo.CheckScanner
 				{
 					// The cast maps the enums by numeric value, so the contract and library
 					// PowerNotification members must keep matching values.
-					value = (Contract.PowerNotification)this[ConsumerID].PowerNotify;
+					value = (Contract.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
 				});
 				return value;
 			}
@@ -290,7 +290,7 @@ namespace TorteRo.CheckScanner
 					// This cast goes the other way and depends on the same matching numeric
 					// values. A contract value with no library counterpart is passed through as a
 					// bare number.
-					this[ConsumerID].PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
+					ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
 				});
 			}
 			catch (PosControlException e)
@@ -322,7 +322,7 @@ namespace TorteRo.CheckScanner
 				{
 					// The cast maps by numeric value, so the contract PowerState must mirror the
 					// library's numbering.
-					value = (Contract.PowerState)this[ConsumerID].PowerState;
+					value = (Contract.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
 				});
 				return value;
 			}
@@ -355,7 +355,7 @@ namespace TorteRo.CheckScanner
 				{
 					// The cast maps by numeric value, so the contract ControlState must mirror the
 					// library's numbering.
-					value = (Contract.ControlState)this[ConsumerID].State;
+					value = (Contract.ControlState)ConcretizationDevice(sessionContext.Device).State;
 				});
 				return value;
 			}
@@ -386,7 +386,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].CapCompareFirmwareVersion;
+					value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
 				});
 				return value;
 			}
@@ -417,7 +417,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].CapUpdateFirmware;
+					value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
 				});
 				return value;
 			}
@@ -475,7 +475,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].DeviceDescription;
+					value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
 				});
 				return value;
 			}
@@ -507,7 +507,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].DeviceServiceVersion;
+					value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
 				});
 				return new Contract.UposVersion()
 				{
@@ -543,7 +543,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].PhysicalDeviceDescription;
+					value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
 				});
 				return value;
 			}
@@ -574,7 +574,7 @@ namespace TorteRo.CheckScanner
 				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					value = this[ConsumerID].PhysicalDeviceName;
+					value = ConcretizationDevice(sessionContext.Device).DeviceName;
 				});
 				return value;
 			}
@@ -617,7 +617,7 @@ namespace TorteRo.CheckScanner
 						List<string> properties = new List<string>(list.Count);
 						foreach (string p in list)
 						{
-							if (!ContractEvents.ValidationEvents._CheckScannerEventPropertyNames.Contains(p))
+							if (ConcretizationDevice(sessionContext.Device).GetType().GetProperty(p) == null)
 							{
 								throw new PosControlException("Invalid DirectIO Event name = " + p, Microsoft.PointOfService.ErrorCode.Failure);
 							}
@@ -669,7 +669,7 @@ namespace TorteRo.CheckScanner
 							// captured from the delegate because it cannot return a value.
 							sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 							{
-								if (this[id].Claimed)
+								if (ConcretizationDevice(sessionContext.Device).Claimed)
 								{
 									claimedConsumerID = id;
 								}
@@ -804,8 +804,15 @@ namespace TorteRo.CheckScanner
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Open runs on the session's worker thread, the same thread later property
-					// calls use.
-					this[ConsumerID].Open();
+					// calls use. The session's device is created by its configured name, opened,
+					// and hooked to the events DisposeDevice unhooks.
+					base.OpenDeviceInSessionContext(sessionContext, "CheckScanner", sessionContext.DeviceName);
+					Microsoft.PointOfService.CheckScanner device = ConcretizationDevice(sessionContext.Device);
+					device.Open();
+					device.DataEvent += sessionContext.DeviceDataEventHandler;
+					device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+					device.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+					device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
 				});
 			}
 			catch (PosControlException e)

@@ -43,7 +43,7 @@ namespace TorteRo.CheckScanner
                 {
                     // The delegate captures sessionContext, so the worker closes the resources of
                     // the same session that was looked up here.
-                    CloseDeviceResources(sessionContext);
+                    DisposeDevice(sessionContext);
                 });
             }
             catch (PosControlException ex)
@@ -115,6 +115,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ClearInput(sessionContext);
                 });
             }
             catch (PosControlException ex)
@@ -138,6 +139,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ClearInputProperties(sessionContext);
                 });
             }
             catch (PosControlException ex)
@@ -155,7 +157,7 @@ namespace TorteRo.CheckScanner
 
         #region BeginInsertion
         /// <summary>
-        /// Timeout is part of the contract signature; the shown body does not read it.
+        /// Timeout is part of the contract signature and is passed to the device.
         /// </summary>
         public virtual void BeginInsertion(string ConsumerID, int Timeout)
         {
@@ -164,6 +166,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).BeginInsertion(Timeout);
                 });
             }
             catch (PosControlException ex)
@@ -187,6 +190,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).BeginRemoval(Timeout);
                 });
             }
             catch (PosControlException ex)
@@ -210,6 +214,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).ClearImage((Microsoft.PointOfService.CheckImageClear)Convert[By]);
                 });
             }
             catch (PosControlException ex)
@@ -236,6 +241,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).DefineCropArea(CropAreaID, X, Y, CX, CY);
                 });
             }
             catch (PosControlException ex)
@@ -259,6 +265,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).EndInsertion();
                 });
             }
             catch (PosControlException ex)
@@ -282,6 +289,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).EndRemoval();
                 });
             }
             catch (PosControlException ex)
@@ -306,6 +314,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).RetrieveImage(CropAreaID);
                 });
             }
             catch (PosControlException ex)
@@ -329,6 +338,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).RetrieveMemory((Microsoft.PointOfService.CheckImageLocate)Convert[By]);
                 });
             }
             catch (PosControlException ex)
@@ -352,6 +362,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).StoreImage(CropAreaID);
                 });
             }
             catch (PosControlException ex)
@@ -382,6 +393,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]);
                 });
             }
             catch (PosControlException ex)
@@ -409,6 +421,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).Claim(Timeout);
                 });
             }
             catch (PosControlException ex)
@@ -440,6 +453,9 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    // Obj must be a string or null; any other type throws InvalidCastException
+                    // before the device is called.
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
                 });
                 // The reply is built only after ExecuteOnWorkerThread returns, so whatever the
                 // delegate stores in value is what reaches the caller. value.Object is cast to
@@ -473,6 +489,7 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    ConcretizationDevice(sessionContext.Device).Release();
                 });
             }
             catch (PosControlException ex)
@@ -496,6 +513,44 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    Microsoft.PointOfService.CheckScanner device = ConcretizationDevice(sessionContext.Device);
+                    var names = new System.Collections.Generic.List<string>();
+                    foreach (var obj in StatisticsBuffer)
+                    {
+                        names.Add(obj.Name);
+                    }
+                    // The name list selects the overload. No names resets everything. A single ""
+                    // means all categories, and a single "M_" or "U_" means the manufacturer or
+                    // UnifiedPOS category. Any other single name resets that statistic alone. Two or
+                    // more names go through as an array, where "", "M_" and "U_" are passed literally.
+                    // A null StatisticsBuffer throws in the foreach.
+                    switch (names.Count)
+                    {
+                        case 0:
+                            device.ResetStatistics();
+                            break;
+                        case 1:
+                            string name = names[0];
+                            switch (name)
+                            {
+                                case "":
+                                    device.ResetStatistics(StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    device.ResetStatistics(StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    device.ResetStatistics(StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    device.ResetStatistic(name);
+                                    break;
+                            }
+                            break;
+                        default:
+                            device.ResetStatistics(names.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException ex)
@@ -522,6 +577,40 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    Microsoft.PointOfService.CheckScanner device = ConcretizationDevice(sessionContext.Device);
+                    var names = new System.Collections.Generic.List<string>();
+                    foreach (var obj in StatisticsBuffer)
+                    {
+                        names.Add(obj.Name);
+                    }
+                    // Same name-to-overload mapping as ResetStatistics.
+                    switch (names.Count)
+                    {
+                        case 0:
+                            res = device.RetrieveStatistics();
+                            break;
+                        case 1:
+                            string name = names[0];
+                            switch (name)
+                            {
+                                case "":
+                                    res = device.RetrieveStatistics(StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    res = device.RetrieveStatistics(StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    res = device.RetrieveStatistics(StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    res = device.RetrieveStatistic(name);
+                                    break;
+                            }
+                            break;
+                        default:
+                            res = device.RetrieveStatistics(names.ToArray());
+                            break;
+                    }
                 });
 
                 // Returned after the worker call, so any assignment made inside the delegate is
@@ -549,6 +638,43 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    Microsoft.PointOfService.CheckScanner device = ConcretizationDevice(sessionContext.Device);
+                    var statistics = new System.Collections.Generic.List<Microsoft.PointOfService.Statistic>();
+                    foreach (var obj in StatisticsBuffer)
+                    {
+                        statistics.Add(new Microsoft.PointOfService.Statistic(obj.Name, obj.Value));
+                    }
+                    // Unlike reset and retrieve, zero entries still call the array overload, here with
+                    // an empty array. A single "", "M_" or "U_" applies that entry's value to the
+                    // whole category.
+                    switch (statistics.Count)
+                    {
+                        case 0:
+                            device.UpdateStatistics(statistics.ToArray());
+                            break;
+                        case 1:
+                            var stat = statistics[0];
+                            string name = stat.Name;
+                            switch (name)
+                            {
+                                case "":
+                                    device.UpdateStatistics(StatisticCategories.All, stat.Value);
+                                    break;
+                                case "M_":
+                                    device.UpdateStatistics(StatisticCategories.Manufacturer, stat.Value);
+                                    break;
+                                case "U_":
+                                    device.UpdateStatistics(StatisticCategories.Upos, stat.Value);
+                                    break;
+                                default:
+                                    device.UpdateStatistic(stat.Name, stat.Value);
+                                    break;
+                            }
+                            break;
+                        default:
+                            device.UpdateStatistics(statistics.ToArray());
+                            break;
+                    }
                 });
             }
             catch (PosControlException ex)
@@ -568,8 +694,8 @@ namespace TorteRo.CheckScanner
         #region metFirmwareUpdate
         #region CompareFirmwareVersion
         /// <summary>
-        /// Works on a firmware file named by FirmwareFileName. Unlike the device operations, it
-        /// neither looks up a session nor goes through the worker thread.
+        /// Works on a firmware file named by FirmwareFileName: the helper fetches it to a local
+        /// temporary file, and the device compares that file on the session's worker thread.
         /// </summary>
         public virtual CompareFirmwareResult CompareFirmwareVersion(string ConsumerID, string FirmwareFileName)
         {
@@ -581,6 +707,14 @@ namespace TorteRo.CheckScanner
                 // differs from the false used by UpdateFirmware.
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, delegate(string firmwareFile)
                 {
+                    ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        // The file is registered for deletion before the device reads it, so it is
+                        // removed at CloseDevice even if the comparison throws.
+                        sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(firmwareFile);
+                        result = (CompareFirmwareResult)Convert[ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(firmwareFile)];
+                    });
                 });
 
                 return result;
@@ -600,8 +734,8 @@ namespace TorteRo.CheckScanner
 
         #region UpdateFirmware
         /// <summary>
-        /// Like CompareFirmwareVersion, this goes through the temp-file helper instead of the
-        /// session's worker thread; ConsumerID does not select a session in the shown body.
+        /// Like CompareFirmwareVersion, this goes through the temp-file helper, and the device
+        /// updates from the local file on the session's worker thread.
         /// </summary>
         public virtual void UpdateFirmware(string ConsumerID, string FirmwareFileName)
         {
@@ -611,6 +745,14 @@ namespace TorteRo.CheckScanner
                 // UposException fault by the catch below.
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, delegate(string firmwareFile)
                 {
+                    ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    {
+                        // As in CompareFirmwareVersion, the file is registered before the device call,
+                        // so a failing update still leaves it to be deleted at CloseDevice.
+                        sessionContext.TempFileNamesForDeleteWhenCloseDevice.Add(firmwareFile);
+                        ConcretizationDevice(sessionContext.Device).UpdateFirmware(firmwareFile);
+                    });
                 });
             }
             catch (PosControlException ex)

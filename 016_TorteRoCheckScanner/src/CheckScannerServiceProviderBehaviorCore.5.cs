@@ -40,13 +40,11 @@ namespace TorteRo.CheckScanner
                     // クライアント登録に於いて、イベント通知時の戻り値を受け取る場合は、thread + wait eventの対象になる。
                     threadStart = () =>
                     {
-                        UnifiedPOS.CheckScannerEvents.V1_3.CheckScannerEvent deviceEventResponse;
-
                         try
                         {
-                            // The status is read from the source device cast to a CheckScanner,
-                            // not from the event args.
-                            deviceEventResponse = sessionContext.ConsumerEventPort.DataEvent(e.EventId, (e.EventSourcePosDevice as Microsoft.PointOfService.CheckScanner).Status);
+                            // The pusher sends the event to the consumer's endpoint and applies
+                            // the consumer's reply itself.
+                            DataEventDeviceEventHandler(sender, e);
                         }
                         catch (EndpointNotFoundException exception)
                         {
@@ -56,16 +54,6 @@ namespace TorteRo.CheckScanner
                             LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
-
-                        // When no response is needed, the client's return value is dropped and
-                        // nothing is signalled.
-                        if (!sessionContext.UPOSEventHandlingNeedResponse)
-                        {
-                            return;
-                        }
-
-                        sessionContext.DeviceEventResponse = deviceEventResponse;
-                        sessionContext.SetEventResponseCalled.Signal();
                     };
 
                     // The callback runs on its own thread, but Join blocks the device's event
@@ -153,24 +141,8 @@ namespace TorteRo.CheckScanner
                         try
                         {
                             // The event object is converted to ARTS form for the client, and the
-                            // reply's object is converted back below.
-                            UnifiedPOS.CheckScannerEvents.V1_3.DirectIOEventResponse directIOEventResponse
-                                = sessionContext.ConsumerEventPort.DirectIOEvent(e.EventId
-                                , e.Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
-
-                            if (!sessionContext.UPOSEventHandlingNeedResponse)
-                            {
-                                return;
-                            }
-
-                            // DirectIOData型からstring型のobjectは分解して反映させる
-                            if (directIOEventResponse != null)
-                            {
-                                e.Data = directIOEventResponse.Data;
-                                e.Object = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)directIOEventResponse.DirectIO.Obj);
-
-                                sessionContext.SetEventResponseCalled.Signal();
-                            }
+                            // reply's Data and object are written back into e by the pusher.
+                            DirectIOEventDeviceEventHandler(sender, e);
                         }
                         catch (EndpointNotFoundException exception)
                         {
@@ -251,22 +223,9 @@ namespace TorteRo.CheckScanner
                         {
                             // ErrorCode, ErrorLocus and ErrorResponse are mapped between the
                             // device enums and the V1_3 enums through EventConvert. The extended
-                            // code passes through unchanged.
-                            UnifiedPOS.CheckScannerEvents.V1_3.CheckScannerEvent errorEventResponse
-                                = sessionContext.ConsumerEventPort.ErrorEvent((int)e.EventId
-                                , (PosCheckScannerV1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended
-                                , (PosCheckScannerV1_3.ErrorLocus)EventConvert[e.ErrorLocus]
-                                , (PosCheckScannerV1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
-
-                            if (!sessionContext.UPOSEventHandlingNeedResponse)
-                            {
-                                return;
-                            }
-
-                            // Only the client's chosen ErrorResponse is kept from the callback
-                            // reply.
-                            sessionContext.DeviceEventResponse = errorEventResponse.ErrorEvent.ErrorResponse;
-                            sessionContext.SetEventResponseCalled.Signal();
+                            // code passes through unchanged, and the client's chosen ErrorResponse
+                            // is written back into e by the pusher.
+                            ErrorEventDeviceEventHandler(sender, e);
                         }
                         catch (EndpointNotFoundException exception)
                         {
@@ -348,16 +307,10 @@ namespace TorteRo.CheckScanner
                     // クライアント登録に於いて、イベント通知時の戻り値を受け取る場合は、thread + wait eventの対象になる。
                     threadStart = () =>
                     {
-                        // Output-complete events are not sent to a registered client. The thread
-                        // only signals when a response is required.
+                        // Output-complete events are not sent to a registered client: the
+                        // CheckScannerEvents contract has no OutputCompleteEvent.
                         try
                         {
-                            if (!sessionContext.UPOSEventHandlingNeedResponse)
-                            {
-                                return;
-                            }
-
-                            sessionContext.SetEventResponseCalled.Signal();
                         }
                         catch (EndpointNotFoundException exception)
                         {
@@ -426,18 +379,7 @@ namespace TorteRo.CheckScanner
                     {
                         try
                         {
-                            // EventId and Status are widened to long to fit the callback
-                            // signature.
-                            UnifiedPOS.CheckScannerEvents.V1_3.CheckScannerEvent deviceEventResponse
-                                = sessionContext.ConsumerEventPort.StatusUpdateEvent((long)e.EventId, (long)e.Status);
-
-                            if (!sessionContext.UPOSEventHandlingNeedResponse)
-                            {
-                                return;
-                            }
-
-                            sessionContext.DeviceEventResponse = deviceEventResponse;
-                            sessionContext.SetEventResponseCalled.Signal();
+                            StatusUpdateEventDeviceEventHandler(sender, e);
                         }
                         catch (EndpointNotFoundException exception)
                         {
@@ -507,12 +449,6 @@ namespace TorteRo.CheckScanner
                         {
                             // Transition events are not forwarded to a registered client in
                             // callback mode.
-                            if (!sessionContext.UPOSEventHandlingNeedResponse)
-                            {
-                                return;
-                            }
-
-                            sessionContext.SetEventResponseCalled.Signal();
                         }
                         catch (EndpointNotFoundException exception)
                         {
@@ -556,6 +492,226 @@ namespace TorteRo.CheckScanner
             }
         }
 
+        #endregion
+
+        #region Duplex event pushers
+
+        // Duplex mode: the handlers above push each event to the consumer's CheckScannerEvents
+        // endpoint through these methods (brought from CheckScannerService.cs, which is left out of
+        // the build).
+        protected virtual void DataEventDeviceEventHandler( object sender, Microsoft.PointOfService.DataEventArgs e )
+        {
+            // sender is the session context whose device raised the event, so events from one
+            // device reach only that device's client.
+            var sessionContext = sender as ISessionContext;
+            var retry = false;
+            // Delivery is retried only on TimeoutException or EndpointNotFoundException. The retry
+            // is immediate, has no count limit, and stops only once the session reports closed.
+            // Any other exception is logged and the event is dropped. The same loop is used by
+            // every handler below.
+            do
+            {
+                try
+                {
+                    // In the case of other than legacy
+                    if( null != sessionContext.EventRequestProperties )
+                    {
+                        var device = ConcretizationDevice( sessionContext.Device );
+                        var t = device.GetType();
+                        var pl = new UnifiedPOS.CheckScannerEvents.V1_3.ParameterList();
+                        foreach( var p in sessionContext.EventRequestProperties )
+                        {
+                            // Property names come from the client. A name the device type lacks
+                            // makes GetProperty return null, and the resulting exception is not a
+                            // network one, so it is logged and this data event is never delivered.
+                            // Values are re-read on every retry.
+                            var v = t.GetProperty( p ).GetValue( device, null );
+                            // As (Object) for DataContainedEvent can be received.
+                            pl.Add( p, v );
+                        }
+                        // The device's ToString value is what tells the client which device raised
+                        // the event.
+                        var dcedn = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DataContainedEvent( 
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(),
+                            e.EventId, e.TimeStamp,e.Status, pl 
+                        );	
+                        // Input properties are cleared before DataEventEnabled is set again, so a
+                        // data event raised after re-enabling does not have its input cleared.
+                        if( dcedn.CallClearInputProperties ) device.ClearInputProperties();
+                        if( dcedn.SetDataEventEnabled ) device.DataEventEnabled = true;
+                    }
+                        // legacy
+                    else
+                    {
+                        ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DataEvent( 
+                            sessionContext.ConsumerID, sessionContext.Device.ToString(),
+                            e.EventId, e.TimeStamp, e.Status 
+                        );	
+                    }
+                    retry = false;
+                }
+                catch( Exception crash )
+                {
+                    if( crash is System.TimeoutException || crash is EndpointNotFoundException )
+                    {
+                        retry = true;
+                        if( sessionContext.IsClosed )
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed." );
+                            break;
+                        }
+                        else
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                        }
+                    }
+                    else 
+                    {
+                        LogWriteLineException( MethodInfo.GetCurrentMethod(), crash );
+                        break;
+                    }
+                }
+            } while( retry );
+        }
+        
+        
+        protected virtual void DirectIOEventDeviceEventHandler( object sender, Microsoft.PointOfService.DirectIOEventArgs e )
+        {
+            var sessionContext = sender as ISessionContext;
+            var retry = false;
+            do
+            {
+                try
+                { 
+                    // The same string rule as DirectIO applies; a non-string Object throws
+                    // InvalidCastException and is logged, not retried.
+                    var wk = (string) e.Object;
+
+                    var isLegacySO = sessionContext.IsLegacySO;
+                    var codePageConversion = sessionContext.CodePageConversion;
+                    string str_Object = ConvertStringToARTSBinary( isLegacySO, codePageConversion, wk );
+
+                    var res = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DirectIOEvent( 
+                        sessionContext.ConsumerID, sessionContext.Device.ToString(),
+                        e.EventId, e.TimeStamp,e.EventNumber, e.Data, str_Object );	
+                    
+                    // The client's reply is written back into the event args, so the device sees
+                    // the client's Data and Object as the DirectIO result.
+                    e.Data = res.Data;
+                    e.Object = ConvertARTSBinaryToString( isLegacySO, codePageConversion, (string) res.Obj );
+                    retry = false;
+                }
+                catch( Exception crash )
+                {
+                    if( crash is System.TimeoutException || crash is EndpointNotFoundException )
+                    {
+                        retry = true;
+                        if( sessionContext.IsClosed )
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed." );
+                            break;
+                        }
+                        else
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                        }
+                    }
+                    else 
+                    {
+                        LogWriteLineException( MethodInfo.GetCurrentMethod(), crash );
+                        break;
+                    }
+                }
+            } while( retry );
+        }
+        
+        protected virtual void ErrorEventDeviceEventHandler( object sender, Microsoft.PointOfService.DeviceErrorEventArgs e )
+        {			
+            var sessionContext = sender as ISessionContext;
+            var retry = false;
+            do
+            {
+                try
+                {
+                    // Error code, locus and response are each mapped to the event contract's types
+                    // before sending. e.ErrorCodeExtended is passed through unmapped.
+                    var res = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).ErrorEvent(
+                        sessionContext.ConsumerID, sessionContext.Device.ToString(),
+                        e.EventId, e.TimeStamp, 
+                        (UnifiedPOS.CheckScannerEvents.V1_3.ErrorCode) CheckScannerServiceProviderBehaviorCore.EventConvert[e.ErrorCode], e.ErrorCodeExtended,
+                        (UnifiedPOS.CheckScannerEvents.V1_3.ErrorLocus) CheckScannerServiceProviderBehaviorCore.EventConvert[e.ErrorLocus],
+                        (UnifiedPOS.CheckScannerEvents.V1_3.ErrorResponse) CheckScannerServiceProviderBehaviorCore.EventConvert[e.ErrorResponse]
+                        );
+                    // The client's chosen response is mapped back and stored in the args, so the
+                    // device acts on it. If a non-network exception occurs, the response the
+                    // device raised with is left unchanged.
+                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse) CheckScannerServiceProviderBehaviorCore.EventConvert[res];
+                    retry = false;
+                }
+                catch( Exception crash )
+                {
+                    if( crash is System.TimeoutException || crash is EndpointNotFoundException )
+                    {
+                        retry = true;
+                        if( sessionContext.IsClosed )
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed." );
+                            // Once the session is closed no client can answer, so Clear is chosen
+                            // for the device instead of leaving it waiting for a decision.
+                            e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
+                            break;
+                        }
+                        else
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                        }
+                    }
+                    else 
+                    {
+                        LogWriteLineException( MethodInfo.GetCurrentMethod(), crash );
+                        break;
+                    }
+                }
+            } while( retry );
+        }
+
+        protected virtual void StatusUpdateEventDeviceEventHandler( object sender, Microsoft.PointOfService.StatusUpdateEventArgs e )
+        {
+            var sessionContext = sender as ISessionContext;
+            var retry = false;
+            do
+            {
+                try
+                {
+                    ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).StatusUpdateEvent(
+                        sessionContext.ConsumerID, sessionContext.Device.ToString(),
+                        e.EventId, e.TimeStamp, e.Status
+                    );	
+                    retry = false;
+                }
+                catch( Exception crash )
+                {
+                    if( crash is System.TimeoutException || crash is EndpointNotFoundException )
+                    {
+                        retry = true;
+                        if( sessionContext.IsClosed )
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed." );
+                            break;
+                        }
+                        else
+                        {
+                            LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                        }
+                    }
+                    else 
+                    {
+                        LogWriteLineException( MethodInfo.GetCurrentMethod(), crash );
+                        break;
+                    }
+                }
+            } while( retry );
+        }
         #endregion
 
         #region Interface Implementation
@@ -986,7 +1142,7 @@ namespace TorteRo.CheckScanner
             // session's service event handlers.
             this.DisposeDevice(sessionContext);
 
-            base.CloseSessionBase(sessionContext, null, this.SessionContext_ServiceDirectIOEvent, this.SessionContext_ServiceErrorEvent, this.SessionContext_ServiceOutputCompleteEvent, this.SessionContext_ServiceStatusUpdateEvent, null);
+            base.CloseSessionBase(sessionContext, this.SessionContext_ServiceDataEvent, this.SessionContext_ServiceDirectIOEvent, this.SessionContext_ServiceErrorEvent, this.SessionContext_ServiceOutputCompleteEvent, this.SessionContext_ServiceStatusUpdateEvent, null);
         }
 
         protected virtual void DisposeDevice(ISessionContext sessionContext)
@@ -1033,14 +1189,11 @@ namespace TorteRo.CheckScanner
 
         protected virtual PosCheckScanner ConcretizationDevice(PosDevice device)
         {
-            // A session without a device is reported to the client as a Closed fault.
+            // A session without a device is reported to the client as a Closed fault: the
+            // operations' catch maps this PosControlException to it.
             if (device == null)
             {
-                throw new FaultException<PosCheckScannerV1_3.UposException>(
-                    new PosCheckScannerV1_3.UposException()
-                    {
-                        ErrorCode = PosCheckScannerV1_3.ErrorCode.Closed
-                    }, "Closed", new FaultCode("Server"));
+                throw new PosControlException("Closed", ErrorCode.Closed);
             }
 
             // Returns null if the device is not a CheckScanner.

@@ -206,8 +206,10 @@ namespace TorteRo.CheckScanner
                 {
                     // The contract carries BinaryConversion as an int, so this cast returns the
                     // enum's underlying number unchanged. The number is not translated through
-                    // Convert.
-                    value = (int) base.ConcretizationDevice(sessionContext.Device).BinaryConversion;
+                    // Convert. BinaryConversion exists only on legacy service objects; for any
+                    // other device the getter reports 0 and the setter does nothing.
+                    if (sessionContext.IsLegacySO)
+                        value = (int) ((Microsoft.PointOfService.ILegacyControlObject) sessionContext.Device).BinaryConversion;
                 }
                 );
                 return value;
@@ -247,7 +249,8 @@ namespace TorteRo.CheckScanner
                     // example, 7 becomes (BinaryConversion)7 with no error at this point. Any
                     // rejection of an out-of-range value has to come from the device property
                     // itself and arrives as the PosControlException handled below.
-                    base.ConcretizationDevice(sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion) binaryConversion;
+                    if (sessionContext.IsLegacySO)
+                        ((Microsoft.PointOfService.ILegacyControlObject) sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion) binaryConversion;
                 }
                 );
             }

@@ -724,15 +724,9 @@ namespace TorteRo.CheckScanner
         public string Check_Claiming(TorteRo.Common.ISessionContext sessionContext)
         {
             string claimedConsumerID = null;
-            // Builds the id from the current WCF call, so it must run inside a service operation.
-            // With no OperationContext, or a request message lacking a From header, this line
-            // throws before the claim state is read.
-            string id = CheckScannerServiceProviderBehaviorCore.GenerateClaimingId(
-                    OperationContext.Current.ServiceSecurityContext,
-                    OperationContext.Current.RequestContext.RequestMessage.Headers.From.Uri);
-            // Returns the id only while the device is claimed, and null otherwise. The id is the
-            // one built for the current caller by GenerateClaimingId from its security context and
-            // From address.
+            // The id of the client endpoint is the ConsumerID of its session.
+            string id = sessionContext.ConsumerID;
+            // Returns the id only while the device is claimed, and null otherwise.
             if (((PosCommon)ConcretizationDevice(sessionContext.Device)).Claimed)
             {
                 claimedConsumerID = id;
@@ -741,15 +735,6 @@ namespace TorteRo.CheckScanner
         }
 
         #endregion
-        /// <summary>
-        /// Dispose the device
-        /// </summary>
-        public void DisposeDevice(TorteRo.Common.ISessionContext sessionContext)
-        {
-            // All disposal work is left to the shared base behavior; nothing specific to the
-            // scanner is released here.
-            base.DisposeDevice(sessionContext);            
-        }
         /// <summary>
         /// Clears the device input
         /// </summary>

@@ -45,20 +45,16 @@ namespace TorteRo.CheckScanner
                 int value = 0;
                 // Lookup failures for an unknown or expired ConsumerID happen here on the calling
                 // thread. They go through the same two catch clauses as device errors.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The delegate writes into the captured local, and the method returns that local
                 // right after this call. So the delegate's assignment must be complete by the time
                 // ExecuteOnWorkerThread returns. If the delegate never ran, the caller would get
                 // the initial 0 rather than a device value.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					// Context must be a CheckScannerSessionContext. Any other type throws
-					// InvalidCastException, which lands in the general catch below and is logged
-					// and rethrown unchanged, not turned into a UposException fault.
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
 					// Read on the worker thread because device control members are only touched
 					// from that thread in this class.
-					value = currSessionContext.DeviceControl.DataCount;
+					value = ConcretizationDevice(sessionContext.Device).DataCount;
                 }));
                 return value;
             }
@@ -76,7 +72,7 @@ namespace TorteRo.CheckScanner
                 // must be stored as that exact enum type, or the cast throws InvalidCastException.
                 // ErrorCodeExtended is passed through unchanged, and the device message becomes
                 // the fault reason.
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -95,18 +91,17 @@ namespace TorteRo.CheckScanner
             {
                 // If the delegate did not assign it, false is what the caller receives.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.DataEventEnabled;
+					value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -121,22 +116,21 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The assignment runs on the session's worker thread like every read. A value the
                 // device refuses surfaces as PosControlException and is returned as a
                 // UposException fault. In that case the property is left as the device keeps it.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-                    CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
                     // DataEventEnabled is forwarded as given. This layer does not track or cache
                     // the previous value, so reading it back always asks the device control again.
-                    currSessionContext.DeviceControl.DataEventEnabled = DataEventEnabled;
+                    ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
                 }));
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -151,18 +145,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.AutoDisable;
+					value = ConcretizationDevice(sessionContext.Device).AutoDisable;
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -177,21 +170,20 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Runs on the worker thread so that this write is ordered with the other calls for
                 // the same session.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-                    CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
                     // AutoDisable is passed straight to the device control. No local copy exists,
                     // so GetAutoDisable always reports the device's own value.
-                    currSessionContext.DeviceControl.AutoDisable = AutoDisable;
+                    ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
                 }));
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -208,18 +200,17 @@ namespace TorteRo.CheckScanner
                 // The capability reads all share this shape. Each one asks the device control on
                 // every call, and nothing is cached here.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapAutoGenerateFileID;
+					value = Image_Auto_IdGenerated(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -234,18 +225,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapAutoGenerateImageTagData;
+					value = Image_Auto_TagDataGenerated(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -260,18 +250,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapAutoSize;
+					value = Image_Auto_SizeAdjustment(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -288,18 +277,17 @@ namespace TorteRo.CheckScanner
                 // The 0 is only the starting value. The returned number is whatever the device
                 // control reports.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapColor;
+					value = Image_CapColor(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -314,18 +302,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapConcurrentMICR;
+					value = Micr_Concurrent(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -340,18 +327,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapDefineCropArea;
+					value = Image_Cropping(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -366,18 +352,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapImageFormat;
+					value = Image_CapFormat(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -392,18 +377,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapImageTagData;
+					value = Image_CapImageTagData(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -418,18 +402,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapMICRDevice;
+					value = Micr_MicrDevice(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -444,18 +427,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapStoreImageFiles;
+					value = Image_StoreFile(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -470,18 +452,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CapValidationDevice;
+					value = Micr_Validation(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -498,18 +479,17 @@ namespace TorteRo.CheckScanner
                 // The 0 here is only a starting value overwritten by the delegate. It is not a
                 // default colour.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.Color;
+					value = Image_Color(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -524,22 +504,21 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Color is passed through without a range check. The device control decides
                 // whether the value fits its capabilities, and a rejection comes back as a
                 // UposException fault.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-                    CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
                     // A value outside what the device accepts is reported by the device control,
                     // not by this method.
-                    currSessionContext.DeviceControl.Color = Color;
+                    Image_Color(sessionContext, Color);
                 }));
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -554,18 +533,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.ConcurrentMICR;
+					Micr_Concurrent(sessionContext, out value);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -580,19 +558,18 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The write is ordered with the other calls on the same session's worker thread. A
                 // device refusal becomes a UposException fault.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-                    CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-                    currSessionContext.DeviceControl.ConcurrentMICR = ConcurrentMICR;
+                    Micr_Concurrent(sessionContext, ConcurrentMICR);
                 }));
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -609,18 +586,17 @@ namespace TorteRo.CheckScanner
                 // The count comes from the device control on every call, so it follows any change
                 // made by other operations on the same session.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.CropAreaCount;
+					value = Image_CropAreaCount(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -635,18 +611,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.DocumentHeight;
+					value = Document_Height(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -661,22 +636,21 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // DocumentHeight is passed through without checks, so zero or negative values
                 // reach the device control unchanged. Whether they are rejected depends on the
                 // device.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-                    CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
                     // The device control owns the stored height, and the getter reads it back from
                     // there.
-                    currSessionContext.DeviceControl.DocumentHeight = DocumentHeight;
+                    Document_Height(sessionContext, DocumentHeight);
                 }));
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -691,18 +665,17 @@ namespace TorteRo.CheckScanner
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate(TorteRo.Common.WorkerThreadHolder workerThreadHolder)
+                TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(new TorteRo.Common.WorkerThreadHolder.TargetMethod(delegate()
                 {
-					CheckScannerSessionContext currSessionContext = (CheckScannerSessionContext)workerThreadHolder.Context;
-					value = currSessionContext.DeviceControl.DocumentWidth;
+					value = Document_Width(sessionContext);
                 }));
                 return value;
             }
             catch (PosControlException pce)
             {
                 LogWriteLineException(MethodBase.GetCurrentMethod(), pce);
-                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(CheckScannerConstantConvert.Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
+                throw new FaultException<UnifiedPOS.CheckScanner.V1_3.UposException>(new UnifiedPOS.CheckScanner.V1_3.UposException() { ErrorCode = (UnifiedPOS.CheckScanner.V1_3.ErrorCode)(Convert[pce.ErrorCode]), ErrorCodeExtended = pce.ErrorCodeExtended }, pce.Message);
             }
             catch (Exception e)
             {
@@ -710,12 +683,6 @@ namespace TorteRo.CheckScanner
                 throw;
             }
         }
-        /// <summary>
-        /// This holds the same dictionary reference as CheckScannerConstantConvert.Convert, not a
-        /// copy. Both names therefore see the same entries, and it is assigned once when the type
-        /// is initialised.
-        /// </summary>
-        static Dictionary<Enum, Enum> Convert = CheckScannerConstantConvert.Convert;
 
     }
 } // end namespace TorteRo.CheckScanner
