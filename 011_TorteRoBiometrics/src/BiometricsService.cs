@@ -1,8 +1,6 @@
 using System.ServiceModel;
 using System.Linq;
 using TorteRo.Common;
-using TorteRo.ProviderCommonBehavior;
-using TorteRo.Biometrics.Messages;
 using UnifiedPOS.Biometrics.V1_3;
 using Microsoft.PointOfService;
 

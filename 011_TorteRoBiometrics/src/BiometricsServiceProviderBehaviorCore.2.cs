@@ -36,13 +36,13 @@ namespace TorteRo.Biometrics
                 PowerReporting value = (PowerReporting) 0;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Device properties are read on the device's own worker thread, never on the WCF
                 // calling thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.CapPowerReporting;
+                    value = (PowerReporting)Convert[ConcretizationDevice(sessionContext.Device).CapPowerReporting];
                 });
                 // This is read after ExecuteOnWorkerThread returns, so it holds the device value
                 // only if the delegate has run by then.
@@ -76,11 +76,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
                 return value;
             }
@@ -102,11 +102,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 });
                 return value;
             }
@@ -130,11 +130,11 @@ namespace TorteRo.Biometrics
                 string value = null;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 });
                 return value;
             }
@@ -158,11 +158,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
                 });
                 return value;
             }
@@ -186,11 +186,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 });
                 return value;
             }
@@ -210,13 +210,13 @@ namespace TorteRo.Biometrics
             try
             {
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Setters also run on the worker thread, so a PosControlException that the device
                 // raises while accepting the value surfaces here and is converted into a fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // SET the value
-                    sessionContext.DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
                     
                 });
             }
@@ -240,11 +240,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
                 return value;
             }
@@ -264,13 +264,13 @@ namespace TorteRo.Biometrics
             try
             {
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // Setting FreezeEvents goes through the worker thread like every other device
                 // property, so it is applied in order with other work queued for that device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // SET the value
-                    sessionContext.FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                     
                 });
             }
@@ -294,11 +294,11 @@ namespace TorteRo.Biometrics
                 PowerNotification value = (PowerNotification) 0;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.PowerNotify;
+                    value = (PowerNotification)Convert[ConcretizationDevice(sessionContext.Device).PowerNotify];
                 });
                 return value;
             }
@@ -318,13 +318,13 @@ namespace TorteRo.Biometrics
             try
             {
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // The PowerNotification value is passed to the device as the client sent it. Any
                 // rejection comes back as a PosControlException and leaves as a fault.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // SET the value
-                    sessionContext.PowerNotify = PowerNotify;
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)Convert[PowerNotify];
                     
                 });
             }
@@ -348,11 +348,11 @@ namespace TorteRo.Biometrics
                 PowerState value = (PowerState) 0;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.PowerState;
+                    value = (PowerState)Convert[ConcretizationDevice(sessionContext.Device).PowerState];
                 });
                 return value;
             }
@@ -376,11 +376,11 @@ namespace TorteRo.Biometrics
                 ControlState value = (ControlState) 0;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.State;
+                    value = (ControlState)Convert[ConcretizationDevice(sessionContext.Device).State];
                 });
                 return value;
             }
@@ -402,11 +402,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.CapCompareFirmwareVersion;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                 });
                 return value;
             }
@@ -428,11 +428,11 @@ namespace TorteRo.Biometrics
                 bool value = false;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                 });
                 return value;
             }
@@ -473,11 +473,11 @@ namespace TorteRo.Biometrics
                 string value = null;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.DeviceServiceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 });
                 return value;
             }
@@ -502,11 +502,11 @@ namespace TorteRo.Biometrics
                 Version value = new Version(0,0,0);
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // Retrieve the value
-                    value = sessionContext.DeviceServiceVersion;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                 });
 
                 return new UposVersion { Build = value.Build, Major = value.Major, Minor = value.Minor};
@@ -531,11 +531,11 @@ namespace TorteRo.Biometrics
                 string value = null;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 });
                 return value;
             }
@@ -559,11 +559,11 @@ namespace TorteRo.Biometrics
                 string value = null;
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
                     // Retrieve the value
-                    value = sessionContext.PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
                 return value;
             }
@@ -593,11 +593,23 @@ namespace TorteRo.Biometrics
                 BiometricsInformationRecord result = new BiometricsInformationRecord();
 
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {                
-                    // Retrieve the property
-                    result = sessionContext.BIR;
+                    // Retrieve the property, converted to the contract's record
+                    Microsoft.PointOfService.BiometricsInformationRecord bir = ConcretizationDevice(sessionContext.Device).BIR;
+                    result = bir == null ? null : new BiometricsInformationRecord
+                    {
+                        BiometricDataBlock = bir.GetBiometricDataBlock(),
+                        BiometricDataBlockSize = bir.BiometricDataBlockSize,
+                        CreatedTime = bir.CreatedTime,
+                        DataType = bir.DataType,
+                        FormatId = bir.FormatId,
+                        FormatOwner = bir.FormatOwner,
+                        Purpose = (BIRPurpose)Convert[bir.Purpose],
+                        SensorType = (UnifiedPOS.Biometrics.V1_3.SensorType)Convert[bir.SensorType],
+                        Version = new UposVersion { Major = bir.Version.Major, Minor = bir.Version.Minor, Build = bir.Version.Build }
+                    };
                 });
                 return result;
             }
@@ -686,7 +698,7 @@ namespace TorteRo.Biometrics
             try
             {
                 // Obtain a session context
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // A null list clears the event request properties directly on the calling thread.
                 // Only a non-null list is handed to the device worker thread. Either way,

@@ -15,10 +15,9 @@ namespace TorteRo.Biometrics
         #region Service Stub Methods
 
         /// <summary>
-        /// Scans every session for one whose device is enabled and reports a claimed consumer ID,
-        /// and returns it encrypted, or null when no session has one. The first non-null ID found
-        /// wins, so when several devices report one, the result depends on the order of the session
-        /// IDs.
+        /// Scans every session for one whose device is claimed, and returns that session's consumer
+        /// ID encrypted, or null when no session has one. The first ID found wins, so the result
+        /// depends on the order of the session IDs.
         /// </summary>
         public virtual String GetEncryptedClaimedConsumerID()
         {
@@ -53,13 +52,9 @@ namespace TorteRo.Biometrics
                             // delegate writes consumerID, which the loop reads on the next pass.
                             sc.DeviceThread.ExecuteOnWorkerThread(delegate
                             {
-                                if (sc.DeviceEnabled)
+                                if (ConcretizationDevice(sc.Device).Claimed)
                                 {
-                                    var device = (Biometrics)sc.Device;
-                                    if (device.ClaimedConsumerID != null)
-                                    {
-                                        consumerID = device.ClaimedConsumerID;
-                                    }
+                                    consumerID = id;
                                 }
                             });
                         }
@@ -180,8 +175,8 @@ namespace TorteRo.Biometrics
         }      
 
         /// <summary>
-        /// Creates, opens, claims and enables the device for this session, all on its worker
-        /// thread. If the session's device is already enabled, nothing is done.
+        /// Creates and opens the device for this session on its worker thread, and routes its
+        /// events to the session.
         /// </summary>
         public virtual void OpenDevice(String ConsumerID)
         {
@@ -190,48 +185,14 @@ namespace TorteRo.Biometrics
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sessionContext.DeviceEnabled == false)
-                    {
-                        //Open and Route all the events
-                        Biometrics theNewDevice = new Biometrics(sessionContext.DeviceName);
-                        // The device is stored on the context before Open. If Open or Claim fails,
-                        // the context still holds the new, unopened device.
-                        sessionContext.Device = theNewDevice;
-                        // Every Begin is paired with the End in the finally block, so the pair
-                        // stays balanced even when Open or Claim throws.
-                        theNewDevice.BeginRecalculateValidity();
-                        try
-                        {
-                            theNewDevice.Open();
-
-                            // Some JavaPOS devices already report the endpoint as locked after Open,
-                            // so the claim fails on them. The locked error is therefore ignored here.
-                            try
-                            {
-                                // The claim uses the configured ProviderSessionTimeout, not a
-                                // value from the caller.
-                                theNewDevice.Claim(sessionContext.ProviderSessionTimeout);
-                            }
-                            catch (PosControlException exp)
-                            {
-                                // Only the Locked code is ignored. Any other claim error aborts
-                                // the open, and the device is left opened but not enabled.
-                                if (exp.ErrorCode != ErrorCode.Locked)
-                                    throw exp;
-
-                                LogWriteLine("[WARNING - IGNORED EXCEPTION] Exception claiming device.", exp.Message);
-                            }
-
-                            // Data events are enabled before the device itself.
-                            theNewDevice.DataEventEnabled = true;
-                            theNewDevice.DeviceEnabled = true;
-                        }
-                        finally
-                        {
-                            //This call must release the resource, if they didn't get created because of an exception
-                            theNewDevice.EndRecalculateValidity();
-                        }
-                    }
+                    //Open and Route all the events
+                    base.OpenDeviceInSessionContext(sessionContext, "Biometrics", sessionContext.DeviceName);
+                    Biometrics theNewDevice = ConcretizationDevice(sessionContext.Device);
+                    theNewDevice.Open();
+                    theNewDevice.DataEvent += sessionContext.DeviceDataEventHandler;
+                    theNewDevice.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    theNewDevice.ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    theNewDevice.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 });
             }
             catch (PosControlException e)
@@ -253,8 +214,7 @@ namespace TorteRo.Biometrics
         }
 
         /// <summary>
-        /// Tears down the session's device only when it is enabled. A device that is open but was
-        /// never enabled is not closed here.
+        /// Closes the session's device through DisposeDevice, which also unhooks its events.
         /// </summary>
         public virtual void CloseDevice(String ConsumerID)
         {
@@ -263,30 +223,7 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // Device is a Biometrics instance whenever DeviceEnabled is true, because
-                    // OpenDevice sets it before enabling.
-                    if (sc.DeviceEnabled == true)
-                    {
-                        Biometrics theNewDevice = (Biometrics)sc.Device;
-                        theNewDevice.BeginRecalculateValidity();
-                        try
-                        {
-                            //Release the claimed device only if sc.DeviceClaim is true
-                            if (sc.DeviceClaim == true)
-                            {
-                                theNewDevice.DeviceEnabled = false;
-                                theNewDevice.Release();
-                            }
-                        }
-                        finally
-                        {
-                            // Close runs and the reference is cleared even if Release throws, so
-                            // later calls see no device.
-                            theNewDevice.Close();
-                            sc.Device = null;
-                            theNewDevice.EndRecalculateValidity();
-                        }
-                    }
+                    DisposeDevice(sc);
                 });
             }
             catch (PosControlException e)
@@ -350,7 +287,7 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         theNewDevice.ClearInput();
@@ -382,7 +319,7 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         theNewDevice.ClearInputProperties();
@@ -411,7 +348,7 @@ namespace TorteRo.Biometrics
         {
             // Stays null when no reference is given, and the device then receives a null reference
             // record.
-            MicrosoftPOS.Biometrics.BiometricsInformationRecord refBIR = null;
+            Microsoft.PointOfService.BiometricsInformationRecord refBIR = null;
 
             try
             {
@@ -429,7 +366,7 @@ namespace TorteRo.Biometrics
                     // type. Purpose and SensorType go through the Convert table.
                     if (ReferenceBIR != null)
                     {
-                        refBIR = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                        refBIR = new Microsoft.PointOfService.BiometricsInformationRecord
                         {
                             BiometricDataBlock = ReferenceBIR.BiometricDataBlock,
                             BiometricDataBlockSize = ReferenceBIR.BiometricDataBlockSize,
@@ -437,13 +374,13 @@ namespace TorteRo.Biometrics
                             FormatId = ReferenceBIR.FormatId,
                             FormatOwner = ReferenceBIR.FormatOwner,
                             DataType = ReferenceBIR.DataType,
-                            Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[ReferenceBIR.Purpose],
-                            SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[ReferenceBIR.SensorType],
-                            Version = new MicrosoftPOS.UposVersion(ReferenceBIR.Version.Major, ReferenceBIR.Version.Minor, ReferenceBIR.Version.Build)
+                            Purpose = (Microsoft.PointOfService.BirPurpose)Convert[ReferenceBIR.Purpose],
+                            SensorType = (Microsoft.PointOfService.SensorType)Convert[ReferenceBIR.SensorType],
+                            Version = new System.Version(ReferenceBIR.Version.Major, ReferenceBIR.Version.Minor, ReferenceBIR.Version.Build)
                         };
                     }
         
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         theNewDevice.BeginEnrollCapture(refBIR, Payload);
@@ -475,7 +412,7 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         theNewDevice.BeginVerifyCapture();
@@ -507,7 +444,7 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         theNewDevice.EndCapture();
@@ -542,16 +479,16 @@ namespace TorteRo.Biometrics
             {
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
 
-                List<int> result = null;
+                int[] result = null;
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecordList population = new MicrosoftPOS.Biometrics.BiometricsInformationRecordList();
+                    List<Microsoft.PointOfService.BiometricsInformationRecord> population = new List<Microsoft.PointOfService.BiometricsInformationRecord>();
                     // A null population is sent as an empty list, not as null.
                     if (ReferenceBIRPopulation != null)
                     {
                         foreach (UnifiedPOS.Biometrics.V1_3.BiometricsInformationRecord bir in ReferenceBIRPopulation)
                         {
-                            MicrosoftPOS.Biometrics.BiometricsInformationRecord newBir = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                            Microsoft.PointOfService.BiometricsInformationRecord newBir = new Microsoft.PointOfService.BiometricsInformationRecord
                             {
                                 BiometricDataBlock = bir.BiometricDataBlock,
                                 BiometricDataBlockSize = bir.BiometricDataBlockSize,
@@ -559,15 +496,15 @@ namespace TorteRo.Biometrics
                                 DataType = bir.DataType,
                                 FormatId = bir.FormatId,
                                 FormatOwner = bir.FormatOwner,
-                                Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[bir.Purpose],
-                                SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[bir.SensorType],
-                                Version = new MicrosoftPOS.UposVersion(bir.Version.Major, bir.Version.Minor, bir.Version.Build)
+                                Purpose = (Microsoft.PointOfService.BirPurpose)Convert[bir.Purpose],
+                                SensorType = (Microsoft.PointOfService.SensorType)Convert[bir.SensorType],
+                                Version = new System.Version(bir.Version.Major, bir.Version.Minor, bir.Version.Build)
                             };
                             population.Add(newBir);
                         }
                     }
 
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         result = theNewDevice.Identify(MaxFARRequested, MaxFRRRequested, FARPrecedence, population, Timeout);
@@ -610,10 +547,10 @@ namespace TorteRo.Biometrics
             {
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
 
-                List<int> result = null;
+                int[] result = null;
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecord sample = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                    Microsoft.PointOfService.BiometricsInformationRecord sample = new Microsoft.PointOfService.BiometricsInformationRecord
                     {
                         BiometricDataBlock = SampleBIR.BiometricDataBlock,
                         BiometricDataBlockSize = SampleBIR.BiometricDataBlockSize,
@@ -621,17 +558,17 @@ namespace TorteRo.Biometrics
                         DataType = SampleBIR.DataType,
                         FormatId = SampleBIR.FormatId,
                         FormatOwner = SampleBIR.FormatOwner,
-                        Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[SampleBIR.Purpose],
-                        SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[SampleBIR.SensorType],
-                        Version = new MicrosoftPOS.UposVersion(SampleBIR.Version.Major, SampleBIR.Version.Minor, SampleBIR.Version.Build)
+                        Purpose = (Microsoft.PointOfService.BirPurpose)Convert[SampleBIR.Purpose],
+                        SensorType = (Microsoft.PointOfService.SensorType)Convert[SampleBIR.SensorType],
+                        Version = new System.Version(SampleBIR.Version.Major, SampleBIR.Version.Minor, SampleBIR.Version.Build)
                     };
 
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecordList population = new MicrosoftPOS.Biometrics.BiometricsInformationRecordList();
+                    List<Microsoft.PointOfService.BiometricsInformationRecord> population = new List<Microsoft.PointOfService.BiometricsInformationRecord>();
                     if (ReferenceBIRPopulation != null)
                     {
                         foreach (UnifiedPOS.Biometrics.V1_3.BiometricsInformationRecord bir in ReferenceBIRPopulation)
                         {
-                            MicrosoftPOS.Biometrics.BiometricsInformationRecord newBir = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                            Microsoft.PointOfService.BiometricsInformationRecord newBir = new Microsoft.PointOfService.BiometricsInformationRecord
                             {
                                 BiometricDataBlock = bir.BiometricDataBlock,
                                 BiometricDataBlockSize = bir.BiometricDataBlockSize,
@@ -639,15 +576,15 @@ namespace TorteRo.Biometrics
                                 DataType = bir.DataType,
                                 FormatId = bir.FormatId,
                                 FormatOwner = bir.FormatOwner,
-                                Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[bir.Purpose],
-                                SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[bir.SensorType],
-                                Version = new MicrosoftPOS.UposVersion(bir.Version.Major, bir.Version.Minor, bir.Version.Build)
+                                Purpose = (Microsoft.PointOfService.BirPurpose)Convert[bir.Purpose],
+                                SensorType = (Microsoft.PointOfService.SensorType)Convert[bir.SensorType],
+                                Version = new System.Version(bir.Version.Major, bir.Version.Minor, bir.Version.Build)
                             };
                             population.Add(newBir);
                         }
                     }
 
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         result = theNewDevice.IdentifyMatch(MaxFARRequested, MaxFRRRequested, FARPrecedence, sample, population);
@@ -688,10 +625,10 @@ namespace TorteRo.Biometrics
             {
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
 
-                MicrosoftPOS.Biometrics.BiometricsInformationRecord result = null;
+                Microsoft.PointOfService.BiometricsInformationRecord result = null;
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecord sample = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                    Microsoft.PointOfService.BiometricsInformationRecord sample = new Microsoft.PointOfService.BiometricsInformationRecord
                     {
                         BiometricDataBlock = SampleBIR.BiometricDataBlock,
                         BiometricDataBlockSize = SampleBIR.BiometricDataBlockSize,
@@ -699,11 +636,11 @@ namespace TorteRo.Biometrics
                         DataType = SampleBIR.DataType,
                         FormatId = SampleBIR.FormatId,
                         FormatOwner = SampleBIR.FormatOwner,
-                        Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[SampleBIR.Purpose],
-                        SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[SampleBIR.SensorType],
-                        Version = new MicrosoftPOS.UposVersion(SampleBIR.Version.Major, SampleBIR.Version.Minor, SampleBIR.Version.Build)
+                        Purpose = (Microsoft.PointOfService.BirPurpose)Convert[SampleBIR.Purpose],
+                        SensorType = (Microsoft.PointOfService.SensorType)Convert[SampleBIR.SensorType],
+                        Version = new System.Version(SampleBIR.Version.Major, SampleBIR.Version.Minor, SampleBIR.Version.Build)
                     };
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecord prematch = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                    Microsoft.PointOfService.BiometricsInformationRecord prematch = new Microsoft.PointOfService.BiometricsInformationRecord
                     {
                         BiometricDataBlock = PrematchDataBIR.BiometricDataBlock,
                         BiometricDataBlockSize = PrematchDataBIR.BiometricDataBlockSize,
@@ -711,12 +648,12 @@ namespace TorteRo.Biometrics
                         DataType = PrematchDataBIR.DataType,
                         FormatId = PrematchDataBIR.FormatId,
                         FormatOwner = PrematchDataBIR.FormatOwner,
-                        Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[PrematchDataBIR.Purpose],
-                        SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[PrematchDataBIR.SensorType],
-                        Version = new MicrosoftPOS.UposVersion(PrematchDataBIR.Version.Major, PrematchDataBIR.Version.Minor, PrematchDataBIR.Version.Build)
+                        Purpose = (Microsoft.PointOfService.BirPurpose)Convert[PrematchDataBIR.Purpose],
+                        SensorType = (Microsoft.PointOfService.SensorType)Convert[PrematchDataBIR.SensorType],
+                        Version = new System.Version(PrematchDataBIR.Version.Major, PrematchDataBIR.Version.Minor, PrematchDataBIR.Version.Build)
                     };
 
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         result = theNewDevice.ProcessPrematchData(sample, prematch);
@@ -771,10 +708,10 @@ namespace TorteRo.Biometrics
             {
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
 
-                MicrosoftPOS.Biometrics.BiometricsVerifyResultEx result = null;
+                Microsoft.PointOfService.BiometricsVerifyResult result = null;
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecord referenceBIR = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                    Microsoft.PointOfService.BiometricsInformationRecord referenceBIR = new Microsoft.PointOfService.BiometricsInformationRecord
                     {
                         BiometricDataBlock = ReferenceBIR.BiometricDataBlock,
                         BiometricDataBlockSize = ReferenceBIR.BiometricDataBlockSize,
@@ -782,12 +719,12 @@ namespace TorteRo.Biometrics
                         FormatId = ReferenceBIR.FormatId,
                         FormatOwner = ReferenceBIR.FormatOwner,
                         DataType = ReferenceBIR.DataType,
-                        Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[ReferenceBIR.Purpose],
-                        SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[ReferenceBIR.SensorType],
-                        Version = new MicrosoftPOS.UposVersion(ReferenceBIR.Version.Major, ReferenceBIR.Version.Minor, ReferenceBIR.Version.Build)
+                        Purpose = (Microsoft.PointOfService.BirPurpose)Convert[ReferenceBIR.Purpose],
+                        SensorType = (Microsoft.PointOfService.SensorType)Convert[ReferenceBIR.SensorType],
+                        Version = new System.Version(ReferenceBIR.Version.Major, ReferenceBIR.Version.Minor, ReferenceBIR.Version.Build)
                     };
 
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         result = theNewDevice.Verify(MaxFARRequested, MaxFRRRequested, FARPrecedence, referenceBIR, AdaptBIR, Timeout);
@@ -851,10 +788,10 @@ namespace TorteRo.Biometrics
             {
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
 
-                MicrosoftPOS.Biometrics.BiometricsVerifyResultEx result = null;
+                Microsoft.PointOfService.BiometricsVerifyResult result = null;
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecord sample = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                    Microsoft.PointOfService.BiometricsInformationRecord sample = new Microsoft.PointOfService.BiometricsInformationRecord
                     {
                         BiometricDataBlock = SampleBIR.BiometricDataBlock,
                         BiometricDataBlockSize = SampleBIR.BiometricDataBlockSize,
@@ -862,11 +799,11 @@ namespace TorteRo.Biometrics
                         DataType = SampleBIR.DataType,
                         FormatId = SampleBIR.FormatId,
                         FormatOwner = SampleBIR.FormatOwner,
-                        Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[SampleBIR.Purpose],
-                        SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[SampleBIR.SensorType],
-                        Version = new MicrosoftPOS.UposVersion(SampleBIR.Version.Major, SampleBIR.Version.Minor, SampleBIR.Version.Build)
+                        Purpose = (Microsoft.PointOfService.BirPurpose)Convert[SampleBIR.Purpose],
+                        SensorType = (Microsoft.PointOfService.SensorType)Convert[SampleBIR.SensorType],
+                        Version = new System.Version(SampleBIR.Version.Major, SampleBIR.Version.Minor, SampleBIR.Version.Build)
                     };
-                    MicrosoftPOS.Biometrics.BiometricsInformationRecord reference = new MicrosoftPOS.Biometrics.BiometricsInformationRecord
+                    Microsoft.PointOfService.BiometricsInformationRecord reference = new Microsoft.PointOfService.BiometricsInformationRecord
                     {
                         BiometricDataBlock = ReferenceBIR.BiometricDataBlock,
                         BiometricDataBlockSize = ReferenceBIR.BiometricDataBlockSize,
@@ -874,12 +811,12 @@ namespace TorteRo.Biometrics
                         DataType = ReferenceBIR.DataType,
                         FormatId = ReferenceBIR.FormatId,
                         FormatOwner = ReferenceBIR.FormatOwner,
-                        Purpose = (MicrosoftPOS.Biometrics.BIRPurpose)Convert[ReferenceBIR.Purpose],
-                        SensorType = (MicrosoftPOS.Biometrics.SensorType)Convert[ReferenceBIR.SensorType],
-                        Version = new MicrosoftPOS.UposVersion(ReferenceBIR.Version.Major, ReferenceBIR.Version.Minor, ReferenceBIR.Version.Build)
+                        Purpose = (Microsoft.PointOfService.BirPurpose)Convert[ReferenceBIR.Purpose],
+                        SensorType = (Microsoft.PointOfService.SensorType)Convert[ReferenceBIR.SensorType],
+                        Version = new System.Version(ReferenceBIR.Version.Major, ReferenceBIR.Version.Minor, ReferenceBIR.Version.Build)
                     };
 
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         result = theNewDevice.VerifyMatch(MaxFARRequested, MaxFRRRequested, FARPrecedence, sample, reference, AdaptBIR);
@@ -938,12 +875,12 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if (sc.DeviceClaim == true)
+                    if (ConcretizationDevice(sc.Device).Claimed == true)
                     {
                         Biometrics theNewDevice = (Biometrics)sc.Device;
                         // The contract's level is mapped to the library's enum through the Convert
                         // table.
-                        theNewDevice.CheckHealth((Microsoft.PointOfService.PosCommon.HealthCheckLevel)Convert[Level]);
+                        theNewDevice.CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Convert[Level]);
                     }
                 });
             }
@@ -966,8 +903,7 @@ namespace TorteRo.Biometrics
         }
 
         /// <summary>
-        /// Claims with the caller's timeout, but only when the device is enabled and not yet
-        /// claimed. In any other state the call returns quietly.
+        /// Claims with the caller's timeout.
         /// </summary>
         public virtual void Claim(String ConsumerID, int Timeout)
         {
@@ -976,12 +912,8 @@ namespace TorteRo.Biometrics
                 ISessionContext sc = base.GetSessionContext(ConsumerID);
                 sc.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    if ((sc.DeviceEnabled == true) &&
-                        (sc.DeviceClaim == false))
-                    {
-                        Biometrics theNewDevice = (Biometrics)sc.Device;
-                        theNewDevice.Claim(Timeout);
-                    }
+                    Biometrics theNewDevice = ConcretizationDevice(sc.Device);
+                    theNewDevice.Claim(Timeout);
                 });
             }
             catch (PosControlException e)

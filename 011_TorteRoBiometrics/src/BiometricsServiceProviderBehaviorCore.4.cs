@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.ServiceModel;
 using Microsoft.PointOfService;
@@ -20,9 +21,8 @@ namespace TorteRo.Biometrics
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
+                    value = ConcretizationDevice(sessionContext.Device)
                         .DirectIO(Command, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
-                    return null;
                 });
                 return new UnifiedPOS.Biometrics.V1_3.DirectIOData()
                 {
@@ -52,9 +52,8 @@ namespace TorteRo.Biometrics
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
+                    ConcretizationDevice(sessionContext.Device)
                         .Release();
-                return null;
                 }
                                                             );
             }
@@ -80,9 +79,8 @@ namespace TorteRo.Biometrics
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
-                        .ResetStatistics(StatisticsBuffer);
-                return null;
+                    ConcretizationDevice(sessionContext.Device)
+                        .ResetStatistics(StatisticsBuffer.Select(statistic => statistic.Name).ToArray());
                 }
                                                             );
             }
@@ -109,9 +107,8 @@ namespace TorteRo.Biometrics
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    res =Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
-                        .RetrieveStatistics(ref StatisticsBuffer);
-                return null;
+                    res =ConcretizationDevice(sessionContext.Device)
+                        .RetrieveStatistics(StatisticsBuffer.Select(statistic => statistic.Name).ToArray());
                 }
                                                             );
                 return res;
@@ -138,9 +135,8 @@ namespace TorteRo.Biometrics
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
-                        .UpdateStatistics(StatisticsBuffer);
-                return null;
+                    ConcretizationDevice(sessionContext.Device)
+                        .UpdateStatistics(StatisticsBuffer.Select(statistic => new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value)).ToArray());
                 }
                                                             );
             }
@@ -169,9 +165,8 @@ namespace TorteRo.Biometrics
                     ISessionContext sessionContext = GetSessionContext(ConsumerID);
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        result = (UnifiedPOS.Biometrics.V1_3.CompareFirmwareResult)Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
+                        result = (UnifiedPOS.Biometrics.V1_3.CompareFirmwareResult)ConcretizationDevice(sessionContext.Device)
                             .CompareFirmwareVersion(downloadedFirmwareFileName);
-                        return null;
                     }
                                                                 );
                 }
@@ -203,9 +198,8 @@ namespace TorteRo.Biometrics
                     ISessionContext sessionContext = GetSessionContext(ConsumerID);
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Concretization(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sessionContext.Device)
+                        ConcretizationDevice(sessionContext.Device)
                             .UpdateFirmware(downloadedFirmwareFileName);
-                        return null;
                     }
                                                                 );
                 }
@@ -279,7 +273,20 @@ namespace TorteRo.Biometrics
                                 };
                             }
 
-                            var temp = sessionContext.ConsumerEventPort.PushBiometricsEvent(upos);
+                            var temp = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                            if (upos.DataEvent != null)
+                            {
+                                temp.DataEvent(sessionContext.ConsumerID, upos.DataEvent.Source, upos.DataEvent.EventID, upos.DataEvent.TimeStamp, upos.DataEvent.Status);
+                            }
+                            else
+                            {
+                                UnifiedPOS.BiometricsEvents.V1_3.ParameterList eventParameters = new UnifiedPOS.BiometricsEvents.V1_3.ParameterList();
+                                foreach (var parameter in upos.DataContainedEvent.Parameters)
+                                {
+                                    eventParameters.Add(parameter.Key, parameter.Value);
+                                }
+                                temp.DataContainedEvent(sessionContext.ConsumerID, upos.DataContainedEvent.Source, upos.DataContainedEvent.EventID, upos.DataContainedEvent.TimeStamp, upos.DataContainedEvent.Status, eventParameters);
+                            }
                         }
                         catch (Exception ee)
                         {
@@ -341,16 +348,16 @@ namespace TorteRo.Biometrics
                     {
                         try
                         {
-                            UnifiedPOS.Biometrics.V1_3.DirectIOData upos =
-                            sessionContext.ConsumerEventPort.PushBiometricsDirectIOEvent( new UnifiedPOS.Biometrics.V1_3.DirectIOEvent()
-                            {
-                                Source = sessionContext.Device.ToString(),
-                                EventID = e.EventId,
-                                TimeStamp = e.TimeStamp,
-                                EventNumber = e.EventNumber,
-                                Data = e.Data,
-                                Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object)
-                            });
+                            UnifiedPOS.BiometricsEvents.V1_3.DirectIOData upos =
+                            ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).DirectIOEvent(
+                                sessionContext.ConsumerID,
+                                sessionContext.Device.ToString(),
+                                e.EventId,
+                                e.TimeStamp,
+                                e.EventNumber,
+                                e.Data,
+                                ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object)
+                            );
                             e.Data = upos.Data;
                             e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)upos.Obj);
                         }
@@ -406,16 +413,16 @@ namespace TorteRo.Biometrics
                     {
                         try
                         {
-                            sessionContext.ConsumerEventPort.PushBiometricsErrorEvent(new UnifiedPOS.Biometrics.V1_3.ErrorEvent()
-                            {
-                                Source = sessionContext.Device.ToString(),
-                                EventID = e.EventId,
-                                TimeStamp = e.TimeStamp,
-                                ErrorCode = (UnifiedPOS.Biometrics.V1_3.ErrorCode)EventConvert[e.ErrorCode],
-                                ErrorCodeExtended = e.ErrorCodeExtended,
-                                ErrorLocus = (UnifiedPOS.Biometrics.V1_3.ErrorLocus)EventConvert[e.ErrorLocus],
-                                ErrorResponse = (UnifiedPOS.Biometrics.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]
-                            });
+                            ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).ErrorEvent(
+                                sessionContext.ConsumerID,
+                                sessionContext.Device.ToString(),
+                                e.EventId,
+                                e.TimeStamp,
+                                (UnifiedPOS.BiometricsEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode],
+                                e.ErrorCodeExtended,
+                                (UnifiedPOS.BiometricsEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus],
+                                (UnifiedPOS.BiometricsEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]
+                            );
                         }
                         catch (Exception ee)
                         {
@@ -521,13 +528,13 @@ namespace TorteRo.Biometrics
                     {
                         try
                         {
-                            sessionContext.ConsumerEventPort.PushBiometricsStatusUpdateEvent(new UnifiedPOS.Biometrics.V1_3.StatusUpdateEvent()
-                            {
-                                Source = sessionContext.Device.ToString(),
-                                EventID = e.EventId,
-                                TimeStamp = e.TimeStamp,
-                                Status = e.Status
-                            });
+                            ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).StatusUpdateEvent(
+                                sessionContext.ConsumerID,
+                                sessionContext.Device.ToString(),
+                                e.EventId,
+                                e.TimeStamp,
+                                e.Status
+                            );
                         }
                         catch (Exception ee)
                         {

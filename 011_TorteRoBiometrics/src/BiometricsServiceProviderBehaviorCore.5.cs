@@ -232,7 +232,7 @@ namespace TorteRo.Biometrics
             DisposeDevice(sessionContext);
 
             CloseSessionBase(sessionContext,
-                null,
+                SessionContext_ServiceDataEvent,
                 SessionContext_ServiceDirectIOEvent,
                 SessionContext_ServiceErrorEvent,
                 SessionContext_ServiceOutputCompleteEvent,
@@ -273,13 +273,10 @@ namespace TorteRo.Biometrics
         protected virtual Microsoft.PointOfService.Biometrics ConcretizationDevice(PosDevice device)
         {
             // With no device on the session, callers get an ErrorCode of Closed instead of a null
-            // reference.
+            // reference: the PosControlException is mapped to the Closed fault by the caller.
             if (device == null)
             {
-                throw new FaultException<UnifiedPOS.Biometrics.V1_3.UposException>((
-                    new UnifiedPOS.Biometrics.V1_3.UposException {
-                    ErrorCode = UnifiedPOS.Biometrics.V1_3.ErrorCode.Closed
-                }), "Closed", new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
 
             // A non-null device of another type gives null, not a fault.

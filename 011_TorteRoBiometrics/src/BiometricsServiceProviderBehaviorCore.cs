@@ -41,6 +41,7 @@ namespace TorteRo.Biometrics
         /// </summary>
         public BiometricsServiceProviderBehaviorCore(string deviceControlDescription, UposVersion deviceControlVersion,
                          UposVersion wsposVersion, int providerSessionTimeoutCheckPeriod)
+            : base(providerSessionTimeoutCheckPeriod)
         {
             _deviceControlDescription = deviceControlDescription;
             _deviceControlVersion = deviceControlVersion;
@@ -81,7 +82,7 @@ namespace TorteRo.Biometrics
 
                 // The session is looked up inside the try, so a failed lookup is logged by the
                 // general handler and rethrown unchanged, not turned into a UposException fault.
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The device is read only through the session's worker thread, never on the
                 // calling service thread. The result comes back through the captured local, not as
@@ -93,7 +94,7 @@ namespace TorteRo.Biometrics
                         // The delegate writes into the captured local, so the return below holds
                         // the device value only once the worker thread has run it; if the delegate
                         // never runs, the zero set above is returned.
-                        value = sessionContext.Device.DataCount;
+                        value = ConcretizationDevice(sessionContext.Device).DataCount;
                     });
 
                 return value;
@@ -131,13 +132,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.DataEventEnabled;
+                        value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                     });
 
                 return value;
@@ -166,7 +167,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -175,7 +176,7 @@ namespace TorteRo.Biometrics
                         // The setting is applied on the worker thread, in the same place the
                         // getters read it, so a later GetDataEventEnabled on this session reads
                         // the device state this call left.
-                        sessionContext.Device.DataEventEnabled = DataEventEnabled;
+                        ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
                     });
             }
 
@@ -204,13 +205,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.AutoDisable;
+                        value = ConcretizationDevice(sessionContext.Device).AutoDisable;
                     });
 
                 return value;
@@ -239,7 +240,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -247,7 +248,7 @@ namespace TorteRo.Biometrics
 
                         // The device keeps the flag; this layer stores no copy of it, so each read
                         // goes back to the device.
-                        sessionContext.Device.AutoDisable = AutoDisable;
+                        ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
                     });
             }
 
@@ -277,13 +278,13 @@ namespace TorteRo.Biometrics
             {
                 int value = (int)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.Algorithm;
+                        value = ConcretizationDevice(sessionContext.Device).Algorithm;
                     });
 
                 return value;
@@ -312,7 +313,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -320,7 +321,7 @@ namespace TorteRo.Biometrics
 
                         // The algorithm number is passed through unchecked; the device rejects
                         // values it does not support, and that error goes back as a fault.
-                        sessionContext.Device.Algorithm = Algorithm;
+                        ConcretizationDevice(sessionContext.Device).Algorithm = Algorithm;
                     });
             }
 
@@ -350,19 +351,17 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                // This starting instance is a fallback only; a successful device read replaces it.
+                // The device's algorithm names are copied into this list.
                 AlgorithmList value = new AlgorithmList();
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        // The new AlgorithmList made above is replaced here, so it is returned
-                        // only if the delegate never runs. The cast is a reference conversion and
-                        // builds no new list.
-                        value = (AlgorithmList)sessionContext.Device.AlgorithmList;
+                        // The list made above stays empty only if the delegate never runs.
+                        value.AddRange(ConcretizationDevice(sessionContext.Device).AlgorithmList);
                     });
 
                 return value;
@@ -393,13 +392,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapPrematchData;
+                        value = ConcretizationDevice(sessionContext.Device).CapPrematchData;
                     });
 
                 return value;
@@ -430,13 +429,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapRawSensorData;
+                        value = ConcretizationDevice(sessionContext.Device).CapRawSensorData;
                     });
 
                 return value;
@@ -467,13 +466,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapRealTimeData;
+                        value = ConcretizationDevice(sessionContext.Device).CapRealTimeData;
                     });
 
                 return value;
@@ -504,13 +503,13 @@ namespace TorteRo.Biometrics
             {
                 int value = (int)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapSensorColor;
+                        value = ConcretizationDevice(sessionContext.Device).CapSensorColor;
                     });
 
                 return value;
@@ -541,13 +540,13 @@ namespace TorteRo.Biometrics
             {
                 int value = (int)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapSensorOrientation;
+                        value = ConcretizationDevice(sessionContext.Device).CapSensorOrientation;
                     });
 
                 return value;
@@ -578,13 +577,13 @@ namespace TorteRo.Biometrics
             {
                 int value = (int)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapSensorType;
+                        value = ConcretizationDevice(sessionContext.Device).CapSensorType;
                     });
 
                 return value;
@@ -615,13 +614,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.CapTemplateAdaptation;
+                        value = ConcretizationDevice(sessionContext.Device).CapTemplateAdaptation;
                     });
 
                 return value;
@@ -658,7 +657,7 @@ namespace TorteRo.Biometrics
                 // Null stays the result unless the worker thread assigns the device buffer.
                 byte[] value = (byte[])null;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -667,7 +666,7 @@ namespace TorteRo.Biometrics
                         // The buffer comes from the device as it stands, with no copy made here,
                         // and it may be null when the device has no raw data; the null set above
                         // is the fallback.
-                        value = (byte[])sessionContext.Device.RawSensorData;
+                        value = (byte[])ConcretizationDevice(sessionContext.Device).RawSensorData;
                     });
 
                 return value;
@@ -698,13 +697,13 @@ namespace TorteRo.Biometrics
             {
                 bool value = (bool)false;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
                     {
 
-                        value = sessionContext.Device.RealTimeDataEnabled;
+                        value = ConcretizationDevice(sessionContext.Device).RealTimeDataEnabled;
                     });
 
                 return value;
@@ -733,7 +732,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -741,7 +740,7 @@ namespace TorteRo.Biometrics
 
                         // A failure to enable or disable comes back as a PosControlException and
                         // is returned as a fault like any other device error.
-                        sessionContext.Device.RealTimeDataEnabled = RealTimeDataEnabled;
+                        ConcretizationDevice(sessionContext.Device).RealTimeDataEnabled = RealTimeDataEnabled;
                     });
             }
 
@@ -773,7 +772,7 @@ namespace TorteRo.Biometrics
             {
                 SensorColor value = (SensorColor)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -781,7 +780,7 @@ namespace TorteRo.Biometrics
 
                         // The cast from int to SensorColor does no range check, so a device value
                         // with no matching member still reaches the client as that number.
-                        value = (SensorColor)sessionContext.Device.SensorColor;
+                        value = (SensorColor)ConcretizationDevice(sessionContext.Device).SensorColor;
                     });
 
                 return value;
@@ -813,7 +812,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -822,7 +821,7 @@ namespace TorteRo.Biometrics
                         // The enum is passed to the device as its underlying int; the device, not
                         // this layer, decides whether the value is accepted. A rejected value
                         // arrives as a PosControlException and goes back as a fault.
-                        sessionContext.Device.SensorColor = (int)SensorColor;
+                        ConcretizationDevice(sessionContext.Device).SensorColor = (int)SensorColor;
                     });
             }
 
@@ -851,7 +850,7 @@ namespace TorteRo.Biometrics
             {
                 SensorOrientation value = (SensorOrientation)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -859,7 +858,7 @@ namespace TorteRo.Biometrics
 
                         // The cast from int does no range check; an unknown orientation value
                         // passes through unchanged.
-                        value = (SensorOrientation)sessionContext.Device.SensorOrientation;
+                        value = (SensorOrientation)ConcretizationDevice(sessionContext.Device).SensorOrientation;
                     });
 
                 return value;
@@ -888,7 +887,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -896,7 +895,7 @@ namespace TorteRo.Biometrics
 
                         // The enum is sent as its int value, and any range check is left to the
                         // device.
-                        sessionContext.Device.SensorOrientation = (int)SensorOrientation;
+                        ConcretizationDevice(sessionContext.Device).SensorOrientation = (int)SensorOrientation;
                     });
             }
 
@@ -925,7 +924,7 @@ namespace TorteRo.Biometrics
             {
                 SensorType value = (SensorType)0;
 
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -933,7 +932,7 @@ namespace TorteRo.Biometrics
 
                         // The cast from int does no range check; an unknown sensor type value
                         // passes through unchanged.
-                        value = (SensorType)sessionContext.Device.SensorType;
+                        value = (SensorType)ConcretizationDevice(sessionContext.Device).SensorType;
                     });
 
                 return value;
@@ -962,7 +961,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                TorteRo.Common.SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(
                     delegate
@@ -970,7 +969,7 @@ namespace TorteRo.Biometrics
 
                         // The enum is sent as its int value, and the device decides whether it is
                         // valid.
-                        sessionContext.Device.SensorType = (int)SensorType;
+                        ConcretizationDevice(sessionContext.Device).SensorType = (int)SensorType;
                     });
             }
 
