@@ -15,19 +15,16 @@ namespace TorteRo.PointCardRW
     /// <summary>
     ///   C'PointCardRWServiceProviderBehaviorCore' est la définition de classe pour WSPOSPointCardRWServiceProviderBehavior.exe.
     /// </summary>
-    public partial class PointCardRWServiceProviderBehaviorCore : ServiceProviderBehavior, PointCardRW
+    public partial class PointCardRWServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.PointCardRW.V1_3.PointCardRW
     {
         /// <summary>
         /// イベントの変換
         /// </summary>
         /// <param name="e"></param>
-        private void Event1_DataEvent(DataEventArgs e)
+        private void Event1_DataEvent(ISessionContext sessionContext, DataEventArgs e)
         {
             #region フォーマット変換登録イベント内 引数の構造変更に伴う引数の追加
 
-            // The session is read once so every attempt targets the same session even if the
-            // property changes during the retries.
-            var sessionContext = this.SessionContext;
             // Without a session there is no consumer to notify, and the event is dropped.
             if (sessionContext != null)
             {
@@ -104,12 +101,12 @@ namespace TorteRo.PointCardRW
                             // セッションが閉じられていれば、通知処理を終わる。
                             if (sessionContext.IsClosed)
                             {
-                                this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 break;
                             }
 
                             // そうでなければリトライする。
-                            this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                         }
                         else
                         {
@@ -127,11 +124,9 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event2_DirectIOEvent(DirectIOEventArgs e)
+        private void Event2_DirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
         {
             #region フォーマット変換登録イベント内 引数の構造変更に伴う引数の追加
-            // The session is read once so every attempt targets the same session.
-            var sessionContext = this.SessionContext;
             // Without a session the event is dropped and e.Data and e.Object are left unchanged.
             if (sessionContext != null)
             {
@@ -148,7 +143,7 @@ namespace TorteRo.PointCardRW
                         var obj = (string)e.Object;
 
                         // イベントに含まれるデータのコードページ変換を実施する場合
-                        var tmpObj = this.ConvertFromWindowsByteDataToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, obj);
+                        var tmpObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, obj);
                         // The consumer may change Data and Obj, and both are copied back to the
                         // event arguments so the device sees its values.
                         var ret = consumerEventPortEx.DirectIOEvent(sessionContext.ConsumerID,
@@ -158,7 +153,7 @@ namespace TorteRo.PointCardRW
                         e.Data = ret.Data;
 
                         // イベントに含まれるデータのコードページ変換を実施する場合
-                        e.Object = this.ConvertStringDataToWindowsByte(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)ret.Obj);
+                        e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)ret.Obj);
 
                         //成功で抜ける
                         break;
@@ -173,12 +168,12 @@ namespace TorteRo.PointCardRW
                             // セッションが閉じられていれば、通知処理を終わる。
                             if (sessionContext.IsClosed)
                             {
-                                this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
 
                                 break;
                             }
                             // そうでなければリトライする。
-                            this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                         }
                         else
                         {
@@ -195,12 +190,10 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event3_ErrorEvent(DeviceErrorEventArgs e)
+        private void Event3_ErrorEvent(ISessionContext sessionContext, DeviceErrorEventArgs e)
         {
             #region フォーマット変換登録イベント内 引数のListによるソート
 
-            // The session is read once so every attempt targets the same session.
-            var sessionContext = this.SessionContext;
             // Without a session the event is dropped and e.ErrorResponse is left as the device set
             // it.
             if (sessionContext != null)
@@ -221,7 +214,7 @@ namespace TorteRo.PointCardRW
                                           (UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
                         // The consumer's chosen response is mapped back to the Point of Service
                         // enum so the device acts on the consumer's decision.
-                        e.ErrorResponse = (ErrorResponse)EventConvert[ret];
+                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[ret];
                         // 成功で抜ける
                         break;
                     }
@@ -235,17 +228,17 @@ namespace TorteRo.PointCardRW
                             // セッションが閉じられていれば、通知処理を終わる。
                             if (sessionContext.IsClosed)
                             {
-                                this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
 
                                 // ラージデータソリューションでのデバイスのステータスがオフラインのときの対処
                                 // NormalがErrorResponseに設定されクライアントのRETURNが行われないため、明示的にCoreForDotNetと同じ振る舞いとする
-                                e.ErrorResponse = ErrorResponse.Clear;
+                                e.ErrorResponse = Microsoft.PointOfService.ErrorResponse.Clear;
                                 // When the session is closed, Clear is set before leaving so the
                                 // device does not wait on a response that will never arrive.
                                 break;
                             }
                             // そうでなければリトライする。
-                            this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                         }
                         else
                         {
@@ -262,11 +255,10 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event4_OutputCompleteEvent(OutputCompleteEventArgs e)
+        private void Event4_OutputCompleteEvent(ISessionContext sessionContext, OutputCompleteEventArgs e)
         {
             #region フォーマット変換登録イベント内 編集追加箇所
             // セッションコンテキストが持つコンシューマのエンドポイントにノーティフィケーションイベントを投げる
-            var sessionContext = this.SessionContext;
             // Without a session the completion notice is dropped.
             if (sessionContext != null)
             {
@@ -296,12 +288,12 @@ namespace TorteRo.PointCardRW
                             // セッションが閉じられていれば、通知処理を終わる。
                             if (sessionContext.IsClosed)
                             {
-                                this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
 
                                 break;
                             }
                             // そうでなければリトライする。
-                            this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                         }
                         else
                         {
@@ -318,11 +310,10 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event5_StatusUpdateEvent(StatusUpdateEventArgs e)
+        private void Event5_StatusUpdateEvent(ISessionContext sessionContext, StatusUpdateEventArgs e)
         {
             #region フォーマット変換登録イベント内 編集追加箇所
             // セッションコンテキストが持つコンシューマのエンドポイントにノーティフィケーションイベントを投げる
-            var sessionContext = this.SessionContext;
             // Without a session the status change is dropped.
             if (sessionContext != null)
             {
@@ -353,11 +344,11 @@ namespace TorteRo.PointCardRW
                             // セッションが閉じられていれば、通知処理を終わる。
                             if (sessionContext.IsClosed)
                             {
-                                this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                                this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
                                 break;
                             }
                             // そうでなければリトライする。
-                            this.Diag(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
                         }
                         else
                         {

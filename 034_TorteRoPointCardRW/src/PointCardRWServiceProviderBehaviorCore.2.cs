@@ -87,7 +87,7 @@ namespace TorteRo.PointCardRW
                 // The session is looked up inside the try, so an unknown or expired ConsumerID is
                 // logged and rethrown like any other failure. Every call from the same consumer
                 // goes through that session's device thread.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 // The delegate writes to the captured local value, and the return below reads
                 // value straight after this call. That only holds if ExecuteOnWorkerThread waits
@@ -101,9 +101,7 @@ namespace TorteRo.PointCardRW
 
     #endregion preprocessing
 
-    // value replaces the empty list created above, so the client receives a null CharacterSetList,
-    // not an empty one.
-    value = null;
+    value.AddRange(ConcretizationDevice(sessionContext.Device).CharacterSetList);
 
     #region postprocessing
 
@@ -159,13 +157,14 @@ namespace TorteRo.PointCardRW
                 // Created before the worker call, so the client gets an empty list rather than
                 // null if the delegate assigns nothing.
                 UnifiedPOS.PointCardRW.V1_3.FontTypefaceList value = new UnifiedPOS.PointCardRW.V1_3.FontTypefaceList();
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
 
 
+                    value.AddRange(ConcretizationDevice(sessionContext.Device).FontTypefaceList);
 					#endregion Implementation
                 });
 
@@ -202,11 +201,12 @@ namespace TorteRo.PointCardRW
 
                 // The method returns this value if the delegate does not assign it.
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).LineChars;
 					#endregion Implementation
                 });
 
@@ -242,7 +242,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetLineChars(System.String ConsumerID, int LineChars)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -256,6 +256,7 @@ namespace TorteRo.PointCardRW
                     System.Int32 TempLineChars = (System.Int32)LineChars;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).LineChars = TempLineChars;
 					#endregion Implementation
 
                     // Reassigned from the parameter, so the postprocessing region sees the
@@ -297,7 +298,7 @@ namespace TorteRo.PointCardRW
                 #region public virtual UnifiedPOS.PointCardRW.V1_3.LineCharsList GetLineCharsList(System.String ConsumerID)
 
                 UnifiedPOS.PointCardRW.V1_3.LineCharsList value = new UnifiedPOS.PointCardRW.V1_3.LineCharsList();
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -307,8 +308,7 @@ namespace TorteRo.PointCardRW
 
     #endregion preprocessing
 
-    // Overrides the empty list created above, so a null LineCharsList goes back to the client.
-    value = null;
+    value.AddRange(ConcretizationDevice(sessionContext.Device).LineCharsList);
 
     #region postprocessing
 
@@ -350,11 +350,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetLineHeight(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).LineHeight;
 					#endregion Implementation
                 });
 
@@ -390,7 +391,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetLineHeight(System.String ConsumerID, int LineHeight)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -403,6 +404,7 @@ namespace TorteRo.PointCardRW
                     System.Int32 TempLineHeight = (System.Int32)LineHeight;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).LineHeight = TempLineHeight;
 					#endregion Implementation
 
                     // Restored from the parameter before postprocessing, matching the pattern of
@@ -444,11 +446,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetLineSpacing(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).LineSpacing;
 					#endregion Implementation
                 });
 
@@ -484,7 +487,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetLineSpacing(System.String ConsumerID, int LineSpacing)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -497,6 +500,7 @@ namespace TorteRo.PointCardRW
                     System.Int32 TempLineSpacing = (System.Int32)LineSpacing;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).LineSpacing = TempLineSpacing;
 					#endregion Implementation
 
                     // Reset to the caller's value so postprocessing always sees the requested
@@ -538,11 +542,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetLineWidth(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).LineWidth;
 					#endregion Implementation
                 });
 
@@ -579,11 +584,12 @@ namespace TorteRo.PointCardRW
 
                 // false is the value the client receives if the delegate does not assign it.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).MapCharacterSet;
 					#endregion Implementation
                 });
 
@@ -618,7 +624,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetMapCharacterSet(System.String ConsumerID, bool MapCharacterSet)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -631,6 +637,7 @@ namespace TorteRo.PointCardRW
                     System.Boolean TempMapCharacterSet = (System.Boolean)MapCharacterSet;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).MapCharacterSet = TempMapCharacterSet;
 					#endregion Implementation
 
                     // Restored from the parameter before postprocessing.
@@ -673,11 +680,12 @@ namespace TorteRo.PointCardRW
                 // default(MapMode) is the enum value with numeric value zero. The client receives
                 // it if the delegate does not assign value.
                 UnifiedPOS.PointCardRW.V1_3.MapMode value = default(UnifiedPOS.PointCardRW.V1_3.MapMode);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = (UnifiedPOS.PointCardRW.V1_3.MapMode)Convert[ConcretizationDevice(sessionContext.Device).MapMode];
 					#endregion Implementation
                 });
 
@@ -712,7 +720,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetMapMode(System.String ConsumerID, UnifiedPOS.PointCardRW.V1_3.MapMode MapMode)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -725,6 +733,7 @@ namespace TorteRo.PointCardRW
                     UnifiedPOS.PointCardRW.V1_3.MapMode TempMapMode = (UnifiedPOS.PointCardRW.V1_3.MapMode)MapMode;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).MapMode = (Microsoft.PointOfService.MapMode)Convert[TempMapMode];
 					#endregion Implementation
 
                     // Restored from the parameter before postprocessing.
@@ -765,11 +774,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetMaxLine(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).MaxLine;
 					#endregion Implementation
                 });
 
@@ -805,11 +815,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetPrintHeight(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).PrintHeight;
 					#endregion Implementation
                 });
 
@@ -844,10 +855,9 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteStates GetReadState(System.String ConsumerID)
 
-                // Created before the worker call, but the delegate replaces it with null. The
-                // client therefore receives a null PointCardReadWriteStates.
+                // Created before the worker call; the delegate fills in the six track states.
                 UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteStates result = new UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteStates();
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -857,8 +867,13 @@ namespace TorteRo.PointCardRW
 
     #endregion preprocessing
 
-    // Overrides the instance created above.
-    result = null;
+    Microsoft.PointOfService.PointCardReadWriteStates t = ConcretizationDevice(sessionContext.Device).ReadState;
+    result.Track1 = (UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState)Convert[t.Track1];
+    result.Track2 = (UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState)Convert[t.Track2];
+    result.Track3 = (UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState)Convert[t.Track3];
+    result.Track4 = (UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState)Convert[t.Track4];
+    result.Track5 = (UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState)Convert[t.Track5];
+    result.Track6 = (UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState)Convert[t.Track6];
 
     #region postprocessing
 
@@ -899,10 +914,10 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual UnifiedPOS.PointCardRW.V1_3.PointCardReceiveLengths GetRecvLength(System.String ConsumerID)
 
-                // Starts as null, unlike GetReadState which starts with an instance, so null is
-                // returned here either way.
+                // Starts as null, unlike GetReadState which starts with an instance; the delegate
+                // creates it from the device's lengths.
                 UnifiedPOS.PointCardRW.V1_3.PointCardReceiveLengths result = null;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -912,7 +927,14 @@ namespace TorteRo.PointCardRW
 
     #endregion preprocessing
 
-    result = null;
+    Microsoft.PointOfService.PointCardReceiveLengths t = ConcretizationDevice(sessionContext.Device).RecvLength;
+    result = new UnifiedPOS.PointCardRW.V1_3.PointCardReceiveLengths();
+    result.Track1 = t.Track1;
+    result.Track2 = t.Track2;
+    result.Track3 = t.Track3;
+    result.Track4 = t.Track4;
+    result.Track5 = t.Track5;
+    result.Track6 = t.Track6;
 
     #region postprocessing
 
@@ -954,11 +976,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetSidewaysMaxChars(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).SidewaysMaxChars;
 					#endregion Implementation
                 });
 
@@ -994,11 +1017,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetSidewaysMaxLines(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = ConcretizationDevice(sessionContext.Device).SidewaysMaxLines;
 					#endregion Implementation
                 });
 
@@ -1034,11 +1058,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetTracksToRead(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = (System.Int32)ConcretizationDevice(sessionContext.Device).TracksToRead;
 					#endregion Implementation
                 });
 
@@ -1074,7 +1099,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetTracksToRead(System.String ConsumerID, int TracksToRead)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -1086,6 +1111,7 @@ namespace TorteRo.PointCardRW
                     System.Int32 TempTracksToRead = (System.Int32)TracksToRead;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).TracksToRead = (Microsoft.PointOfService.PointCardRWTracks)TempTracksToRead;
 					#endregion Implementation
 
                     // Restored from the parameter before postprocessing.
@@ -1126,11 +1152,12 @@ namespace TorteRo.PointCardRW
                 #region public virtual int GetTracksToWrite(System.String ConsumerID)
 
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 					#region Implementation
+                    value = (System.Int32)ConcretizationDevice(sessionContext.Device).TracksToWrite;
 					#endregion Implementation
                 });
 
@@ -1166,7 +1193,7 @@ namespace TorteRo.PointCardRW
             {
                 #region public virtual void SetTracksToWrite(System.String ConsumerID, int TracksToWrite)
 
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
@@ -1178,6 +1205,7 @@ namespace TorteRo.PointCardRW
                     System.Int32 TempTracksToWrite = (System.Int32)TracksToWrite;
 
 					#region Implementation
+                    ConcretizationDevice(sessionContext.Device).TracksToWrite = (Microsoft.PointOfService.PointCardRWTracks)TempTracksToWrite;
 					#endregion Implementation
 
                     // Restored from the parameter before postprocessing.

@@ -29,7 +29,7 @@ namespace TorteRo.PointCardRW
                 // rather than the calling WCF thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 });
                 return value;
             }
@@ -57,7 +57,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
                 });
             }
             catch (PosControlException pce)
@@ -80,7 +80,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
                 return value;
             }
@@ -103,7 +103,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                 });
             }
             catch (PosControlException pce)
@@ -128,7 +128,7 @@ namespace TorteRo.PointCardRW
                 {
                     // The Microsoft.PointOfService value is cast to the service's own enum, so the
                     // two enums must keep matching numeric values.
-                    value = (PowerNotification)((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).PowerNotify;
+                    value = (PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
                 });
                 return value;
             }
@@ -151,7 +151,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).PowerNotify = (POSPowerNotification)PowerNotify;
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (POSPowerNotification)PowerNotify;
                 });
             }
             catch (PosControlException pce)
@@ -175,7 +175,7 @@ namespace TorteRo.PointCardRW
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     // This cast depends on the two PowerState enums sharing numeric values.
-                    value = (PowerState)((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).PowerState;
+                    value = (PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
                 });
                 return value;
             }
@@ -201,7 +201,7 @@ namespace TorteRo.PointCardRW
                 {
                     // The device State is cast to the service's ControlState enum by numeric
                     // value.
-                    value = (ControlState)((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).State;
+                    value = (ControlState)ConcretizationDevice(sessionContext.Device).State;
                 });
                 return value;
             }
@@ -225,7 +225,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).CapCompareFirmwareVersion;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                 });
                 return value;
             }
@@ -249,7 +249,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                 });
                 return value;
             }
@@ -289,7 +289,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).DeviceServiceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 });
                 return value;
             }
@@ -315,7 +315,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).DeviceServiceVersion;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                 });
                 // Revision is dropped. A two-part device version such as 1.14 gives Build -1,
                 // because System.Version reports a missing component as -1.
@@ -341,7 +341,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 });
                 return value;
             }
@@ -365,7 +365,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    value = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 });
                 return value;
             }
@@ -396,7 +396,7 @@ namespace TorteRo.PointCardRW
                         // A fresh list replaces any earlier one. Names are added in the given
                         // order, and duplicates are kept.
                         sessionContext.EventRequestProperties = new List<string>();
-                        foreach (string propertyName in list.PropertyName)
+                        foreach (string propertyName in list)
                         {
                             sessionContext.EventRequestProperties.Add(propertyName);
                         }
@@ -443,7 +443,7 @@ namespace TorteRo.PointCardRW
                             TorteRo.Common.ISessionContext sessionContext = GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                             {
-                                if (!((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).Claimed)
+                                if (!ConcretizationDevice(sessionContext.Device).Claimed)
                                     return;
                                 claimedConsumerID = id;
                             });
@@ -549,12 +549,20 @@ namespace TorteRo.PointCardRW
                 // device.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).Open();
+                    // Creates the session's device by its configured name, opens it and hooks the
+                    // events DisposeDevice unhooks.
+                    base.OpenDeviceInSessionContext(sessionContext, "PointCardRW", sessionContext.DeviceName);
+                    ConcretizationDevice(sessionContext.Device).Open();
+                    ConcretizationDevice(sessionContext.Device).DataEvent += sessionContext.DeviceDataEventHandler;
+                    ConcretizationDevice(sessionContext.Device).DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    ConcretizationDevice(sessionContext.Device).ErrorEvent += sessionContext.DeviceErrorEventHandler;
+                    ConcretizationDevice(sessionContext.Device).OutputCompleteEvent += sessionContext.DeviceOutputCompleteEventHandler;
+                    ConcretizationDevice(sessionContext.Device).StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                     // These two fields are shared by all sessions. Each OpenDevice overwrites
                     // them, and GetDeviceControlDescription and GetDeviceControlVersion return
                     // whatever the last one stored.
-                    _deviceControlDescription = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).DeviceControlDescription;
-                    string deviceControlVersion = ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).DeviceControlVersion.ToString();
+                    _deviceControlDescription = ConcretizationDevice(sessionContext.Device).DeviceControlDescription;
+                    string deviceControlVersion = ConcretizationDevice(sessionContext.Device).DeviceControlVersion.ToString();
                     // Keeps only the leading three dot-separated numbers. For example, "1.14.1
                     // extra" yields "1.14.1", which gives Major 1, Minor 14 and Build 1.
                     Match match = Regex.Match(deviceControlVersion, @"([0-9]+\.[0-9]+\.[0-9]+)(.*)");
@@ -579,9 +587,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
+                // DisposeDevice closes the device and unhooks the handlers OpenDevice hooked.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).Close();
+                    DisposeDevice(sessionContext);
                 });
             }
             catch (PosControlException pce)
@@ -625,7 +634,7 @@ namespace TorteRo.PointCardRW
                 TorteRo.Common.ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((Microsoft.PointOfService.PointCardRW)sessionContext.DeviceSession).ClearInput();
+                    ConcretizationDevice(sessionContext.Device).ClearInput();
                 });
             }
             catch (PosControlException pce)

@@ -290,7 +290,7 @@ namespace TorteRo.PointCardRW
 					// Obj is converted to a string for the device, and the object that comes back
 					// is converted back to ARTS binary. Both conversions depend on the session's
 					// IsLegacySO and CodePageConversion settings.
-					sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DirectIO(Command,Data,ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj)); });
+					sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { value = ConcretizationDevice(sessionContext.Device).DirectIO(Command,Data,ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj)); });
 					// value is set only inside the worker-thread action, so this line relies on
 					// ExecuteOnWorkerThread having finished the action before it returns. The
 					// returned Object is cast to string before conversion.
@@ -332,9 +332,47 @@ namespace TorteRo.PointCardRW
 				try
 				{				
 					var sessionContext = GetSessionContext(ConsumerID);
-					// The requested statistics are converted with the session's IsLegacySO and
-					// CodePageConversion before they reach the device.
-					sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).ResetStatistics(ConvertStatistics(sessionContext.IsLegacySO, sessionContext.CodePageConversion, StatisticsBuffer)); });
+					// The names of the requested statistics pick the device's overload.
+					sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+					{
+						Microsoft.PointOfService.PointCardRW device = ConcretizationDevice(sessionContext.Device);
+						System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+
+						foreach (UnifiedPOS.PointCardRW.V1_3.Statistic statistic in StatisticsBuffer)
+						{
+							list.Add(statistic.Name);
+						}
+
+						// Names are mapped to overloads by count. No names gives the whole-device call.
+						// One name "" means all categories, "M_" manufacturer, "U_" UPOS, and anything
+						// else is a single statistic. Two or more go by name through the array overload.
+						switch (list.Count)
+						{
+							case 0:
+								device.ResetStatistics();
+								break;
+							case 1:
+								switch (list[0])
+								{
+									case "":
+										device.ResetStatistics(StatisticCategories.All);
+										break;
+									case "M_":
+										device.ResetStatistics(StatisticCategories.Manufacturer);
+										break;
+									case "U_":
+										device.ResetStatistics(StatisticCategories.Upos);
+										break;
+									default:
+										device.ResetStatistic(list[0]);
+										break;
+								}
+								break;
+							default:
+								device.ResetStatistics(list.ToArray());
+								break;
+						}
+					});
 				}
 				catch (MsPOS.PosControlException poe)
 				{
@@ -355,9 +393,46 @@ namespace TorteRo.PointCardRW
 									string res = null;
 					var sessionContext = GetSessionContext(ConsumerID);
 					// res stays null unless the action has run by the time ExecuteOnWorkerThread
-					// returns. StatisticsBuffer and the device's statistics both go through
-					// ConvertStatistics with the session's settings.
-					sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { res = ConvertStatistics(sessionContext.IsLegacySO, sessionContext.CodePageConversion, StatisticsBuffer, ConcretizationDevice(sessionContext.Device).RetrieveStatistics()); });
+					// returns. The names in StatisticsBuffer pick the device's overload.
+					sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+					{
+						Microsoft.PointOfService.PointCardRW device = ConcretizationDevice(sessionContext.Device);
+						System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+
+						foreach (UnifiedPOS.PointCardRW.V1_3.Statistic statistic in StatisticsBuffer)
+						{
+							list.Add(statistic.Name);
+						}
+
+						// Uses the same name-to-overload mapping as ResetStatistics. A single name such as
+						// "U_" returns every UPOS statistic, while "U_Foo" returns only that one.
+						switch (list.Count)
+						{
+							case 0:
+								res = device.RetrieveStatistics();
+								break;
+							case 1:
+								switch (list[0])
+								{
+									case "":
+										res = device.RetrieveStatistics(StatisticCategories.All);
+										break;
+									case "M_":
+										res = device.RetrieveStatistics(StatisticCategories.Manufacturer);
+										break;
+									case "U_":
+										res = device.RetrieveStatistics(StatisticCategories.Upos);
+										break;
+									default:
+										res = device.RetrieveStatistic(list[0]);
+										break;
+								}
+								break;
+							default:
+								res = device.RetrieveStatistics(list.ToArray());
+								break;
+						}
+					});
 				return res;
 				}
 				catch (MsPOS.PosControlException poe)
@@ -377,7 +452,48 @@ namespace TorteRo.PointCardRW
 				try
 				{				
 					var sessionContext = GetSessionContext(ConsumerID);
-					sessionContext.DeviceThread.ExecuteOnWorkerThread(() => { ConcretizationDevice(sessionContext.Device).UpdateStatistics(ConvertStatistics(sessionContext.IsLegacySO, sessionContext.CodePageConversion, StatisticsBuffer)); });
+					sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
+					{
+						Microsoft.PointOfService.PointCardRW device = ConcretizationDevice(sessionContext.Device);
+						System.Collections.Generic.List<Microsoft.PointOfService.Statistic> list = new System.Collections.Generic.List<Microsoft.PointOfService.Statistic>();
+
+						foreach (UnifiedPOS.PointCardRW.V1_3.Statistic uniStatistic in StatisticsBuffer)
+						{
+							list.Add(new Microsoft.PointOfService.Statistic(uniStatistic.Name, uniStatistic.Value));
+						}
+
+						// Uses the same mapping as ResetStatistics, with each entry's Value sent along.
+						// With no entries an empty array goes to the array overload, as there is no
+						// whole-device form here.
+						switch (list.Count)
+						{
+							case 0:
+								device.UpdateStatistics(list.ToArray());
+								break;
+							case 1:
+								Microsoft.PointOfService.Statistic statistic = list[0];
+
+								switch (statistic.Name)
+								{
+									case "":
+										device.UpdateStatistics(StatisticCategories.All, statistic.Value);
+										break;
+									case "M_":
+										device.UpdateStatistics(StatisticCategories.Manufacturer, statistic.Value);
+										break;
+									case "U_":
+										device.UpdateStatistics(StatisticCategories.Upos, statistic.Value);
+										break;
+									default:
+										device.UpdateStatistic(statistic.Name, statistic.Value);
+										break;
+								}
+								break;
+							default:
+								device.UpdateStatistics(list.ToArray());
+								break;
+						}
+					});
 				}
 				catch (MsPOS.PosControlException poe)
 				{
@@ -476,43 +592,13 @@ namespace TorteRo.PointCardRW
 				sessionContext.UPOSEventHandlingOnGoing = true;
 				if (sessionContext.ConsumerEventPort != null)
 				{
-					// Same steps as the branch without an event port, but run on a thread of their
-					// own.
+					// The event goes to the consumer's PointCardRWEvent port, on a thread of its own.
 					System.Threading.ThreadStart callBack = () =>
 					{
-                        // The event args are stored before DeviceEventHappened is signalled, so
-                        // anything woken by the signal finds the current event already in place.
-                        sessionContext.DeviceEventArgs = e;
-
-                        sessionContext.DeviceEventHappened.Signal();
-
-                        // If no response arrives within EventResponseTimeout, nothing below runs.
-                        // Input properties are then left as they are and DataEventEnabled is not
-                        // set back to true.
-                        if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
-                        {
-                            // Only a recorded response, meaning EventRequestProperties is not
-                            // null, leads to clearing input properties or re-enabling data events.
-                            if (sessionContext.EventRequestProperties != null)
-                            {
-                                if (sessionContext.CallClearInputProperties)
-                                {
-                                    ConcretizationDevice(sessionContext.Device).ClearInputProperties();
-                                }
-
-                                if (sessionContext.SetDataEventEnabled)
-                                {
-                                    // UPOS turns DataEventEnabled off when it delivers a data
-                                    // event. Further data events reach this handler only after it
-                                    // is set back to true here.
-                                    ConcretizationDevice(sessionContext.Device).DataEventEnabled = true;
-                                }
-                            }
-                        }
+                        Event1_DataEvent(sessionContext, e);
                     };
-                    // Join blocks until the callback ends. With an event port the handler still
-                    // returns only after the response wait is over, just as in the branch without
-                    // one.
+                    // Join blocks until the callback ends, so the handler returns only after the
+                    // consumer has answered, just as in the branch without an event port.
                     var eventThread = new System.Threading.Thread(callBack);
                     eventThread.Start();
                     eventThread.Join();
@@ -532,8 +618,8 @@ namespace TorteRo.PointCardRW
                                 ConcretizationDevice(sessionContext.Device).ClearInputProperties();
                             }
 
-                            // Same rule as in the callback above: without this, no further data
-                            // event is delivered.
+                            // UPOS turns DataEventEnabled off when it delivers a data event:
+                            // without this, no further data event is delivered.
                             if (sessionContext.SetDataEventEnabled)
                             {
                                 ConcretizationDevice(sessionContext.Device).DataEventEnabled = true;

@@ -52,17 +52,12 @@ namespace TorteRo.PointCardRW
                 int value = 0;
                 // The session is resolved per call from ConsumerID, so each client reaches its own
                 // device control and worker thread.
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // The device control is taken from the worker thread's own holder, not from a
-                    // field of this class. That makes the lookup valid only inside the delegate
-                    // that runs on the worker thread.
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    // The control is cast to PointCardRW1_10 on every access. If the holder
-                    // contains a different control type, the cast throws InvalidCastException, and
-                    // that reaches the general catch rather than the fault mapping.
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).DataCount;
+                    // The device is the one OpenDevice created in this session; without it
+                    // ConcretizationDevice reports Closed.
+                    value = ConcretizationDevice(sessionContext.Device).DataCount;
                 });
                 return value;
             }
@@ -94,11 +89,10 @@ namespace TorteRo.PointCardRW
             {
                 // A value of false is returned only if the delegate never assigns the value.
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).DataEventEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 });
                 return value;
             }
@@ -125,11 +119,10 @@ namespace TorteRo.PointCardRW
             {
  	            // The session lookup happens before any work is sent to the worker thread, so an
  	            // invalid ConsumerID fails without touching the device.
- 	            SessionContext sessionContext = GetSessionContext(ConsumerID);
+ 	            ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    ((PointCardRW1_10)workerThreadObject.DeviceControl).DataEventEnabled = DataEventEnabled;
+                    ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
                 });
             }
             catch (PosControlException ex)
@@ -153,11 +146,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).OutputID;
+                    value = ConcretizationDevice(sessionContext.Device).OutputId;
                 });
                 return value;
             }
@@ -182,11 +174,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapBold;
+                    value = ConcretizationDevice(sessionContext.Device).CapBold;
                 });
                 return value;
             }
@@ -207,11 +198,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapCardEntranceSensor;
+                    value = ConcretizationDevice(sessionContext.Device).CapCardEntranceSensor;
                 });
                 return value;
             }
@@ -236,11 +226,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapCharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).CapCharacterSet;
                 });
                 return value;
             }
@@ -261,11 +250,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapCleanCard;
+                    value = ConcretizationDevice(sessionContext.Device).CapCleanCard;
                 });
                 return value;
             }
@@ -286,11 +274,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapClearPrint;
+                    value = ConcretizationDevice(sessionContext.Device).CapClearPrint;
                 });
                 return value;
             }
@@ -311,11 +298,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapDHigh;
+                    value = ConcretizationDevice(sessionContext.Device).CapDHigh;
                 });
                 return value;
             }
@@ -336,11 +322,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapDWide;
+                    value = ConcretizationDevice(sessionContext.Device).CapDWide;
                 });
                 return value;
             }
@@ -361,11 +346,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapDWideDHigh;
+                    value = ConcretizationDevice(sessionContext.Device).CapDWideDHigh;
                 });
                 return value;
             }
@@ -386,11 +370,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapItalic;
+                    value = ConcretizationDevice(sessionContext.Device).CapItalic;
                 });
                 return value;
             }
@@ -411,11 +394,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapLeft90;
+                    value = ConcretizationDevice(sessionContext.Device).CapLeft90;
                 });
                 return value;
             }
@@ -436,11 +418,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapMapCharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).CapMapCharacterSet;
                 });
                 return value;
             }
@@ -461,11 +442,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapPrint;
+                    value = ConcretizationDevice(sessionContext.Device).CapPrint;
                 });
                 return value;
             }
@@ -486,11 +466,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapPrintMode;
+                    value = ConcretizationDevice(sessionContext.Device).CapPrintMode;
                 });
                 return value;
             }
@@ -511,11 +490,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapRight90;
+                    value = ConcretizationDevice(sessionContext.Device).CapRight90;
                 });
                 return value;
             }
@@ -536,11 +514,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 bool value = false;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapRotate180;
+                    value = ConcretizationDevice(sessionContext.Device).CapRotate180;
                 });
                 return value;
             }
@@ -564,11 +541,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapTracksToRead;
+                    value = ConcretizationDevice(sessionContext.Device).CapTracksToRead;
                 });
                 return value;
             }
@@ -592,11 +568,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CapTracksToWrite;
+                    value = ConcretizationDevice(sessionContext.Device).CapTracksToWrite;
                 });
                 return value;
             }
@@ -623,14 +598,13 @@ namespace TorteRo.PointCardRW
                 // The default of the enum is returned only if the delegate does not assign a
                 // value.
                 UnifiedPOS.PointCardState value = default(UnifiedPOS.PointCardState);
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
                     // The cast keeps the number even when it matches no named UnifiedPOS state. An
                     // unknown state therefore reaches the client as an unnamed value and raises no
                     // error.
-                    value = (UnifiedPOS.PointCardState)((PointCardRW1_10)workerThreadObject.DeviceControl).CardState;
+                    value = (UnifiedPOS.PointCardState)ConcretizationDevice(sessionContext.Device).CardState;
                 });
                 return value;
             }
@@ -655,11 +629,10 @@ namespace TorteRo.PointCardRW
             try
             {
                 int value = 0;
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    value = ((PointCardRW1_10)workerThreadObject.DeviceControl).CharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).CharacterSet;
                 });
                 return value;
             }
@@ -682,11 +655,10 @@ namespace TorteRo.PointCardRW
         {
             try
             {
-                SessionContext sessionContext = GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    WorkerThreadObject workerThreadObject = (WorkerThreadObject)WorkerThreadHolder.GetObject();
-                    ((PointCardRW1_10)workerThreadObject.DeviceControl).CharacterSet = CharacterSet;
+                    ConcretizationDevice(sessionContext.Device).CharacterSet = CharacterSet;
 
                 });
             }

@@ -10,6 +10,88 @@ namespace TorteRo.PointCardRW
 {
     public partial class PointCardRWServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.PointCardRW.V1_3.PointCardRW
     {
+        #region Enum conversion
+
+        /// <summary>
+        /// Maps the POS for .NET enums to the service contract's: error codes, map modes (both ways)
+        /// and track read/write states. A value without an entry throws KeyNotFoundException.
+        /// </summary>
+        protected static System.Collections.Generic.Dictionary<Enum, Enum> Convert = new System.Collections.Generic.Dictionary<Enum, Enum>()
+        {
+            {Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Busy},
+            {Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Claimed},
+            {Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Closed},
+            {Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Deprecated},
+            {Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Disabled},
+            {Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Exists},
+            {Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Extended},
+            {Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Failure},
+            {Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Illegal},
+            {Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.PointCardRW.V1_3.ErrorCode.NoExist},
+            {Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.PointCardRW.V1_3.ErrorCode.NoHardware},
+            {Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.PointCardRW.V1_3.ErrorCode.NoService},
+            {Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.PointCardRW.V1_3.ErrorCode.NotClaimed},
+            {Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Offline},
+            {Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.PointCardRW.V1_3.ErrorCode.Timeout},
+            {Microsoft.PointOfService.MapMode.Dots, UnifiedPOS.PointCardRW.V1_3.MapMode.Dots},
+            {Microsoft.PointOfService.MapMode.Twips, UnifiedPOS.PointCardRW.V1_3.MapMode.Twips},
+            {Microsoft.PointOfService.MapMode.English, UnifiedPOS.PointCardRW.V1_3.MapMode.English},
+            {Microsoft.PointOfService.MapMode.Metric, UnifiedPOS.PointCardRW.V1_3.MapMode.Metric},
+            {UnifiedPOS.PointCardRW.V1_3.MapMode.Dots, Microsoft.PointOfService.MapMode.Dots},
+            {UnifiedPOS.PointCardRW.V1_3.MapMode.Twips, Microsoft.PointOfService.MapMode.Twips},
+            {UnifiedPOS.PointCardRW.V1_3.MapMode.English, Microsoft.PointOfService.MapMode.English},
+            {UnifiedPOS.PointCardRW.V1_3.MapMode.Metric, Microsoft.PointOfService.MapMode.Metric},
+            {Microsoft.PointOfService.PointCardReadWriteState.Success, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Success},
+            {Microsoft.PointOfService.PointCardReadWriteState.Read, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Read},
+            {Microsoft.PointOfService.PointCardReadWriteState.Write, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Write},
+            {Microsoft.PointOfService.PointCardReadWriteState.Jam, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Jam},
+            {Microsoft.PointOfService.PointCardReadWriteState.Motor, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Motor},
+            {Microsoft.PointOfService.PointCardReadWriteState.Cover, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Cover},
+            {Microsoft.PointOfService.PointCardReadWriteState.Printer, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Printer},
+            {Microsoft.PointOfService.PointCardReadWriteState.Release, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Release},
+            {Microsoft.PointOfService.PointCardReadWriteState.Display, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.Display},
+            {Microsoft.PointOfService.PointCardReadWriteState.NoCard, UnifiedPOS.PointCardRW.V1_3.PointCardReadWriteState.NoCard}
+        };
+
+        /// <summary>
+        /// Maps the error code, locus and response of a device ErrorEvent to the event contract, and
+        /// the consumer's ErrorResponse (from either contract) back to the device. The event
+        /// contract's enums have the members and numbers of the service contract's, so the polling
+        /// path casts them across.
+        /// </summary>
+        protected static System.Collections.Generic.Dictionary<Enum, Enum> EventConvert = new System.Collections.Generic.Dictionary<Enum, Enum>()
+        {
+            {Microsoft.PointOfService.ErrorCode.Busy, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Busy},
+            {Microsoft.PointOfService.ErrorCode.Claimed, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Claimed},
+            {Microsoft.PointOfService.ErrorCode.Closed, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Closed},
+            {Microsoft.PointOfService.ErrorCode.Deprecated, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Deprecated},
+            {Microsoft.PointOfService.ErrorCode.Disabled, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Disabled},
+            {Microsoft.PointOfService.ErrorCode.Exists, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Exists},
+            {Microsoft.PointOfService.ErrorCode.Extended, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Extended},
+            {Microsoft.PointOfService.ErrorCode.Failure, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Failure},
+            {Microsoft.PointOfService.ErrorCode.Illegal, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Illegal},
+            {Microsoft.PointOfService.ErrorCode.NoExist, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.NoExist},
+            {Microsoft.PointOfService.ErrorCode.NoHardware, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.NoHardware},
+            {Microsoft.PointOfService.ErrorCode.NoService, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.NoService},
+            {Microsoft.PointOfService.ErrorCode.NotClaimed, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.NotClaimed},
+            {Microsoft.PointOfService.ErrorCode.Offline, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Offline},
+            {Microsoft.PointOfService.ErrorCode.Timeout, UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode.Timeout},
+            {Microsoft.PointOfService.ErrorLocus.Output, UnifiedPOS.PointCardRWEvents.V1_3.ErrorLocus.Output},
+            {Microsoft.PointOfService.ErrorLocus.Input, UnifiedPOS.PointCardRWEvents.V1_3.ErrorLocus.Input},
+            {Microsoft.PointOfService.ErrorLocus.InputData, UnifiedPOS.PointCardRWEvents.V1_3.ErrorLocus.InputData},
+            {Microsoft.PointOfService.ErrorResponse.Retry, UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse.Retry},
+            {Microsoft.PointOfService.ErrorResponse.Clear, UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse.Clear},
+            {Microsoft.PointOfService.ErrorResponse.ContinueInput, UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse.ContinueInput},
+            {UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry},
+            {UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear},
+            {UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput},
+            {UnifiedPOS.PointCardRW.V1_3.ErrorResponse.Retry, Microsoft.PointOfService.ErrorResponse.Retry},
+            {UnifiedPOS.PointCardRW.V1_3.ErrorResponse.Clear, Microsoft.PointOfService.ErrorResponse.Clear},
+            {UnifiedPOS.PointCardRW.V1_3.ErrorResponse.ContinueInput, Microsoft.PointOfService.ErrorResponse.ContinueInput}
+        };
+
+        #endregion
+
         #region Event processing
 
         /// <summary>
@@ -36,30 +118,11 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            // The sink is paired with ClientMessageAction so Invoke knows which
-                            // client message to send.
-                            var client = Tuple.Create(sessionContext.ConsumerEventPort as UnifiedPOS.PointCardRWEvents.V1_3.EventSink, ClientMessageAction);
-
-                            var eventDataSet = new UnifiedPOS.PointCardRWEvents.V1_3.PointCardRWEvent();
-                                    eventDataSet.DirectIOEvent = new UnifiedPOS.PointCardRWEvents.V1_3.DirectIOEvent();
-                                    eventDataSet.DirectIOEvent.Source = sessionContext.Device.ToString();
-                                    eventDataSet.DirectIOEvent.EventID = e.EventId;
-                                    eventDataSet.DirectIOEvent.TimeStamp = e.TimeStamp;
-                                    eventDataSet.DirectIOEvent.EventNumber = e.EventNumber;
-                                    eventDataSet.DirectIOEvent.Data = e.Data;
-                                    // e.Object must be a string or null because of this cast. It
-                                    // is turned into the ARTS binary form using the session's
-                                    // legacy and code page settings.
-                                    eventDataSet.DirectIOEvent.Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
-                            // A failed callback is only logged; the device event still completes
-                            // normally.
-                            if (!Invoke(client, eventDataSet))
-                            {
-                                LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.DirectIOEvent() invoke error.");
-                            }
+                            Event2_DirectIOEvent(sessionContext, e);
                         };
                     // Join blocks the device handler until the callback returns, so the event
-                    // stays in progress for the whole client round trip.
+                    // stays in progress for the whole client round trip; the pusher writes the
+                    // consumer's answer back into the event args.
                     var eventSinkThread = new Thread(son_of_fop);
                     eventSinkThread.Start();
                     eventSinkThread.Join();
@@ -77,7 +140,7 @@ namespace TorteRo.PointCardRW
                     {
                         // SetEventResponse stores DirectIOData here only after it has checked the
                         // event type and EventID against DeviceEventArgs.
-                        var eventResopnse = sessionContext.DeviceEventResponse as DirectIOData;
+                        var eventResopnse = sessionContext.DeviceEventResponse as UnifiedPOS.PointCardRW.V1_3.DirectIOData;
 
                         e.Data = eventResopnse.Data;
                         // Reverses the conversion used on the way out, so the device gets back a
@@ -122,24 +185,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            var client = Tuple.Create(sessionContext.ConsumerEventPort as UnifiedPOS.PointCardRWEvents.V1_3.EventSink, ClientMessageAction);
-
-                            var eventDataSet = new UnifiedPOS.PointCardRWEvents.V1_3.PointCardRWEvent();
-                                    eventDataSet.ErrorEvent = new UnifiedPOS.PointCardRWEvents.V1_3.ErrorEvent();
-                                    eventDataSet.ErrorEvent.Source = sessionContext.Device.ToString();
-                                    eventDataSet.ErrorEvent.EventID = e.EventId;
-                                    eventDataSet.ErrorEvent.TimeStamp = e.TimeStamp;
-                                    // EventConvert maps the device library's enum values to the
-                                    // service contract's enums. Each value the device raises must
-                                    // have an entry.
-                                    eventDataSet.ErrorEvent.ErrorCode = (UnifiedPOS.PointCardRWEvents.V1_3.ErrorCode) EventConvert[e.ErrorCode];
-                                    eventDataSet.ErrorEvent.ErrorCodeExtended = e.ErrorCodeExtended;
-                                    eventDataSet.ErrorEvent.ErrorLocus = (UnifiedPOS.PointCardRWEvents.V1_3.ErrorLocus) EventConvert[e.ErrorLocus];
-                                    eventDataSet.ErrorEvent.ErrorResponse = (UnifiedPOS.PointCardRWEvents.V1_3.ErrorResponse) EventConvert[e.ErrorResponse];
-                            if (!Invoke(client, eventDataSet))
-                            {
-                                LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.ErrorEvent() invoke error.");
-                            }
+                            Event3_ErrorEvent(sessionContext, e);
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
@@ -199,18 +245,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            var client = Tuple.Create(sessionContext.ConsumerEventPort as UnifiedPOS.PointCardRWEvents.V1_3.EventSink, ClientMessageAction);
-
-                            var eventDataSet = new UnifiedPOS.PointCardRWEvents.V1_3.PointCardRWEvent();
-                                    eventDataSet.OutputCompleteEvent = new UnifiedPOS.PointCardRWEvents.V1_3.OutputCompleteEvent();
-                                    eventDataSet.OutputCompleteEvent.Source = sessionContext.Device.ToString();
-                                    eventDataSet.OutputCompleteEvent.EventID = e.EventId;
-                                    eventDataSet.OutputCompleteEvent.TimeStamp = e.TimeStamp;
-                                    eventDataSet.OutputCompleteEvent.OutputID = e.OutputId;
-                            if (!Invoke(client, eventDataSet))
-                            {
-                                LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.OutputCompleteEvent() invoke error.");
-                            }
+                            Event4_OutputCompleteEvent(sessionContext, e);
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
@@ -260,18 +295,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            var client = Tuple.Create(sessionContext.ConsumerEventPort as UnifiedPOS.PointCardRWEvents.V1_3.EventSink, ClientMessageAction);
-
-                            var eventDataSet = new UnifiedPOS.PointCardRWEvents.V1_3.PointCardRWEvent();
-                                    eventDataSet.StatusUpdateEvent = new UnifiedPOS.PointCardRWEvents.V1_3.StatusUpdateEvent();
-                                    eventDataSet.StatusUpdateEvent.Source = sessionContext.Device.ToString();
-                                    eventDataSet.StatusUpdateEvent.EventID = e.EventId;
-                                    eventDataSet.StatusUpdateEvent.TimeStamp = e.TimeStamp;
-                                    eventDataSet.StatusUpdateEvent.Status = e.Status;
-                            if (!Invoke(client, eventDataSet))
-                            {
-                                LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.StatusUpdateEvent() invoke error.");
-                            }
+                            Event5_StatusUpdateEvent(sessionContext, e);
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
@@ -319,15 +343,9 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            var client = Tuple.Create(sessionContext.ConsumerEventPort as UnifiedPOS.PointCardRWEvents.V1_3.EventSink, ClientMessageAction);
-
-                            var eventDataSet = new UnifiedPOS.PointCardRWEvents.V1_3.PointCardRWEvent();
-                                    eventDataSet.TransitionEvent = new UnifiedPOS.PointCardRWEvents.V1_3.TransitionEvent();
-                                    eventDataSet.TransitionEvent.Source = sessionContext.Device.ToString();
-                            if (!Invoke(client, eventDataSet))
-                            {
-                                LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.TransitionEvent() invoke error.");
-                            }
+                            // The PointCardRWEvent port has no transition operation, so the
+                            // event is only logged.
+                            LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.TransitionEvent() is not in the PointCardRWEvent contract.");
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
@@ -841,7 +859,7 @@ namespace TorteRo.PointCardRW
             // sessionContextのリソース開放
             CloseSessionBase(
                 sessionContext,
-                null,
+                SessionContext_ServiceDataEvent,
                 SessionContext_ServiceDirectIOEvent,
                 SessionContext_ServiceErrorEvent,
                 SessionContext_ServiceOutputCompleteEvent,
@@ -888,19 +906,14 @@ namespace TorteRo.PointCardRW
         }
 
         /// <summary>
-        /// Turns a null device into a Closed fault. A device of any other type comes back as null.
+        /// Turns a null device into a Closed error, which the operations map to their Closed fault.
+        /// A device of any other type comes back as null.
         /// </summary>
         protected virtual Microsoft.PointOfService.PointCardRW ConcretizationDevice(PosDevice device) 
         {
             if (device == null)
             {
-                throw new FaultException<UposException>(
-                      new UposException()
-                        {
-                            ErrorCode = UnifiedPOS.PointCardRW.V1_3.ErrorCode.Closed
-                        }
-                    , "Closed"
-                    , new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             return device as Microsoft.PointOfService.PointCardRW;
         }
