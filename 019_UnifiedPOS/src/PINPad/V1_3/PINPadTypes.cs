@@ -6,7 +6,7 @@ namespace UnifiedPOS.PINPad.V1_3
 {
     // The rest of this namespace (StatusUpdateEventResponse, PropertyNameList, ParameterList,
     // DataContainedEvent, DataContainedEventData, DataContainedEventResponse, BinaryConversion)
-    // is in PINPad-V1-3.cs.
+    // is in ../../PointCardRW-V1-3.cs.
 
     /// <summary>
     /// Fault detail: the UnifiedPOS ErrorCode and the device's ErrorCodeExtended.
