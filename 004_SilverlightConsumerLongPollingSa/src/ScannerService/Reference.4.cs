@@ -3,6 +3,10 @@ namespace Silverlight_ConsumerLongPollingSample.ScannerService {
     using System;
     
     
+    // Left out of the build: HealthCheckLevel, DirectIOData and CompareFirmwareResult again, as a
+    // reference to an OPOS-namespace service generated them. They only repeat the types of
+    // ScannerService.cs and Reference.cs, whose nrf data contracts are the Scanner provider's.
+#if REPEATED_DEFINITIONS
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="HealthCheckLevel", Namespace="http://schemas.datacontract.org/2004/07/OPOS")]
     public enum HealthCheckLevel : int {
@@ -74,65 +78,328 @@ namespace Silverlight_ConsumerLongPollingSample.ScannerService {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         UNCOMPARABLE = 4,
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="OPOS", ConfigurationName="ScannerService.Scanner")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/", ConfigurationName="ScannerService.Scanner")]
     public interface Scanner {
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/GetScanDataRequest", ReplyAction="OPOS/Scanner/GetScanDataResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetScanData", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetScanDataResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginGetScanData(string ConsumerID, System.AsyncCallback callback, object asyncState);
         
         byte[] EndGetScanData(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/GetScanDataLabelRequest", ReplyAction="OPOS/Scanner/GetScanDataLabelResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetScanDataLabel", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetScanDataLabelResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginGetScanDataLabel(string ConsumerID, System.AsyncCallback callback, object asyncState);
         
         byte[] EndGetScanDataLabel(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/GetScanDataTypeRequest", ReplyAction="OPOS/Scanner/GetScanDataTypeResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetScanDataType", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetScanDataTypeResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginGetScanDataType(string ConsumerID, System.AsyncCallback callback, object asyncState);
         
         int EndGetScanDataType(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/ClaimRequest", ReplyAction="OPOS/Scanner/ClaimResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/Claim", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/ClaimResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginClaim(string ConsumerID, int Timeout, System.AsyncCallback callback, object asyncState);
         
         void EndClaim(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/ReleaseRequest", ReplyAction="OPOS/Scanner/ReleaseResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/Release", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/ReleaseResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginRelease(string ConsumerID, System.AsyncCallback callback, object asyncState);
         
         void EndRelease(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/CheckHealthRequest", ReplyAction="OPOS/Scanner/CheckHealthResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/CheckHealth", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/CheckHealthResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginCheckHealth(string ConsumerID, HealthCheckLevel Level, System.AsyncCallback callback, object asyncState);
         
         void EndCheckHealth(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/ClearInputRequest", ReplyAction="OPOS/Scanner/ClearInputResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/ClearInput", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/ClearInputResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginClearInput(string ConsumerID, System.AsyncCallback callback, object asyncState);
         
         void EndClearInput(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/ClearInputPropertiesRequest", ReplyAction="OPOS/Scanner/ClearInputPropertiesResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/ClearInputProperties", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/ClearInputPropertiesResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginClearInputProperties(string ConsumerID, System.AsyncCallback callback, object asyncState);
         
         void EndClearInputProperties(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/DirectIORequest", ReplyAction="OPOS/Scanner/DirectIOResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/DirectIO", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/DirectIOResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginDirectIO(string ConsumerID, int Command, int Data, object Obj, System.AsyncCallback callback, object asyncState);
         
         DirectIOData EndDirectIO(System.IAsyncResult result);
         
-        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="OPOS/Scanner/CompareFirmwareVersionRequest", ReplyAction="OPOS/Scanner/CompareFirmwareVersionResponse")]
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/CompareFirmwareVersion", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/CompareFirmwareVersionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
         System.IAsyncResult BeginCompareFirmwareVersion(string ConsumerID, string FirmwareFileName, System.AsyncCallback callback, object asyncState);
         
         CompareFirmwareResult EndCompareFirmwareVersion(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/ResetStatistics", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/ResetStatisticsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginResetStatistics(string ConsumerID, Silverlight_ConsumerLongPollingSample.ScannerService.StatisticList StatisticsBuffer, System.AsyncCallback callback, object asyncState);
+        
+        void EndResetStatistics(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/RetrieveStatistics", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/RetrieveStatisticsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginRetrieveStatistics(string ConsumerID, Silverlight_ConsumerLongPollingSample.ScannerService.StatisticList StatisticsBuffer, System.AsyncCallback callback, object asyncState);
+        
+        string EndRetrieveStatistics(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UpdateFirmware", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/UpdateFirmwareResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginUpdateFirmware(string ConsumerID, string FirmwareFileName, System.AsyncCallback callback, object asyncState);
+        
+        void EndUpdateFirmware(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UpdateStatistics", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/UpdateStatisticsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginUpdateStatistics(string ConsumerID, Silverlight_ConsumerLongPollingSample.ScannerService.StatisticList StatisticsBuffer, System.AsyncCallback callback, object asyncState);
+        
+        void EndUpdateStatistics(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetWSPOSVersion", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetWSPOSVersionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetWSPOSVersion(System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.UposVersion EndGetWSPOSVersion(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GenerateConsumerID", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GenerateConsumerIDResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGenerateConsumerID(System.AsyncCallback callback, object asyncState);
+        
+        string EndGenerateConsumerID(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/OpenSession", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/OpenSessionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginOpenSession(string ConsumerID, string EndpointAddress, System.AsyncCallback callback, object asyncState);
+        
+        void EndOpenSession(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/CloseSession", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/CloseSessionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginCloseSession(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        void EndCloseSession(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetProviderSessionTimeout", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetProviderSessionTimeoutResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetProviderSessionTimeout(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        int EndGetProviderSessionTimeout(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/KeepAlive", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/KeepAliveResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginKeepAlive(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        void EndKeepAlive(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/OpenDevice", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/OpenDeviceResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginOpenDevice(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        void EndOpenDevice(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/CloseDevice", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/CloseDeviceResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginCloseDevice(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        void EndCloseDevice(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/PollForUPOSEvent", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/PollForUPOSEventResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginPollForUPOSEvent(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.ScannerEvent EndPollForUPOSEvent(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetEventResponse", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetEventResponseResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetEventResponse(string ConsumerID, [System.ServiceModel.MessageParameterAttribute(Name="Response")] Silverlight_ConsumerLongPollingSample.ScannerService.ScannerEventResponse EventResponse, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetEventResponse(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetAutoDisable", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetAutoDisableResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetAutoDisable(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetAutoDisable(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetAutoDisable", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetAutoDisableResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetAutoDisable(string ConsumerID, bool AutoDisable, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetAutoDisable(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapCompareFirmwareVersion", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapCompareFirmwareVersionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetCapCompareFirmwareVersion(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetCapCompareFirmwareVersion(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapPowerReporting", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapPowerReportingResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetCapPowerReporting(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.PowerReporting EndGetCapPowerReporting(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapStatisticsReporting", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapStatisticsReportingResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetCapStatisticsReporting(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetCapStatisticsReporting(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapUpdateFirmware", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapUpdateFirmwareResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetCapUpdateFirmware(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetCapUpdateFirmware(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapUpdateStatistics", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCapUpdateStatisticsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetCapUpdateStatistics(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetCapUpdateStatistics(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCheckHealthText", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetCheckHealthTextResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetCheckHealthText(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        string EndGetCheckHealthText(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetClaimed", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetClaimedResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetClaimed(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetClaimed(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDataCount", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDataCountResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDataCount(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        int EndGetDataCount(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDataEventEnabled", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDataEventEnabledResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDataEventEnabled(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetDataEventEnabled(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetDataEventEnabled", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetDataEventEnabledResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetDataEventEnabled(string ConsumerID, bool DataEventEnabled, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetDataEventEnabled(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceEnabled", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceEnabledResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDeviceEnabled(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetDeviceEnabled(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetDeviceEnabled", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetDeviceEnabledResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetDeviceEnabled(string ConsumerID, bool DeviceEnabled, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetDeviceEnabled(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetFreezeEvents", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetFreezeEventsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetFreezeEvents(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetFreezeEvents(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetFreezeEvents", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetFreezeEventsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetFreezeEvents(string ConsumerID, bool FreezeEvents, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetFreezeEvents(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPowerNotify", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPowerNotifyResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetPowerNotify(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.PowerNotification EndGetPowerNotify(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetPowerNotify", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetPowerNotifyResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetPowerNotify(string ConsumerID, Silverlight_ConsumerLongPollingSample.ScannerService.PowerNotification PowerNotify, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetPowerNotify(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPowerState", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPowerStateResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetPowerState(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.PowerState EndGetPowerState(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetState", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetStateResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetState(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.ControlState EndGetState(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceControlDescription", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceControlDescriptionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDeviceControlDescription(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        string EndGetDeviceControlDescription(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceControlVersion", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceControlVersionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDeviceControlVersion(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.UposVersion EndGetDeviceControlVersion(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceServiceDescription", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceServiceDescriptionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDeviceServiceDescription(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        string EndGetDeviceServiceDescription(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceServiceVersion", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDeviceServiceVersionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDeviceServiceVersion(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        Silverlight_ConsumerLongPollingSample.ScannerService.UposVersion EndGetDeviceServiceVersion(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPhysicalDeviceDescription", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPhysicalDeviceDescriptionResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetPhysicalDeviceDescription(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        string EndGetPhysicalDeviceDescription(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPhysicalDeviceName", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetPhysicalDeviceNameResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetPhysicalDeviceName(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        string EndGetPhysicalDeviceName(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDecodeData", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/GetDecodeDataResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginGetDecodeData(string ConsumerID, System.AsyncCallback callback, object asyncState);
+        
+        bool EndGetDecodeData(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetDecodeData", ReplyAction="http://www.nrf-arts.org/UnifiedPOS/Scanner/SetDecodeDataResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Silverlight_ConsumerLongPollingSample.ScannerService.UposException), Action="http://www.nrf-arts.org/UnifiedPOS/Scanner/UposException", Name="UposException")]
+        System.IAsyncResult BeginSetDecodeData(string ConsumerID, bool DecodeData, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetDecodeData(System.IAsyncResult result);
     }
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ScannerClient : System.ServiceModel.ClientBase<Scanner>, Scanner {
+        // Left out of the build: these 5 events repeat field-like events of ServiceReferences.ClientConfig.cs.
+#if REPEATED_DEFINITIONS
         #region 事件
         public event System.EventHandler<GetPhysicalDeviceNameCompletedEventArgs> GetPhysicalDeviceNameCompleted;
 
@@ -144,6 +411,7 @@ namespace Silverlight_ConsumerLongPollingSample.ScannerService {
 
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CloseCompleted;
         #endregion
+#endif
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.IAsyncResult Scanner.BeginGetScanData(string ConsumerID, System.AsyncCallback callback, object asyncState) {

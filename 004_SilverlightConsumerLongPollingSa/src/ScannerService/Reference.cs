@@ -163,6 +163,74 @@ namespace Silverlight_ConsumerLongPollingSample.ScannerService {
         }
     }
     
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Statistic", Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/")]
+    public class Statistic : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string NameField;
+        
+        private string ValueField;
+        
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name {
+            get {
+                return this.NameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.NameField, value) != true)) {
+                    this.NameField = value;
+                    this.RaisePropertyChanged("Name");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Value {
+            get {
+                return this.ValueField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ValueField, value) != true)) {
+                    this.ValueField = value;
+                    this.RaisePropertyChanged("Value");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler prevPropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler currPropertyChanged = this.propertyChangedHandler;
+                do {
+                    prevPropertyChanged = currPropertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler newPropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(prevPropertyChanged, value)));
+                    currPropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, newPropertyChanged, prevPropertyChanged);
+                }
+                while ((object.ReferenceEquals(currPropertyChanged, prevPropertyChanged) != true));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler prevPropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler currPropertyChanged = this.propertyChangedHandler;
+                do {
+                    prevPropertyChanged = currPropertyChanged;
+                    System.ComponentModel.PropertyChangedEventHandler newPropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(prevPropertyChanged, value)));
+                    currPropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, newPropertyChanged, prevPropertyChanged);
+                }
+                while ((object.ReferenceEquals(currPropertyChanged, prevPropertyChanged) != true));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedHandler;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="StatisticList", Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/", ItemName="Statistic")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,16 +1,16 @@
 using System;
+#if SILVERLIGHT
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+#endif
 using System.ServiceModel;
 
 using System.Diagnostics;
 using System.ComponentModel;
 
 namespace Silverlight_ConsumerLongPollingSample.ScannerService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ScannerClient : System.ServiceModel.ClientBase<Scanner>, Scanner {
         
         private System.IAsyncResult OnBeginCompareFirmwareVersion(object[] inValues, System.AsyncCallback callback, object asyncState) {

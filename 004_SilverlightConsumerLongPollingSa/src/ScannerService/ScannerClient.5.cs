@@ -1,6 +1,4 @@
 namespace Silverlight_ConsumerLongPollingSample.ScannerService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ScannerClient : System.ServiceModel.ClientBase<Scanner>, Scanner {
         
         public void GetCheckHealthTextAsync(string ConsumerID, object userState) {

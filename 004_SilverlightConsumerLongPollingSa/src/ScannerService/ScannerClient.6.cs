@@ -1,6 +1,4 @@
 namespace Silverlight_ConsumerLongPollingSample.ScannerService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ScannerClient : System.ServiceModel.ClientBase<Silverlight_ConsumerLongPollingSample.ScannerService.Scanner>, Silverlight_ConsumerLongPollingSample.ScannerService.Scanner {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]

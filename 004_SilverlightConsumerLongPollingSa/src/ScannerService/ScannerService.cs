@@ -93,6 +93,34 @@ namespace Silverlight_ConsumerLongPollingSample.ScannerService {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ErrorLocus", Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/")]
+    public enum ErrorLocus : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Input = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        InputData = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Output = 2,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ErrorResponse", Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/")]
+    public enum ErrorResponse : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Clear = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ContinueInput = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Retry = 2,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="HealthCheckLevel", Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/")]
     public enum HealthCheckLevel : int {
         
@@ -115,6 +143,20 @@ namespace Silverlight_ConsumerLongPollingSample.ScannerService {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Enabled = 1,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PowerReporting", Namespace="http://www.nrf-arts.org/UnifiedPOS/Scanner/")]
+    public enum PowerReporting : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Advanced = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Standard = 2,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
