@@ -1,7 +1,5 @@
 namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<Silverlight_ConsumerLongPollingSample.POSPrinterService.POSPrinter>, Silverlight_ConsumerLongPollingSample.POSPrinterService.POSPrinter {
         
         public void GetSlpCartridgeStateAsync(string ConsumerID, object userState) {

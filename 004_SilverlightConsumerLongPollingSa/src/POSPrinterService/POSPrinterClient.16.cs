@@ -1,13 +1,7 @@
 namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     using System;
-    using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
-    using System.Windows.Media.Animation;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<Silverlight_ConsumerLongPollingSample.POSPrinterService.POSPrinter>, Silverlight_ConsumerLongPollingSample.POSPrinterService.POSPrinter {
         public void SetSlpLineSpacingAsync(string ConsumerID, int SlpLineSpacing, object userState) {
             if ((this.onBeginSetSlpLineSpacingDelegate == null)) {

@@ -2,8 +2,6 @@
 
 namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<Silverlight_ConsumerLongPollingSample.POSPrinterService.POSPrinter>, Silverlight_ConsumerLongPollingSample.POSPrinterService.POSPrinter {
         private void OnGetRecLineCharsListCompleted(object state) {
             if ((this.GetRecLineCharsListCompleted != null)) {

@@ -1,6 +1,4 @@
 namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<POSPrinter>, POSPrinter {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.IAsyncResult POSPrinter.BeginGetPageModeStation(string ConsumerID, System.AsyncCallback callback, object asyncState) {

@@ -4,8 +4,6 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<POSPrinter>, POSPrinter {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         System.IAsyncResult POSPrinter.BeginGetCapRecPresent(string ConsumerID, System.AsyncCallback callback, object asyncState) {

@@ -2,8 +2,6 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<POSPrinter>, POSPrinter {
 
         public void GetDeviceEnabledAsync(string ConsumerID, object userState) {

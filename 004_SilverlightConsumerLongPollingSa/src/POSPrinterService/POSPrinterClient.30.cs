@@ -2,8 +2,6 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     using System;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class POSPrinterClient : System.ServiceModel.ClientBase<POSPrinter>, POSPrinter {
         private partial class POSPrinterClientChannel : System.ServiceModel.ClientBase<POSPrinter>.ChannelBase<POSPrinter>, POSPrinter {
             public Silverlight_ConsumerLongPollingSample.POSPrinterService.PrinterCartridgeStates EndGetRecCartridgeState(System.IAsyncResult result) {

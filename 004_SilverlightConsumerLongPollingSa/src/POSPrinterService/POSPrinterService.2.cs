@@ -72,7 +72,8 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         NearEnd = 2,
         
-        [System.Runtime.Serialization.EnumMemberAttribute()]
+        // The provider names this member Ok; the wire carries that name.
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="Ok")]
         OK = 3,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
