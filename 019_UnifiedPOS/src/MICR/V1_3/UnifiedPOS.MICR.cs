@@ -316,8 +316,8 @@ namespace UnifiedPOS.MICR.V1_3
 		private int _EventID;
 		
 		/// <summary>
-		/// DirectIOData comes from another namespace, so its XML namespace differs from this
-		/// reply's own namespace.
+		/// DirectIOData is this namespace's own; the MICREvents one has the same shape but
+		/// another XML namespace, so the two are not interchangeable.
 		/// </summary>
 		private DirectIOData _DirectIOData;
 		
