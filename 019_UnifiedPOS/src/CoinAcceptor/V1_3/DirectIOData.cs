@@ -1,0 +1,25 @@
+namespace UnifiedPOS.CoinAcceptor.V1_3
+{
+   /// <summary>
+   /// Pass-through values from a DirectIO exchange; Obj typed as object needs a known type to
+   /// serialize.
+   /// </summary>
+   [System.Runtime.Serialization.DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/CoinAcceptor/")]
+   public class DirectIOData
+   {
+      private int data;
+      private object obj;
+      [System.Runtime.Serialization.DataMember]
+      public int Data
+      {
+         get => data;
+         set => data = value;
+      }
+      [System.Runtime.Serialization.DataMember]
+      public object Obj
+      {
+         get => obj;
+         set => obj = value;
+      }
+   }
+}

@@ -1,0 +1,43 @@
+using System;
+
+namespace UnifiedPOS.CoinAcceptor.V1_3
+{
+   /// <summary>
+   /// Reports a device status change; Status holds a numeric status code.
+   /// </summary>
+   [System.Runtime.Serialization.DataContract(Namespace = "http://www.nrf-arts.org/UnifiedPOS/CoinAcceptor/")]
+   public class StatusUpdateEvent
+   {
+      private string source;
+      private int eventID;
+      private System.DateTime timeStamp;
+      /// <summary>
+      /// A plain int, so the serializer does not check it against any set of codes.
+      /// </summary>
+      private int status;
+      [System.Runtime.Serialization.DataMember]
+      public string Source
+      {
+         get => source;
+         set => source = value;
+      }
+      [System.Runtime.Serialization.DataMember]
+      public int EventID
+      {
+         get => eventID;
+         set => eventID = value;
+      }
+      [System.Runtime.Serialization.DataMember]
+      public System.DateTime TimeStamp
+      {
+         get => timeStamp;
+         set => timeStamp = value;
+      }
+      [System.Runtime.Serialization.DataMember]
+      public int Status
+      {
+         get => status;
+         set => status = value;
+      }
+   }
+}
