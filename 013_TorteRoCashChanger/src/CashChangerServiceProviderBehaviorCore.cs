@@ -20,11 +20,11 @@ namespace TorteRo.CashChanger
 				int value = 0;
 				// GetSessionContext is called inside the try, so any exception it raises is logged
 				// by the handlers below.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.CurrentService;
+                    value = ConcretizationDevice(sessionContext.Device).CurrentService;
                 });
 				return value;
 			}
@@ -60,11 +60,11 @@ namespace TorteRo.CashChanger
 			{
 				// The session is resolved first. The write reaches the device only when the worker
 				// thread runs the delegate.
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.POSDevice.CurrentService = CurrentService;
+                    ConcretizationDevice(sessionContext.Device).CurrentService = CurrentService;
                 });
 			}
 			catch(Microsoft.PointOfService.PosControlException ex)
@@ -89,11 +89,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				int value = 0;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.DepositAmount;
+                    value = ConcretizationDevice(sessionContext.Device).DepositAmount;
                 });
 				return value;
 			}
@@ -116,7 +116,7 @@ namespace TorteRo.CashChanger
 		
 		/// <summary>
 		/// Returns the deposit cash list as CashUnits. Bills and Coins are created up front, so a
-		/// session that is not a SessionContextPOSBUILD gets two empty lists rather than nulls.
+		/// device list without bills or coins gives empty lists rather than nulls.
 		/// </summary>
 		public virtual UnifiedPOS.CashChanger.V1_3.CashUnits GetDepositCashList(string ConsumerID)
 		{
@@ -127,26 +127,28 @@ namespace TorteRo.CashChanger
 					Bills = new UnifiedPOS.CashChanger.V1_3.BillList(),
 					Coins = new UnifiedPOS.CashChanger.V1_3.CoinList()
 				};
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    // Only POSBUILD sessions can parse the device's list string. Any other session
-                    // type leaves the empty default in place.
-                    if (sessionContext is SessionContextPOSBUILD)
+                    // The device gives its DepositCashList as CashUnits, bills and coins apart. It is
+                    // read on this thread, inside the worker delegate.
+                    Microsoft.PointOfService.CashUnits units = ConcretizationDevice(sessionContext.Device).DepositCashList;
                     {
-                        // GetArrayFromQSV turns the device's DepositCashList string into ints. The
-                        // device string is read on this thread, inside the worker delegate.
-                        int [] iarray = ((SessionContextPOSBUILD)sessionContext).GetArrayFromQSV(sessionContext.POSDevice.DepositCashList);
+                        int [] iarray = units.Bills;
                         // The lists are rebuilt here, so values from any earlier read cannot carry
                         // over into this result.
                         value.Bills = new UnifiedPOS.CashChanger.V1_3.BillList();
                         value.Coins = new UnifiedPOS.CashChanger.V1_3.CoinList();                           
-                        // Every parsed value is added to Bills and none to Coins. For example, a
-                        // parse giving {1, 5, 10} yields Bills = [1, 5, 10] and Coins = [].
+                        // The bills go to Bills and the coins to Coins. For example, bills {1000} and
+                        // coins {1, 5, 10} yield Bills = [1000] and Coins = [1, 5, 10].
                         foreach(int S in iarray)
                         {
                             value.Bills.Add(S);
+                        }
+                        foreach(int S in units.Coins)
+                        {
+                            value.Coins.Add(S);
                         }
                     }
                 });
@@ -171,7 +173,7 @@ namespace TorteRo.CashChanger
 		}
 		
 		/// <summary>
-		/// Returns the deposit code list. Sessions that are not POSBUILD get an empty list, never
+		/// Returns the deposit code list. A device without codes gives an empty list, never
 		/// null.
 		/// </summary>
 		public virtual UnifiedPOS.CashChanger.V1_3.DepositCodeList GetDepositCodeList(string ConsumerID)
@@ -179,19 +181,18 @@ namespace TorteRo.CashChanger
 			try
 			{
 				UnifiedPOS.CashChanger.V1_3.DepositCodeList value = new UnifiedPOS.CashChanger.V1_3.DepositCodeList();
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    if (sessionContext is SessionContextPOSBUILD)
                     {
-                        // The parsed ints are copied in order, one entry per value. An empty parse
-                        // gives an empty list.
-                        int[] iarray = ((SessionContextPOSBUILD)sessionContext).GetArrayFromQSV(sessionContext.POSDevice.DepositCodeList);
+                        // The device's codes are copied in order, one entry per code. An empty
+                        // array gives an empty list.
+                        string[] iarray = ConcretizationDevice(sessionContext.Device).DepositCodeList;
                         // Creating a new list replaces the captured default, so the returned
                         // object is the one filled on the worker thread.
                         value = new UnifiedPOS.CashChanger.V1_3.DepositCodeList();
-                        foreach (int S in iarray)
+                        foreach (string S in iarray)
                         {
                             value.Add(S);
                         }
@@ -217,27 +218,26 @@ namespace TorteRo.CashChanger
 		}
 		
 		/// <summary>
-		/// Returns deposit counts parsed from the device string, one int per parsed value in order.
-		/// Sessions that are not POSBUILD get an empty list.
+		/// Returns the device's deposit counts, one CashCount per denomination in order. A deposit
+		/// with no counts gives an empty list.
 		/// </summary>
 		public virtual UnifiedPOS.CashChanger.V1_3.CashCountList GetDepositCounts(string ConsumerID)
 		{
 			try
 			{
 				UnifiedPOS.CashChanger.V1_3.CashCountList value = new UnifiedPOS.CashChanger.V1_3.CashCountList();
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    if (sessionContext is SessionContextPOSBUILD)
                     {
-                        // If GetArrayFromQSV throws a PosControlException, the mapped fault below
+                        // If the device read throws a PosControlException, the mapped fault below
                         // applies. Any other exception is logged and rethrown.
-                        int[] iarray = ((SessionContextPOSBUILD)sessionContext).GetArrayFromQSV(sessionContext.POSDevice.DepositCounts);
+                        Microsoft.PointOfService.CashCount[] iarray = ConcretizationDevice(sessionContext.Device).DepositCounts;
                         value = new UnifiedPOS.CashChanger.V1_3.CashCountList();
-                        foreach (int S in iarray)
+                        foreach (Microsoft.PointOfService.CashCount S in iarray)
                         {
-                            value.Add(S);
+                            value.Add(new UnifiedPOS.CashChanger.V1_3.CashCount { Count = S.Count, NominalValue = S.NominalValue, Type = (UnifiedPOS.CashChanger.V1_3.CashCountType)Convert[S.Type] });
                         }
                     }
                 });
@@ -271,13 +271,13 @@ namespace TorteRo.CashChanger
 				// This seed value is overwritten by the device read. It is returned only when the
 				// delegate does not assign it.
 				UnifiedPOS.CashChanger.V1_3.CashDepositStatus value = (UnifiedPOS.CashChanger.V1_3.CashDepositStatus)((int)2);
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // The cast goes through int, so any device value outside the contract enum
                     // still passes through as a raw number.
-                    value = (UnifiedPOS.CashChanger.V1_3.CashDepositStatus)((int)sessionContext.POSDevice.DepositStatus);
+                    value = (UnifiedPOS.CashChanger.V1_3.CashDepositStatus)((int)ConcretizationDevice(sessionContext.Device).DepositStatus);
                 });
 				return value;
 			}
@@ -303,11 +303,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				int value = 0;            
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.DeviceExits;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceExits;
                 });
 				return value;
 			}
@@ -329,7 +329,7 @@ namespace TorteRo.CashChanger
 		}
 		
 		/// <summary>
-		/// Returns only the device status. The OverallStatus object is built and then dropped.
+		/// Returns the device status.
 		/// </summary>
 		public  virtual UnifiedPOS.CashChanger.V1_3.CashChangerStatus GetDeviceStatus(string ConsumerID)
 		{
@@ -337,15 +337,13 @@ namespace TorteRo.CashChanger
 			{
 				// Zero is the fallback returned when no device value is assigned.
 				UnifiedPOS.CashChanger.V1_3.CashChangerStatus value = (UnifiedPOS.CashChanger.V1_3.CashChangerStatus)0;           
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    OverallStatus overallStatus = new OverallStatus();
                     // This is a numeric cast between enums, so both enums must share the same
                     // values.
-                    overallStatus.DeviceStatus = (UnifiedPOS.CashChanger.V1_3.CashChangerStatus)((int)sessionContext.POSDevice.DeviceStatus);
-                    value = overallStatus.DeviceStatus;
+                    value = (UnifiedPOS.CashChanger.V1_3.CashChangerStatus)((int)ConcretizationDevice(sessionContext.Device).DeviceStatus);
                 });
 				return value;
 			}
@@ -367,8 +365,8 @@ namespace TorteRo.CashChanger
 		}
 		
 		/// <summary>
-		/// Mirrors GetDepositCashList for ExitCashList. All parsed values go to Bills, Coins stays
-		/// empty, and sessions that are not POSBUILD get two empty lists.
+		/// Mirrors GetDepositCashList for ExitCashList: the bills go to Bills and the coins to Coins,
+		/// and a device list without bills or coins gives empty lists.
 		/// </summary>
 		public virtual UnifiedPOS.CashChanger.V1_3.CashUnits GetExitCashList(string ConsumerID)
 		{
@@ -379,20 +377,24 @@ namespace TorteRo.CashChanger
 					Bills = new UnifiedPOS.CashChanger.V1_3.BillList(),
 					Coins = new UnifiedPOS.CashChanger.V1_3.CoinList()
 				};
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    if (sessionContext is SessionContextPOSBUILD)
+                    // The device list is read and copied on the worker thread together, so one
+                    // failure faults the whole call.
+                    Microsoft.PointOfService.CashUnits units = ConcretizationDevice(sessionContext.Device).ExitCashList;
                     {
-                        // The device string is read and parsed on the worker thread together, so
-                        // one failure faults the whole call.
-                        int[] iarray = ((SessionContextPOSBUILD)sessionContext).GetArrayFromQSV(sessionContext.POSDevice.ExitCashList);
+                        int[] iarray = units.Bills;
                         value.Bills = new UnifiedPOS.CashChanger.V1_3.BillList();
                         value.Coins = new UnifiedPOS.CashChanger.V1_3.CoinList();
                         foreach (int S in iarray)
                         {
                             value.Bills.Add(S);
+                        }
+                        foreach (int S in units.Coins)
+                        {
+                            value.Coins.Add(S);
                         }
                     }
                 });
@@ -416,26 +418,20 @@ namespace TorteRo.CashChanger
 		}
 		
 		/// <summary>
-		/// Returns only FullStatus, but DeviceStatus is read first. A device error on that first
-		/// read faults the call even though its value is not returned.
+		/// Returns FullStatus.
 		/// </summary>
 		public virtual UnifiedPOS.CashChanger.V1_3.CashChangerFullStatus GetFullStatus(string ConsumerID)
 		{
 			try
 			{
                 UnifiedPOS.CashChanger.V1_3.CashChangerFullStatus value = (UnifiedPOS.CashChanger.V1_3.CashChangerFullStatus)0;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    OverallStatus overallStatus = new OverallStatus();
-                    // Both properties are read in this order on the device thread. Removing this
-                    // line removes one device access and one possible failure.
-                    overallStatus.DeviceStatus = (UnifiedPOS.CashChanger.V1_3.CashChangerStatus)((int)sessionContext.POSDevice.DeviceStatus);
                     // This cast is numeric, like the status casts above, so values must line up
                     // between the two enums.
-                    overallStatus.FullStatus = (UnifiedPOS.CashChanger.V1_3.CashChangerFullStatus)((int)sessionContext.POSDevice.FullStatus);
-                    value = overallStatus.FullStatus;
+                    value = (UnifiedPOS.CashChanger.V1_3.CashChangerFullStatus)((int)ConcretizationDevice(sessionContext.Device).FullStatus);
                 });
 				return value;
 			}
@@ -461,11 +457,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				bool value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.RealTimeDataEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).RealTimeDataEnabled;
                 });
 				return value;
 			}
@@ -493,11 +489,11 @@ namespace TorteRo.CashChanger
 		{
 			try
 			{
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.POSDevice.RealTimeDataEnabled = RealTimeDataEnabled;
+                    ConcretizationDevice(sessionContext.Device).RealTimeDataEnabled = RealTimeDataEnabled;
                 });
 			}
 			catch(Microsoft.PointOfService.PosControlException ex)
@@ -522,11 +518,11 @@ namespace TorteRo.CashChanger
             try
             {
                 int value = 0;
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Same worker-thread read as the other getters, with no session comment.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.ServiceCount;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceCount;
                 });
 				return value;
             }
@@ -558,10 +554,10 @@ namespace TorteRo.CashChanger
                 // The default struct gives all four indexes as zero when the delegate does not
                 // assign value.
                 Microsoft.PointOfService.ServiceIndex value = default(Microsoft.PointOfService.ServiceIndex);
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.ServiceIndex;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceIndex;
                 });
                 // The mapping is done outside the delegate. A PosControlException raised while
                 // building it would still be caught below.
@@ -599,11 +595,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				UnifiedPOS.CashChanger.V1_3.PowerReporting value = (UnifiedPOS.CashChanger.V1_3.PowerReporting)0;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = (UnifiedPOS.CashChanger.V1_3.PowerReporting)((int)sessionContext.POSDevice.CapPowerReporting);
+                    value = (UnifiedPOS.CashChanger.V1_3.PowerReporting)((int)ConcretizationDevice(sessionContext.Device).CapPowerReporting);
                 });
 				return value;
 			}
@@ -629,11 +625,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				bool value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
 				return value;
 			}
@@ -659,11 +655,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				bool value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 });
 				return value;
 			}
@@ -693,11 +689,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				string value = null;      
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 });
 				return value;
 			}
@@ -726,11 +722,11 @@ namespace TorteRo.CashChanger
 			try
 			{
                 bool value = false;          
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
                 });
 				return value;
 			}
@@ -756,11 +752,11 @@ namespace TorteRo.CashChanger
 			try
 			{
 				bool value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 });
 				return value;
 			}
@@ -789,11 +785,11 @@ namespace TorteRo.CashChanger
 		{
 			try
 			{
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.POSDevice.DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
                 });
 			}
 			catch(Microsoft.PointOfService.PosControlException ex)
@@ -814,18 +810,18 @@ namespace TorteRo.CashChanger
 		}
 		
 		/// <summary>
-		/// Returns FreezeEvents for this session only, since each session has its own POSDevice.
+		/// Returns FreezeEvents for this session only, since each session has its own device.
 		/// </summary>
 		public virtual bool GetFreezeEvents(string ConsumerID)
 		{
 			try
 			{
 				bool value = false;
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = sessionContext.POSDevice.FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
 				return value;				
 			}
@@ -854,11 +850,11 @@ namespace TorteRo.CashChanger
 		{
 			try
 			{
-				SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 //Execute Acquisition for each Session
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    sessionContext.POSDevice.FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                 });
 			}
 			catch(Microsoft.PointOfService.PosControlException ex)

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+
+namespace UnifiedPOS.CashChanger.V1_3 
+{
+	/// <summary>
+	/// The currency codes the device can handle.
+	/// </summary>
+	[CollectionDataContract(Namespace="http://www.nrf-arts.org/UnifiedPOS/CashChanger/", ItemName="CurrencyCode")]
+	public class CurrencyCodeList : List<string> {
+	}
+}
