@@ -102,7 +102,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// Input is cleared on the worker thread so that it cannot run at the same time
 					// as a read already running on that thread.
-					sessionContext.Device.ClearInput();
+					ConcretizationDevice(sessionContext.Device).ClearInput();
 				});
 			}
 			catch (PosControlException ex)
@@ -142,7 +142,7 @@ namespace TorteRo.RFIDScanner
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
 					// Output is cleared on the same worker thread as writes, for the same reason.
-					sessionContext.Device.ClearOutput();
+					ConcretizationDevice(sessionContext.Device).ClearOutput();
 				});
 			}
 			catch (PosControlException ex)
@@ -183,7 +183,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// This clears only the input properties. Any buffered input is left to
 					// ClearInput.
-					sessionContext.Device.ClearInputProperties();
+					ConcretizationDevice(sessionContext.Device).ClearInputProperties();
 				});
 			}
 			catch (PosControlException ex)
@@ -218,7 +218,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// Tag ID, timeout and password are passed to the device unchanged. Empty or
 					// null arrays are handled by the device, not here.
-					sessionContext.Device.DisableTag(TagID, Timeout, Password);
+					ConcretizationDevice(sessionContext.Device).DisableTag(TagID, Timeout, Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -253,7 +253,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// Cmd is cast by number between the contract enum and the POS for .NET enum.
 					// Any option added to one enum must keep the same value in the other.
-					sessionContext.Device.ReadTags((Microsoft.PointOfService.RFIDScannerReadOptions)Cmd, FilterID, FilterMask, Start, Length, Timeout, Password);
+					ConcretizationDevice(sessionContext.Device).ReadTags((Microsoft.PointOfService.RFIDScannerReadOptions)Cmd, FilterID, FilterMask, Start, Length, Timeout, Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -288,7 +288,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// Start is the offset within the tag's user data, and it is passed through
 					// without a range check.
-					sessionContext.Device.WriteTagData(TagID, UserData, Start, Timeout, Password);
+					ConcretizationDevice(sessionContext.Device).WriteTagData(TagID, UserData, Start, Timeout, Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -323,7 +323,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// The source ID selects the tag or tags to rewrite, and the destination ID
 					// becomes their new ID. Neither array is validated here.
-					sessionContext.Device.WriteTagID(SourceTagID, DestinationTagID, Timeout, Password);
+					ConcretizationDevice(sessionContext.Device).WriteTagID(SourceTagID, DestinationTagID, Timeout, Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -358,7 +358,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// Locking is passed to the device unchanged. Any lasting effect on the tag
 					// comes from the device, not from this method.
-					sessionContext.Device.LockTag(TagID, Timeout, Password);
+					ConcretizationDevice(sessionContext.Device).LockTag(TagID, Timeout, Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -394,7 +394,7 @@ namespace TorteRo.RFIDScanner
 					// FirstTag, NextTag and PreviousTag move the device's cursor over the last
 					// read results. The cursor state is held by the device for this session, not
 					// by the service.
-					sessionContext.Device.FirstTag();
+					ConcretizationDevice(sessionContext.Device).FirstTag();
 				});
 			}
 			catch (PosControlException ex)
@@ -427,7 +427,7 @@ namespace TorteRo.RFIDScanner
 				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					sessionContext.Device.NextTag();
+					ConcretizationDevice(sessionContext.Device).NextTag();
 				});
 			}
 			catch (PosControlException ex)
@@ -460,7 +460,7 @@ namespace TorteRo.RFIDScanner
 				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					sessionContext.Device.PreviousTag();
+					ConcretizationDevice(sessionContext.Device).PreviousTag();
 				});
 			}
 			catch (PosControlException ex)
@@ -496,7 +496,7 @@ namespace TorteRo.RFIDScanner
 					// This uses the same cast by number as ReadTags. Unlike ReadTags there is no
 					// timeout, because this call only starts continuous reading and StopReadTags
 					// ends it.
-					sessionContext.Device.StartReadTags((Microsoft.PointOfService.RFIDScannerReadOptions)Cmd, FilterID, FilterMask, Start, Length, Password);
+					ConcretizationDevice(sessionContext.Device).StartReadTags((Microsoft.PointOfService.RFIDScannerReadOptions)Cmd, FilterID, FilterMask, Start, Length, Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -531,7 +531,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// The password is passed through unchanged. Any check on it happens in the
 					// device.
-					sessionContext.Device.StopReadTags(Password);
+					ConcretizationDevice(sessionContext.Device).StopReadTags(Password);
 				});
 			}
 			catch (PosControlException ex)
@@ -569,7 +569,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// The health check level is cast by number between the two HealthCheckLevel
 					// enums, so their values must stay aligned.
-					sessionContext.Device.CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Level);
+					ConcretizationDevice(sessionContext.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)Level);
 				});
 			}
 			catch (PosControlException ex)
@@ -604,7 +604,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// The timeout is passed unchanged to the device claim, so its meaning,
 					// including any special values, comes from POS for .NET.
-					sessionContext.Device.Claim(Timeout);
+					ConcretizationDevice(sessionContext.Device).Claim(Timeout);
 				});
 			}
 			catch (PosControlException ex)
@@ -640,7 +640,7 @@ namespace TorteRo.RFIDScanner
 					// Obj is cast rather than converted, so any non-string argument throws
 					// InvalidCastException. That exception is logged and rethrown unchanged by the
 					// general handler, not turned into a UposException fault.
-					value = sessionContext.Device.DirectIO(Command, Data, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, (string)Obj);
 				});
 				// The string in the device reply is converted to the ARTS binary form using this
 				// session's legacy flag and code page. Two sessions can therefore return different
@@ -680,7 +680,7 @@ namespace TorteRo.RFIDScanner
 				{
 					// Only the device is released here. The session context stays registered until
 					// CloseSession.
-					sessionContext.Device.Release();
+					ConcretizationDevice(sessionContext.Device).Release();
 				});
 			}
 			catch (PosControlException ex)
@@ -709,10 +709,42 @@ namespace TorteRo.RFIDScanner
 				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					// Only the Item member of the statistics list is passed on. A null
-					// StatisticsBuffer throws NullReferenceException, which the general handler
-					// logs and rethrows.
-					sessionContext.Device.ResetStatistics(StatisticsBuffer.Item);
+					// The names in the list pick the device overload: none resets everything, one may
+					// name a category ("" all, "M_" manufacturer, "U_" UnifiedPOS) or a single statistic,
+					// and two or more are reset as a named set. A null StatisticsBuffer throws
+					// NullReferenceException, which the general handler logs and rethrows.
+					Microsoft.PointOfService.RFIDScanner device = ConcretizationDevice(sessionContext.Device);
+					var keys = new System.Collections.Generic.List<string>();
+					foreach (UnifiedPOS.RFIDScanner.V1_3.Statistic statistic in StatisticsBuffer)
+					{
+						keys.Add(statistic.Name);
+					}
+					switch (keys.Count)
+					{
+						case 0:
+							device.ResetStatistics();
+							break;
+						case 1:
+							switch (keys[0])
+							{
+								case "":
+									device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
+									break;
+								case "M_":
+									device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+									break;
+								default:
+									device.ResetStatistic(keys[0]);
+									break;
+							}
+							break;
+						default:
+							device.ResetStatistics(keys.ToArray());
+							break;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -744,9 +776,40 @@ namespace TorteRo.RFIDScanner
 				string res=null;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					// The device result is cast to string, so a non-string statistics result
-					// throws here and passes through the general handler.
-					res = (string)sessionContext.Device.RetrieveStatistics(StatisticsBuffer.Item);
+					// The same count and keyword rules as ResetStatistics pick the retrieval overload,
+					// for example one "U_" name returns only the UnifiedPOS category.
+					Microsoft.PointOfService.RFIDScanner device = ConcretizationDevice(sessionContext.Device);
+					var keys = new System.Collections.Generic.List<string>();
+					foreach (UnifiedPOS.RFIDScanner.V1_3.Statistic statistic in StatisticsBuffer)
+					{
+						keys.Add(statistic.Name);
+					}
+					switch (keys.Count)
+					{
+						case 0:
+							res = device.RetrieveStatistics();
+							break;
+						case 1:
+							switch (keys[0])
+							{
+								case "":
+									res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
+									break;
+								case "M_":
+									res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+									break;
+								case "U_":
+									res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+									break;
+								default:
+									res = device.RetrieveStatistic(keys[0]);
+									break;
+							}
+							break;
+						default:
+							res = device.RetrieveStatistics(keys.ToArray());
+							break;
+					}
 				});
 				// The value is read only after the worker call returns, so it holds whatever the
 				// delegate stored.
@@ -778,9 +841,41 @@ namespace TorteRo.RFIDScanner
 				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					// As with ResetStatistics, only Item is passed on, and a null buffer fails
-					// before the device is called.
-					sessionContext.Device.UpdateStatistics(StatisticsBuffer.Item);
+					// Each statistic goes to the device with its name and value; a single entry named
+					// "", "M_" or "U_" sets that value on the whole category. As with ResetStatistics,
+					// a null buffer fails before the device is called.
+					Microsoft.PointOfService.RFIDScanner device = ConcretizationDevice(sessionContext.Device);
+					var list = new System.Collections.Generic.List<Microsoft.PointOfService.Statistic>();
+					foreach (UnifiedPOS.RFIDScanner.V1_3.Statistic statistic in StatisticsBuffer)
+					{
+						list.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
+					}
+					switch (list.Count)
+					{
+						case 0:
+							device.UpdateStatistics(list.ToArray());
+							break;
+						case 1:
+							switch (list[0].Name)
+							{
+								case "":
+									device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, list[0].Value);
+									break;
+								case "M_":
+									device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, list[0].Value);
+									break;
+								case "U_":
+									device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, list[0].Value);
+									break;
+								default:
+									device.UpdateStatistic(list[0].Name, list[0].Value);
+									break;
+							}
+							break;
+						default:
+							device.UpdateStatistics(list.ToArray());
+							break;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -826,7 +921,7 @@ namespace TorteRo.RFIDScanner
 						// The device result is cast by number between the two
 						// CompareFirmwareResult enums. This relies on both enums using the same
 						// underlying values.
-						result = (CompareFirmwareResult)sessionContext.Device.CompareFirmwareVersion(FileName);
+						result = (CompareFirmwareResult)ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(FileName);
 					});
 				});
 				// The value read here is whatever the inner delegate assigned before the helper

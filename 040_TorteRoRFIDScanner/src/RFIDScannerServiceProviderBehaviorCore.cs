@@ -65,7 +65,7 @@ namespace TorteRo.RFIDScanner
 
         // The session lookup sits inside the try, so a PosControlException it throws becomes a
         // fault like any device error. Any other exception is logged and rethrown.
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         // The device is touched only inside the delegate, so the property read happens on the
@@ -115,7 +115,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -152,7 +152,7 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         // The new value is captured by the delegate and applied on the worker thread. The caller's
@@ -187,7 +187,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -220,7 +220,7 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -253,7 +253,7 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -288,7 +288,7 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -323,7 +323,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -358,7 +358,7 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -395,7 +395,7 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -430,7 +430,7 @@ namespace TorteRo.RFIDScanner
         // the value unassigned or the device returned null.
         byte[] value = null;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         // The array returned is whatever reference the device property gives back. No copy is made
@@ -469,7 +469,7 @@ namespace TorteRo.RFIDScanner
         // instead of an empty array.
         byte[] value = null;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -504,7 +504,7 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -539,7 +539,7 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -574,7 +574,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -609,7 +609,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -644,7 +644,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -679,7 +679,7 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -716,7 +716,7 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -751,7 +751,7 @@ namespace TorteRo.RFIDScanner
         // does not assign the value.
         WriteTagSections value = default(WriteTagSections);
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -789,7 +789,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -826,7 +826,7 @@ namespace TorteRo.RFIDScanner
         // delegate leaves the value unassigned.
         PowerReporting value = default(PowerReporting);
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -863,7 +863,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -898,7 +898,7 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
