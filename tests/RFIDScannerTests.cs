@@ -121,6 +121,7 @@ namespace Backend.Tests
             {
                 FaultException<UposException> closed = Assert.Throws<FaultException<UposException>>(() => scanner.Claim(id, 1000));
                 Assert.Equal(ErrorCode.Closed, closed.Detail.ErrorCode);
+                Assert.Equal(ErrorCode.Closed, Assert.Throws<FaultException<UposException>>(() => scanner.GetTagCount(id)).Detail.ErrorCode);
 
                 scanner.OpenDevice(id);
                 FaultException<UposException> notClaimed = Assert.Throws<FaultException<UposException>>(() => scanner.SetDeviceEnabled(id, true));

@@ -73,10 +73,9 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            // The cast assumes the session's device is an RFIDScanner. If it is not, the
-            // InvalidCastException is not a PosControlException, so it reaches the general catch
-            // and is rethrown as is.
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).DataCount;
+            // ConcretizationDevice gives the session's RFIDScanner; a session without one (not
+            // opened, or closed) gets a Closed PosControlException, mapped to the fault below.
+            value = ConcretizationDevice(sessionContext.Device).DataCount;
           });
 
         return value;
@@ -121,7 +120,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).DataEventEnabled;
+            value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
           });
 
         return value;
@@ -160,7 +159,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).DataEventEnabled = DataEventEnabled;
+            ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
           });
       }
       catch (PosControlException posControlException)
@@ -193,7 +192,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).AutoDisable;
+            value = ConcretizationDevice(sessionContext.Device).AutoDisable;
           });
 
         return value;
@@ -226,7 +225,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).AutoDisable = AutoDisable;
+            ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
           });
       }
       catch (PosControlException posControlException)
@@ -259,7 +258,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).OutputID;
+            value = ConcretizationDevice(sessionContext.Device).OutputID;
           });
 
         return value;
@@ -294,7 +293,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapMultipleProtocols;
+            value = ConcretizationDevice(sessionContext.Device).CapMultipleProtocols;
           });
 
         return value;
@@ -329,7 +328,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapDisableTag;
+            value = ConcretizationDevice(sessionContext.Device).CapDisableTag;
           });
 
         return value;
@@ -364,7 +363,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ProtocolMask;
+            value = ConcretizationDevice(sessionContext.Device).ProtocolMask;
           });
 
         return value;
@@ -401,7 +400,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ProtocolMask = ProtocolMask;
+            ConcretizationDevice(sessionContext.Device).ProtocolMask = ProtocolMask;
           });
       }
       catch (PosControlException posControlException)
@@ -438,7 +437,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CurrentTagID;
+            value = ConcretizationDevice(sessionContext.Device).CurrentTagID;
           });
 
         return value;
@@ -475,7 +474,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CurrentTagUserData;
+            value = ConcretizationDevice(sessionContext.Device).CurrentTagUserData;
           });
 
         return value;
@@ -510,7 +509,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CurrentTagProtocol;
+            value = ConcretizationDevice(sessionContext.Device).CurrentTagProtocol;
           });
 
         return value;
@@ -545,7 +544,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).TagCount;
+            value = ConcretizationDevice(sessionContext.Device).TagCount;
           });
 
         return value;
@@ -580,7 +579,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapContinuousRead;
+            value = ConcretizationDevice(sessionContext.Device).CapContinuousRead;
           });
 
         return value;
@@ -615,7 +614,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ContinuousReadMode;
+            value = ConcretizationDevice(sessionContext.Device).ContinuousReadMode;
           });
 
         return value;
@@ -650,7 +649,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapReadTimer;
+            value = ConcretizationDevice(sessionContext.Device).CapReadTimer;
           });
 
         return value;
@@ -685,7 +684,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ReadTimerInterval;
+            value = ConcretizationDevice(sessionContext.Device).ReadTimerInterval;
           });
 
         return value;
@@ -722,7 +721,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ReadTimerInterval = ReadTimerInterval;
+            ConcretizationDevice(sessionContext.Device).ReadTimerInterval = ReadTimerInterval;
           });
       }
       catch (PosControlException posControlException)
@@ -760,7 +759,7 @@ namespace TorteRo.RFIDScanner
             // The POS for .NET capability value is mapped through Convert and cast to the
             // service's WriteTagSections type. The two enums are separate types, so a direct cast
             // of the device value is not used.
-            value = (WriteTagSections)Convert[((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapWriteTag];
+            value = (WriteTagSections)Convert[ConcretizationDevice(sessionContext.Device).CapWriteTag];
           });
 
         return value;
@@ -795,7 +794,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapLockTag;
+            value = ConcretizationDevice(sessionContext.Device).CapLockTag;
           });
 
         return value;
@@ -834,7 +833,7 @@ namespace TorteRo.RFIDScanner
           {
             // The capability is translated through Convert into the service's PowerReporting enum,
             // the same way as the write-tag capability and error codes.
-            value = (PowerReporting)Convert[((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapPowerReporting];
+            value = (PowerReporting)Convert[ConcretizationDevice(sessionContext.Device).CapPowerReporting];
           });
 
         return value;
@@ -869,7 +868,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapStatisticsReporting;
+            value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
           });
 
         return value;
@@ -904,7 +903,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapUpdateStatistics;
+            value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
           });
 
         return value;
