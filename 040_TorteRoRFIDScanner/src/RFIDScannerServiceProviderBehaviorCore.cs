@@ -65,7 +65,7 @@ namespace TorteRo.RFIDScanner
 
         // The session lookup sits inside the try, so a PosControlException it throws becomes a
         // fault like any device error. Any other exception is logged and rethrown.
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         // The device is touched only inside the delegate, so the property read happens on the
@@ -73,10 +73,9 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            // The cast assumes the session's device is an RFIDScanner. If it is not, the
-            // InvalidCastException is not a PosControlException, so it reaches the general catch
-            // and is rethrown as is.
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).DataCount;
+            // ConcretizationDevice gives the session's RFIDScanner; a session without one (not
+            // opened, or closed) gets a Closed PosControlException, mapped to the fault below.
+            value = ConcretizationDevice(sessionContext.Device).DataCount;
           });
 
         return value;
@@ -115,13 +114,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).DataEventEnabled;
+            value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
           });
 
         return value;
@@ -152,7 +151,7 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         // The new value is captured by the delegate and applied on the worker thread. The caller's
@@ -160,7 +159,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).DataEventEnabled = DataEventEnabled;
+            ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
           });
       }
       catch (PosControlException posControlException)
@@ -187,13 +186,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).AutoDisable;
+            value = ConcretizationDevice(sessionContext.Device).AutoDisable;
           });
 
         return value;
@@ -220,13 +219,13 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).AutoDisable = AutoDisable;
+            ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
           });
       }
       catch (PosControlException posControlException)
@@ -253,13 +252,13 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).OutputID;
+            value = ConcretizationDevice(sessionContext.Device).OutputID;
           });
 
         return value;
@@ -288,13 +287,13 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapMultipleProtocols;
+            value = ConcretizationDevice(sessionContext.Device).CapMultipleProtocols;
           });
 
         return value;
@@ -323,13 +322,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapDisableTag;
+            value = ConcretizationDevice(sessionContext.Device).CapDisableTag;
           });
 
         return value;
@@ -358,13 +357,13 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ProtocolMask;
+            value = ConcretizationDevice(sessionContext.Device).ProtocolMask;
           });
 
         return value;
@@ -395,13 +394,13 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ProtocolMask = ProtocolMask;
+            ConcretizationDevice(sessionContext.Device).ProtocolMask = ProtocolMask;
           });
       }
       catch (PosControlException posControlException)
@@ -430,7 +429,7 @@ namespace TorteRo.RFIDScanner
         // the value unassigned or the device returned null.
         byte[] value = null;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         // The array returned is whatever reference the device property gives back. No copy is made
@@ -438,7 +437,7 @@ namespace TorteRo.RFIDScanner
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CurrentTagID;
+            value = ConcretizationDevice(sessionContext.Device).CurrentTagID;
           });
 
         return value;
@@ -469,13 +468,13 @@ namespace TorteRo.RFIDScanner
         // instead of an empty array.
         byte[] value = null;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CurrentTagUserData;
+            value = ConcretizationDevice(sessionContext.Device).CurrentTagUserData;
           });
 
         return value;
@@ -504,13 +503,13 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CurrentTagProtocol;
+            value = ConcretizationDevice(sessionContext.Device).CurrentTagProtocol;
           });
 
         return value;
@@ -539,13 +538,13 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).TagCount;
+            value = ConcretizationDevice(sessionContext.Device).TagCount;
           });
 
         return value;
@@ -574,13 +573,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapContinuousRead;
+            value = ConcretizationDevice(sessionContext.Device).CapContinuousRead;
           });
 
         return value;
@@ -609,13 +608,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ContinuousReadMode;
+            value = ConcretizationDevice(sessionContext.Device).ContinuousReadMode;
           });
 
         return value;
@@ -644,13 +643,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapReadTimer;
+            value = ConcretizationDevice(sessionContext.Device).CapReadTimer;
           });
 
         return value;
@@ -679,13 +678,13 @@ namespace TorteRo.RFIDScanner
       {
         int value = 0;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ReadTimerInterval;
+            value = ConcretizationDevice(sessionContext.Device).ReadTimerInterval;
           });
 
         return value;
@@ -716,13 +715,13 @@ namespace TorteRo.RFIDScanner
     {
       try
       {
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).ReadTimerInterval = ReadTimerInterval;
+            ConcretizationDevice(sessionContext.Device).ReadTimerInterval = ReadTimerInterval;
           });
       }
       catch (PosControlException posControlException)
@@ -751,7 +750,7 @@ namespace TorteRo.RFIDScanner
         // does not assign the value.
         WriteTagSections value = default(WriteTagSections);
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -760,7 +759,7 @@ namespace TorteRo.RFIDScanner
             // The POS for .NET capability value is mapped through Convert and cast to the
             // service's WriteTagSections type. The two enums are separate types, so a direct cast
             // of the device value is not used.
-            value = (WriteTagSections)Convert[((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapWriteTag];
+            value = (WriteTagSections)Convert[ConcretizationDevice(sessionContext.Device).CapWriteTag];
           });
 
         return value;
@@ -789,13 +788,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapLockTag;
+            value = ConcretizationDevice(sessionContext.Device).CapLockTag;
           });
 
         return value;
@@ -826,7 +825,7 @@ namespace TorteRo.RFIDScanner
         // delegate leaves the value unassigned.
         PowerReporting value = default(PowerReporting);
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -834,7 +833,7 @@ namespace TorteRo.RFIDScanner
           {
             // The capability is translated through Convert into the service's PowerReporting enum,
             // the same way as the write-tag capability and error codes.
-            value = (PowerReporting)Convert[((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapPowerReporting];
+            value = (PowerReporting)Convert[ConcretizationDevice(sessionContext.Device).CapPowerReporting];
           });
 
         return value;
@@ -863,13 +862,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapStatisticsReporting;
+            value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
           });
 
         return value;
@@ -898,13 +897,13 @@ namespace TorteRo.RFIDScanner
       {
         bool value = false;
 
-        SessionContext sessionContext = GetSessionContext(ConsumerID);
+        ISessionContext sessionContext = GetSessionContext(ConsumerID);
 
 
         sessionContext.DeviceThread.ExecuteOnWorkerThread(
           delegate
           {
-            value = ((Microsoft.PointOfService.RFIDScanner)sessionContext.Device).CapUpdateStatistics;
+            value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
           });
 
         return value;
