@@ -26,7 +26,7 @@ namespace TorteRo.ImageScanner
             try
             {
                 // Check to see if it has already been sent to the device control instance for that session.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The write to VideoCount runs on the session's device thread, because all access
                 // to the device control instance for a session goes through that thread. Neither
@@ -37,7 +37,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // Set the value to device control instance.
-                    sessionContext.Device.VideoCount = VideoCount;
+                    ConcretizationDevice(sessionContext.Device).VideoCount = VideoCount;
 
                 });
             }
@@ -76,7 +76,7 @@ namespace TorteRo.ImageScanner
                 int value = 0;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The local value is captured by the delegate and set on the worker thread. It is
                 // read back only after ExecuteOnWorkerThread returns, so the initial 0 is returned
@@ -85,7 +85,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.VideoRate;
+                    value = ConcretizationDevice(sessionContext.Device).VideoRate;
 
                 });
 
@@ -124,7 +124,7 @@ namespace TorteRo.ImageScanner
             try
             {
                 // Check to see if it has already been sent to the device control instance for that session.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The frame rate is handed to the device control on its worker thread without any
                 // check here, so zero, negative or unsupported rates reach the device, and the
@@ -133,7 +133,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // Set the value to device control instance.
-                    sessionContext.Device.VideoRate = VideoRate;
+                    ConcretizationDevice(sessionContext.Device).VideoRate = VideoRate;
 
                 });
             }
@@ -172,7 +172,7 @@ namespace TorteRo.ImageScanner
                 UnifiedPOS.ImageScanner.V1_3.PowerReporting value = default(UnifiedPOS.ImageScanner.V1_3.PowerReporting);
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The enum is cast from the POS for .NET value to the contract value. This assumes
                 // both enums use the same numbers, and the cast has no range check, so a value
@@ -181,7 +181,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = (UnifiedPOS.ImageScanner.V1_3.PowerReporting)sessionContext.Device.CapPowerReporting;
+                    value = (UnifiedPOS.ImageScanner.V1_3.PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
 
                 });
 
@@ -223,7 +223,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The capability flag is read from the device control on the worker thread. The
                 // default of false is returned only if the device itself reports false, because
@@ -232,7 +232,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
 
                 });
 
@@ -273,7 +273,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // This read follows the same pattern as the other capability flags: it runs on the
                 // session's device thread, and any failure becomes a fault rather than a false
@@ -282,7 +282,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
 
                 });
 
@@ -323,7 +323,7 @@ namespace TorteRo.ImageScanner
                 string value = null;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The text returned is whatever the device control holds from its last health
                 // check. The null initial value reaches the client only if the device control
@@ -332,7 +332,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
 
                 });
 
@@ -373,7 +373,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Claimed is reported for the device control instance that belongs to this
                 // session.
@@ -381,7 +381,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
 
                 });
 
@@ -422,7 +422,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Reading DeviceEnabled is sent through the worker thread so that it is ordered
                 // after any pending enable or disable call for the same session.
@@ -430,7 +430,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
 
                 });
 
@@ -468,7 +468,7 @@ namespace TorteRo.ImageScanner
             try
             {
                 // Check to see if it has already been sent to the device control instance for that session.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Enabling or disabling runs on the device thread, like every other device access
                 // for the session. If the device is not claimed, the device control rejects the
@@ -478,7 +478,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // Set the value to device control instance.
-                    sessionContext.Device.DeviceEnabled = DeviceEnabled;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = DeviceEnabled;
 
                 });
             }
@@ -517,7 +517,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The flag is read on the device thread, so it reflects any SetFreezeEvents call
                 // that has already completed for this session.
@@ -525,7 +525,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 
                 });
 
@@ -564,7 +564,7 @@ namespace TorteRo.ImageScanner
             try
             {
                 // Check to see if it has already been sent to the device control instance for that session.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Only the flag is changed here. While events are frozen they are held by the
                 // device control rather than delivered, and setting the flag back to false lets
@@ -573,7 +573,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // Set the value to device control instance.
-                    sessionContext.Device.FreezeEvents = FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
 
                 });
             }
@@ -612,7 +612,7 @@ namespace TorteRo.ImageScanner
                 UnifiedPOS.ImageScanner.V1_3.PowerNotification value = default(UnifiedPOS.ImageScanner.V1_3.PowerNotification);
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // This is a numeric cast between the two PowerNotification enums, so it depends on
                 // their members having the same values. It is the reverse of the cast in
@@ -621,7 +621,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = (UnifiedPOS.ImageScanner.V1_3.PowerNotification)sessionContext.Device.PowerNotify;
+                    value = (UnifiedPOS.ImageScanner.V1_3.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
 
                 });
 
@@ -659,7 +659,7 @@ namespace TorteRo.ImageScanner
             try
             {
                 // Check to see if it has already been sent to the device control instance for that session.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The contract value is cast to the POS for .NET enum without validation. Whether
                 // the setting is allowed in the current device state is decided by the device
@@ -668,7 +668,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // Set the value to device control instance.
-                    sessionContext.Device.PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)PowerNotify;
 
                 });
             }
@@ -707,7 +707,7 @@ namespace TorteRo.ImageScanner
                 UnifiedPOS.ImageScanner.V1_3.PowerState value = default(UnifiedPOS.ImageScanner.V1_3.PowerState);
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The power state is cast numerically from the POS for .NET enum to the contract
                 // enum, so both must keep matching values. If no member matches, the value still
@@ -716,7 +716,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = (UnifiedPOS.ImageScanner.V1_3.PowerState)sessionContext.Device.PowerState;
+                    value = (UnifiedPOS.ImageScanner.V1_3.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
 
                 });
 
@@ -757,7 +757,7 @@ namespace TorteRo.ImageScanner
                 UnifiedPOS.ImageScanner.V1_3.ControlState value = default(UnifiedPOS.ImageScanner.V1_3.ControlState);
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The control state uses the same numeric cast between matching enums. Reading it
                 // still goes through the worker thread, so it is queued behind any device call
@@ -766,7 +766,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = (UnifiedPOS.ImageScanner.V1_3.ControlState)sessionContext.Device.State;
+                    value = (UnifiedPOS.ImageScanner.V1_3.ControlState)ConcretizationDevice(sessionContext.Device).State;
 
                 });
 
@@ -807,7 +807,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The firmware comparison capability is read live from the device control rather
                 // than from a fixed value.
@@ -815,7 +815,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.CapCompareFirmwareVersion;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
 
                 });
 
@@ -855,7 +855,7 @@ namespace TorteRo.ImageScanner
                 bool value = false;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The firmware update capability is read the same way, live from the device
                 // control on the worker thread.
@@ -863,7 +863,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
 
                 });
 
@@ -895,7 +895,7 @@ namespace TorteRo.ImageScanner
         public virtual string GetDeviceControlDescription(string ConsumerID)
         {
             // This information comes from this source code and will not change based on the device.
-            SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+            ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
             // The session is looked up only so that an unknown ConsumerID fails the same way it
             // does for every other call; its result is not used. No worker thread is involved and
             // there is no try/catch, so any exception from GetSessionContext reaches the client
@@ -907,7 +907,7 @@ namespace TorteRo.ImageScanner
         public virtual UnifiedPOS.ImageScanner.V1_3.UposVersion GetDeviceControlVersion(string ConsumerID)
         {
             // This information comes from this source code and will not change based on the device.
-            SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+            ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
             // As with the control description, the session lookup only validates ConsumerID. The
             // version is a fixed value of this class, never read from the device, so it stays the
             // same whether or not the device is open, claimed or enabled.
@@ -923,7 +923,7 @@ namespace TorteRo.ImageScanner
                 string value = null;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // Unlike the control description, the service description comes from the device
                 // control instance and therefore varies with the device.
@@ -931,7 +931,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.DeviceServiceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
 
                 });
 
@@ -972,13 +972,13 @@ namespace TorteRo.ImageScanner
                 Version value = new Version(0,0,0);
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.DeviceServiceVersion;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
 
                 });
                 // The service version is copied field by field into the contract type, and only
@@ -1023,7 +1023,7 @@ namespace TorteRo.ImageScanner
                 string value = null;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // A null return is passed to the client unchanged; the initial null does not mean
                 // the call failed.
@@ -1031,7 +1031,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.PhysicalDeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
 
                 });
 
@@ -1068,7 +1068,7 @@ namespace TorteRo.ImageScanner
                 string value = null;
 
                 // Check to see if it has already been sent to another session context.
-                SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The device name is read live from the device control, and null is returned
                 // unchanged.
@@ -1076,7 +1076,7 @@ namespace TorteRo.ImageScanner
                 {
 
                     // get the value to device control instance.
-                    value = sessionContext.Device.PhysicalDeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
 
                 });
 

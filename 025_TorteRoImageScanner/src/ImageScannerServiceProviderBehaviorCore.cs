@@ -68,15 +68,12 @@ namespace TorteRo.ImageScanner {
 				// The session lookup runs inside the try block. Any exception from it, including
 				// one for an unknown ConsumerID, is logged and handled by the same catches as
 				// device errors.
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				// The delegate writes the captured local, which is returned only after
 				// ExecuteOnWorkerThread comes back. The result is correct only if the delegate has
 				// run by then; otherwise the initial 0 is returned.
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.DataCount;
-					// The worker-thread delegate must return a value, and this getter passes its
-					// result through the captured local instead, so null is returned.
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).DataCount;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -106,10 +103,9 @@ namespace TorteRo.ImageScanner {
 			try {
 				// The false value is the result only if the delegate does not assign it.
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.DataEventEnabled;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -128,14 +124,12 @@ namespace TorteRo.ImageScanner {
 		/// <param name="DataEventEnabled">data event enabled.Generally required.</param>
 		public virtual void SetDataEventEnabled(String ConsumerID, bool DataEventEnabled) {
 			try {
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// The property is set on the worker thread, so every device access for this
 					// session goes through that thread, the same as the getters. A device
 					// rejection surfaces here as a PosControlException and is returned as a fault.
-					sessionContext.Device.DataEventEnabled = DataEventEnabled;
-					// A setter has nothing to report back, so the delegate returns null.
-					return null;
+					ConcretizationDevice(sessionContext.Device).DataEventEnabled = DataEventEnabled;
 				});
 			} catch (PosControlException posCtrlEx) {
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), posCtrlEx);
@@ -156,10 +150,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetAutoDisable(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.AutoDisable;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).AutoDisable;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -178,12 +171,11 @@ namespace TorteRo.ImageScanner {
 		/// <param name="AutoDisable">true:auto dis able.Generally required.</param>
 		public virtual void SetAutoDisable(String ConsumerID, bool AutoDisable) {
 			try {
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// AutoDisable is set through the same worker-thread path. Failures map to
 					// faults exactly as in SetDataEventEnabled.
-					sessionContext.Device.AutoDisable = AutoDisable;
-					return null;
+					ConcretizationDevice(sessionContext.Device).AutoDisable = AutoDisable;
 				});
 			} catch (PosControlException posCtrlEx) {
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), posCtrlEx);
@@ -202,12 +194,11 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapAim(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// Capability getters use the same worker-thread pattern as the state getters.
 					// The false set just before is what is returned if the delegate does not run.
-					value = sessionContext.Device.CapAim;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapAim;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -227,10 +218,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapDecodeData(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.CapDecodeData;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapDecodeData;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -250,10 +240,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapHostTriggered(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.CapHostTriggered;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapHostTriggered;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -273,10 +262,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapIlluminate(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.CapIlluminate;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapIlluminate;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -296,10 +284,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapImageData(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.CapImageData;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapImageData;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -319,10 +306,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapImageQuality(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.CapImageQuality;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapImageQuality;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -342,10 +328,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetCapVideoData(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.CapVideoData;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).CapVideoData;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -365,10 +350,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetAimMode(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.AimMode;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).AimMode;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -387,13 +371,12 @@ namespace TorteRo.ImageScanner {
 		/// <param name="AimMode">aim mode.Generally required.</param>
 		public virtual void SetAimMode(String ConsumerID, bool AimMode) {
 			try {
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// Turning the aiming beam on or off can fail on a device without aim support;
 					// that comes back as a PosControlException and is returned as a fault.
 					// GetCapAim lets a client check support first.
-					sessionContext.Device.AimMode = AimMode;
-					return null;
+					ConcretizationDevice(sessionContext.Device).AimMode = AimMode;
 				});
 			} catch (PosControlException posCtrlEx) {
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), posCtrlEx);
@@ -415,15 +398,14 @@ namespace TorteRo.ImageScanner {
 				// appends to it. It starts empty, so if the delegate adds nothing, a zero-length
 				// array is returned.
 				List<byte> list = new List<byte>();
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// The device's frame bytes are copied into a local list on the worker thread,
 					// and only that list is turned into the returned array. List.AddRange throws
 					// ArgumentNullException if FrameData is null; that error goes through the
 					// general catch and is rethrown, not turned into a fault. An empty frame gives
 					// an empty array.
-					list.AddRange(sessionContext.Device.FrameData);
-					return null;
+					list.AddRange(ConcretizationDevice(sessionContext.Device).FrameData);
 				});
 				return list.ToArray();
 			} catch (PosControlException posCtrlEx) {
@@ -444,13 +426,12 @@ namespace TorteRo.ImageScanner {
 			try {
 				// The default enum value is returned only if the delegate leaves this unset.
 				UnifiedPOS.ImageScanner.V1_3.FrameType value = default(UnifiedPOS.ImageScanner.V1_3.FrameType);
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// This cast converts the POS for .NET enum to the service contract enum by
 					// numeric value only. It is correct only while both enums give each member the
 					// same number. An unmatched value passes through without any error.
-					value = (UnifiedPOS.ImageScanner.V1_3.FrameType)sessionContext.Device.FrameType;
-					return null;
+					value = (UnifiedPOS.ImageScanner.V1_3.FrameType)ConcretizationDevice(sessionContext.Device).FrameType;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -470,10 +451,9 @@ namespace TorteRo.ImageScanner {
 		public virtual bool GetIlluminateMode(String ConsumerID) {
 			try {
 				bool value = false;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.IlluminateMode;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).IlluminateMode;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -492,12 +472,11 @@ namespace TorteRo.ImageScanner {
 		/// <param name="IlluminateMode">illuminate mode.Generally required.</param>
 		public virtual void SetIlluminateMode(String ConsumerID, bool IlluminateMode) {
 			try {
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// Illumination changes follow the same rule. Clients can query
 					// GetCapIlluminate before setting this.
-					sessionContext.Device.IlluminateMode = IlluminateMode;
-					return null;
+					ConcretizationDevice(sessionContext.Device).IlluminateMode = IlluminateMode;
 				});
 			} catch (PosControlException posCtrlEx) {
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), posCtrlEx);
@@ -518,12 +497,11 @@ namespace TorteRo.ImageScanner {
 				// Unlike the other getters, this one starts from ImageMode.All rather than
 				// default. That value is returned only if the delegate never assigns it.
 				UnifiedPOS.ImageScanner.V1_3.ImageMode value = UnifiedPOS.ImageScanner.V1_3.ImageMode.All;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// This is the same numeric-value cast between the library enum and the
 					// contract enum, so both ImageMode definitions must stay aligned.
-					value = (UnifiedPOS.ImageScanner.V1_3.ImageMode)sessionContext.Device.ImageMode;
-					return null;
+					value = (UnifiedPOS.ImageScanner.V1_3.ImageMode)ConcretizationDevice(sessionContext.Device).ImageMode;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -542,13 +520,12 @@ namespace TorteRo.ImageScanner {
 		/// <param name="ImageMode">image mode.Generally required.</param>
 		public virtual void SetImageMode(String ConsumerID, UnifiedPOS.ImageScanner.V1_3.ImageMode ImageMode) {
 			try {
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// The client's contract value is cast to the POS for .NET enum without a range
 					// check. An out-of-range number is handed straight to the device, and any
 					// PosControlException it raises comes back as a fault.
-					sessionContext.Device.ImageMode = (PosIS.ImageMode)ImageMode;
-					return null;
+					ConcretizationDevice(sessionContext.Device).ImageMode = (Microsoft.PointOfService.ImageMode)ImageMode;
 				});
 			} catch (PosControlException posCtrlEx) {
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), posCtrlEx);
@@ -568,12 +545,11 @@ namespace TorteRo.ImageScanner {
 			try {
 				// The default is kept only when the delegate does not run.
 				UnifiedPOS.ImageScanner.V1_3.ImageQuality value = default(UnifiedPOS.ImageScanner.V1_3.ImageQuality);
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// ImageQuality also crosses libraries by numeric cast, so the two enum
 					// definitions must keep identical values.
-					value = (UnifiedPOS.ImageScanner.V1_3.ImageQuality)sessionContext.Device.ImageQuality;
-					return null;
+					value = (UnifiedPOS.ImageScanner.V1_3.ImageQuality)ConcretizationDevice(sessionContext.Device).ImageQuality;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
@@ -592,12 +568,11 @@ namespace TorteRo.ImageScanner {
 		/// <param name="ImageQuality">image quality.Generally required.</param>
 		public virtual void SetImageQuality(String ConsumerID, UnifiedPOS.ImageScanner.V1_3.ImageQuality ImageQuality) {
 			try {
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
 					// The cast does not validate the quality level. Rejecting an unsupported value
 					// is left to the device, whose PosControlException is returned as a fault.
-					sessionContext.Device.ImageQuality = (PosIS.ImageQuality)ImageQuality;
-					return null;
+					ConcretizationDevice(sessionContext.Device).ImageQuality = (Microsoft.PointOfService.ImageQuality)ImageQuality;
 				});
 			} catch (PosControlException posCtrlEx) {
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), posCtrlEx);
@@ -618,10 +593,9 @@ namespace TorteRo.ImageScanner {
 				// The same default rule applies here: 0 is returned unless the delegate assigns
 				// the device's video count.
 				int value = 0;
-				SessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-					value = sessionContext.Device.VideoCount;
-					return null;
+					value = ConcretizationDevice(sessionContext.Device).VideoCount;
 				});
 				return value;
 			} catch (PosControlException posCtrlEx) {
