@@ -25,8 +25,8 @@ namespace TorteRo.ImageScanner {
 	public partial class ImageScannerServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.ImageScanner.V1_3.ImageScanner {
 
 		/// <summary>
-		/// These three values are set only by the public constructor and are not read anywhere in
-		/// the shown code.
+		/// These three values are set only by the public constructor; GetDeviceControlDescription,
+		/// GetDeviceControlVersion and GetWSPOSVersion return them.
 		/// </summary>
 		private String _deviceControlDescription;
 		private UnifiedPOS.ImageScanner.V1_3.UposVersion _deviceControlVersion;
