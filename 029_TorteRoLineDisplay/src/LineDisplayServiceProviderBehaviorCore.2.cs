@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Reflection;
 using Microsoft.PointOfService;
 using TorteRo.Common;
-using TorteRo.Common.LineDisplay;
 
 namespace TorteRo.LineDisplay {
     using CustomGlyphList = UnifiedPOS.LineDisplay.V1_3.CustomGlyphList;
@@ -28,7 +27,7 @@ namespace TorteRo.LineDisplay {
                 // The device property is therefore written from the worker thread and not from the
                 // service call thread.
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.CursorColumn
+                    ConcretizationDevice(sessionContext.Device).CursorColumn
                       = CursorColumn;
                 };
                 // The new value reaches the device only when the worker thread runs this delegate.
@@ -69,7 +68,7 @@ namespace TorteRo.LineDisplay {
                 // returned number is the device's only if ExecuteOnWorkerThread has finished
                 // running the delegate by the time it returns.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.CursorRow;
+                    value = ConcretizationDevice(sessionContext.Device).CursorRow;
                 });
                 // This line runs only after the worker-thread call has returned without throwing,
                 // so a device failure never returns the default zero.
@@ -93,7 +92,7 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.CursorRow
+                    ConcretizationDevice(sessionContext.Device).CursorRow
                       = CursorRow;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
@@ -119,7 +118,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.CursorType;
+                    value = (int)ConcretizationDevice(sessionContext.Device).CursorType;
                 });
                 return value;
             }
@@ -141,8 +140,8 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.CursorType
-                      = CursorType;
+                    ConcretizationDevice(sessionContext.Device).CursorType
+                      = (DisplayCursors)CursorType;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -168,7 +167,7 @@ namespace TorteRo.LineDisplay {
                 bool value = false;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.CursorUpdate;
+                    value = ConcretizationDevice(sessionContext.Device).CursorUpdate;
                 });
                 return value;
             }
@@ -190,7 +189,7 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.CursorUpdate
+                    ConcretizationDevice(sessionContext.Device).CursorUpdate
                       = CursorUpdate;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
@@ -211,13 +210,14 @@ namespace TorteRo.LineDisplay {
 
         public virtual CustomGlyphList GetCustomGlyphList(String ConsumerID) {
             try {
-                // This empty list is replaced by whatever the device property returns. It is
-                // returned as it is only if the delegate has not run before the read below.
+                // This empty list is filled with the ranges the device property returns. It is
+                // returned empty only if the delegate has not run before the read below.
                 CustomGlyphList value = new CustomGlyphList();
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    // The device's list object is assigned directly, with no copy made here.
-                    value = sessionContext.device.CustomGlyphList;
+                    // Each range of the device is copied into the contract's list.
+                    foreach (Microsoft.PointOfService.RangeOfCharacters range in ConcretizationDevice(sessionContext.Device).CustomGlyphList)
+                        value.Add(new UnifiedPOS.LineDisplay.V1_3.RangeOfCharacters { From = range.From, To = range.To });
                 });
                 return value;
             }
@@ -242,7 +242,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.DeviceBrightness;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceBrightness;
                 });
                 return value;
             }
@@ -268,7 +268,7 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.DeviceBrightness
+                    ConcretizationDevice(sessionContext.Device).DeviceBrightness
                       = DeviceBrightness;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
@@ -295,7 +295,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.DeviceColumns;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceColumns;
                 });
                 return value;
             }
@@ -321,7 +321,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.DeviceDescriptors;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescriptors;
                 });
                 return value;
             }
@@ -347,7 +347,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.DeviceRows;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceRows;
                 });
                 return value;
             }
@@ -373,7 +373,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.DeviceWindows;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceWindows;
                 });
                 return value;
             }
@@ -399,7 +399,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.GlyphHeight;
+                    value = ConcretizationDevice(sessionContext.Device).GlyphHeight;
                 });
                 return value;
             }
@@ -425,7 +425,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.GlyphWidth;
+                    value = ConcretizationDevice(sessionContext.Device).GlyphWidth;
                 });
                 return value;
             }
@@ -448,7 +448,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.InterCharacterWait;
+                    value = ConcretizationDevice(sessionContext.Device).InterCharacterWait;
                 });
                 return value;
             }
@@ -474,7 +474,7 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.InterCharacterWait
+                    ConcretizationDevice(sessionContext.Device).InterCharacterWait
                       = InterCharacterWait;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
@@ -500,7 +500,7 @@ namespace TorteRo.LineDisplay {
                 bool value = false;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.MapCharacterSet;
+                    value = ConcretizationDevice(sessionContext.Device).MapCharacterSet;
                 });
                 return value;
             }
@@ -526,7 +526,7 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.MapCharacterSet
+                    ConcretizationDevice(sessionContext.Device).MapCharacterSet
                       = MapCharacterSet;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
@@ -552,9 +552,9 @@ namespace TorteRo.LineDisplay {
                 DisplayMarqueeFormat value = DisplayMarqueeFormat.WalkIn;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    // The device's MarqueeFormat value is assigned to the contract's
-                    // DisplayMarqueeFormat type without any conversion here.
-                    value = sessionContext.device.MarqueeFormat;
+                    // The device's MarqueeFormat value is mapped to the contract's
+                    // DisplayMarqueeFormat through the Convert table.
+                    value = (DisplayMarqueeFormat)Convert[ConcretizationDevice(sessionContext.Device).MarqueeFormat];
                 });
                 return value;
             }
@@ -573,15 +573,15 @@ namespace TorteRo.LineDisplay {
         }
 
         /// <summary>
-        /// The contract's DisplayMarqueeFormat value is assigned to the device property directly,
-        /// with no mapping table like the one used for error codes.
+        /// The contract's DisplayMarqueeFormat value is mapped to the device's through the Convert
+        /// table, like the error codes.
         /// </summary>
         public virtual void SetMarqueeFormat(String ConsumerID, DisplayMarqueeFormat MarqueeFormat) {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.MarqueeFormat
-                      = MarqueeFormat;
+                    ConcretizationDevice(sessionContext.Device).MarqueeFormat
+                      = (Microsoft.PointOfService.DisplayMarqueeFormat)Convert[MarqueeFormat];
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -606,7 +606,7 @@ namespace TorteRo.LineDisplay {
                 int value = 0;
                 var sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.device.MarqueeRepeatWait;
+                    value = ConcretizationDevice(sessionContext.Device).MarqueeRepeatWait;
                 });
                 return value;
             }
@@ -632,7 +632,7 @@ namespace TorteRo.LineDisplay {
             try{
                 var sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate() {
-                    sessionContext.device.MarqueeRepeatWait
+                    ConcretizationDevice(sessionContext.Device).MarqueeRepeatWait
                       = MarqueeRepeatWait;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);

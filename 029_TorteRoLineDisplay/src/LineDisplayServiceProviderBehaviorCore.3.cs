@@ -4,11 +4,11 @@ using System.ServiceModel.Configuration;
 using System.ServiceModel.Description;
 using System.Xml.Serialization;
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Linq;
 using Microsoft.PointOfService;
 using TorteRo.Common;
-using TorteRo.Common.Extension;
 
 namespace TorteRo.LineDisplay
 {
@@ -19,6 +19,159 @@ namespace TorteRo.LineDisplay
     /// </summary>
     public partial class LineDisplayServiceProviderBehaviorCore : ServiceProviderBehavior, UnifiedPOS.LineDisplay, IDisposable
     {
+        /// <summary>
+        /// Two-way lookup between the Microsoft.PointOfService enums and the UnifiedPOS V1_3 enums:
+        /// each value is keyed once in each direction, so the same table converts either way. Keys
+        /// are boxed Enum values, and Enum equality also compares the enum type, so two members
+        /// with the same number from different enums never collide. A value with no entry makes the
+        /// indexer throw KeyNotFoundException, so a member added to either enum needs both of its
+        /// pairs added here.
+        /// </summary>
+        private static Dictionary<Enum, Enum> Convert
+            = new Dictionary<Enum, Enum>()
+            {
+{ PowerReporting.Advanced, UnifiedPOS.PowerReporting.Advanced },
+{ PowerReporting.None, UnifiedPOS.PowerReporting.None },
+{ PowerReporting.Standard, UnifiedPOS.PowerReporting.Standard },
+{ UnifiedPOS.PowerReporting.Advanced, PowerReporting.Advanced },
+{ UnifiedPOS.PowerReporting.None, PowerReporting.None },
+{ UnifiedPOS.PowerReporting.Standard, PowerReporting.Standard },
+{ PowerNotification.Disabled, UnifiedPOS.PowerNotification.Disabled },
+{ PowerNotification.Enabled, UnifiedPOS.PowerNotification.Enabled },
+{ UnifiedPOS.PowerNotification.Disabled, PowerNotification.Disabled },
+{ UnifiedPOS.PowerNotification.Enabled, PowerNotification.Enabled },
+{ PowerState.Off, UnifiedPOS.PowerState.Off },
+{ PowerState.Offline, UnifiedPOS.PowerState.Offline },
+{ PowerState.OffOffline, UnifiedPOS.PowerState.OffOffline },
+{ PowerState.Online, UnifiedPOS.PowerState.Online },
+{ PowerState.Unknown, UnifiedPOS.PowerState.Unknown },
+{ UnifiedPOS.PowerState.Off, PowerState.Off },
+{ UnifiedPOS.PowerState.Offline, PowerState.Offline },
+{ UnifiedPOS.PowerState.OffOffline, PowerState.OffOffline },
+{ UnifiedPOS.PowerState.Online, PowerState.Online },
+{ UnifiedPOS.PowerState.Unknown, PowerState.Unknown },
+{ ControlState.Busy, UnifiedPOS.ControlState.Busy },
+{ ControlState.Closed, UnifiedPOS.ControlState.Closed },
+{ ControlState.Error, UnifiedPOS.ControlState.Error },
+{ ControlState.Idle, UnifiedPOS.ControlState.Idle },
+{ UnifiedPOS.ControlState.Busy, ControlState.Busy },
+{ UnifiedPOS.ControlState.Closed, ControlState.Closed },
+{ UnifiedPOS.ControlState.Error, ControlState.Error },
+{ UnifiedPOS.ControlState.Idle, ControlState.Idle },
+{ HealthCheckLevel.External, UnifiedPOS.HealthCheckLevel.External },
+{ HealthCheckLevel.Interactive, UnifiedPOS.HealthCheckLevel.Interactive },
+{ HealthCheckLevel.Internal, UnifiedPOS.HealthCheckLevel.Internal },
+{ UnifiedPOS.HealthCheckLevel.External, HealthCheckLevel.External },
+{ UnifiedPOS.HealthCheckLevel.Interactive, HealthCheckLevel.Interactive },
+{ UnifiedPOS.HealthCheckLevel.Internal, HealthCheckLevel.Internal },
+{ CompareFirmwareResult.Different, UnifiedPOS.CompareFirmwareResult.Different },
+{ CompareFirmwareResult.Newer, UnifiedPOS.CompareFirmwareResult.Newer },
+{ CompareFirmwareResult.Older, UnifiedPOS.CompareFirmwareResult.Older },
+{ CompareFirmwareResult.Same, UnifiedPOS.CompareFirmwareResult.Same },
+{ CompareFirmwareResult.Unknown, UnifiedPOS.CompareFirmwareResult.Unknown },
+{ UnifiedPOS.CompareFirmwareResult.Different, CompareFirmwareResult.Different },
+{ UnifiedPOS.CompareFirmwareResult.Newer, CompareFirmwareResult.Newer },
+{ UnifiedPOS.CompareFirmwareResult.Older, CompareFirmwareResult.Older },
+{ UnifiedPOS.CompareFirmwareResult.Same, CompareFirmwareResult.Same },
+{ UnifiedPOS.CompareFirmwareResult.Unknown, CompareFirmwareResult.Unknown },
+{ ErrorCode.Busy, UnifiedPOS.ErrorCode.Busy },
+{ ErrorCode.Claimed, UnifiedPOS.ErrorCode.Claimed },
+{ ErrorCode.Closed, UnifiedPOS.ErrorCode.Closed },
+{ ErrorCode.Deprecated, UnifiedPOS.ErrorCode.Deprecated },
+{ ErrorCode.Disabled, UnifiedPOS.ErrorCode.Disabled },
+{ ErrorCode.Exists, UnifiedPOS.ErrorCode.Exists },
+{ ErrorCode.Extended, UnifiedPOS.ErrorCode.Extended },
+{ ErrorCode.Failure, UnifiedPOS.ErrorCode.Failure },
+{ ErrorCode.Illegal, UnifiedPOS.ErrorCode.Illegal },
+{ ErrorCode.NoExist, UnifiedPOS.ErrorCode.NoExist },
+{ ErrorCode.NoHardware, UnifiedPOS.ErrorCode.NoHardware },
+{ ErrorCode.NoService, UnifiedPOS.ErrorCode.NoService },
+{ ErrorCode.NotClaimed, UnifiedPOS.ErrorCode.NotClaimed },
+{ ErrorCode.Offline, UnifiedPOS.ErrorCode.Offline },
+{ ErrorCode.Timeout, UnifiedPOS.ErrorCode.Timeout },
+{ UnifiedPOS.ErrorCode.Busy, ErrorCode.Busy },
+{ UnifiedPOS.ErrorCode.Claimed, ErrorCode.Claimed },
+{ UnifiedPOS.ErrorCode.Closed, ErrorCode.Closed },
+{ UnifiedPOS.ErrorCode.Deprecated, ErrorCode.Deprecated },
+{ UnifiedPOS.ErrorCode.Disabled, ErrorCode.Disabled },
+{ UnifiedPOS.ErrorCode.Exists, ErrorCode.Exists },
+{ UnifiedPOS.ErrorCode.Extended, ErrorCode.Extended },
+{ UnifiedPOS.ErrorCode.Failure, ErrorCode.Failure },
+{ UnifiedPOS.ErrorCode.Illegal, ErrorCode.Illegal },
+{ UnifiedPOS.ErrorCode.NoExist, ErrorCode.NoExist },
+{ UnifiedPOS.ErrorCode.NoHardware, ErrorCode.NoHardware },
+{ UnifiedPOS.ErrorCode.NoService, ErrorCode.NoService },
+{ UnifiedPOS.ErrorCode.NotClaimed, ErrorCode.NotClaimed },
+{ UnifiedPOS.ErrorCode.Offline, ErrorCode.Offline },
+{ UnifiedPOS.ErrorCode.Timeout, ErrorCode.Timeout },
+{ DisplayBlink.All, UnifiedPOS.DisplayBlink.All },
+{ DisplayBlink.Each, UnifiedPOS.DisplayBlink.Each },
+{ DisplayBlink.None, UnifiedPOS.DisplayBlink.None },
+{ UnifiedPOS.DisplayBlink.All, DisplayBlink.All },
+{ UnifiedPOS.DisplayBlink.Each, DisplayBlink.Each },
+{ UnifiedPOS.DisplayBlink.None, DisplayBlink.None },
+{ CharacterSetCapability.Alpha, UnifiedPOS.CharacterSetCapability.Alpha },
+{ CharacterSetCapability.Ascii, UnifiedPOS.CharacterSetCapability.Ascii },
+{ CharacterSetCapability.Kana, UnifiedPOS.CharacterSetCapability.Kana },
+{ CharacterSetCapability.Kanji, UnifiedPOS.CharacterSetCapability.Kanji },
+{ CharacterSetCapability.Numeric, UnifiedPOS.CharacterSetCapability.Numeric },
+{ CharacterSetCapability.Unicode, UnifiedPOS.CharacterSetCapability.Unicode },
+{ UnifiedPOS.CharacterSetCapability.Alpha, CharacterSetCapability.Alpha },
+{ UnifiedPOS.CharacterSetCapability.Ascii, CharacterSetCapability.Ascii },
+{ UnifiedPOS.CharacterSetCapability.Kana, CharacterSetCapability.Kana },
+{ UnifiedPOS.CharacterSetCapability.Kanji, CharacterSetCapability.Kanji },
+{ UnifiedPOS.CharacterSetCapability.Numeric, CharacterSetCapability.Numeric },
+{ UnifiedPOS.CharacterSetCapability.Unicode, CharacterSetCapability.Unicode },
+{ DisplayReadBack.None, UnifiedPOS.DisplayReadBack.None },
+{ DisplayReadBack.Single, UnifiedPOS.DisplayReadBack.Single },
+{ UnifiedPOS.DisplayReadBack.None, DisplayReadBack.None },
+{ UnifiedPOS.DisplayReadBack.Single, DisplayReadBack.Single },
+{ DisplayReverse.All, UnifiedPOS.DisplayReverse.All },
+{ DisplayReverse.Each, UnifiedPOS.DisplayReverse.Each },
+{ DisplayReverse.None, UnifiedPOS.DisplayReverse.None },
+{ UnifiedPOS.DisplayReverse.All, DisplayReverse.All },
+{ UnifiedPOS.DisplayReverse.Each, DisplayReverse.Each },
+{ UnifiedPOS.DisplayReverse.None, DisplayReverse.None },
+{ DisplayMarqueeFormat.Walk, UnifiedPOS.DisplayMarqueeFormat.Walk },
+{ DisplayMarqueeFormat.Place, UnifiedPOS.DisplayMarqueeFormat.Place },
+{ UnifiedPOS.DisplayMarqueeFormat.Walk, DisplayMarqueeFormat.Walk },
+{ UnifiedPOS.DisplayMarqueeFormat.Place, DisplayMarqueeFormat.Place },
+{ DisplayMarqueeType.Down, UnifiedPOS.DisplayMarqueeType.Down },
+{ DisplayMarqueeType.Init, UnifiedPOS.DisplayMarqueeType.Init },
+{ DisplayMarqueeType.Left, UnifiedPOS.DisplayMarqueeType.Left },
+{ DisplayMarqueeType.None, UnifiedPOS.DisplayMarqueeType.None },
+{ DisplayMarqueeType.Right, UnifiedPOS.DisplayMarqueeType.Right },
+{ DisplayMarqueeType.Up, UnifiedPOS.DisplayMarqueeType.Up },
+{ UnifiedPOS.DisplayMarqueeType.Down, DisplayMarqueeType.Down },
+{ UnifiedPOS.DisplayMarqueeType.Init, DisplayMarqueeType.Init },
+{ UnifiedPOS.DisplayMarqueeType.Left, DisplayMarqueeType.Left },
+{ UnifiedPOS.DisplayMarqueeType.None, DisplayMarqueeType.None },
+{ UnifiedPOS.DisplayMarqueeType.Right, DisplayMarqueeType.Right },
+{ UnifiedPOS.DisplayMarqueeType.Up, DisplayMarqueeType.Up },
+{ DisplayTextMode.Blink, UnifiedPOS.DisplayTextMode.Blink },
+{ DisplayTextMode.BlinkReverse, UnifiedPOS.DisplayTextMode.BlinkReverse },
+{ DisplayTextMode.Normal, UnifiedPOS.DisplayTextMode.Normal },
+{ DisplayTextMode.Reverse, UnifiedPOS.DisplayTextMode.Reverse },
+{ UnifiedPOS.DisplayTextMode.Blink, DisplayTextMode.Blink },
+{ UnifiedPOS.DisplayTextMode.BlinkReverse, DisplayTextMode.BlinkReverse },
+{ UnifiedPOS.DisplayTextMode.Normal, DisplayTextMode.Normal },
+{ UnifiedPOS.DisplayTextMode.Reverse, DisplayTextMode.Reverse },
+{ DisplayScrollText.Down, UnifiedPOS.DisplayScrollText.Down },
+{ DisplayScrollText.Left, UnifiedPOS.DisplayScrollText.Left },
+{ DisplayScrollText.Right, UnifiedPOS.DisplayScrollText.Right },
+{ DisplayScrollText.Up, UnifiedPOS.DisplayScrollText.Up },
+{ UnifiedPOS.DisplayScrollText.Down, DisplayScrollText.Down },
+{ UnifiedPOS.DisplayScrollText.Left, DisplayScrollText.Left },
+{ UnifiedPOS.DisplayScrollText.Right, DisplayScrollText.Right },
+{ UnifiedPOS.DisplayScrollText.Up, DisplayScrollText.Up },
+{ DisplaySetDescriptor.Off, UnifiedPOS.DisplaySetDescriptor.Off },
+{ DisplaySetDescriptor.On, UnifiedPOS.DisplaySetDescriptor.On },
+{ DisplaySetDescriptor.Blink, UnifiedPOS.DisplaySetDescriptor.Blink },
+{ UnifiedPOS.DisplaySetDescriptor.Off, DisplaySetDescriptor.Off },
+{ UnifiedPOS.DisplaySetDescriptor.On, DisplaySetDescriptor.On },
+{ UnifiedPOS.DisplaySetDescriptor.Blink, DisplaySetDescriptor.Blink }
+            };
+
         /// <summary>
         /// This service operation is used to determine how oversized display data
         /// is displayed on the display
@@ -34,7 +187,7 @@ namespace TorteRo.LineDisplay
             {
                 // The session is looked up by ConsumerID first, so an unknown consumer fails here,
                 // before any device access is queued.
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
@@ -42,7 +195,7 @@ namespace TorteRo.LineDisplay
                     // by name. The cast assumes both enums give the same number to each member,
                     // and a device value with no matching member still passes through as an
                     // undefined enum value.
-                    value = (UnifiedPOS.DisplayMarqueeType)this.Device.MarqueeType;
+                    value = (UnifiedPOS.DisplayMarqueeType)ConcretizationDevice(sessionContext.Device).MarqueeType;
                 });
                 // Return processing result.
                 return value;
@@ -80,7 +233,7 @@ namespace TorteRo.LineDisplay
             // from either are logged the same way.
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
@@ -89,7 +242,7 @@ namespace TorteRo.LineDisplay
                     // Microsoft.PointOfService.DisplayMarqueeType. A name with no match makes
                     // Enum.Parse throw ArgumentException, which is not a PosControlException and
                     // so reaches the general catch below.
-                    this.Device.MarqueeType = (Microsoft.PointOfService.DisplayMarqueeType)Enum.Parse(typeof(Microsoft.PointOfService.DisplayMarqueeType), MarqueeType.ToString());
+                    ConcretizationDevice(sessionContext.Device).MarqueeType = (Microsoft.PointOfService.DisplayMarqueeType)Enum.Parse(typeof(Microsoft.PointOfService.DisplayMarqueeType), MarqueeType.ToString());
                 });
             }
             catch (PosControlException exception)
@@ -124,11 +277,11 @@ namespace TorteRo.LineDisplay
             int value = 0;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.MarqueeUnitWait;
+                    value = ConcretizationDevice(sessionContext.Device).MarqueeUnitWait;
                 });
                 // Return processing result.
                 return value;
@@ -163,14 +316,14 @@ namespace TorteRo.LineDisplay
             int requestData = MarqueeUnitWait;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // The value is passed to the device as it is, in milliseconds, with no range
                     // check here. Any rejection comes back from the device as a
                     // PosControlException and becomes a fault.
-                    this.Device.MarqueeUnitWait = requestData;
+                    ConcretizationDevice(sessionContext.Device).MarqueeUnitWait = requestData;
                 });
             }
             catch (PosControlException exception)
@@ -202,13 +355,13 @@ namespace TorteRo.LineDisplay
             int value = 0;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // Reading MaximumX on the worker thread keeps every device access on the
                     // single thread that owns the device.
-                    value = this.Device.MaximumX;
+                    value = ConcretizationDevice(sessionContext.Device).MaximumX;
                 });
                 // Return processing result.
                 return value;
@@ -241,11 +394,11 @@ namespace TorteRo.LineDisplay
             int value = 0;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.MaximumY;
+                    value = ConcretizationDevice(sessionContext.Device).MaximumY;
                 });
                 // Return processing result.
                 return value;
@@ -278,11 +431,11 @@ namespace TorteRo.LineDisplay
             int value = 0;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.Rows;
+                    value = ConcretizationDevice(sessionContext.Device).Rows;
                 });
                 // Return processing result.
                 return value;
@@ -316,11 +469,11 @@ namespace TorteRo.LineDisplay
             int value = 0;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.ScreenMode;
+                    value = ConcretizationDevice(sessionContext.Device).ScreenMode;
                 });
                 // Return processing result.
                 return value;
@@ -354,14 +507,14 @@ namespace TorteRo.LineDisplay
             int requestData = ScreenMode;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // No check is made here that the mode index is within the screen mode list.
                     // The device decides, and a rejection comes back as a PosControlException
                     // fault.
-                    this.Device.ScreenMode = requestData;
+                    ConcretizationDevice(sessionContext.Device).ScreenMode = requestData;
                 });
             }
             catch (PosControlException exception)
@@ -393,14 +546,14 @@ namespace TorteRo.LineDisplay
             UnifiedPOS.DisplayScreenModeList value = new UnifiedPOS.DisplayScreenModeList();
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // Each device screen mode is copied field by field into a new UnifiedPOS
                     // entry, in device order. An empty device list gives an empty but non-null
                     // list back to the caller.
-                    foreach (DisplayScreenMode item in this.Device.ScreenModeList)
+                    foreach (DisplayScreenMode item in ConcretizationDevice(sessionContext.Device).ScreenModeList)
                     {
                         value.Add(new UnifiedPOS.DisplayScreenMode{
                             Columns = item.Columns,
@@ -445,13 +598,13 @@ namespace TorteRo.LineDisplay
             UnifiedPOS.PowerReporting value = default(UnifiedPOS.PowerReporting);
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // This is a numeric cast between the device enum and the UnifiedPOS enum, so
                     // both must give each power-reporting member the same number.
-                    value = (UnifiedPOS.PowerReporting)this.Device.CapPowerReporting;
+                    value = (UnifiedPOS.PowerReporting)ConcretizationDevice(sessionContext.Device).CapPowerReporting;
                 });
                 // Return processing result.
                 return value;
@@ -484,11 +637,11 @@ namespace TorteRo.LineDisplay
             bool value = false;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.CapStatisticsReporting;
+                    value = ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
                 });
                 // Return processing result.
                 return value;
@@ -522,11 +675,11 @@ namespace TorteRo.LineDisplay
             bool value = false;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.CapUpdateStatistics;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
                 });
                 // Return processing result.
                 return value;
@@ -560,11 +713,11 @@ namespace TorteRo.LineDisplay
             string value = null;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.CheckHealthText;
+                    value = ConcretizationDevice(sessionContext.Device).CheckHealthText;
                 });
                 // Return processing result.
                 return value;
@@ -599,11 +752,11 @@ namespace TorteRo.LineDisplay
             bool value = false;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.Claimed;
+                    value = ConcretizationDevice(sessionContext.Device).Claimed;
                 });
                 // Return processing result.
                 return value;
@@ -637,11 +790,11 @@ namespace TorteRo.LineDisplay
             bool value = false;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.DeviceEnabled;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceEnabled;
                 });
                 // Return processing result.
                 return value;
@@ -675,13 +828,13 @@ namespace TorteRo.LineDisplay
             bool requestData = DeviceEnabled;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // Setting DeviceEnabled can fail depending on the device state. That failure
                     // comes back as a PosControlException and becomes a UposException fault.
-                    this.Device.DeviceEnabled = requestData;
+                    ConcretizationDevice(sessionContext.Device).DeviceEnabled = requestData;
                 });
             }
             catch (PosControlException exception)
@@ -714,11 +867,11 @@ namespace TorteRo.LineDisplay
             bool value = false;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = this.Device.FreezeEvents;
+                    value = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 });
                 // Return processing result.
                 return value;
@@ -752,11 +905,11 @@ namespace TorteRo.LineDisplay
             bool requestData = FreezeEvents;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    this.Device.FreezeEvents = requestData;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = requestData;
                 });
             }
             catch (PosControlException exception)
@@ -789,13 +942,13 @@ namespace TorteRo.LineDisplay
             UnifiedPOS.PowerNotification value = default(UnifiedPOS.PowerNotification);
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // This is a numeric cast. Unlike SetPowerNotify, which maps by name, it relies
                     // on both PowerNotification enums sharing member numbers.
-                    value = (UnifiedPOS.PowerNotification)this.Device.PowerNotify;
+                    value = (UnifiedPOS.PowerNotification)ConcretizationDevice(sessionContext.Device).PowerNotify;
                 });
                 // Return processing result.
                 return value;
@@ -828,7 +981,7 @@ namespace TorteRo.LineDisplay
         {
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
@@ -836,7 +989,7 @@ namespace TorteRo.LineDisplay
                     // the two enums may number their members differently but must share names. A
                     // name with no match throws ArgumentException and is rethrown as it is, not
                     // turned into a UposException fault.
-                    this.Device.PowerNotify = (Microsoft.PointOfService.PowerNotification)Enum.Parse(typeof(Microsoft.PointOfService.PowerNotification), PowerNotify.ToString());
+                    ConcretizationDevice(sessionContext.Device).PowerNotify = (Microsoft.PointOfService.PowerNotification)Enum.Parse(typeof(Microsoft.PointOfService.PowerNotification), PowerNotify.ToString());
                 });
             }
             catch (PosControlException exception)
@@ -867,13 +1020,13 @@ namespace TorteRo.LineDisplay
             UnifiedPOS.PowerState value = default(UnifiedPOS.PowerState);
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // This is a numeric cast, so the device PowerState enum and
                     // UnifiedPOS.PowerState must keep the same member numbers.
-                    value = (UnifiedPOS.PowerState)this.Device.PowerState;
+                    value = (UnifiedPOS.PowerState)ConcretizationDevice(sessionContext.Device).PowerState;
                 });
                 // Return processing result.
                 return value;
@@ -906,13 +1059,13 @@ namespace TorteRo.LineDisplay
             UnifiedPOS.ControlState value = default(UnifiedPOS.ControlState);
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // This is a numeric cast from the device ControlState to the UnifiedPOS
                     // ControlState, so the two must line up member for member by number.
-                    value = (UnifiedPOS.ControlState)this.Device.State;
+                    value = (UnifiedPOS.ControlState)ConcretizationDevice(sessionContext.Device).State;
                 });
                 // Return processing result.
                 return value;
@@ -945,7 +1098,7 @@ namespace TorteRo.LineDisplay
             bool value = false;
             try
             {
-                SessionContext sessionContext = base.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {

@@ -11,6 +11,7 @@ using ErrorCode = UnifiedPOS.LineDisplay.V1_3.ErrorCode;
 using DisplayTextMode = UnifiedPOS.LineDisplay.V1_3.DisplayTextMode;
 using DisplayScrollText = UnifiedPOS.LineDisplay.V1_3.DisplayScrollText;
 using DisplaySetDescriptor = UnifiedPOS.LineDisplay.V1_3.DisplaySetDescriptor;
+using LineDisplayEvent = UnifiedPOS.LineDisplayEvents.V1_3.LineDisplayEvent;
 
 namespace TorteRo.LineDisplay
 {
@@ -34,7 +35,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    value = sessionContext.GetState.Common.CapUpdateFirmware;
+                    value = ConcretizationDevice(sessionContext.Device).CapUpdateFirmware;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
                 return value;
@@ -85,7 +86,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    value = sessionContext.GetState.Common.CapDescription;
+                    value = ConcretizationDevice(sessionContext.Device).ServiceObjectDescription;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
                 return value;
@@ -111,9 +112,8 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                // This is the version of the assembly that defines the service object's type, not
-                // a value read from the device.
-                value = ServiceObject.GetType().Assembly.GetName().Version;
+                // This is the service object version the device reports.
+                value = ConcretizationDevice(sessionContext.Device).ServiceObjectVersion;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
                 return new UposVersion { Build = value.Build, Major = value.Major, Minor = value.Minor };
@@ -138,7 +138,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    value = sessionContext.GetState.Common.DeviceDescription;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceDescription;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
                 return value;
@@ -163,7 +163,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    value = sessionContext.GetState.Common.DeviceName;
+                    value = ConcretizationDevice(sessionContext.Device).DeviceName;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
                 return value;
@@ -205,7 +205,7 @@ namespace TorteRo.LineDisplay
                         var sessionContext = GetSessionContext(id);
                         WorkerThreadHolder.TargetMethod method = delegate()
                         {
-                            if (sessionContext.GetState.Common.Claimed)
+                            if (ConcretizationDevice(sessionContext.Device).Claimed)
                                 claimedConsumerID = id;
                         };
                         sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
@@ -313,7 +313,13 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.OpenDevice();
+                    // Creates the session's device by its configured name, opens it and hooks the
+                    // events DisposeDevice unhooks.
+                    OpenDeviceInSessionContext(sessionContext, "LineDisplay", sessionContext.DeviceName);
+                    Microsoft.PointOfService.LineDisplay device = ConcretizationDevice(sessionContext.Device);
+                    device.Open();
+                    device.DirectIOEvent += sessionContext.DeviceDirectIOEventHandler;
+                    device.StatusUpdateEvent += sessionContext.DeviceStatusUpdateEventHandler;
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -339,7 +345,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.CloseDevice();
+                    DisposeDevice(sessionContext);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -389,7 +395,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.ClearText();
+                    ConcretizationDevice(sessionContext.Device).ClearText();
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -406,8 +412,8 @@ namespace TorteRo.LineDisplay
         }
 
         /// <summary>
-        /// Data and Attribute are captured by the delegate and passed unchanged to the session on
-        /// its worker thread.
+        /// Data and Attribute are captured by the delegate and passed to the device on the
+        /// session's worker thread, Attribute mapped through Convert.
         /// </summary>
         public virtual void DisplayText(string ConsumerID, string Data, DisplayTextMode Attribute)
         {
@@ -416,7 +422,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.DisplayText(Data, Attribute);
+                    ConcretizationDevice(sessionContext.Device).DisplayText(Data, (Microsoft.PointOfService.DisplayTextMode)Convert[Attribute]);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -433,7 +439,7 @@ namespace TorteRo.LineDisplay
         }
 
         /// <summary>
-        /// Row and Column are forwarded as given. Any range check happens in the session context.
+        /// Row and Column are forwarded as given. Any range check happens in the device.
         /// </summary>
         public virtual void DisplayTextAt(string ConsumerID, int Row, int Column, string Data, DisplayTextMode Attribute)
         {
@@ -442,7 +448,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.DisplayTextAt(Row, Column, Data, Attribute);
+                    ConcretizationDevice(sessionContext.Device).DisplayTextAt(Row, Column, Data, (Microsoft.PointOfService.DisplayTextMode)Convert[Attribute]);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -459,7 +465,7 @@ namespace TorteRo.LineDisplay
         }
 
         /// <summary>
-        /// Direction and Units are forwarded unchanged. This method checks neither.
+        /// Direction is mapped through Convert and Units forwarded unchanged. This method checks neither.
         /// </summary>
         public virtual void ScrollText(string ConsumerID, DisplayScrollText Direction, int Units)
         {
@@ -468,7 +474,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.ScrollText(Direction, Units);
+                    ConcretizationDevice(sessionContext.Device).ScrollText((Microsoft.PointOfService.DisplayScrollText)Convert[Direction], Units);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -491,7 +497,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.ClearDescriptors();
+                    ConcretizationDevice(sessionContext.Device).ClearDescriptors();
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -514,7 +520,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.SetDescriptor(Descriptor, Attribute);
+                    ConcretizationDevice(sessionContext.Device).SetDescriptor(Descriptor, (Microsoft.PointOfService.DisplaySetDescriptor)Convert[Attribute]);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -531,7 +537,7 @@ namespace TorteRo.LineDisplay
         }
 
         /// <summary>
-        /// All six viewport and window dimensions are forwarded in the same order to the session's
+        /// All six viewport and window dimensions are forwarded in the same order to the device's
         /// CreateWindow.
         /// </summary>
         public virtual void CreateWindow(string ConsumerID, int ViewportRow, int ViewportColumn, int ViewportHeight, int ViewportWidth, int WindowHeight, int WindowWidth)
@@ -541,7 +547,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.CreateWindow(ViewportRow, ViewportColumn, ViewportHeight, ViewportWidth, WindowHeight, WindowWidth);
+                    ConcretizationDevice(sessionContext.Device).CreateWindow(ViewportRow, ViewportColumn, ViewportHeight, ViewportWidth, WindowHeight, WindowWidth);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -564,7 +570,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.DestroyWindow();
+                    ConcretizationDevice(sessionContext.Device).DestroyWindow();
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -587,7 +593,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.RefreshWindow(Window);
+                    ConcretizationDevice(sessionContext.Device).RefreshWindow(Window);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -614,7 +620,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    sessionContext.DefineGlyph(GlyphCode, Glyph);
+                    ConcretizationDevice(sessionContext.Device).DefineGlyph(GlyphCode, Glyph);
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
             }
@@ -639,7 +645,7 @@ namespace TorteRo.LineDisplay
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 WorkerThreadHolder.TargetMethod method = delegate()
                 {
-                    value = sessionContext.ReadCharacterAtCursor();
+                    value = ConcretizationDevice(sessionContext.Device).ReadCharacterAtCursor();
                 };
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(method);
                 return value;

@@ -156,7 +156,7 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.CheckHealth((Microsoft.PointOfService.HealthCheckLevel)CheckHealthParameter.Level);
+                    ConcretizationDevice(sessionContext.Device).CheckHealth((Microsoft.PointOfService.HealthCheckLevel)CheckHealthParameter.Level);
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -192,7 +192,7 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.Claim(ClaimParameter.Timeout);
+                    ConcretizationDevice(sessionContext.Device).Claim(ClaimParameter.Timeout);
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -238,7 +238,7 @@ namespace TorteRo.LineDisplay
                     // value is assigned inside the delegate and read after ExecuteOnWorkerThread
                     // returns. The return statement below therefore depends on the delegate having
                     // run by then.
-                    value = ConsumerSession.Device.DirectIO(DirectIOParameter.Command,
+                    value = ConcretizationDevice(ConsumerSession.Device).DirectIO(DirectIOParameter.Command,
                                                             DirectIOParameter.Data,
                                                             DirectIOParameter.Obj);
                 });
@@ -281,7 +281,7 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.Release();
+                    ConcretizationDevice(sessionContext.Device).Release();
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -314,7 +314,7 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.ResetStatistics(ResetStatisticsParameter.StatisticsBuffer);
+                    ConcretizationDevice(sessionContext.Device).ResetStatistics(ResetStatisticsParameter.StatisticsBuffer.Select(s => s.Name).ToArray());
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -351,7 +351,7 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    CallResult = sessionContext.Device.RetrieveStatistics(RetrieveStatisticsParameter.StatisticsBuffer);
+                    CallResult = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(RetrieveStatisticsParameter.StatisticsBuffer.Select(s => s.Name).ToArray());
                 });
 
 				return CallResult;
@@ -386,7 +386,7 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    sessionContext.Device.UpdateStatistics(UpdateStatisticsParameter.StatisticsBuffer);
+                    ConcretizationDevice(sessionContext.Device).UpdateStatistics(UpdateStatisticsParameter.StatisticsBuffer.Select(s => new Microsoft.PointOfService.Statistic(s.Name, s.Value)).ToArray());
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -423,7 +423,7 @@ namespace TorteRo.LineDisplay
 
                 UriToTempFileHelper.TargetMethod DeviceTargetMethod = delegate(string FirmwareFileNameToPath)
                 {
-                    result = (UnifiedPOS.LineDisplay.V1_3.CompareFirmwareResult)GetSessionContext(consumerID).Device.CompareFirmwareVersion(FirmwareFileNameToPath);
+                    result = (UnifiedPOS.LineDisplay.V1_3.CompareFirmwareResult)ConcretizationDevice(GetSessionContext(consumerID).Device).CompareFirmwareVersion(FirmwareFileNameToPath);
                 };
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, true, DeviceTargetMethod);
 
@@ -465,7 +465,7 @@ namespace TorteRo.LineDisplay
                 UriToTempFileHelper.TargetMethod DeviceTargetMethod = delegate(string FirmwareFileNameToPath)
                 {
 
-                    GetSessionContext(UpdateFirmwareParameter.ConsumerID).Device.UpdateFirmware(FirmwareFileNameToPath);
+                    ConcretizationDevice(GetSessionContext(UpdateFirmwareParameter.ConsumerID).Device).UpdateFirmware(FirmwareFileNameToPath);
 
                 };
                 // This is the only call in this class that passes false as the helper's second
@@ -522,7 +522,7 @@ namespace TorteRo.LineDisplay
 					// TorteRo.Server has a event port, so it executes event handling method in a new thread.
 					var t = new Thread(delegate() {
 
-						sessionContext.InvokeUPOSEvent(e);
+						// The LineDisplayEvents contract has no callback for this event.
 					});
 
 					t.Start();
@@ -563,7 +563,7 @@ namespace TorteRo.LineDisplay
 					// TorteRo.Server has a event port, so it executes event handling method in a new thread.
 					var t = new Thread(delegate() {
 
-						sessionContext.InvokeUPOSEvent(e);
+						InvokeFireDevicePairEventDirectIO(sessionContext, e);
 					});
 
 					t.Start();
@@ -614,7 +614,7 @@ namespace TorteRo.LineDisplay
 					// TorteRo.Server has a event port, so it executes event handling method in a new thread.
 					var t = new Thread(delegate() {
 
-						sessionContext.InvokeUPOSEvent(e);
+						// The LineDisplayEvents contract has no callback for this event.
 					});
 
 					t.Start();
@@ -656,7 +656,7 @@ namespace TorteRo.LineDisplay
 					// TorteRo.Server has a event port, so it executes event handling method in a new thread.
 					var t = new Thread(delegate() {
 
-						sessionContext.InvokeUPOSEvent(e);
+						// The LineDisplayEvents contract has no callback for this event.
 					});
 
 					t.Start();
@@ -694,7 +694,7 @@ namespace TorteRo.LineDisplay
 					// TorteRo.Server has a event port, so it executes event handling method in a new thread.
 					var t = new Thread(delegate() {
 
-						sessionContext.InvokeUPOSEvent(e);
+						InvokeFireDevicePairEventStatusUpdateOccurred(sessionContext, e);
 					});
 
 					t.Start();
@@ -732,7 +732,7 @@ namespace TorteRo.LineDisplay
 					// TorteRo.Server has a event port, so it executes event handling method in a new thread.
 					var t = new Thread(delegate() {
 
-						sessionContext.InvokeUPOSEvent(e);
+						// The LineDisplayEvents contract has no callback for this event.
 					});
 
 					t.Start();
@@ -754,6 +754,87 @@ namespace TorteRo.LineDisplay
 			}
 		}
 
+
+		#endregion
+
+		#region duplex event relays
+
+		/// <summary>
+		/// Pushes a DirectIO event to the consumer's LineDisplayEvents endpoint and hands its answer
+		/// back to the device. Network timeouts are retried until the session is closed; any other
+		/// failure ends the delivery.
+		/// </summary>
+        void InvokeFireDevicePairEventDirectIO(
+            ISessionContext sessionContext, 
+            DirectIOEventArgs e )
+        {
+            UnifiedPOS.LineDisplayEvents.V1_3.LineDisplayEvent port 
+                = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+            bool isRetry;
+            do{
+                isRetry = false;
+                try{
+                    
+                    string str = (string)e.Object;
+                    string str2 = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, str);
+                    UnifiedPOS.LineDisplayEvents.V1_3.DirectIOData doi = port.DirectIOEvent(
+                        sessionContext.ConsumerID,
+                        sessionContext.Device.ToString(),
+                        e.EventId,
+                        e.TimeStamp,
+                        e.EventNumber,
+                        e.Data,
+                        str2 );
+                    e.Data = doi.Data;
+                    e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)doi.Obj);
+                }catch(Exception ex){
+                    if( ex is TimeoutException || ex is EndpointNotFoundException){
+                        isRetry = true;
+                        if(sessionContext.IsClosed){
+                            LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            break;
+                        }
+                        LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }else{
+                        break;
+                    }
+                }
+            }while(isRetry);
+        }
+
+		/// <summary>
+		/// Pushes a status update to the consumer's LineDisplayEvents endpoint, retrying network
+		/// timeouts as the DirectIO relay does.
+		/// </summary>
+        void InvokeFireDevicePairEventStatusUpdateOccurred(
+            ISessionContext sessionContext, 
+            Microsoft.PointOfService.StatusUpdateEventArgs e )
+        {
+            UnifiedPOS.LineDisplayEvents.V1_3.LineDisplayEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+            bool isRetry;
+            do{
+                isRetry = false;
+                try {
+                    port.StatusUpdateEvent(
+                        sessionContext.ConsumerID,
+                        sessionContext.Device.ToString(),
+                        e.EventId,
+                        e.TimeStamp,
+                        e.Status);
+                }catch(Exception ex){
+                    if( ex is TimeoutException || ex is EndpointNotFoundException){
+                        isRetry = true;
+                        if(sessionContext.IsClosed){
+                            LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
+                            break;
+                        }
+                        LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                    }else{
+                        break;
+                    }
+                }
+            }while(isRetry);
+        }
 
 		#endregion
 	}

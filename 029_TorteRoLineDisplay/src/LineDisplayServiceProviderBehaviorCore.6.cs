@@ -295,7 +295,7 @@ namespace TorteRo.LineDisplay
             // The device is released first, and the session's event handlers are detached
             // afterwards.
             DisposeDevice(sessionContext);
-            CloseSessionBase(sessionContext, null, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent,
+            CloseSessionBase(sessionContext, SessionContext_ServiceDataEvent, SessionContext_ServiceDirectIOEvent, SessionContext_ServiceErrorEvent,
                              SessionContext_ServiceOutputCompleteEvent, SessionContext_ServiceStatusUpdateEvent, null);
         }
 
@@ -311,7 +311,7 @@ namespace TorteRo.LineDisplay
             }
             var device = ConcretizationDevice(sessionContext.Device);
             // A device that is already closed needs no freezing, closing or unhooking.
-            if (device.State == ControlState.Closed)
+            if (device.State == Microsoft.PointOfService.ControlState.Closed)
             {
                 return;
             }
@@ -345,10 +345,11 @@ namespace TorteRo.LineDisplay
         protected virtual Microsoft.PointOfService.LineDisplay ConcretizationDevice(PosDevice device)
         {
             // A missing device means the session has no open device, so the client gets the Closed
-            // error code.
+            // error code: thrown as PosControlException, which the worker thread passes on and the
+            // caller maps to the fault.
             if (device == null)
             {
-                throw new FaultException<UposExceptionV1_3>(new UposExceptionV1_3 { ErrorCode = UnifiedPOS.LineDisplay.V1_3.ErrorCode.Closed }, "Closed", new FaultCode("Server"));
+                throw new PosControlException("Closed", Microsoft.PointOfService.ErrorCode.Closed);
             }
             // If the device is not a LineDisplay, this returns null rather than throwing.
             return device as Microsoft.PointOfService.LineDisplay;
@@ -378,7 +379,7 @@ namespace TorteRo.LineDisplay
                 // thread. The value is captured by the closure and returned once that work has
                 // run.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() {
-                    value = sessionContext.ConcretizationDevice(sessionContext.Device).BinaryConversion;
+                    value = (int)ConcretizationDevice(sessionContext.Device).BinaryConversion;
                 });
 
                 return value;
@@ -404,7 +405,7 @@ namespace TorteRo.LineDisplay
 
                 // Writes use the same device worker thread as reads, so they keep the same order
                 // as other device calls.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() { sessionContext.ConcretizationDevice(sessionContext.Device).BinaryConversion = binaryConversion; });
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion)binaryConversion; });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
             {

@@ -4,6 +4,10 @@ using System.Reflection;
 using System.ServiceModel;
 using UnifiedPOS.LineDisplay.V1_3;
 using TorteRo.Common;
+using DisplayBlink = UnifiedPOS.LineDisplay.V1_3.DisplayBlink;
+using CharacterSetCapability = UnifiedPOS.LineDisplay.V1_3.CharacterSetCapability;
+using DisplayReadBack = UnifiedPOS.LineDisplay.V1_3.DisplayReadBack;
+using DisplayReverse = UnifiedPOS.LineDisplay.V1_3.DisplayReverse;
 
 namespace TorteRo.LineDisplay
 {
@@ -87,6 +91,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = (DisplayBlink)Convert[ConcretizationDevice(sessionContext.Device).CapBlink];
                 });
 
                 // Any value left unchanged by the delegate goes back as the default set above,
@@ -138,6 +143,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapBitmap;
                 });
 
                 return value;
@@ -173,6 +179,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapBlinkRate;
                 });
 
                 return value;
@@ -208,6 +215,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapBrightness;
                 });
 
                 return value;
@@ -248,6 +256,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = (CharacterSetCapability)Convert[ConcretizationDevice(sessionContext.Device).CapCharacterSet];
                 });
                 return value;
             }
@@ -282,6 +291,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = (int)ConcretizationDevice(sessionContext.Device).CapCursorType;
                 });
 
                 return value;
@@ -315,6 +325,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapCustomGlyph;
                 });
 
                 return value;
@@ -348,6 +359,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapDescriptors;
                 });
 
                 return value;
@@ -381,6 +393,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapHMarquee;
                 });
 
                 return value;
@@ -414,6 +427,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapICharWait;
                 });
 
                 return value;
@@ -447,6 +461,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapMapCharacterSet;
                 });
 
                 return value;
@@ -482,6 +497,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = (DisplayReadBack)Convert[ConcretizationDevice(sessionContext.Device).CapReadBack];
                 });
 
                 return value;
@@ -517,6 +533,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = (DisplayReverse)Convert[ConcretizationDevice(sessionContext.Device).CapReverse];
                 });
 
                 return value;
@@ -550,6 +567,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapScreenMode;
                 });
 
                 return value;
@@ -583,6 +601,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CapVMarquee;
                 });
 
                 return value;
@@ -617,6 +636,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).BlinkRate;
                 });
 
                 return value;
@@ -651,6 +671,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    ConcretizationDevice(sessionContext.Device).BlinkRate = BlinkRate;
                 });
             }
             catch (PosControlException e)
@@ -686,6 +707,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CharacterSet;
                 });
 
                 return value;
@@ -720,6 +742,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    ConcretizationDevice(sessionContext.Device).CharacterSet = CharacterSet;
                 });
             }
             catch (PosControlException e)
@@ -753,6 +776,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value.AddRange(ConcretizationDevice(sessionContext.Device).CharacterSetList);
                 });
 
                 // The list instance created above is returned. Anything the delegate adds to it
@@ -791,6 +815,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).Columns;
                 });
 
                 return value;
@@ -825,6 +850,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CurrentWindow;
                 });
 
                 return value;
@@ -859,6 +885,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    ConcretizationDevice(sessionContext.Device).CurrentWindow = CurrentWindow;
                 });
             }
             catch (PosControlException e)
@@ -893,6 +920,7 @@ namespace TorteRo.LineDisplay
                 /// Execute on the worker thread.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
+                    value = ConcretizationDevice(sessionContext.Device).CursorColumn;
                 });
 
                 return value;

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.ServiceModel;
+using UnifiedPOS.LineDisplay.V1_3;
+using Xunit;
+
+namespace Backend.Tests
+{
+    [Collection("Host")]
+    public class LineDisplayTests
+    {
+        private readonly HostFixture host;
+
+        public LineDisplayTests(HostFixture host)
+        {
+            this.host = host;
+        }
+
+        private static LineDisplay Client()
+        {
+            return HostFixture.Channel<LineDisplay>("LineDisplay");
+        }
+
+        private static ErrorCode Fault(Action call)
+        {
+            return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+
+        [Fact]
+        public void DisplaysTextReadsItBackAndAnswersItsEvent()
+        {
+            Assert.Contains("TorteRo.LineDisplay.LineDisplayService Ready.", host.Output);
+            LineDisplay display = Client();
+            string id = Guid.NewGuid().ToString();
+            string output = HostFixture.SimulatorFile("LineDisplay.out");
+            long start = File.Exists(output) ? new FileInfo(output).Length : 0;
+
+            display.OpenSession(id, null);
+            display.OpenDevice(id);
+            display.Claim(id, 1000);
+            display.SetPowerNotify(id, PowerNotification.Enabled);
+            display.SetDeviceEnabled(id, true);
+
+            LineDisplayEvent polled = display.PollForUPOSEvent(id);
+            Assert.Equal(2001, polled.StatusUpdateEvent.Status);
+            display.SetEventResponse(id, new LineDisplayEventResponse
+            {
+                StatusUpdateEventResponse = new StatusUpdateEventResponse { EventID = polled.StatusUpdateEvent.EventID },
+            });
+
+            display.ClearText(id);
+            display.DisplayText(id, "HELLO", DisplayTextMode.Normal);
+            display.DisplayTextAt(id, 1, 0, "TOTAL 12.50", DisplayTextMode.Reverse);
+            Assert.Equal(11, display.GetCursorColumn(id));
+            display.SetCursorColumn(id, 6);
+            Assert.Equal('1', (char)display.ReadCharacterAtCursor(id));
+            display.Release(id);
+            display.CloseDevice(id);
+            display.CloseSession(id);
+
+            string written;
+            using (FileStream stream = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                stream.Seek(start, SeekOrigin.Begin);
+                written = new StreamReader(stream).ReadToEnd();
+            }
+            Assert.Equal("ClearText Window=0\n"
+                + "DisplayText Window=0 Row=0 Column=0 Attribute=Normal Data=HELLO\n"
+                + "DisplayTextAt Window=0 Row=1 Column=0 Attribute=Reverse Data=TOTAL 12.50\n", written);
+        }
+
+        [Fact]
+        public void RefusesCallsWithoutSessionOrOpenDevice()
+        {
+            LineDisplay display = Client();
+            string id = Guid.NewGuid().ToString();
+
+            Assert.ThrowsAny<FaultException>(() => display.OpenDevice(Guid.NewGuid().ToString()));
+
+            display.OpenSession(id, null);
+            Assert.Equal(ErrorCode.Illegal, Fault(() => display.OpenSession(id, null)));
+            Assert.Equal(ErrorCode.Closed, Fault(() => display.Claim(id, 0)));
+            display.OpenDevice(id);
+            display.CloseDevice(id);
+            Assert.Equal(ErrorCode.Closed, Fault(() => display.ClearText(id)));
+            display.CloseSession(id);
+        }
+
+        [Fact]
+        public void DisplayingNeedsTheClaimAnEnabledDeviceAndAPlaceOnTheDisplay()
+        {
+            LineDisplay owner = Client(), other = Client();
+            string ownerId = Guid.NewGuid().ToString(), otherId = Guid.NewGuid().ToString();
+            owner.OpenSession(ownerId, null);
+            other.OpenSession(otherId, null);
+            try
+            {
+                owner.OpenDevice(ownerId);
+                other.OpenDevice(otherId);
+                owner.Claim(ownerId, 1000);
+
+                Assert.Equal(ErrorCode.Timeout, Fault(() => other.Claim(otherId, 0)));
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => other.DisplayText(otherId, "X", DisplayTextMode.Normal)));
+                Assert.Equal(ErrorCode.Disabled, Fault(() => owner.DisplayText(ownerId, "X", DisplayTextMode.Normal)));
+                owner.SetDeviceEnabled(ownerId, true);
+                Assert.Equal(ErrorCode.Illegal, Fault(() => owner.DisplayTextAt(ownerId, owner.GetRows(ownerId), 0, "X", DisplayTextMode.Normal)));
+            }
+            finally
+            {
+                owner.CloseSession(ownerId);
+                other.CloseSession(otherId);
+            }
+        }
+    }
+}
