@@ -41,7 +41,7 @@ namespace Backend.Tests
             display.SetPowerNotify(id, PowerNotification.Enabled);
             display.SetDeviceEnabled(id, true);
 
-            LineDisplayEvent polled = display.PollForUPOSEvent(id);
+            LineDisplayEvent polled = HostFixture.Poll(() => display.PollForUPOSEvent(id));
             Assert.Equal(2001, polled.StatusUpdateEvent.Status);
             display.SetEventResponse(id, new LineDisplayEventResponse
             {

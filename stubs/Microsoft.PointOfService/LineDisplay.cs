@@ -12,8 +12,6 @@ namespace Microsoft.PointOfService
 {
     public enum DisplayBlink { None = 0, All = 1, Each = 2 }
 
-    public enum CharacterSetCapability { Numeric = 0, Alpha = 1, Kana = 10, Kanji = 11, Unicode = 997, Ascii = 998 }
-
     public enum DisplayReadBack { None = 0, Single = 1 }
 
     public enum DisplayReverse { None = 0, All = 1, Each = 2 }

@@ -40,8 +40,6 @@ namespace Microsoft.PointOfService
 
     public enum PrinterErrorLevel { None = 1, Recoverable = 2, Fatal = 3 }
 
-    public enum CharacterSetCapability { Alpha = 1, Kana = 10, Kanji = 11, Unicode = 997, Ascii = 998 }
-
     public class PosPrinter : PosCommon
     {
         private static readonly int[] RotationsSupported = { (int)Rotation.Normal, (int)Rotation.Right90, (int)Rotation.Left90, (int)Rotation.Rotate180 };

@@ -32,6 +32,9 @@ namespace Microsoft.PointOfService
 
     public enum BinaryConversion { None = 0, Nibble = 1, Decimal = 2 }
 
+    /// <summary>The character sets of the printers and displays (PosPrinter, LineDisplay, PointCardRW).</summary>
+    public enum CharacterSetCapability { Numeric = 0, Alpha = 1, Kana = 10, Kanji = 11, Unicode = 997, Ascii = 998 }
+
     public interface ILegacyControlObject
     {
         BinaryConversion BinaryConversion { get; set; }
