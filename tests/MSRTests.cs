@@ -93,6 +93,24 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void EmptyAndUposCategoryNamesRetrieveTheUposStatistics()
+        {
+            MSR msr = Client();
+            string id = OpenEnabled(msr);
+            try
+            {
+                Assert.Contains("<Name>HoursPoweredCount</Name>", msr.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "" } }));
+                string upos = msr.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "U_" } });
+                Assert.Contains("<Name>CommunicationErrorCount</Name>", upos);
+                Assert.DoesNotContain("ManufacturerName", upos);
+            }
+            finally
+            {
+                Close(msr, id);
+            }
+        }
+
+        [Fact]
         public void CallsOutOfOrderFaultWithTheirErrorCode()
         {
             MSR msr = Client();

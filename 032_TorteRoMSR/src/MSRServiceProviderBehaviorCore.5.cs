@@ -68,7 +68,11 @@ namespace TorteRo.MSR
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    // Events stay frozen while the device is released; the earlier FreezeEvents is restored after.
+                    bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     ConcretizationDevice(sessionContext.Device).Release();
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -101,8 +105,13 @@ namespace TorteRo.MSR
                 {
                     // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
                     string[] statisticsBuffer = StatisticsBuffer.Select(statistic => statistic.Name).ToArray();
-                    // 2) Calls the .NET POS ResetStatistics method.
-                    ConcretizationDevice(sessionContext.Device).ResetStatistics(statisticsBuffer);
+                    // 2) Calls the .NET POS ResetStatistics method: no name resets all, one "", "M_" or "U_" all, the manufacturer or the UPOS category.
+                    Msr device = ConcretizationDevice(sessionContext.Device);
+                    if (statisticsBuffer.Length == 0) device.ResetStatistics();
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0] == "") device.ResetStatistics(StatisticCategories.All);
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0] == "M_") device.ResetStatistics(StatisticCategories.Manufacturer);
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0] == "U_") device.ResetStatistics(StatisticCategories.Upos);
+                    else device.ResetStatistics(statisticsBuffer);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)
@@ -137,8 +146,13 @@ namespace TorteRo.MSR
                 {
                     // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
                     string[] statisticsBuffer = StatisticsBuffer.Select(statistic => statistic.Name).ToArray();
-                    // 2) Calls the .NET POS RetrieveStatistics method.
-                    result = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(statisticsBuffer);
+                    // 2) Calls the .NET POS RetrieveStatistics method: no name retrieves all, one "", "M_" or "U_" all, the manufacturer or the UPOS category.
+                    Msr device = ConcretizationDevice(sessionContext.Device);
+                    if (statisticsBuffer.Length == 0) result = device.RetrieveStatistics();
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0] == "") result = device.RetrieveStatistics(StatisticCategories.All);
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0] == "M_") result = device.RetrieveStatistics(StatisticCategories.Manufacturer);
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0] == "U_") result = device.RetrieveStatistics(StatisticCategories.Upos);
+                    else result = device.RetrieveStatistics(statisticsBuffer);
                 });
                 return result;
             }
@@ -172,8 +186,12 @@ namespace TorteRo.MSR
                 {
                     // 1) Converts StatisticsBuffer to .NET POS StatisticsBuffer format.
                     Statistic[] statisticsBuffer = StatisticsBuffer.Select(statistic => new Statistic(statistic.Name, statistic.Value)).ToArray();
-                    // 2) Calls the .NET POS UpdateStatistics method.
-                    ConcretizationDevice(sessionContext.Device).UpdateStatistics(statisticsBuffer);
+                    // 2) Calls the .NET POS UpdateStatistics method: one "", "M_" or "U_" sets its value to all, the manufacturer or the UPOS category.
+                    Msr device = ConcretizationDevice(sessionContext.Device);
+                    if (statisticsBuffer.Length == 1 && statisticsBuffer[0].Name == "") device.UpdateStatistics(StatisticCategories.All, statisticsBuffer[0].Value);
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0].Name == "M_") device.UpdateStatistics(StatisticCategories.Manufacturer, statisticsBuffer[0].Value);
+                    else if (statisticsBuffer.Length == 1 && statisticsBuffer[0].Name == "U_") device.UpdateStatistics(StatisticCategories.Upos, statisticsBuffer[0].Value);
+                    else device.UpdateStatistics(statisticsBuffer);
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)
