@@ -75,6 +75,27 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void UnknownEventPropertyIsRefusedAndAKnownOneComesWithTheData()
+        {
+            PointCardRW rw = Client();
+            string id = OpenEnabled(rw);
+            try
+            {
+                Assert.ThrowsAny<FaultException>(() => rw.SetEventRequestProperties(id, new PropertyNameList { "NoSuchProperty" }));
+                rw.SetEventRequestProperties(id, new PropertyNameList { "Track1Data" });
+                InsertCard("MEMBER0077|POINTS=5");
+                PointCardRWEvent polled = HostFixture.Poll(() => rw.PollForUPOSEvent(id));
+
+                Assert.Equal("MEMBER0077", Encoding.UTF8.GetString((byte[])polled.DataContainedEvent.Parameters["Track1Data"]));
+                rw.SetEventResponse(id, new PointCardRWEventResponse { DataContainedEventResponse = new DataContainedEventResponse { EventID = polled.DataContainedEvent.EventID } });
+            }
+            finally
+            {
+                Close(rw, id);
+            }
+        }
+
+        [Fact]
         public void UnreadableCardRaisesAnErrorEventAnsweredWithClear()
         {
             PointCardRW rw = Client();

@@ -52,9 +52,8 @@ namespace TorteRo.PointCardRW
                             // プロパティ参照クラス取得
                             foreach (var name in sessionContext.EventRequestProperties)
                             {
-                                // A name with no matching public property makes GetProperty return
-                                // null, and the resulting exception ends the loop without
-                                // notifying the consumer.
+                                // SetEventRequestProperties stores only names of public properties
+                                // of the device, so GetProperty finds each.
                                 var value = type.GetProperty(name).GetValue(provider, null);
                                 parameterList.Add(name, value);
                             }

@@ -393,11 +393,17 @@ namespace TorteRo.PointCardRW
                 else
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                     {
-                        // A fresh list replaces any earlier one. Names are added in the given
-                        // order, and duplicates are kept.
+                        // A fresh list replaces any earlier one. Each name must be a public
+                        // property of the device; at an unknown name the list is set to null.
+                        Type type = ConcretizationDevice(sessionContext.Device).GetType();
                         sessionContext.EventRequestProperties = new List<string>();
                         foreach (string propertyName in list)
                         {
+                            if (type.GetProperty(propertyName) == null)
+                            {
+                                sessionContext.EventRequestProperties = null;
+                                throw new ArgumentException("Device does not have the specified property:" + propertyName);
+                            }
                             sessionContext.EventRequestProperties.Add(propertyName);
                         }
                     });
