@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using UnifiedPOS.Biometrics.V1_3;
 using Xunit;
+using Events = UnifiedPOS.BiometricsEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -140,6 +142,88 @@ namespace Backend.Tests
                 owner.CloseSession(ownerId);
                 other.CloseSession(otherId);
             }
+        }
+
+        [Fact]
+        public void AnUnknownEventPropertyIsRefusedAndAKnownOneStillGivesADataContainedEvent()
+        {
+            Biometrics biometrics = Client();
+            string id = Guid.NewGuid().ToString();
+            biometrics.OpenSession(id, null);
+            try
+            {
+                biometrics.OpenDevice(id);
+                biometrics.Claim(id, 1000);
+                biometrics.SetDeviceEnabled(id, true);
+                biometrics.SetDataEventEnabled(id, true);
+                Assert.Equal(ErrorCode.Illegal, Fault(() => biometrics.SetEventRequestProperties(id, new PropertyNameList { "NoSuchProperty" })));
+                biometrics.SetEventRequestProperties(id, new PropertyNameList { "RawSensorData" });
+                biometrics.BeginVerifyCapture(id);
+                Sample("arch-9");
+
+                BiometricsEvent e = HostFixture.Poll(() => biometrics.PollForUPOSEvent(id));
+                Assert.Equal("arch-9", Encoding.UTF8.GetString((byte[])e.DataContainedEvent.Parameters["RawSensorData"]));
+                biometrics.SetEventResponse(id, new BiometricsEventResponse { DataContainedEventResponse = new DataContainedEventResponse { EventID = e.DataContainedEvent.EventID } });
+            }
+            finally
+            {
+                biometrics.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void APushConsumerThatReenablesDataEventsGetsTheNextCaptureToo()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8088/BiometricsEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.BiometricsEvent), new BasicHttpBinding(), "");
+            events.Open();
+            Biometrics biometrics = Client();
+            string id = Guid.NewGuid().ToString();
+            biometrics.OpenSession(id, address);
+            try
+            {
+                biometrics.OpenDevice(id);
+                biometrics.Claim(id, 1000);
+                biometrics.SetDeviceEnabled(id, true);
+                biometrics.SetDataEventEnabled(id, true);
+                biometrics.SetEventRequestProperties(id, new PropertyNameList { "RawSensorData" });
+                foreach (string sample in new[] { "whorl-1", "loop-2" })
+                {
+                    biometrics.BeginVerifyCapture(id);
+                    Sample(sample);
+                    byte[] data;
+                    Assert.True(consumer.Data.TryTake(out data, 15000), "no DataContainedEvent for " + sample);
+                    Assert.Equal(sample, Encoding.UTF8.GetString(data));
+                }
+            }
+            finally
+            {
+                biometrics.CloseSession(id);
+                events.Close();
+            }
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the RawSensorData of each DataContainedEvent and asks for data events again.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.BiometricsEvent
+        {
+            public readonly BlockingCollection<byte[]> Data = new BlockingCollection<byte[]>();
+
+            public Events.DataContainedEventData DataContainedEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status, Events.ParameterList Parameters)
+            {
+                Data.Add((byte[])Parameters["RawSensorData"]);
+                return new Events.DataContainedEventData { SetDataEventEnabled = true };
+            }
+
+            public void DataEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { }
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public Events.ErrorResponse ErrorEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, Events.ErrorCode ErrorCode, int ErrorCodeExtended, Events.ErrorLocus ErrorLocus, Events.ErrorResponse ErrorResponse) { return ErrorResponse; }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { }
         }
     }
 }

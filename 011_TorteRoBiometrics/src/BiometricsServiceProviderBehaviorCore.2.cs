@@ -715,7 +715,17 @@ namespace TorteRo.Biometrics
                     // fault.
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                       {
-                          // SET the property
+                          // Each name must be a property of the device; on an unknown one the
+                          // selection is cleared and the call is refused with Illegal.
+                          Type deviceType = ConcretizationDevice(sessionContext.Device).GetType();
+                          foreach (string name in list)
+                          {
+                              if (deviceType.GetProperty(name) == null)
+                              {
+                                  sessionContext.EventRequestProperties = null;
+                                  throw new PosControlException("Device does not have the specified property:" + name, Microsoft.PointOfService.ErrorCode.Illegal);
+                              }
+                          }
                           sessionContext.EventRequestProperties = list;
                       });
                 }

@@ -285,7 +285,15 @@ namespace TorteRo.Biometrics
                                 {
                                     eventParameters.Add(parameter.Key, parameter.Value);
                                 }
-                                temp.DataContainedEvent(sessionContext.ConsumerID, upos.DataContainedEvent.Source, upos.DataContainedEvent.EventID, upos.DataContainedEvent.TimeStamp, upos.DataContainedEvent.Status, eventParameters);
+                                UnifiedPOS.BiometricsEvents.V1_3.DataContainedEventData reply = temp.DataContainedEvent(sessionContext.ConsumerID, upos.DataContainedEvent.Source, upos.DataContainedEvent.EventID, upos.DataContainedEvent.TimeStamp, upos.DataContainedEvent.Status, eventParameters);
+                                if (reply.CallClearInputProperties)
+                                {
+                                    this.ConcretizationDevice(sessionContext.Device).ClearInputProperties();
+                                }
+                                if (reply.SetDataEventEnabled)
+                                {
+                                    this.ConcretizationDevice(sessionContext.Device).DataEventEnabled = true;
+                                }
                             }
                         }
                         catch (Exception ee)
