@@ -72,6 +72,24 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AnUnknownEventPropertyNameIsRefusedAndTheSessionGoesOn()
+        {
+            string id = Guid.NewGuid().ToString();
+            display.OpenSession(id, null);
+            try
+            {
+                display.OpenDevice(id);
+                Assert.ThrowsAny<FaultException>(() => display.SetEventRequestProperties(id, new PropertyNameList { "NoSuchProperty" }));
+                display.Claim(id, 1000);
+                Assert.True(display.GetClaimed(id));
+            }
+            finally
+            {
+                display.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void AClaimHeldByAnotherConsumerTimesOutUntilItIsReleased()
         {
             string[] ids = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };

@@ -404,9 +404,10 @@ namespace TorteRo.RemoteOrderDisplay
 
         /// <summary>
         /// Stores the names of the properties that this session wants sent with its events. A null
-        /// list clears the setting right away on the calling thread. A non-null list is copied with
-        /// ToArray on the device worker thread, so later changes to the caller's list do not reach
-        /// the session.
+        /// list clears the setting right away on the calling thread. A non-null list is copied name
+        /// by name on the device worker thread, so later changes to the caller's list do not reach
+        /// the session; a name the device has no public property of clears the setting and is
+        /// refused with an ArgumentException, which reaches the consumer as a fault.
         /// </summary>
         public void SetEventRequestProperties(String ConsumerID, PropertyNameList list)
         {
@@ -425,7 +426,17 @@ namespace TorteRo.RemoteOrderDisplay
                     // delegate.
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(method ?? (method = () =>
                     {
-                        sessionContext.EventRequestProperties = list.ToArray();
+                        Type type = ConcretizationDevice(sessionContext.Device).GetType();
+                        sessionContext.EventRequestProperties = new List<String>();
+                        foreach (String propertyName in list)
+                        {
+                            if (type.GetProperty(propertyName) == null)
+                            {
+                                sessionContext.EventRequestProperties = null;
+                                throw new ArgumentException("Device does not have the specified property:" + propertyName);
+                            }
+                            sessionContext.EventRequestProperties.Add(propertyName);
+                        }
                     }));
                 }
 
