@@ -142,6 +142,42 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void EmptyOrUposCategoryNameRetrievesTheUposStatistics()
+        {
+            ElectronicValueRW evrw = Client();
+            string id = OpenEnabled(evrw);
+            try
+            {
+                Assert.Contains("<Name>HoursPoweredCount</Name>", evrw.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "" } }));
+                Assert.Contains("<Name>HoursPoweredCount</Name>", evrw.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "U_" } }));
+            }
+            finally
+            {
+                Close(evrw, id);
+            }
+        }
+
+        [Fact]
+        public void UnknownEventPropertyIsRefusedAndKnownOneComesWithTheData()
+        {
+            ElectronicValueRW evrw = Client();
+            string id = OpenEnabled(evrw);
+            try
+            {
+                Assert.ThrowsAny<FaultException>(() => evrw.SetEventRequestProperties(id, new PropertyNameList { "NoSuchProperty" }));
+                evrw.SetEventRequestProperties(id, new PropertyNameList { "MediumID" });
+                evrw.SetDataEventEnabled(id, true);
+                Touch("C0004,100");
+                ElectronicValueRWEvent polled = HostFixture.Poll(() => evrw.PollForUPOSEvent(id));
+                Assert.Equal("C0004", polled.DataContainedEvent.Parameters["MediumID"]);
+            }
+            finally
+            {
+                Close(evrw, id);
+            }
+        }
+
+        [Fact]
         public void ClaimHeldByAnotherConsumerTimesOutUntilReleased()
         {
             ElectronicValueRW evrw = Client();

@@ -231,7 +231,7 @@ namespace TorteRo.ElectronicValueRW
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 // A null list clears the session's stored properties directly. A non-null list is
-                // stored in the session as a copy, so later changes by the caller do not affect it.
+                // stored as a copy; a name the device has no property for clears it and is refused.
                 if (list == null)
                 {
                     sessionContext.EventRequestProperties = null;
@@ -242,7 +242,17 @@ namespace TorteRo.ElectronicValueRW
                     // anonymous method is always the one that runs.
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(targetMethod ?? (targetMethod = delegate
                         {
-                            sessionContext.EventRequestProperties = new List<string>(list);
+                            Type type = ConcretizationDevice(sessionContext.Device).GetType();
+                            sessionContext.EventRequestProperties = new List<string>();
+                            foreach (string name in list)
+                            {
+                                if (type.GetProperty(name) == null)
+                                {
+                                    sessionContext.EventRequestProperties = null;
+                                    throw new ArgumentException("Device does not have the specified property:" + name);
+                                }
+                                sessionContext.EventRequestProperties.Add(name);
+                            }
                         }));
                 }
             }

@@ -667,11 +667,27 @@ namespace TorteRo.ElectronicValueRW
             {
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                // Statistics calls make no claim, open or enable check. The StatisticList reaches
-                // the device as the names of its statistics.
+                // Statistics calls make no claim, open or enable check. A single "", "U_" or "M_"
+                // names all statistics, the UPOS or the manufacturer ones; other names reach the
+                // device as they are.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ConcretizationDevice(sessionContext.Device).ResetStatistics(StatisticsBuffer.ConvertAll(statistic => statistic.Name).ToArray());
+                    string[] names = StatisticsBuffer.ConvertAll(statistic => statistic.Name).ToArray();
+                    switch (names.Length == 1 ? names[0] : null)
+                    {
+                        case "":
+                            ConcretizationDevice(sessionContext.Device).ResetStatistics(StatisticCategories.All);
+                            break;
+                        case "U_":
+                            ConcretizationDevice(sessionContext.Device).ResetStatistics(StatisticCategories.Upos);
+                            break;
+                        case "M_":
+                            ConcretizationDevice(sessionContext.Device).ResetStatistics(StatisticCategories.Manufacturer);
+                            break;
+                        default:
+                            ConcretizationDevice(sessionContext.Device).ResetStatistics(names);
+                            break;
+                    }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -702,11 +718,26 @@ namespace TorteRo.ElectronicValueRW
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 string res = null;
-                // As with the other statistics calls, no state check runs, and the list is passed
-                // as the names of its statistics.
+                // As with the other statistics calls, no state check runs, and a single "", "U_"
+                // or "M_" names a category.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    res = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(StatisticsBuffer.ConvertAll(statistic => statistic.Name).ToArray());
+                    string[] names = StatisticsBuffer.ConvertAll(statistic => statistic.Name).ToArray();
+                    switch (names.Length == 1 ? names[0] : null)
+                    {
+                        case "":
+                            res = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(StatisticCategories.All);
+                            break;
+                        case "U_":
+                            res = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(StatisticCategories.Upos);
+                            break;
+                        case "M_":
+                            res = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(StatisticCategories.Manufacturer);
+                            break;
+                        default:
+                            res = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(names);
+                            break;
+                    }
                 });
                 // res stays null unless the delegate has run before ExecuteOnWorkerThread returns.
                 // A null returned by the device goes to the client as is.
@@ -739,11 +770,26 @@ namespace TorteRo.ElectronicValueRW
             {
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                // No claim, open or enable check runs before the update; the list is passed as
-                // its names and values.
+                // No claim, open or enable check runs before the update; a single "", "U_" or "M_"
+                // gives its value to a whole category, other entries go as names and values.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ConcretizationDevice(sessionContext.Device).UpdateStatistics(StatisticsBuffer.ConvertAll(statistic => new Statistic(statistic.Name, statistic.Value)).ToArray());
+                    Statistic[] statistics = StatisticsBuffer.ConvertAll(statistic => new Statistic(statistic.Name, statistic.Value)).ToArray();
+                    switch (statistics.Length == 1 ? statistics[0].Name : null)
+                    {
+                        case "":
+                            ConcretizationDevice(sessionContext.Device).UpdateStatistics(StatisticCategories.All, statistics[0].Value);
+                            break;
+                        case "U_":
+                            ConcretizationDevice(sessionContext.Device).UpdateStatistics(StatisticCategories.Upos, statistics[0].Value);
+                            break;
+                        case "M_":
+                            ConcretizationDevice(sessionContext.Device).UpdateStatistics(StatisticCategories.Manufacturer, statistics[0].Value);
+                            break;
+                        default:
+                            ConcretizationDevice(sessionContext.Device).UpdateStatistics(statistics);
+                            break;
+                    }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
