@@ -147,5 +147,48 @@ namespace Backend.Tests
                 other.CloseSession(otherId);
             }
         }
+
+        [Fact]
+        public void RefusesAnUnknownEventPropertyAndSendsAKnownOneInADataContainedEvent()
+        {
+            PINPad pad = Client();
+            string id = Guid.NewGuid().ToString();
+            pad.OpenSession(id, null);
+            try
+            {
+                StartPinEntry(pad, id);
+                Assert.ThrowsAny<FaultException>(() => pad.SetEventRequestProperties(id, new PropertyNameList { "NoSuchProperty" }));
+                pad.SetEventRequestProperties(id, new PropertyNameList { "EncryptedPin" });
+                Type("1234");
+                DataContainedEvent entered = HostFixture.Poll(() => pad.PollForUPOSEvent(id)).DataContainedEvent;
+                Assert.Equal("041225EEEEEEEEEE", entered.Parameters["EncryptedPin"]);
+                pad.CloseDevice(id);
+            }
+            finally
+            {
+                pad.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void KeepsTheValueOfAnUpdatedStatistic()
+        {
+            PINPad pad = Client();
+            string id = Guid.NewGuid().ToString();
+            pad.OpenSession(id, null);
+            try
+            {
+                pad.OpenDevice(id);
+                pad.Claim(id, 1000);
+                pad.SetDeviceEnabled(id, true);
+                pad.UpdateStatistics(id, new StatisticList { new Statistic { Name = "HoursPoweredCount", Value = "346" } });
+                Assert.Contains("<Value>346</Value>", pad.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "HoursPoweredCount" } }));
+                pad.CloseDevice(id);
+            }
+            finally
+            {
+                pad.CloseSession(id);
+            }
+        }
     }
 }

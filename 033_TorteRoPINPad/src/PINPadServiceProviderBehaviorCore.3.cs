@@ -401,12 +401,21 @@ namespace TorteRo.PINPad
                     sessionContext.DeviceThread.ExecuteOnWorkerThread(
                         delegate()
                             {
-                                //get property list
-                                IList<string> propertyList = new List<string>(list);
-
-                                // The copy keeps later changes to the caller's list out of the
-                                // session. An empty list stays an empty list rather than becoming
-                                // null.
+                                Type devType = ConcretizationDevice(sessionContext.Device).GetType();
+                                // Each name must be a public property of the device (checked
+                                // case-sensitively). An unknown name clears the list to null and
+                                // is refused; an empty list stays an empty list.
+                                IList<string> propertyList = new List<string>();
+                                foreach (string prop in list)
+                                {
+                                    if (devType.GetProperty(prop) == null)
+                                    {
+                                        sessionContext.EventRequestProperties = null;
+                                        throw new ArgumentException(
+                                            "Device does not have the specified property:" + prop);
+                                    }
+                                    propertyList.Add(prop);
+                                }
                                 sessionContext.EventRequestProperties =
                                     propertyList;
                             });

@@ -111,8 +111,8 @@ namespace TorteRo.PINPad
                             // Each name in EventRequestProperties is read by reflection from the
                             // concrete PinPad when the poll runs. The values are therefore the
                             // current ones, not a snapshot taken when the event fired. Every name
-                            // must be a public property of the PinPad type, since GetProperty
-                            // returns null for any other name.
+                            // is a public property of the PinPad type: SetEventRequestProperties
+                            // refuses any other.
                             foreach(string property in sessionContext.EventRequestProperties)
                             {
                                 PropertyInfo info = pinPadType.GetProperty(property);

@@ -102,7 +102,7 @@ namespace UnifiedPOS.PINPad.V1_3
         public string Value
         {
             get { return value; }
-            set { value = value; }
+            set { this.value = value; }
         }
     }
 
