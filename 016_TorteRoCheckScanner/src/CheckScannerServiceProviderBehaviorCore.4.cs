@@ -489,7 +489,11 @@ namespace TorteRo.CheckScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    // Events are frozen around Release; the caller's FreezeEvents value is put back afterwards.
+                    bool isFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     ConcretizationDevice(sessionContext.Device).Release();
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = isFreezeEvents;
                 });
             }
             catch (PosControlException ex)
