@@ -320,7 +320,15 @@ namespace TorteRo.Scale
             {
                 ISessionContext mySession = base.GetSessionContext(ConsumerID);
 
-                mySession.DeviceThread.ExecuteOnWorkerThread(delegate() { ConcretizationDevice(mySession.Device).Release(); });
+                mySession.DeviceThread.ExecuteOnWorkerThread(delegate()
+                {
+                    // FreezeEvents is forced on while the device is released, so no event is
+                    // delivered during the Release; the caller's earlier setting is put back after.
+                    bool freezeEvents = ConcretizationDevice(mySession.Device).FreezeEvents;
+                    ConcretizationDevice(mySession.Device).FreezeEvents = true;
+                    ConcretizationDevice(mySession.Device).Release();
+                    ConcretizationDevice(mySession.Device).FreezeEvents = freezeEvents;
+                });
             }
             catch (PosControlException exception)
             {
