@@ -678,9 +678,13 @@ namespace TorteRo.RFIDScanner
 				ISessionContext sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					// Only the device is released here. The session context stays registered until
+					// Events are frozen while the device is released, and the earlier FreezeEvents
+					// setting is restored afterwards. The session context stays registered until
 					// CloseSession.
+					bool prev = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 					ConcretizationDevice(sessionContext.Device).Release();
+					ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
 				});
 			}
 			catch (PosControlException ex)
