@@ -656,7 +656,8 @@ namespace TorteRo.ElectronicJournal
         }
 
 		/// <summary>
-		/// This releases the device claim on the worker thread for the session named by ConsumerID.
+		/// This releases the device claim on the worker thread for the session named by ConsumerID,
+		/// with events frozen meanwhile and the caller's FreezeEvents restored afterwards, also when it fails.
 		/// </summary>
 		public virtual void Release(
 			string ConsumerID)
@@ -670,7 +671,10 @@ namespace TorteRo.ElectronicJournal
 				WorkerThreadHolder.TargetMethod tm = delegate ()
 				{
 					// Call Device Class
-					this.ConcretizationDevice(sessionContext.Device).Release();
+					bool prev = this.ConcretizationDevice(sessionContext.Device).FreezeEvents;
+					this.ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
+					try { this.ConcretizationDevice(sessionContext.Device).Release(); }
+					finally { this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev; }
 				};
 				// Execute Device Class Method
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(tm);
