@@ -657,7 +657,7 @@ namespace TorteRo.ElectronicJournal
 
 		/// <summary>
 		/// This releases the device claim on the worker thread for the session named by ConsumerID,
-		/// with events frozen meanwhile and the caller's FreezeEvents restored afterwards, also when it fails.
+		/// with events frozen meanwhile and the caller's FreezeEvents restored afterwards.
 		/// </summary>
 		public virtual void Release(
 			string ConsumerID)
@@ -673,8 +673,8 @@ namespace TorteRo.ElectronicJournal
 					// Call Device Class
 					bool prev = this.ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					this.ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-					try { this.ConcretizationDevice(sessionContext.Device).Release(); }
-					finally { this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev; }
+					this.ConcretizationDevice(sessionContext.Device).Release();
+					this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
 				};
 				// Execute Device Class Method
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(tm);
