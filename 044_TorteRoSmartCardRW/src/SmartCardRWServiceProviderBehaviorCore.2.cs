@@ -315,7 +315,18 @@ namespace TorteRo.SmartCardRW
 			{
 				ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate{
-					ConcretizationDevice(sessionContext.Device).Release();
+					// Events are frozen while the claim is released; the caller's setting is restored.
+					Microsoft.PointOfService.SmartCardRW device = ConcretizationDevice(sessionContext.Device);
+					bool lastFreezeEvents = device.FreezeEvents;
+					device.FreezeEvents = true;
+					try
+					{
+						device.Release();
+					}
+					finally
+					{
+						device.FreezeEvents = lastFreezeEvents;
+					}
 				});
 				return;
 			}
