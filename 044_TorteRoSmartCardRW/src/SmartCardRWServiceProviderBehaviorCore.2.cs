@@ -319,14 +319,8 @@ namespace TorteRo.SmartCardRW
 					Microsoft.PointOfService.SmartCardRW device = ConcretizationDevice(sessionContext.Device);
 					bool lastFreezeEvents = device.FreezeEvents;
 					device.FreezeEvents = true;
-					try
-					{
-						device.Release();
-					}
-					finally
-					{
-						device.FreezeEvents = lastFreezeEvents;
-					}
+					device.Release();
+					device.FreezeEvents = lastFreezeEvents;
 				});
 				return;
 			}
