@@ -103,6 +103,19 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void RetrieveStatisticsOfOneNameReturnsThatOneAlone()
+        {
+            ImageScanner scanner = Client();
+            string id = OpenEnabled(scanner);
+
+            string xml = scanner.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "SerialNumber" } });
+            Close(scanner, id);
+
+            Assert.Equal("<UPOSStat><Equipment><DeviceCategory>ImageScanner</DeviceCategory></Equipment>" +
+                "<Statistic><Name>SerialNumber</Name><Value>SIM-ImageScanner</Value></Statistic></UPOSStat>", xml);
+        }
+
+        [Fact]
         public void CallsOutOfOrderFaultWithTheirErrorCode()
         {
             ImageScanner scanner = Client();

@@ -13,7 +13,7 @@ namespace TorteRo.ImageScanner
     /// The rest of the core, which the other built pieces lack: the conversion tables, the session,
     /// device and event operations, and the members ServiceProviderBehavior leaves abstract, written
     /// in the pattern of the complete cores. Claim, DirectIO, Release, ClearInput,
-    /// ClearInputProperties, StartSession, StopSession, ResetStatistics, RetrieveStatistics,
+    /// ClearInputProperties, StartSession, StopSession, ResetStatistics,
     /// CheckHealth and SetEventRequestProperties take their device calls from the .3 piece, which
     /// stays out of the build.
     /// </summary>
@@ -675,8 +675,38 @@ namespace TorteRo.ImageScanner
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    // The names in StatisticsBuffer are not read: every statistic is retrieved.
-                    rsStr = ConcretizationDevice(sessionContext.Device).RetrieveStatistics();
+                    var dev = ConcretizationDevice(sessionContext.Device);
+                    List<string> sts = new List<string>();
+                    foreach (var item in StatisticsBuffer)
+                    {
+                        sts.Add(item.Name);
+                    }
+                    switch (sts.Count)
+                    {
+                        case 0:
+                            rsStr = dev.RetrieveStatistics();
+                            break;
+                        case 1:
+                            switch (sts[0])
+                            {
+                                case "":
+                                    rsStr = dev.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    break;
+                                case "M_":
+                                    rsStr = dev.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    break;
+                                case "U_":
+                                    rsStr = dev.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    break;
+                                default:
+                                    rsStr = dev.RetrieveStatistic(sts[0]);
+                                    break;
+                            }
+                            break;
+                        default:
+                            rsStr = dev.RetrieveStatistics(sts.ToArray());
+                            break;
+                    }
                 });
                 return rsStr;
             }
