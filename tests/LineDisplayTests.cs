@@ -70,6 +70,30 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void EmptyNameAndUPrefixRetrieveTheUposStatistics()
+        {
+            LineDisplay display = Client();
+            string id = Guid.NewGuid().ToString();
+            display.OpenSession(id, null);
+            try
+            {
+                display.OpenDevice(id);
+                display.Claim(id, 1000);
+                display.SetDeviceEnabled(id, true);
+                string all = display.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "" } });
+                string upos = display.RetrieveStatistics(id, new StatisticList { new Statistic { Name = "U_" } });
+                Assert.Contains("<Name>HoursPoweredCount</Name>", all);
+                Assert.Contains("<Name>ManufacturerName</Name>", all);
+                Assert.Contains("<Name>HoursPoweredCount</Name>", upos);
+                Assert.DoesNotContain("<Name>ManufacturerName</Name>", upos);
+            }
+            finally
+            {
+                display.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void RefusesCallsWithoutSessionOrOpenDevice()
         {
             LineDisplay display = Client();

@@ -1102,10 +1102,7 @@ namespace TorteRo.LineDisplay
                 // Execute check process in the thread which operates the device. Process is executed synchronously.
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    // The answer is a constant false and the device is never queried. Clients are
-                    // therefore always told that firmware comparison is unsupported, though a
-                    // missing session still faults through GetSessionContext.
-                    value = false;
+                    value = ConcretizationDevice(sessionContext.Device).CapCompareFirmwareVersion;
                 });
                 // Return processing result.
                 return value;

@@ -281,7 +281,13 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
+                    // Events are frozen, running handlers are waited for, and the earlier
+                    // FreezeEvents is restored after the release.
+                    bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
+                    WaitForEventHandlerReturned(sessionContext);
                     ConcretizationDevice(sessionContext.Device).Release();
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -314,7 +320,15 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ConcretizationDevice(sessionContext.Device).ResetStatistics(ResetStatisticsParameter.StatisticsBuffer.Select(s => s.Name).ToArray());
+                    var device = ConcretizationDevice(sessionContext.Device);
+                    string[] names = ResetStatisticsParameter.StatisticsBuffer.Select(s => s.Name).ToArray();
+                    // No name means every statistic; a single "", "M_" or "U_" names a category.
+                    if (names.Length == 0) device.ResetStatistics();
+                    else if (names.Length > 1) device.ResetStatistics(names);
+                    else if (names[0] == "") device.ResetStatistics(StatisticCategories.All);
+                    else if (names[0] == "M_") device.ResetStatistics(StatisticCategories.Manufacturer);
+                    else if (names[0] == "U_") device.ResetStatistics(StatisticCategories.Upos);
+                    else device.ResetStatistic(names[0]);
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
@@ -351,7 +365,15 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    CallResult = ConcretizationDevice(sessionContext.Device).RetrieveStatistics(RetrieveStatisticsParameter.StatisticsBuffer.Select(s => s.Name).ToArray());
+                    var device = ConcretizationDevice(sessionContext.Device);
+                    string[] names = RetrieveStatisticsParameter.StatisticsBuffer.Select(s => s.Name).ToArray();
+                    // No name means every statistic; a single "", "M_" or "U_" names a category.
+                    if (names.Length == 0) CallResult = device.RetrieveStatistics();
+                    else if (names.Length > 1) CallResult = device.RetrieveStatistics(names);
+                    else if (names[0] == "") CallResult = device.RetrieveStatistics(StatisticCategories.All);
+                    else if (names[0] == "M_") CallResult = device.RetrieveStatistics(StatisticCategories.Manufacturer);
+                    else if (names[0] == "U_") CallResult = device.RetrieveStatistics(StatisticCategories.Upos);
+                    else CallResult = device.RetrieveStatistic(names[0]);
                 });
 
 				return CallResult;
@@ -386,7 +408,14 @@ namespace TorteRo.LineDisplay
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    ConcretizationDevice(sessionContext.Device).UpdateStatistics(UpdateStatisticsParameter.StatisticsBuffer.Select(s => new Microsoft.PointOfService.Statistic(s.Name, s.Value)).ToArray());
+                    var device = ConcretizationDevice(sessionContext.Device);
+                    var stats = UpdateStatisticsParameter.StatisticsBuffer.Select(s => new Microsoft.PointOfService.Statistic(s.Name, s.Value)).ToArray();
+                    // A single "", "M_" or "U_" sets the value of every statistic of that category.
+                    if (stats.Length != 1) device.UpdateStatistics(stats);
+                    else if (stats[0].Name == "") device.UpdateStatistics(StatisticCategories.All, stats[0].Value);
+                    else if (stats[0].Name == "M_") device.UpdateStatistics(StatisticCategories.Manufacturer, stats[0].Value);
+                    else if (stats[0].Name == "U_") device.UpdateStatistics(StatisticCategories.Upos, stats[0].Value);
+                    else device.UpdateStatistic(stats[0].Name, stats[0].Value);
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
