@@ -492,8 +492,8 @@ namespace TorteRo.CheckScanner
                     // Events are frozen around Release; the caller's FreezeEvents value is put back afterwards.
                     bool isFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = isFreezeEvents;
+                    try { ConcretizationDevice(sessionContext.Device).Release(); }
+                    finally { ConcretizationDevice(sessionContext.Device).FreezeEvents = isFreezeEvents; }
                 });
             }
             catch (PosControlException ex)

@@ -673,8 +673,8 @@ namespace TorteRo.ElectronicJournal
 					// Call Device Class
 					bool prev = this.ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					this.ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-					this.ConcretizationDevice(sessionContext.Device).Release();
-					this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
+					try { this.ConcretizationDevice(sessionContext.Device).Release(); }
+					finally { this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev; }
 				};
 				// Execute Device Class Method
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(tm);

@@ -286,8 +286,8 @@ namespace TorteRo.LineDisplay
                     bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    try { ConcretizationDevice(sessionContext.Device).Release(); }
+                    finally { ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents; }
                 });
 
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {

@@ -71,8 +71,8 @@ namespace TorteRo.MSR
                     // Events stay frozen while the device is released; the earlier FreezeEvents is restored after.
                     bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    try { ConcretizationDevice(sessionContext.Device).Release(); }
+                    finally { ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents; }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException posControlException)

@@ -683,8 +683,8 @@ namespace TorteRo.RFIDScanner
 					// CloseSession.
 					bool prev = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-					ConcretizationDevice(sessionContext.Device).Release();
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
+					try { ConcretizationDevice(sessionContext.Device).Release(); }
+					finally { ConcretizationDevice(sessionContext.Device).FreezeEvents = prev; }
 				});
 			}
 			catch (PosControlException ex)

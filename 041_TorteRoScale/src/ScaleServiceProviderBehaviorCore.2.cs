@@ -326,8 +326,8 @@ namespace TorteRo.Scale
                     // delivered during the Release; the caller's earlier setting is put back after.
                     bool freezeEvents = ConcretizationDevice(mySession.Device).FreezeEvents;
                     ConcretizationDevice(mySession.Device).FreezeEvents = true;
-                    ConcretizationDevice(mySession.Device).Release();
-                    ConcretizationDevice(mySession.Device).FreezeEvents = freezeEvents;
+                    try { ConcretizationDevice(mySession.Device).Release(); }
+                    finally { ConcretizationDevice(mySession.Device).FreezeEvents = freezeEvents; }
                 });
             }
             catch (PosControlException exception)

@@ -319,8 +319,8 @@ namespace TorteRo.SmartCardRW
 					Microsoft.PointOfService.SmartCardRW device = ConcretizationDevice(sessionContext.Device);
 					bool lastFreezeEvents = device.FreezeEvents;
 					device.FreezeEvents = true;
-					device.Release();
-					device.FreezeEvents = lastFreezeEvents;
+					try { device.Release(); }
+					finally { device.FreezeEvents = lastFreezeEvents; }
 				});
 				return;
 			}
