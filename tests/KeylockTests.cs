@@ -83,6 +83,34 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void ReportsEveryTurnAfterTheClaimIsReleasedAndTakenAgain()
+        {
+            Keylock keylock = Client();
+            string id = Guid.NewGuid().ToString();
+            keylock.OpenSession(id, null);
+            try
+            {
+                keylock.OpenDevice(id);
+                keylock.Claim(id, 1000);
+                keylock.SetDeviceEnabled(id, true);
+                keylock.Release(id);
+                keylock.Claim(id, 1000);
+                keylock.SetDeviceEnabled(id, true);
+
+                int position = keylock.GetKeyPosition(id);
+                TurnTo(Other(position));
+                TurnTo(position);
+                Answer(keylock, id, Other(position));
+                Answer(keylock, id, position);
+                keylock.CloseDevice(id);
+            }
+            finally
+            {
+                keylock.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void WaitsForTheNextTurnOrTimesOut()
         {
             Keylock keylock = Client();

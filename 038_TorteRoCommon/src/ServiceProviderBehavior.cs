@@ -659,13 +659,13 @@ namespace TorteRo.Common
         /// <param name="sessionContext">클라이언트의 이벤트 핸들러 종료를 확인할 세션이 저장된 컨텍스트 객체</param>
         protected virtual void WaitForEventHandlerReturned(ISessionContext sessionContext)
         {
-            // In polling mode the client waiting on SetEventResponseCalled is released; in duplex
-            // mode its channel is closed instead.
-            if (sessionContext.ConsumerEventPort == null)
+            // Only while an event handler is running: in polling mode the handler waiting on
+            // SetEventResponseCalled is released; in duplex mode the consumer's channel is closed.
+            if (sessionContext.UPOSEventHandlingOnGoing && sessionContext.ConsumerEventPort == null)
             {
                 sessionContext.SetEventResponseCalled.Signal();
             }
-            else
+            else if (sessionContext.UPOSEventHandlingOnGoing)
             {
                 if ((sessionContext.ConsumerEventPort as IClientChannel).State != CommunicationState.Closed)  // 컨슈머 이벤트 리스너 채널이 닫히지 않은 경우 채널을 닫음
                 {
