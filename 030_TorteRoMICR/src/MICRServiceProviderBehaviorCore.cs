@@ -1503,13 +1503,19 @@ namespace TorteRo.MICR
                     bool prev = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    // Temporary files are removed only after the device has let go of the claim,
-                    // since firmware operations may still be reading them until then.
-                    DeleteAsyncTemporaryFiles(sessionContext);
-                    // The caller's earlier FreezeEvents setting is restored, so Release does not
-                    // leave events frozen as a side effect.
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                        // Temporary files are removed only after the device has let go of the claim,
+                        // since firmware operations may still be reading them until then.
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        // The caller's earlier FreezeEvents setting is restored, also when the device
+                        // refuses the Release, so Release does not leave events frozen as a side effect.
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
+                    }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
