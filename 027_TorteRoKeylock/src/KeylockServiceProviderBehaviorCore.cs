@@ -939,9 +939,15 @@ namespace TorteRo.Keylock
 					bool prevConcreteFreezeEventsValue = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 					WaitForEventHandlerReturned(sessionContext);
-					ConcretizationDevice(sessionContext.Device).Release();
-					DeleteAsyncTemporaryFiles(sessionContext);
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					try
+					{
+						ConcretizationDevice(sessionContext.Device).Release();
+						DeleteAsyncTemporaryFiles(sessionContext);
+					}
+					finally
+					{
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					}
 				});
 			}
 			catch (PosControlException ex)
