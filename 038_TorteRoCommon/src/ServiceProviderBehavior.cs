@@ -661,15 +661,18 @@ namespace TorteRo.Common
         {
             // Only while an event handler is running: in polling mode the handler waiting on
             // SetEventResponseCalled is released; in duplex mode the consumer's channel is closed.
-            if (sessionContext.UPOSEventHandlingOnGoing && sessionContext.ConsumerEventPort == null)
+            if (sessionContext.UPOSEventHandlingOnGoing)
             {
-                sessionContext.SetEventResponseCalled.Signal();
-            }
-            else if (sessionContext.UPOSEventHandlingOnGoing)
-            {
-                if ((sessionContext.ConsumerEventPort as IClientChannel).State != CommunicationState.Closed)  // 컨슈머 이벤트 리스너 채널이 닫히지 않은 경우 채널을 닫음
+                if (sessionContext.ConsumerEventPort == null)
                 {
-                    (sessionContext.ConsumerEventPort as IClientChannel).Close();
+                    sessionContext.SetEventResponseCalled.Signal();
+                }
+                else
+                {
+                    if ((sessionContext.ConsumerEventPort as IClientChannel).State != CommunicationState.Closed)  // 컨슈머 이벤트 리스너 채널이 닫히지 않은 경우 채널을 닫음
+                    {
+                        (sessionContext.ConsumerEventPort as IClientChannel).Close();
+                    }
                 }
             }
 
