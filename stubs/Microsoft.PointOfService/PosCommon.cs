@@ -100,7 +100,7 @@ namespace Microsoft.PointOfService
                     if (value)
                     {
                         inputOffset = InputFile.Exists ? InputFile.Length : 0;
-                        if (ReadsInput) StartThread(InputLoop, ++inputToken);
+                        if (ReadsInput) { Directory.CreateDirectory("simulator"); StartThread(InputLoop, ++inputToken); }
                         if (powerNotify == PowerNotification.Enabled) QueueEvent(new StatusUpdateEventArgs((int)PowerState.Online));
                     }
                     Monitor.PulseAll(sync);
