@@ -5,7 +5,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfStatistic", Namespace="http://dalrilin.com/", ItemName="Statistic")]
-    public class StatisticList : object, System.Runtime.Serialization.IExtensibleDataObject {
+    public class StatisticList : System.Collections.Generic.List<Statistic>, System.Runtime.Serialization.IExtensibleDataObject {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -20,7 +20,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfPosition", Namespace="http://dalrilin.com/", ItemName="Position")]
-    public class PositionList : object, System.Runtime.Serialization.IExtensibleDataObject {
+    public class PositionList : System.Collections.Generic.List<Position>, System.Runtime.Serialization.IExtensibleDataObject {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -213,6 +213,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int DeltaYPosition {
             get {
                 return this.DeltaYPositionField;
@@ -222,6 +223,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool DeltaYPositionSpecified {
             get {
                 return this.DeltaYPositionFieldSpecified;
@@ -231,6 +233,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int XPosition {
             get {
                 return this.XPositionField;
@@ -240,6 +243,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool XPositionSpecified {
             get {
                 return this.XPositionFieldSpecified;
@@ -249,6 +253,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int YPosition {
             get {
                 return this.YPositionField;
@@ -258,6 +263,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool YPositionSpecified {
             get {
                 return this.YPositionFieldSpecified;
@@ -267,6 +273,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int XStartPos {
             get {
                 return this.XStartPosField;
@@ -276,6 +283,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool XStartPosSpecified {
             get {
                 return this.XStartPosFieldSpecified;
@@ -285,6 +293,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int YStartPos {
             get {
                 return this.YStartPosField;
@@ -294,6 +303,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
     
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool YStartPosSpecified {
             get {
                 return this.YStartPosFieldSpecified;
@@ -303,6 +313,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int XEndPos {
             get {
                 return this.XEndPosField;
@@ -312,6 +323,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool XEndPosSpecified {
             get {
                 return this.XEndPosFieldSpecified;
@@ -321,6 +333,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public int YEndPos {
             get {
                 return this.YEndPosField;
@@ -330,6 +343,7 @@ namespace Silverlight_ConsumerLongPollingSample.POSPrinterService {
             }
         }
 
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool YEndPosSpecified {
             get {
                 return this.YEndPosFieldSpecified;
