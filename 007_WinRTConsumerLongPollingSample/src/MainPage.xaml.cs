@@ -134,6 +134,8 @@ namespace WinRT_ConsumerLongPollingSample
 
         public async void Test()
         {
+            try
+            {
             //
             // OpenSession via Service Contract.
             //
@@ -180,6 +182,12 @@ namespace WinRT_ConsumerLongPollingSample
             // Stopped first so no KeepAlive is sent for a session that is being closed.
             keepAliveTimer.Stop();
             this.posprinterChannel.CloseSession(this.consumerID);
+            }
+            catch (Exception ex)
+            {
+                var message = new MessageDialog(ex.ToString());
+                var task = message.ShowAsync();
+            }
         }
 
         /// <summary>
