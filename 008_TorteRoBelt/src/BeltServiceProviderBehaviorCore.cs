@@ -2401,12 +2401,12 @@ namespace TorteRo.Belt
                                     String Obj1 = (string)e.Object;
                                     // The event object goes out in the client's representation.
                                     // The reply object comes back as a device string.
-                                    String Obj2 = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj1);
+                                    String Obj2 = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj1);
                                     // The call blocks until the client answers. A timeout or a
                                     // missing endpoint repeats the whole exchange.
                                     UnifiedPOS.BeltEvents.V1_3.DirectIOData eventData = eventSink.DirectIOEvent(sessionContext.ConsumerID, ((object)sessionContext.Device).ToString(), ((Microsoft.PointOfService.PosEventArgs)e).EventId, ((Microsoft.PointOfService.PosEventArgs)e).TimeStamp, (int)e.EventNumber, e.Data, (object)Obj2);
                                     e.Data = eventData.Data;
-                                    e.Object = (object)ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)eventData.Obj);
+                                    e.Object = (object)ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)eventData.Obj);
                                 }
                                 catch (Exception exception)
                                 {
