@@ -80,12 +80,14 @@ namespace TorteRo.Biometrics
 
 		UposError Biometrics.GetAlgorithmList(ISessionContext sessionContext, ref AlgorithmList value )
 		{
-			// The incoming list is filled in place and the device entries are appended, so
-			// anything the caller already put into it stays in front of them.
+			// A new list is filled with the device entries, so nothing the caller passed in is
+			// mixed into the result.
 			AlgorithmList result = value;
 			UposError error = (UposError)ExecuteDeviceMethod(sessionContext, ()=>{
 
-				((List<string>)result).AddRange(ConcretizationDevice(sessionContext.Device).AlgorithmList);
+				var list = new AlgorithmList();
+				((List<string>)list).AddRange(ConcretizationDevice(sessionContext.Device).AlgorithmList);
+				result = list;
 
 			});
 			value = result;
@@ -190,11 +192,13 @@ namespace TorteRo.Biometrics
 			UposError error = (UposError)ExecuteDeviceMethod(sessionContext, ()=>{
 
 				// The bitmap is encoded in its own RawFormat, so the client receives the bytes of
-				// the original image format and not a re-encoded one.
+				// the original image format and not a re-encoded one. An in-memory bitmap has no
+				// original format and is sent as BMP.
 				Bitmap bitmap = ConcretizationDevice(sessionContext.Device).RawSensorData;
 				using(var stream = new MemoryStream())
 				{
-					bitmap.Save(stream, bitmap.RawFormat);
+					ImageFormat format = bitmap.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Bmp : bitmap.RawFormat;
+					bitmap.Save(stream, format);
 					// ToArray copies the whole buffer regardless of position, so the rewind does
 					// not change the result.
 					stream.Seek(0, SeekOrigin.Begin);
