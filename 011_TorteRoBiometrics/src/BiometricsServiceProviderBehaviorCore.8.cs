@@ -544,6 +544,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 // With requested properties, DataContainedEvent carries their
                                 // current values and gets a reply back. Without them, a plain
                                 // DataEvent is sent and no reply is used.
@@ -654,6 +655,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 // Object is cast to string, so any other type throws
                                 // InvalidCastException. That is not a timeout, so the event is
                                 // dropped for this session. A null Object passes the cast as null.
@@ -730,6 +732,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 // ErrorCode, ErrorLocus and ErrorResponse are mapped through
                                 // EventConvert in both directions, not cast by number.
                                 UnifiedPOS.BiometricsEvents.V1_3.ErrorResponse response = eventPort.ErrorEvent(
@@ -799,6 +802,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 eventPort.OutputCompleteEvent(
                                     sessionContext.ConsumerID,
                                     sessionContext.Device.ToString(),
@@ -854,6 +858,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 eventPort.StatusUpdateEvent(
                                     sessionContext.ConsumerID,
                                     sessionContext.Device.ToString(),
