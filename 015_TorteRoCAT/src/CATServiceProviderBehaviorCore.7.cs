@@ -153,16 +153,16 @@ namespace TorteRo.CAT
                         string objString = (string)Obj;
                         // For a legacy service object, the string is reformatted using the
                         // session's code-page setting before it reaches the driver.
-                        string retStr = this.Convert_LegacyMultiStringFormat_To_UposStringFormat(
+                        string retStr = this.Convert_UposStringFormat_To_LegacyMultiStringFormat(
                                 sessionContext.IsLegacySO,
                                 sessionContext.CodePageConversion,
                                 objString);
                         value = this.ConcretizationDevice(sessionContext.Device)
                             .DirectIO(Command, Data, retStr);
                     });
-            // value.Object goes back to the client as it is, without the reverse string conversion
-            // that ProcessDirectIOEvent applies.
-            return new UnifiedPOS.CAT.V1_3.DirectIOData() { Command = Command, Data = value.Data, Obj = value.Object };
+            // value.Object goes back to the client through the reverse string conversion, as in
+            // ProcessDirectIOEvent.
+            return new UnifiedPOS.CAT.V1_3.DirectIOData() { Command = Command, Data = value.Data, Obj = this.Convert_LegacyMultiStringFormat_To_UposStringFormat(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object) };
         }
 
         /// <summary>
@@ -180,11 +180,17 @@ namespace TorteRo.CAT
                     bool freezeEvents = this.ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     this.ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     // The hooks run in this order: before-hook, release, after-hook. If Release
-                    // throws, the after-hook and the FreezeEvents restore are both skipped.
-                    this.OnBeforeRelease(sessionContext);
-                    this.ConcretizationDevice(sessionContext.Device).Release();
-                    this.OnAfterRelease(sessionContext);
-                    this.ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    // throws, the after-hook is skipped; FreezeEvents is restored either way.
+                    try
+                    {
+                        this.OnBeforeRelease(sessionContext);
+                        this.ConcretizationDevice(sessionContext.Device).Release();
+                        this.OnAfterRelease(sessionContext);
+                    }
+                    finally
+                    {
+                        this.ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    }
                 });
         }
 
