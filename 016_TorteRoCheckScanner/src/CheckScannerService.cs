@@ -121,9 +121,15 @@ namespace TorteRo.CheckScanner
 					var isFreezeEvents = ConcretizationDevice( sessionContext.Device ).FreezeEvents;
 					ConcretizationDevice( sessionContext.Device ).FreezeEvents = true;
 					DisableEventNotification( sessionContext );
-					ConcretizationDevice( sessionContext.Device ).Release();
-					EnableEventNotification( sessionContext );
-					ConcretizationDevice( sessionContext.Device ).FreezeEvents = isFreezeEvents;
+					try
+					{
+						ConcretizationDevice( sessionContext.Device ).Release();
+					}
+					finally
+					{
+						EnableEventNotification( sessionContext );
+						ConcretizationDevice( sessionContext.Device ).FreezeEvents = isFreezeEvents;
+					}
 				} );
 		}
 
