@@ -36,16 +36,23 @@ namespace TorteRo.ElectronicJournal
 
                 // Each data event uploads at most one queued temp file, the oldest one. The upload
                 // is synchronous and holds the queue lock, so the event is forwarded only after it
-                // finishes. If the upload throws, the catch below logs it and the event is not
-                // forwarded.
+                // finishes. If the upload throws, it is logged and the event is still forwarded;
+                // the entry is not kept, so later events still upload their own files.
                 lock (threadCont.sessionContext.TempFileUploadUriPairs)
                 {
                     if (threadCont.sessionContext.TempFileUploadUriPairs.Count > 0)
                     {
                         var pair = threadCont.sessionContext.TempFileUploadUriPairs.Dequeue();
 
-                        using (var wc = new System.Net.WebClient())
-                            wc.UploadFile(pair.UploadUri, pair.TempFileName);
+                        try
+                        {
+                            using (var wc = new System.Net.WebClient())
+                                wc.UploadFile(pair.UploadUri, pair.TempFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            this.LogWriteLineException(MethodBase.GetCurrentMethod(), ex);
+                        }
                     }
                 }
 
@@ -79,6 +86,8 @@ namespace TorteRo.ElectronicJournal
                         // DataContainedEventResponse.
                         if (threadCont.sessionContext.EventRequestProperties != null)
                         {
+                            if (threadCont.sessionContext.CallClearInputProperties)
+                                this.ConcretizationDevice(threadCont.sessionContext.Device).ClearInputProperties();
                             if (threadCont.sessionContext.SetDataEventEnabled)
                                 this.ConcretizationDevice(threadCont.sessionContext.Device).DataEventEnabled = true;
                         }
@@ -382,6 +391,10 @@ namespace TorteRo.ElectronicJournal
                         }
 
                         UnifiedPOS.ElectronicJournalEvents.V1_3.DataContainedEventData edata = port.DataContainedEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, list);
+                        if (edata.CallClearInputProperties == true)
+                        {
+                            device.ClearInputProperties();
+                        }
                         if (edata.SetDataEventEnabled == true)
                         {
                             device.DataEventEnabled = true;
