@@ -608,6 +608,11 @@ namespace TorteRo.ElectronicValueRW
 
                 // The parse happens outside Try, so its result depends on the delegate having
                 // assigned fields.
+                if (fields == null || fields.Length < 2)
+                {
+                    return default(VoucherID);
+                }
+
                 return new VoucherID
                     {
                         TicketID = fields[0],
