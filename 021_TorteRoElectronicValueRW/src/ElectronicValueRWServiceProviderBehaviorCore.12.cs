@@ -246,6 +246,7 @@ namespace TorteRo.ElectronicValueRW
                 {
                     try
                     {
+                        retry = false;
                         // When the consumer has asked for device properties with each data event,
                         // the extended DataContainedEvent is sent with their current values.
                         // Otherwise the plain DataEvent is used.
@@ -351,6 +352,7 @@ namespace TorteRo.ElectronicValueRW
                 {
                     try
                     {
+                        retry = false;
                         // The DirectIO Obj payload is expected to be a string, because it is cast
                         // directly.
                         string data = (string)(e.Object);
@@ -479,6 +481,7 @@ namespace TorteRo.ElectronicValueRW
                 {
                     try
                     {
+                        retry = false;
                         // All three error enums are converted to their WS-POS forms before
                         // sending. The consumer's chosen response is then converted back, so the
                         // device acts on the client's decision.
@@ -539,6 +542,7 @@ namespace TorteRo.ElectronicValueRW
                 {
                     try
                     {
+                        retry = false;
                         // Output complete carries only the output id, so nothing is written back
                         // to the device.
                         consumerEventPort.OutputCompleteEvent(sessionContext.ConsumerID,
@@ -586,6 +590,7 @@ namespace TorteRo.ElectronicValueRW
                 {
                     try
                     {
+                        retry = false;
                         // Status updates are notify-only. The consumer's reply is ignored.
                         consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID,
                                                         sessionContext.Device.ToString(),
@@ -632,6 +637,7 @@ namespace TorteRo.ElectronicValueRW
                 {
                     try
                     {
+                        retry = false;
                         // Transition events pass the event number, data and string through without
                         // any code-page conversion.
                         consumerEventPort.TransitionEvent(sessionContext.ConsumerID,
