@@ -253,7 +253,11 @@ namespace TorteRo.ElectronicValueRW
                 // runs here, after the worker thread call has returned. A FormatException from
                 // int.Parse is therefore not a PosControlException, so it goes to the general
                 // catch and is rethrown as it is, not turned into a UposException fault.
-                return (new VoucherID() { Count = int.Parse(fields[1]), TicketID = fields[0] });
+                if (fields == null)
+                {
+                    return new VoucherID();
+                }
+                return (new VoucherID() { Count = (fields.Length > 1 ? int.Parse(fields[1]) : 0), TicketID = fields[0] });
             }
             catch (PosControlException e)
             {
@@ -308,7 +312,7 @@ namespace TorteRo.ElectronicValueRW
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
 
-                    value.AddRange(Array.ConvertAll(ConcretizationDevice(sessionContext.Device).VoucherIDList, v => new VoucherID() { TicketID = v.Split(',')[0], Count = int.Parse(v.Split(',')[1]) }));
+                    value.AddRange(Array.ConvertAll(ConcretizationDevice(sessionContext.Device).VoucherIDList, v => new VoucherID() { TicketID = v.Split(',')[0], Count = (v.Split(',').Length > 1 ? int.Parse(v.Split(',')[1]) : 0) }));
                 }
                 );
 
