@@ -126,15 +126,15 @@ namespace TorteRo.ImageScanner
 			get
 			{
 				List<Byte> list = new List<Byte>();
-				// Each bitmap is encoded in its own RawFormat and appended to one flat byte list,
-				// with no length or separator between frames. With no frames the result is an
-				// empty list, not null.
+				// Each bitmap is encoded in its own RawFormat (an in-memory bitmap, which has none,
+				// as BMP) and appended to one flat byte list, with no length or separator between
+				// frames. With no frames the result is an empty list, not null.
 				this.lockCom(sessionContext => {var bitmaps = ConcretizationDevice(sessionContext.Device).FrameData;
 						foreach (var item in bitmaps) 
 						{
 							using (MemoryStream stream = new MemoryStream())
 							{
-								item.Save(stream, item.RawFormat);
+								item.Save(stream, item.RawFormat.Guid == System.Drawing.Imaging.ImageFormat.MemoryBmp.Guid ? System.Drawing.Imaging.ImageFormat.Bmp : item.RawFormat);
 								stream.Seek(0, SeekOrigin.Begin);
 								list.AddRange(stream.ToArray());
 							}
@@ -493,9 +493,15 @@ namespace TorteRo.ImageScanner
 				var freeze = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 				ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 				ClearEventHandler(sessionContext);
-				ConcretizationDevice(sessionContext.Device).Release();
-				AddSessionEventHandler(sessionContext);
-				ConcretizationDevice(sessionContext.Device).FreezeEvents = freeze;
+				try
+				{
+					ConcretizationDevice(sessionContext.Device).Release();
+				}
+				finally
+				{
+					AddSessionEventHandler(sessionContext);
+					ConcretizationDevice(sessionContext.Device).FreezeEvents = freeze;
+				}
 			
 			});
 		}
@@ -582,7 +588,39 @@ namespace TorteRo.ImageScanner
 			string rsStr = default(System.String);
 			this.lockCom(sessionContext => 
 			{
-				rsStr = ConcretizationDevice(sessionContext.Device).RetrieveStatistics();
+				var dev = ConcretizationDevice(sessionContext.Device);
+				List<string> sts = new List<string>();
+				foreach (var item in StatisticsBuffer) 
+				{
+					sts.Add(item.Name);
+				}
+				switch (sts.Count)
+				{
+					case 0:
+						rsStr = dev.RetrieveStatistics();
+						break;
+					case 1:
+						var st = sts[0];
+						switch (st)
+						{
+							case "":
+								rsStr = dev.RetrieveStatistics(StatisticCategories.All);
+								break;
+							case "M_":
+								rsStr = dev.RetrieveStatistics(StatisticCategories.Manufacturer);
+								break;
+							case "U_":
+								rsStr = dev.RetrieveStatistics(StatisticCategories.Upos);
+								break;
+							default:
+								rsStr = dev.RetrieveStatistic(st);
+								break;
+						}
+						break;
+					default:
+						rsStr = dev.RetrieveStatistics(sts.ToArray());
+						break;
+				}
 			});
 			return rsStr;
 		}
