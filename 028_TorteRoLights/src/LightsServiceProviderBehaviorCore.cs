@@ -1360,14 +1360,14 @@ namespace TorteRo.Lights
 							{
 								// Object crosses the wire as a converted string; the conversion
 								// depends on the legacy flag and the session's code page setting.
-								string targetData = this.ConvertARTSBinaryToString(
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								// The consumer's reply replaces the event's Data and Object, which
 								// is how the device receives the DirectIO answer in callback mode.
 								UnifiedPOS.LightsEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
