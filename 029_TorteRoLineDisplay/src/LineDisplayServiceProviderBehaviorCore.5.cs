@@ -107,17 +107,6 @@ namespace TorteRo.LineDisplay
                 };
                 UriToTempFileHelper.UriToTempFileExecuteTargetMethod(SetBitmapParameter.FileName, true, DeviceTargetMethod);
 
-                // This call passes the FileName string exactly as the client sent it and runs on
-                // the session's worker thread.
-                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
-                {
-                    device.SetBitmap(SetBitmapParameter.BitmapNumber,
-                                     SetBitmapParameter.FileName,
-                                     SetBitmapParameter.Width,
-                                     SetBitmapParameter.AlignmentX,
-                                     SetBitmapParameter.AlignmentY);
-                });
-
 			} catch (Microsoft.PointOfService.PosControlException PosControlException) {
 				LogWriteLineException(System.Reflection.MethodBase.GetCurrentMethod(), PosControlException);
 
