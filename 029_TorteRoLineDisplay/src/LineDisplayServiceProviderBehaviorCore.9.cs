@@ -480,9 +480,12 @@ namespace TorteRo.LineDisplay
                 bool freezeEvents = ((Microsoft.PointOfService.PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents;
                 ((Microsoft.PointOfService.PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents = true;
                 StopAllEventsFlow(sessionContext);   //Stage1:
-                ((Microsoft.PointOfService.PosCommon)ConcretizationDevice(sessionContext.Device)).Release(); //Stage2:
-                StartAllEventsFlow( sessionContext );     //Stage3:
-                ((Microsoft.PointOfService.PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents = freezeEvents;
+                try {
+                    ((Microsoft.PointOfService.PosCommon)ConcretizationDevice(sessionContext.Device)).Release(); //Stage2:
+                } finally {
+                    StartAllEventsFlow( sessionContext );     //Stage3:
+                    ((Microsoft.PointOfService.PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents = freezeEvents;
+                }
             });
 		}catch(Exception e){
 			base.ThrowStandardPosException(e);
