@@ -533,11 +533,12 @@ namespace TorteRo.MSR
             Microsoft.PointOfService.DirectIOData value = new Microsoft.PointOfService.DirectIOData(0, string.Empty);
             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
             {
-                // Obj must be a string or null. It is converted to the output form before the
-                // device sees it.
+                // Obj must be a string or null. It is converted back from the output form before
+                // the device sees it.
                 string inputString = (string)Obj;
-                string outputString = ConvertStringToOutputString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, inputString);
+                string outputString = ConvertOutputStringToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, inputString);
                 value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, outputString);
+                value = new Microsoft.PointOfService.DirectIOData(value.Data, ConvertStringToOutputString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object));
             });
             // The library's DirectIOData is copied field by field into the service contract type.
             return new UnifiedPOS.MSR.V1_3.DirectIOData { Data = value.Data, Obj = value.Object };
