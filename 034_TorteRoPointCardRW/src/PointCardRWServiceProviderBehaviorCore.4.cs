@@ -569,11 +569,12 @@ namespace TorteRo.PointCardRW
                     // whatever the last one stored.
                     _deviceControlDescription = ConcretizationDevice(sessionContext.Device).DeviceControlDescription;
                     string deviceControlVersion = ConcretizationDevice(sessionContext.Device).DeviceControlVersion.ToString();
-                    // Keeps only the leading three dot-separated numbers. For example, "1.14.1
-                    // extra" yields "1.14.1", which gives Major 1, Minor 14 and Build 1.
-                    Match match = Regex.Match(deviceControlVersion, @"([0-9]+\.[0-9]+\.[0-9]+)(.*)");
+                    // Keeps only the leading two or three dot-separated numbers. For example, "1.14.1
+                    // extra" yields "1.14.1", which gives Major 1, Minor 14 and Build 1; "1.14"
+                    // gives Build 0.
+                    Match match = Regex.Match(deviceControlVersion, @"([0-9]+\.[0-9]+(?:\.[0-9]+)?)(.*)");
                     Version version = new Version(match.Groups[1].Value);
-                    _deviceControlVersion = new UposVersion { Build = version.Build, Major = version.Major, Minor = version.Minor };
+                    _deviceControlVersion = new UposVersion { Build = Math.Max(version.Build, 0), Major = version.Major, Minor = version.Minor };
                 });
             }
             catch (PosControlException pce)
