@@ -1868,6 +1868,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 if (sessionContext.EventRequestProperties != null)
                                 {
                                     Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
@@ -1979,6 +1980,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 // The device's DirectIO object is expected to be a string. It is
                                 // converted to the wire form before sending, and the client's
                                 // reply is converted back and written into the event args so the
@@ -2070,6 +2072,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 UnifiedPOS.POSKeyboardEvents.V1_3.ErrorResponse response = consumerEventPort.ErrorEvent(
                                 sessionContext.ConsumerID
                                 , sessionContext.Device.ToString()
@@ -2239,6 +2242,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception ex)
