@@ -2415,9 +2415,9 @@ namespace TorteRo.POSPower
                                 // which is how a DirectIO callback returns data to the device.
                                 UnifiedPOS.POSPowerEvents.V1_3.DirectIOData receiver = DeviceEvent.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ObjConverted);
                                 e.Data = receiver.Data;
-                                // The reply object is passed through ConvertStringToARTSBinary,
-                                // the same direction used for the outgoing payload.
-                                e.Object = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)receiver.Obj);
+                                // The reply object is converted from wire form back to the
+                                // device's string form, as in the polling path.
+                                e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)receiver.Obj);
                             }
                             catch (Exception ex)
                             {
