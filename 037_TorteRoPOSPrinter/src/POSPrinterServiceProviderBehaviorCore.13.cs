@@ -505,13 +505,13 @@ namespace TorteRo.POSPrinter
                     string _object = (string)e.Object;
 
                     ///CodePage convert
-                    string objectString = ConvertRequestCodePage(sessionContext.IsLegacySO, sessionContext.CodePageConversion, _object);
+                    string objectString = ConvertResultCodePage(sessionContext.IsLegacySO, sessionContext.CodePageConversion, _object);
 
                     UnifiedPOS.POSPrinterEvents.V1_3.DirectIOData temp = eventClient.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, objectString);
                     // The consumer can change Data and Object in its reply. They are written back
                     // to the event args so the device sees the client's answer.
                     e.Data = temp.Data;
-                    e.Object = ConvertResultCodePage(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)temp.Obj);
+                    e.Object = ConvertRequestCodePage(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)temp.Obj);
 
                     retry = false;
                 }
