@@ -234,7 +234,18 @@ namespace TorteRo.POSPrinter
                 while (retry)
                 {
                     retry = false;
-                    foreach (string id in sessionIDs)
+                    List<string> ids;
+                    try
+                    {
+                        ids = new List<string>(sessionIDs);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The collection was modified while copying it; start a fresh pass.
+                        retry = true;
+                        continue;
+                    }
+                    foreach (string id in ids)
                     {
                         // Stops at the first session found claimed and enabled, so if several
                         // sessions qualify, the one returned depends on enumeration order.
@@ -262,10 +273,7 @@ namespace TorteRo.POSPrinter
                         }
                         catch (InvalidOperationException)
                         {
-                            // The collection was modified while iterating, so the enumerator is no
-                            // longer usable; leave the foreach and start a fresh pass.
-                            retry = true;
-                            break;
+                            // ignores to avoid lock
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {
