@@ -84,15 +84,25 @@ namespace TorteRo.Common
                 IntPtr[] handle = new IntPtr[1];
                 handle[0] = _waitHandle;
 
+                DateTime startTime = DateTime.Now;
+
                 while (true)
                 {
                     // Pending messages are pumped before each wait so the UI thread keeps
                     // responding while blocked.
                     System.Windows.Forms.Application.DoEvents();
 
-                    // The full timeout restarts on every wake-up from an input message, so the
-                    // total wait can exceed millisecondsTimeout.
-                    uint retVal = MsgWaitForMultipleObjects(1, handle, false, millisecondsTimeout, QS_ALLINPUT);
+                    // Only the time remaining from the caller's timeout is waited on each pass.
+                    int remaining = millisecondsTimeout;
+                    if (millisecondsTimeout != -1)
+                    {
+                        remaining = millisecondsTimeout - (int)(DateTime.Now - startTime).TotalMilliseconds;
+                        if (remaining < 0)
+                        {
+                            remaining = 0;
+                        }
+                    }
+                    uint retVal = MsgWaitForMultipleObjects(1, handle, false, remaining, QS_ALLINPUT);
 
                     switch (retVal)
                     {
@@ -208,9 +218,20 @@ namespace TorteRo.Common
             }
 
             uint waitCount = (uint)handleArray.Length;
+            DateTime startTime = DateTime.Now;
             while (true)
             {
-                uint waitResult = MsgWaitForMultipleObjects(waitCount, handleArray, false, millisecondsTimeout, QS_ALLINPUT);
+                // Only the time remaining from the caller's timeout is waited on each pass.
+                int remaining = millisecondsTimeout;
+                if (millisecondsTimeout != -1)
+                {
+                    remaining = millisecondsTimeout - (int)(DateTime.Now - startTime).TotalMilliseconds;
+                    if (remaining < 0)
+                    {
+                        remaining = 0;
+                    }
+                }
+                uint waitResult = MsgWaitForMultipleObjects(waitCount, handleArray, false, remaining, QS_ALLINPUT);
 
                 // An index in [0, count) is a signalled handle; the value count itself means a
                 // message arrived, which falls through to DoEvents.
