@@ -155,6 +155,7 @@ namespace TorteRo.Common
                 if (deviceInfo != null)
                 {
                     sessionContext.Device = posExplorer.CreateInstance(deviceInfo);
+                    sessionContext.IsLegacySO = sessionContext.Device is ILegacyControlObject;
                 }
                 else // 없을 경우 
                 {
@@ -177,8 +178,8 @@ namespace TorteRo.Common
                     }
 
                     sessionContext.Device = targetDevice;
-                    // Legacy status is worked out only on this fallback path; a device found by
-                    // the direct lookup keeps whatever IsLegacySO the context already had.
+                    // Legacy status is worked out here for the fallback path, as it is for a
+                    // device found by the direct lookup.
                     sessionContext.IsLegacySO = false;
                     try
                     {
