@@ -157,9 +157,11 @@ namespace TorteRo.Common
 
         public virtual ICollection<string> GetAllSessionIDs()
         {
-            // Returns the live key collection without taking the lock, so enumerating it while
-            // another thread adds or removes a session can throw.
-            return _sessions.Keys;
+            // Returns a snapshot of the keys taken under the lock.
+            lock (_sessions)
+            {
+                return new List<string>(_sessions.Keys);
+            }
         }
 
         private IDictionary<string, ISessionContext> _sessions = new Dictionary<string, ISessionContext>();
