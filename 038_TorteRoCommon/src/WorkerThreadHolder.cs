@@ -28,6 +28,8 @@ namespace TorteRo.Common
 
 		private volatile bool methodInProgress = false;
 
+		private readonly object executeLock = new object();
+
 		private volatile Queue<TargetMethod> targetMethodQueue = new Queue<TargetMethod>();
 
 		/// <summary>
@@ -145,28 +147,36 @@ namespace TorteRo.Common
 
 		public void ExecuteOnWorkerThread( TargetMethod targetMethod )
 		{
-			workerThreadException = null;
+			Exception thrownException;
 
-			lock ( targetMethodQueue )
+			lock ( executeLock )
 			{
-				Thread.SetData( Thread.GetNamedDataSlot( LoopCoreThreadSlotName ), new WorkerThreadCore( WorkerLoopCore ) ); 
-				targetMethodQueue.Enqueue( targetMethod );
+				workerThreadException = null;
+
+				lock ( targetMethodQueue )
+				{
+					Thread.SetData( Thread.GetNamedDataSlot( LoopCoreThreadSlotName ), new WorkerThreadCore( WorkerLoopCore ) ); 
+					targetMethodQueue.Enqueue( targetMethod );
+				}
+
+				// Wait for respond.
+				endExecWait.Wait( -1 );
+
+				thrownException = workerThreadException;
+				workerThreadException = null;
 			}
 
-			// Wait for respond.
-			endExecWait.Wait( -1 );
-
-			if ( workerThreadException != null )
+			if ( thrownException != null )
 			{
-				if ( workerThreadException is PosControlException )
+				if ( thrownException is PosControlException )
 				{
-					PosControlException ex = workerThreadException as PosControlException;
+					PosControlException ex = thrownException as PosControlException;
 					throw new PosControlException( ex.Message, ex.ErrorCode, ex.ErrorCodeExtended, ex );
 
 				}
 				else
 				{
-					throw new Exception( workerThreadException.Message, workerThreadException );
+					throw new Exception( thrownException.Message, thrownException );
 				}
 			}
 		}
