@@ -469,6 +469,7 @@ namespace TorteRo.RemoteOrderDisplay
                 // are not searched. Sessions removed during the scan fail the lookup with
                 // KeyNotFoundException and are skipped.
                 ICollection<String> ids = GetAllSessionIDs();
+                HashSet<String> failedIds = new HashSet<String>();
 
                 String claimedConsumerID = null;
 
@@ -509,10 +510,13 @@ namespace TorteRo.RemoteOrderDisplay
                         catch (InvalidOperationException)
                         {
                             // An InvalidOperationException ends this pass and starts the scan
-                            // again from the first ID of the same snapshot. If the exception keeps
-                            // coming back, the loop never ends.
-                            retry = true;
-                            break;
+                            // again from the first ID of the same snapshot. A session that fails
+                            // again on a later pass is skipped.
+                            if (failedIds.Add(id))
+                            {
+                                retry = true;
+                                break;
+                            }
                         }
                         catch (PosControlException)
                         {
