@@ -321,9 +321,9 @@ namespace TorteRo.RemoteOrderDisplay
                 }
                 catch
                 {
-                    // Unlike the other setters, a failure here is not rethrown. The caller gets no
-                    // error, and the device keeps its previous AsyncMode.
-                    return;
+                    // As with the other setters, a failure here is rethrown to the caller, and the
+                    // device keeps its previous AsyncMode.
+                    throw;
 
                 }
             }
