@@ -1721,13 +1721,13 @@ namespace TorteRo.Scanner
                             try
                             {
                                 String deviceArg = (string)e.Object;
-                                String deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceArg);
+                                String deviceString = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceArg);
                                 UnifiedPOS.ScannerEvents.V1_3.DirectIOData response = ep.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, deviceString);
                                 e.Data = response.Data;
                                 // The client's reply is written back into the event args, so the
                                 // device sees the changed Data and Object after the handler
                                 // returns.
-                                e.Object = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
+                                e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
                             }
                             catch (Exception ex)
                             {
