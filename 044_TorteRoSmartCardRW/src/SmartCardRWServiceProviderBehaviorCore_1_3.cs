@@ -704,14 +704,20 @@ namespace TorteRo.SmartCardRW
                         WaitingDataForExecute = true;
                         var code = new Action(delegate
                         {
-                            if (this.dataQueue.Count > 0)
+                            try
                             {
-                                DataEventArgs args = this.dataQueue.Dequeue();
-                                this.FireEvent(sessionContext, this.NewDataAnalysis(
-                                    sessionContext, 
-                                    args.ToString(), 
-                                    this.EventRequestProperties, 
-                                    args));
+                                while (this.dataQueue.Count > 0)
+                                {
+                                    DataEventArgs args = this.dataQueue.Dequeue();
+                                    this.FireEvent(sessionContext, this.NewDataAnalysis(
+                                        sessionContext, 
+                                        args.ToString(), 
+                                        this.EventRequestProperties, 
+                                        args));
+                                }
+                            }
+                            finally
+                            {
                                 WaitingDataForExecute = false;
                             }
                         });
