@@ -49,6 +49,7 @@ namespace WinRT_ConsumerLongPollingSample
 
         public async void Test()
         {
+            try {
             BasicHttpBinding binding = new BasicHttpBinding();
             EndpointAddress address = new EndpointAddress("http://localhost:8087/Scanner.svc/ScannerSimulator");
             ChannelFactory<Scanner> channelFactory = new ChannelFactory<Scanner>(binding, address);
@@ -75,10 +76,16 @@ namespace WinRT_ConsumerLongPollingSample
             this.scannerChannel.SetDataEventEnabled(this.consumerID, true);
 
             return;
+            }
+            catch (Exception ex) {
+                var message = new Windows.UI.Popups.MessageDialog(ex.ToString());
+                var task = message.ShowAsync();
+            }
         }
 
         public async void CloseDevice()
         {
+            try {
             var dialog1 = new Windows.UI.Popups.MessageDialog("Disable, Release, Close.");
             await dialog1.ShowAsync();
 
@@ -89,6 +96,11 @@ namespace WinRT_ConsumerLongPollingSample
             this.scannerChannel.CloseSession(this.consumerID);
 
             return;
+            }
+            catch (Exception ex) {
+                var message = new Windows.UI.Popups.MessageDialog(ex.ToString());
+                var task = message.ShowAsync();
+            }
         }
 
         private void KeepAliveTimer_TimerCallback(object s, Object o)
