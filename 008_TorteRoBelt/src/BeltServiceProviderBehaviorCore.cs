@@ -1484,6 +1484,7 @@ namespace TorteRo.Belt
             {
                 // Retreive SessionIDs that this host has.
                 var sessionIDs = GetAllSessionIDs();
+                var failedIDs = new HashSet<string>();
 
                 // Search Claimed Device
                 string claimedConsumerID = null;
@@ -1525,12 +1526,16 @@ namespace TorteRo.Belt
                         }
                         catch (InvalidOperationException)
                         {
-                            // Search again from the first session.
-                            retry = true;
-                            // Restarts the scan from the first ID, with the same ID list. A
-                            // claimed ID found earlier in a pass that is later restarted stays in
-                            // claimedConsumerID.
-                            break;
+                            // Search again from the first session, once per session: a session
+                            // that fails again on a later pass is skipped.
+                            if (failedIDs.Add(id))
+                            {
+                                retry = true;
+                                // Restarts the scan from the first ID, with the same ID list. A
+                                // claimed ID found earlier in a pass that is later restarted stays
+                                // in claimedConsumerID.
+                                break;
+                            }
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {
@@ -2001,14 +2006,19 @@ namespace TorteRo.Belt
                     // Without this wait, a handler still waiting on the client could outlive the
                     // claim.
                     WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
 
-                    // When Release called, delete asyncMode response file.
-                    DeleteAsyncTemporaryFiles(sessionContext);
-
-                    // Restores the value read at the start, not a fixed false. This step is
-                    // skipped if Release throws.
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEventsValue;
+                        // When Release called, delete asyncMode response file.
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        // Restores the value read at the start, not a fixed false, also when
+                        // Release throws.
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEventsValue;
+                    }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -2395,6 +2405,7 @@ namespace TorteRo.Belt
                             {
                                 try
                                 {
+                                    retry = false;
                                     // -----
                                     // Convert binary conversion here 
                                     // -----
@@ -2660,6 +2671,7 @@ namespace TorteRo.Belt
                             {
                                 try
                                 {
+                                    retry = false;
                                     eventSink.StatusUpdateEvent(sessionContext.ConsumerID, ((object)sessionContext.Device).ToString(), ((Microsoft.PointOfService.PosEventArgs)e).EventId, ((Microsoft.PointOfService.PosEventArgs)e).TimeStamp, e.Status);
                                 }
                                 catch (Exception exception)
