@@ -126,5 +126,24 @@ namespace Backend.Tests
                 belt.CloseSession(second);
             }
         }
+
+        [Fact]
+        public void AFailedReleaseLeavesFreezeEventsAsItWas()
+        {
+            Belt belt = Client();
+            string id = Guid.NewGuid().ToString();
+            belt.OpenSession(id, null);
+            try
+            {
+                belt.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => belt.Release(id)));
+                Assert.False(belt.GetFreezeEvents(id));
+                belt.CloseDevice(id);
+            }
+            finally
+            {
+                belt.CloseSession(id);
+            }
+        }
     }
 }
