@@ -93,6 +93,25 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void RefusedReleaseLeavesEventsUnfrozen()
+        {
+            BillDispenser client = HostFixture.Channel<BillDispenser>("BillDispenser");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+
+                Assert.Equal(ErrorCode.NotClaimed, Assert.Throws<FaultException<UposException>>(() => client.Release(id)).Detail.ErrorCode);
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void RefusesDispensesTheCashUnitsCannotServe()
         {
             BillDispenser client = HostFixture.Channel<BillDispenser>("BillDispenser");
