@@ -301,7 +301,7 @@ namespace TorteRo.Biometrics
                     string sObj = (string)Obj;
                     // How the string is converted depends on the session's IsLegacySO and
                     // CodePageConversion settings.
-                    string tempStr = ConvertAsciiToBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sObj);
+                    string tempStr = ConvertBinaryToAscii(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sObj);
                     value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, tempStr);
                 }) != WorkerThreadHolder.ExecuteResult.Processed)
             {
@@ -314,7 +314,7 @@ namespace TorteRo.Biometrics
                 {
                     Command = value.Command,
                     Data = value.Data,
-                    Obj = value.Object
+                    Obj = ConvertAsciiToBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object)
                 };
         }
 
@@ -331,13 +331,18 @@ namespace TorteRo.Biometrics
 
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 
-                    // If Release throws, Resume and the FreezeEvents restore are skipped, leaving
-                    // the thread stopped and events frozen.
+                    // If Release throws, the thread is still resumed and FreezeEvents restored.
                     sessionContext.DeviceThread.Stop();
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    sessionContext.DeviceThread.Resume();
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                    }
+                    finally
+                    {
+                        sessionContext.DeviceThread.Resume();
 
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = bInit;
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = bInit;
+                    }
                 });
         }
 
