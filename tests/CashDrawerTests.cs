@@ -136,5 +136,24 @@ namespace Backend.Tests
                 other.CloseSession(otherId);
             }
         }
+
+        [Fact]
+        public void AFailedReleaseLeavesEventsUnfrozen()
+        {
+            CashDrawer drawer = Client();
+            string id = Guid.NewGuid().ToString();
+            drawer.OpenSession(id, null);
+            try
+            {
+                drawer.OpenDevice(id);
+
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => drawer.Release(id)));
+                Assert.False(drawer.GetFreezeEvents(id));
+            }
+            finally
+            {
+                drawer.CloseSession(id);
+            }
+        }
     }
 }
