@@ -215,7 +215,7 @@ namespace TorteRo.CAT
                 Microsoft.PointOfService.DirectIOData value = default(Microsoft.PointOfService.DirectIOData);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
-                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
                 });
                 // The device returns the DirectIO object as a string. It is re-encoded for the
                 // wire using the session's legacy flag and code-page setting, the reverse of the
@@ -242,12 +242,18 @@ namespace TorteRo.CAT
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                 {
                     // The current FreezeEvents value is saved so that it can be restored
-                    // afterwards; the client's own setting survives the release. If Release
-                    // throws, the restore is skipped.
+                    // afterwards; the client's own setting survives the release, also when
+                    // Release throws.
                     bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                    }
+                    finally
+                    {
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    }
                 });
             }
             catch (PosControlException pce)
