@@ -375,9 +375,10 @@ namespace TorteRo.CAT
             {
                 string claimedConsumerID = null;
                 ICollection<string> sessionIDCollection = GetAllSessionIDs();
-                // The scan restarts from the beginning whenever an InvalidOperationException ends
+                HashSet<string> failedSessionIDs = new HashSet<string>();
+                // The scan restarts from the beginning when an InvalidOperationException ends
                 // a pass, so a pass that cannot finish is retried rather than ending the search
-                // with a partial answer.
+                // with a partial answer. A session that fails again on a later pass is skipped.
                 bool retry = true;
                 while (retry)
                 {
@@ -411,7 +412,10 @@ namespace TorteRo.CAT
                         catch (KeyNotFoundException)
                         { }
                         catch (InvalidOperationException)
-                        { retry = true; break; }
+                        {
+                            if (failedSessionIDs.Add(sessionID))
+                            { retry = true; break; }
+                        }
                         catch (PosControlException)
                         { }
                 }
