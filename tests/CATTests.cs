@@ -150,5 +150,24 @@ namespace Backend.Tests
                 other.CloseSession(otherId);
             }
         }
+
+        [Fact]
+        public void KeepsTheClientsFreezeEventsWhenReleaseFails()
+        {
+            CAT cat = Client();
+            string id = Guid.NewGuid().ToString();
+            cat.OpenSession(id, null);
+            try
+            {
+                cat.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => cat.Release(id)));
+                Assert.False(cat.GetFreezeEvents(id));
+                cat.CloseDevice(id);
+            }
+            finally
+            {
+                cat.CloseSession(id);
+            }
+        }
     }
 }
