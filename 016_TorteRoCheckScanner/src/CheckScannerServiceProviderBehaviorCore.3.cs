@@ -651,9 +651,10 @@ namespace TorteRo.CheckScanner
 		{
 			try
 			{
-				// The loop below restarts from the first session whenever enumeration throws
-				// InvalidOperationException.
+				// The loop below restarts from the first session when a session throws
+				// InvalidOperationException; a session that throws it again is skipped.
 				ICollection<string> sessions = base.GetAllSessionIDs();
+				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 				bool restart = true;
 				while (restart)
@@ -689,10 +690,13 @@ namespace TorteRo.CheckScanner
 						catch (InvalidOperationException)
 						{
 							// The session list changed, start over.
-							restart = true;
 							// This leaves the foreach, and restart makes the while loop enumerate
 							// again from the start, so earlier sessions are checked again.
-							break;
+							if (failedIds.Add(id))
+							{
+								restart = true;
+								break;
+							}
 						}
 						catch (PosControlException e)
 						{
