@@ -308,10 +308,12 @@ namespace TorteRo.CheckScanner
             // responsible for disposing it.
             MemoryStream res = new MemoryStream();
             // Encodes the image in the format recorded on the image itself, so the client receives
-            // the bytes in the device's own encoding. After Save the stream's position sits at its
+            // the bytes in the device's own encoding; an in-memory bitmap has no encoder of its own
+            // and is sent as BMP. After Save the stream's position sits at its
             // end, so a reader must seek to zero first. If the device holds no image, ImageData is
             // null and this line throws.
-            device.ImageData.Save(res, device.ImageData.RawFormat);
+            System.Drawing.Imaging.ImageFormat format = device.ImageData.RawFormat.Guid == System.Drawing.Imaging.ImageFormat.MemoryBmp.Guid ? System.Drawing.Imaging.ImageFormat.Bmp : device.ImageData.RawFormat;
+            device.ImageData.Save(res, format);
             return res;
         }
         /// <summary>
