@@ -683,11 +683,12 @@ namespace TorteRo.CoinDispenser
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
+				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
-			// An InvalidOperationException, which may come from the session collection changing
-			// during enumeration, restarts the scan from the top; sessions that vanished or whose
-			// device fails are skipped.
+			// An InvalidOperationException from a session restarts the scan from the top; a
+			// session that throws it again, sessions that vanished and sessions whose device fails
+			// are skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -710,7 +711,7 @@ namespace TorteRo.CoinDispenser
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { goto retry; }
+					catch (InvalidOperationException) { if (failedIds.Add(id)) goto retry; }
 					catch (PosControlException) { }
 				}
 
@@ -984,15 +985,21 @@ namespace TorteRo.CoinDispenser
 				{
 					// Events are frozen during Release so no handler is still running against the
 					// device while it is released; the earlier FreezeEvents value is restored
-					// afterwards.
+					// afterwards, also when the device refuses the Release.
 					bool prevConcreteFreezeEventsValue = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 					WaitForEventHandlerReturned(sessionContext);
-					ConcretizationDevice(sessionContext.Device).Release();
-					// Temporary firmware files stay on the session until release or close, because
-					// the device may still use them after the call that created them returns.
-					DeleteAsyncTemporaryFiles(sessionContext);
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					try
+					{
+						ConcretizationDevice(sessionContext.Device).Release();
+						// Temporary firmware files stay on the session until release or close, because
+						// the device may still use them after the call that created them returns.
+						DeleteAsyncTemporaryFiles(sessionContext);
+					}
+					finally
+					{
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -1353,16 +1360,17 @@ namespace TorteRo.CoinDispenser
 						{
 							try
 							{
+								isRetry = false;
 								// Object crosses the wire as a converted string; the conversion
 								// depends on the legacy flag and the session's code page setting.
-								string targetData = this.ConvertARTSBinaryToString(
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								// The consumer's reply replaces the event's Data and Object, which
 								// is how the device receives the DirectIO answer in callback mode.
 								UnifiedPOS.CoinDispenserEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
@@ -1589,6 +1597,7 @@ namespace TorteRo.CoinDispenser
 						{
 							try
 							{
+								isRetry = false;
 								// In callback mode only the status update is sent to the consumer;
 								// a reply, if any, is not applied to the event args.
 								channel.StatusUpdateEvent(
