@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.CoinDispenser.V1_3;
 using Xunit;
+using Events = UnifiedPOS.CoinDispenserEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -106,6 +109,67 @@ namespace Backend.Tests
                 client.CloseSession(other);
                 client.CloseSession(owner);
             }
+        }
+
+        [Fact]
+        public void AFailedReleaseLeavesFreezeEventsAsItWas()
+        {
+            CoinDispenser client = Client();
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.Release(id)));
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void AStatusUpdatePushedWhileTheConsumerIsDownArrivesOnceItIsUp()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8088/CoinDispenserEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.CoinDispenserEvent), new BasicHttpBinding(), "");
+            CoinDispenser client = Client();
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, address);
+            try
+            {
+                client.OpenDevice(id);
+                client.Claim(id, 1000);
+                client.SetDeviceEnabled(id, true);
+                // The consumer is not listening yet, so the push fails and is retried.
+                client.DispenseChange(id, 1688);
+                Thread.Sleep(2000);
+                events.Open();
+
+                int status;
+                Assert.True(consumer.Statuses.TryTake(out status, 15000), "no StatusUpdateEvent");
+                Assert.Equal(3, status);
+                Assert.False(consumer.Statuses.TryTake(out status, 3000), "the StatusUpdateEvent came again");
+            }
+            finally
+            {
+                client.CloseSession(id);
+                events.Close();
+            }
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.CoinDispenserEvent
+        {
+            public readonly BlockingCollection<int> Statuses = new BlockingCollection<int>();
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { Statuses.Add(Status); }
         }
     }
 }
