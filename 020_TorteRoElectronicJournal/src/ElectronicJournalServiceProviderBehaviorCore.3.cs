@@ -368,11 +368,13 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 ICollection<string> ids = base.GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool retry = true;
                 // The scan restarts from the beginning whenever enumerating the session collection
                 // throws InvalidOperationException, and it ends once a claimed consumer is found
-                // or a full pass completes without that exception.
+                // or a full pass completes without that exception. A session that fails again on a
+                // later pass is skipped.
                 while (retry)
                 {
                     retry = false;
@@ -392,7 +394,7 @@ namespace TorteRo.ElectronicJournal
                             ISessionContext sessionContext = base.GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                             {
-                                Microsoft.PointOfService.ElectronicJournal ec = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                                Microsoft.PointOfService.ElectronicJournal ec = this.ConcretizationDevice(sessionContext.Device);
                                 // The session's ID is taken only when the device reports Claimed,
                                 // so sessions whose device is not claimed leave the result null.
                                 if (ec.Claimed)
@@ -407,8 +409,11 @@ namespace TorteRo.ElectronicJournal
                         catch (InvalidOperationException)
                         {
                             // The session list changed; start over
-                            retry = true;
-                            break;
+                            if (failedIds.Add(id))
+                            {
+                                retry = true;
+                                break;
+                            }
                         }
                         catch (PosControlException)
                         {
