@@ -122,6 +122,51 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AsyncQueryReportsItsEventEvenWhenTheUploadFails()
+        {
+            ElectronicJournal journal = Client();
+            string id = OpenEnabled(journal), marker = "upload-" + id;
+            string missing = new Uri(Path.Combine(Path.GetTempPath(), "missing-" + id, "query.txt")).AbsoluteUri;
+            string query = Path.GetTempFileName();
+            File.Delete(query);
+            journal.AddMarker(id, marker);
+            journal.SetAsyncMode(id, true);
+
+            foreach (string target in new[] { missing, new Uri(query).AbsoluteUri })
+            {
+                journal.QueryContent(id, target, "", marker);
+                journal.SetDataEventEnabled(id, true);
+                ElectronicJournalEvent polled = HostFixture.Poll(() => journal.PollForUPOSEvent(id));
+                Assert.NotNull(polled.DataEvent);
+                journal.SetEventResponse(id, new ElectronicJournalEventResponse
+                {
+                    DataEventResponse = new DataEventResponse { EventID = polled.DataEvent.EventID },
+                });
+            }
+            Assert.True(File.Exists(query));
+
+            journal.CloseDevice(id);
+            journal.CloseSession(id);
+            File.Delete(query);
+        }
+
+        [Fact]
+        public void ClaimedOwnerQuerySkipsSessionsWithoutAnOpenDevice()
+        {
+            ElectronicJournal journal = Client();
+            string idle = Guid.NewGuid().ToString();
+            journal.OpenSession(idle, null);
+            try
+            {
+                Assert.Null(journal.GetEncryptedClaimedConsumerID());
+            }
+            finally
+            {
+                journal.CloseSession(idle);
+            }
+        }
+
+        [Fact]
         public void CallsNeedAnOpenClaimedEnabledDeviceAndKnownMarkers()
         {
             ElectronicJournal owner = Client(), other = Client();
