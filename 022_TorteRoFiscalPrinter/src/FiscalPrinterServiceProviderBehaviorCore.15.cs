@@ -219,9 +219,15 @@ namespace TorteRo.FiscalPrinter
                 // The before-release hook runs while the device is still claimed, and the
                 // after-release hook only runs after Release has succeeded.
                 BeforeReleaseDevice(sessionContext);
-                ((PosCommon)ConcretizationDevice(sessionContext.Device)).Release();
-                AfterReleaseDevice(sessionContext);
-                ((PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents = tmpFreezeEvents;
+                try
+                {
+                    ((PosCommon)ConcretizationDevice(sessionContext.Device)).Release();
+                    AfterReleaseDevice(sessionContext);
+                }
+                finally
+                {
+                    ((PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents = tmpFreezeEvents;
+                }
 
             });
             return;
@@ -581,10 +587,10 @@ namespace TorteRo.FiscalPrinter
                         // of this one event use the same code page.
                         TorteRo.CodePageMapping comp = sessionContext.CodePageConversion;
                         string @object = (string)e.Object;
-                        // The outgoing string is converted to the OEM code page only for legacy
-                        // service objects. Other devices get the Unicode text unchanged.
+                        // The device's OEM string is converted to Unicode for the client only for
+                        // legacy service objects. Other devices send their text unchanged.
                         string strObj = (sessionContext.IsLegacySO)
-                            ? TorteRo.CodePageMapping.UnicodeToOem(comp, @object)
+                            ? TorteRo.CodePageMapping.OemToUnicode(comp, @object)
                             : @object;
 
                         UnifiedPOS.FiscalPrinterEvents.V1_3.DirectIOData direct =
@@ -596,10 +602,10 @@ namespace TorteRo.FiscalPrinter
                         // changes back to the device through the event arguments.
                         e.Data = direct.Data;
                         // Legacy OPOS service objects use OEM code pages, so the reply is
-                        // converted back to Unicode with the same mapping that encoded the
-                        // outgoing string.
+                        // converted back to OEM with the same mapping that decoded the
+                        // outgoing string, as DirectIO converts the client's string.
                         e.Object = (sessionContext.IsLegacySO)
-                            ? TorteRo.CodePageMapping.OemToUnicode(comp, (string)direct.Obj)
+                            ? TorteRo.CodePageMapping.UnicodeToOem(comp, (string)direct.Obj)
                             : (string)direct.Obj;
                     }
                     catch (Exception ex)
