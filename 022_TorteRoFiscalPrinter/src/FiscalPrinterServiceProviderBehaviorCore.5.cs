@@ -804,6 +804,7 @@ namespace TorteRo.FiscalPrinter
                 // The id list is taken once, before the loop. Sessions may be closed while the
                 // loop below works through it.
                 ICollection<string> sessions = GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restart;
 
@@ -813,7 +814,8 @@ namespace TorteRo.FiscalPrinter
                 {
                     // restart is cleared at the start of each pass, and only an
                     // InvalidOperationException sets it. That abandons the current pass and walks
-                    // the list again from the first id. A PosControlException from one session's
+                    // the list again from the first id; a session that fails again on a later pass
+                    // is skipped. A PosControlException from one session's
                     // device is ignored, so one failing device does not stop the search for a
                     // claim held by another session.
                     restart = false;
@@ -845,7 +847,7 @@ namespace TorteRo.FiscalPrinter
                                 );
                         }
                         catch (KeyNotFoundException) { }
-                        catch (InvalidOperationException) { restart = true; break; }
+                        catch (InvalidOperationException) { if (failedIds.Add(id)) { restart = true; break; } }
                         catch (PosControlException) { }
                     }
                 } while (restart);
