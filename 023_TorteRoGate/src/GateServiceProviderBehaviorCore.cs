@@ -918,9 +918,15 @@ namespace TorteRo.Gate
 					bool prevConcreteFreezeEventsValue = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 					WaitForEventHandlerReturned(sessionContext);
-					ConcretizationDevice(sessionContext.Device).Release();
-					DeleteAsyncTemporaryFiles(sessionContext);
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					try
+					{
+						ConcretizationDevice(sessionContext.Device).Release();
+						DeleteAsyncTemporaryFiles(sessionContext);
+					}
+					finally
+					{
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -1189,12 +1195,13 @@ namespace TorteRo.Gate
 						{
 							try
 							{
-								string targetData = this.ConvertARTSBinaryToString(
+								isRetry = false;
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								UnifiedPOS.GateEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
@@ -1279,6 +1286,7 @@ namespace TorteRo.Gate
 						{
 							try
 							{
+								isRetry = false;
 								channel.StatusUpdateEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
 							}
