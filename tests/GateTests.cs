@@ -116,6 +116,25 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AFailedReleaseLeavesEventsUnfrozen()
+        {
+            Gate gate = Client();
+            string id = Guid.NewGuid().ToString();
+            gate.OpenSession(id, null);
+            try
+            {
+                gate.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => gate.Release(id)));
+                Assert.False(gate.GetFreezeEvents(id));
+                gate.CloseDevice(id);
+            }
+            finally
+            {
+                gate.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void RefusesCallsOutOfOrderAndAClaimHeldByAnotherConsumer()
         {
             Gate owner = Client(), other = Client();
