@@ -1821,9 +1821,15 @@ namespace TorteRo.HardTotals
                     bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    DeleteAsyncTemporaryFiles(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    }
                 }); 
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -2204,7 +2210,7 @@ namespace TorteRo.HardTotals
                             try
                             {
                                 string dataObj = (string)e.Object;
-                                string dataObject = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, dataObj);
+                                string dataObject = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, dataObj);
                                 UnifiedPOS.HardTotalsEvents.V1_3.DirectIOData res = cep.DirectIOEvent(
                                     sessionContext.ConsumerID,
                                     sessionContext.Device.ToString(),
@@ -2215,7 +2221,7 @@ namespace TorteRo.HardTotals
                                     dataObject
                                 );
                                 e.Data = res.Data;
-                                e.Object = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)res.Obj);
+                                e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)res.Obj);
                                 return;
                             }
                             catch (Exception eNw)
