@@ -109,6 +109,22 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AFailedReleaseKeepsFreezeEvents()
+        {
+            string id = Guid.NewGuid().ToString();
+            HardTotals client = Open(id, false);
+            try
+            {
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.Release(id)));
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                Close(client, id);
+            }
+        }
+
+        [Fact]
         public void AClaimOfAnotherConsumerLocksTheTotals()
         {
             string owner = Guid.NewGuid().ToString(), other = Guid.NewGuid().ToString();
