@@ -591,9 +591,15 @@ namespace TorteRo.ImageScanner
                     // setting rather than always leaving events frozen.
                     var freeze = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-                    WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freeze;
+                    try
+                    {
+                        WaitForEventHandlerReturned(sessionContext);
+                        ConcretizationDevice(sessionContext.Device).Release();
+                    }
+                    finally
+                    {
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = freeze;
+                    }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException ex)
@@ -1006,13 +1012,13 @@ namespace TorteRo.ImageScanner
                             try
                             {
                                 String deviceArg = (string)e.Object;
-                                String deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceArg);
+                                String deviceString = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceArg);
                                 UnifiedPOS.ImageScannerEvents.V1_3.DirectIOData response = ep.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, deviceString);
                                 e.Data = response.Data;
                                 // The client's reply is written back into the event args, so the
                                 // device sees the changed Data and Object after the handler
                                 // returns.
-                                e.Object = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
+                                e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
                             }
                             catch (Exception ex)
                             {
