@@ -158,5 +158,20 @@ namespace Backend.Tests
             Close(scanner, holder);
             Close(scanner, other);
         }
+
+        [Fact]
+        public void FailedReleaseKeepsFreezeEvents()
+        {
+            ImageScanner scanner = Client();
+            string id = Guid.NewGuid().ToString();
+            scanner.OpenSession(id, null);
+            scanner.OpenDevice(id);
+
+            Assert.Equal(ErrorCode.NotClaimed, Fault(() => scanner.Release(id)));
+            bool frozen = scanner.GetFreezeEvents(id);
+            Close(scanner, id);
+
+            Assert.False(frozen);
+        }
     }
 }
