@@ -729,11 +729,11 @@ namespace TorteRo.ItemDispenser
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
+				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
-			// An InvalidOperationException, which may come from the session collection changing
-			// during enumeration, restarts the scan from the top; sessions that vanished or whose
-			// device fails are skipped.
+			// An InvalidOperationException restarts the scan from the top, once per session; a
+			// session that throws it again, has vanished or whose device fails is skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -756,7 +756,7 @@ namespace TorteRo.ItemDispenser
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { goto retry; }
+					catch (InvalidOperationException) { if (failedIds.Add(id)) goto retry; }
 					catch (PosControlException) { }
 				}
 
@@ -1081,12 +1081,18 @@ namespace TorteRo.ItemDispenser
 					// afterwards.
 					bool prevConcreteFreezeEventsValue = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
-					WaitForEventHandlerReturned(sessionContext);
-					ConcretizationDevice(sessionContext.Device).Release();
-					// Temporary firmware files stay on the session until release or close, because
-					// the device may still use them after the call that created them returns.
-					DeleteAsyncTemporaryFiles(sessionContext);
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					try
+					{
+						WaitForEventHandlerReturned(sessionContext);
+						ConcretizationDevice(sessionContext.Device).Release();
+						// Temporary firmware files stay on the session until release or close, because
+						// the device may still use them after the call that created them returns.
+						DeleteAsyncTemporaryFiles(sessionContext);
+					}
+					finally
+					{
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -1447,16 +1453,17 @@ namespace TorteRo.ItemDispenser
 						{
 							try
 							{
+								isRetry = false;
 								// Object crosses the wire as a converted string; the conversion
 								// depends on the legacy flag and the session's code page setting.
-								string targetData = this.ConvertARTSBinaryToString(
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								// The consumer's reply replaces the event's Data and Object, which
 								// is how the device receives the DirectIO answer in callback mode.
 								UnifiedPOS.ItemDispenserEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
@@ -1683,6 +1690,7 @@ namespace TorteRo.ItemDispenser
 						{
 							try
 							{
+								isRetry = false;
 								// In callback mode only the status update is sent to the consumer;
 								// a reply, if any, is not applied to the event args.
 								channel.StatusUpdateEvent(
