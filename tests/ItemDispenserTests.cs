@@ -83,6 +83,24 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AFailedReleaseLeavesEventsUnfrozen()
+        {
+            ItemDispenser client = Client();
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.Release(id)));
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void DispensingNeedsTheClaimAnEnabledDeviceAndAnExistingSlot()
         {
             ItemDispenser client = Client();
