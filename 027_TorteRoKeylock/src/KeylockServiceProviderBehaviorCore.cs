@@ -665,7 +665,6 @@ namespace TorteRo.Keylock
 				ICollection<string> ids = GetAllSessionIDs();
 				string claimedConsumerID = null;
 
-			retry:
 				foreach (string id in ids)
 				{
 					try
@@ -685,7 +684,7 @@ namespace TorteRo.Keylock
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { goto retry; }
+					catch (InvalidOperationException) { }
 					catch (PosControlException) { }
 				}
 
@@ -1216,12 +1215,13 @@ namespace TorteRo.Keylock
 						{
 							try
 							{
-								string targetData = this.ConvertARTSBinaryToString(
+								isRetry = false;
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								UnifiedPOS.KeylockEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
@@ -1306,6 +1306,7 @@ namespace TorteRo.Keylock
 						{
 							try
 							{
+								isRetry = false;
 								channel.StatusUpdateEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
 							}
