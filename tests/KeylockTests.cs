@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.ServiceModel;
+using System.Threading;
 using System.Threading.Tasks;
 using UnifiedPOS.Keylock.V1_3;
 using Xunit;
+using Events = UnifiedPOS.KeylockEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -165,6 +168,50 @@ namespace Backend.Tests
                 owner.CloseSession(ownerId);
                 other.CloseSession(otherId);
             }
+        }
+
+        [Fact]
+        public void PushesEachTurnOnceToAConsumerEndpointThatListensLate()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8088/KeylockEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.KeylockEvent), new BasicHttpBinding(), "");
+            Keylock keylock = Client();
+            string id = Guid.NewGuid().ToString();
+            keylock.OpenSession(id, address);
+            try
+            {
+                keylock.OpenDevice(id);
+                keylock.SetDeviceEnabled(id, true);
+                int position = keylock.GetKeyPosition(id);
+                // The first push finds no endpoint and is retried until the consumer listens.
+                TurnTo(Other(position));
+                Thread.Sleep(1000);
+                events.Open();
+                TurnTo(position);
+                int status;
+                Assert.True(consumer.Turns.TryTake(out status, 15000), "no StatusUpdateEvent");
+                Assert.Equal(Other(position), status);
+                Assert.True(consumer.Turns.TryTake(out status, 15000), "no StatusUpdateEvent for the second turn");
+                Assert.Equal(position, status);
+            }
+            finally
+            {
+                keylock.CloseSession(id);
+                events.Close();
+            }
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.KeylockEvent
+        {
+            public readonly BlockingCollection<int> Turns = new BlockingCollection<int>();
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { Turns.Add(Status); }
         }
     }
 }
