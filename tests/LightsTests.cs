@@ -106,5 +106,23 @@ namespace Backend.Tests
                 other.CloseSession(otherId);
             }
         }
+
+        [Fact]
+        public void FailedReleaseLeavesFreezeEventsAsItWas()
+        {
+            Lights lights = Client();
+            string id = Guid.NewGuid().ToString();
+            lights.OpenSession(id, null);
+            try
+            {
+                lights.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => lights.Release(id)));
+                Assert.False(lights.GetFreezeEvents(id));
+            }
+            finally
+            {
+                lights.CloseSession(id);
+            }
+        }
     }
 }
