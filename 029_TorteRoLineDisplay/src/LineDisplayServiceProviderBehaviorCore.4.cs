@@ -190,9 +190,11 @@ namespace TorteRo.LineDisplay
             try
             {
                 ICollection<string> ids = GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
             // An InvalidOperationException jumps back here and restarts the foreach over the same
-            // ids collection from its first entry. Ids already checked are queried again.
+            // ids collection from its first entry. Ids already checked are queried again; a
+            // session that fails again on a later pass is skipped.
             retry:
                 foreach (string id in ids)
                 {
@@ -215,7 +217,8 @@ namespace TorteRo.LineDisplay
                     }
                     catch (InvalidOperationException)
                     {
-                        goto retry;
+                        if (failedIds.Add(id))
+                            goto retry;
                     }
                     catch (PosControlException)
                     {
