@@ -70,6 +70,37 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void SetBitmapFromAnAddressHandsTheDeviceOneLocalCopy()
+        {
+            LineDisplay display = Client();
+            string id = Guid.NewGuid().ToString();
+            string output = HostFixture.SimulatorFile("LineDisplay.out");
+            display.OpenSession(id, null);
+            try
+            {
+                display.OpenDevice(id);
+                display.Claim(id, 1000);
+                display.SetDeviceEnabled(id, true);
+                long start = File.Exists(output) ? new FileInfo(output).Length : 0;
+                display.SetBitmap(id, 1, "http://localhost:8087/clientaccesspolicy.xml", 0, 0, 0);
+
+                string written;
+                using (FileStream stream = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    stream.Seek(start, SeekOrigin.Begin);
+                    written = new StreamReader(stream).ReadToEnd();
+                }
+                Assert.StartsWith("SetBitmap 1 File=", written);
+                Assert.DoesNotContain("http:", written);
+                Assert.Single(written.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+            finally
+            {
+                display.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void EmptyNameAndUPrefixRetrieveTheUposStatistics()
         {
             LineDisplay display = Client();
