@@ -1069,10 +1069,11 @@ namespace TorteRo.MICR
             try
             {
                 ICollection<string> ids = GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
-                // The session collection can change while it is being enumerated. An
-                // InvalidOperationException from the enumerator restarts the whole scan, and
-                // sessions removed between listing and lookup (KeyNotFoundException) are skipped.
+                // An InvalidOperationException restarts the whole scan once per session; a session
+                // that fails again is skipped, as are sessions removed between listing and lookup
+                // (KeyNotFoundException).
                 while (true)
                 {
                     bool recalculate = false;
@@ -1104,8 +1105,11 @@ namespace TorteRo.MICR
                         catch (InvalidOperationException)
                         {
                             //this exception is not a problem because it is re-calculated
-                            recalculate = true;
-                            break;
+                            if (failedIds.Add(id))
+                            {
+                                recalculate = true;
+                                break;
+                            }
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {
@@ -1932,13 +1936,13 @@ namespace TorteRo.MICR
                             try
                             {
                                 String deviceArg = (string)e.Object;
-                                String deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceArg);
+                                String deviceString = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceArg);
                                 UnifiedPOS.MICREvents.V1_3.DirectIOData response = ep.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, deviceString);
                                 e.Data = response.Data;
                                 // The client's reply is written back into the event args, so the
                                 // device sees the changed Data and Object after the handler
                                 // returns.
-                                e.Object = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
+                                e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)response.Obj);
                             }
                             catch (Exception ex)
                             {
