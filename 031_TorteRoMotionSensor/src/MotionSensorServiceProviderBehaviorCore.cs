@@ -636,11 +636,12 @@ namespace TorteRo.MotionSensor
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
+				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
 			// An InvalidOperationException, which may come from the session collection changing
-			// during enumeration, restarts the scan from the top; sessions that vanished or whose
-			// device fails are skipped.
+			// during enumeration, restarts the scan from the top; sessions that vanished, whose
+			// device fails or that fail again on a later pass are skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -663,7 +664,7 @@ namespace TorteRo.MotionSensor
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { goto retry; }
+					catch (InvalidOperationException) { if (failedIds.Add(id)) { goto retry; } }
 					catch (PosControlException) { }
 				}
 
@@ -945,11 +946,17 @@ namespace TorteRo.MotionSensor
 					bool prevConcreteFreezeEventsValue = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 					WaitForEventHandlerReturned(sessionContext);
-					ConcretizationDevice(sessionContext.Device).Release();
-					// Temporary firmware files stay on the session until release or close, because
-					// the device may still use them after the call that created them returns.
-					DeleteAsyncTemporaryFiles(sessionContext);
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					try
+					{
+						ConcretizationDevice(sessionContext.Device).Release();
+						// Temporary firmware files stay on the session until release or close, because
+						// the device may still use them after the call that created them returns.
+						DeleteAsyncTemporaryFiles(sessionContext);
+					}
+					finally
+					{
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -1238,9 +1245,6 @@ namespace TorteRo.MotionSensor
 							}
 							catch (Exception ex)
 							{
-								// isRetry is never reset to false, so after the first network
-								// failure a later non-network exception still leaves through the
-								// break, not through the loop condition.
 								if (ex is TimeoutException || ex is EndpointNotFoundException)
 								{
 									isRetry = true;
@@ -1310,16 +1314,17 @@ namespace TorteRo.MotionSensor
 						{
 							try
 							{
+								isRetry = false;
 								// Object crosses the wire as a converted string; the conversion
 								// depends on the legacy flag and the session's code page setting.
-								string targetData = this.ConvertARTSBinaryToString(
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								// The consumer's reply replaces the event's Data and Object, which
 								// is how the device receives the DirectIO answer in callback mode.
 								UnifiedPOS.MotionSensorEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
@@ -1546,6 +1551,7 @@ namespace TorteRo.MotionSensor
 						{
 							try
 							{
+								isRetry = false;
 								// In callback mode only the status update is sent to the consumer;
 								// a reply, if any, is not applied to the event args.
 								channel.StatusUpdateEvent(
