@@ -107,6 +107,24 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void ARefusedReleaseLeavesEventsUnfrozen()
+        {
+            MotionSensor sensor = Client();
+            string id = Guid.NewGuid().ToString();
+            sensor.OpenSession(id, null);
+            try
+            {
+                sensor.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => sensor.Release(id)));
+                Assert.False(sensor.GetFreezeEvents(id));
+            }
+            finally
+            {
+                sensor.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void AClaimHeldByAnotherConsumerTimesOut()
         {
             MotionSensor sensor = Client();
