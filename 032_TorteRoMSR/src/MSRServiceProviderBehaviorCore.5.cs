@@ -33,7 +33,7 @@ namespace TorteRo.MSR
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, Obj);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, base.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
                 });
 
                 result = new UnifiedPOS.MSR.V1_3.DirectIOData();
