@@ -429,6 +429,7 @@ namespace TorteRo.PointCardRW
             try
             {
                 ICollection<string> sessionIDs = GetAllSessionIDs();
+                HashSet<string> failedIDs = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restart;
                 do
@@ -436,7 +437,8 @@ namespace TorteRo.PointCardRW
                     restart = false;
                     // A session can be removed by another call while this scan runs. A missing ID
                     // is skipped, and a collection changed mid-enumeration
-                    // (InvalidOperationException) restarts the scan from the first ID.
+                    // (InvalidOperationException) restarts the scan from the first ID. A session
+                    // that fails so again is skipped.
                     foreach (string id in sessionIDs)
                     {
                         try
@@ -461,8 +463,11 @@ namespace TorteRo.PointCardRW
                         {
                             // A restart keeps any ID already found, so the check at the top of the
                             // loop ends the rescan at once.
-                            restart = true;
-                            break;
+                            if (failedIDs.Add(id))
+                            {
+                                restart = true;
+                                break;
+                            }
                         }
                         catch (PosControlException)
                         {
