@@ -418,17 +418,23 @@ namespace TorteRo.PointCardRW
 			ExecuteOnDeviceThread(sessionContext, delegate() {
 				// FreezeEvents is forced on while the session's event handling is turned off, the
 				// device released and cached values copied to consumers, so no event is delivered
-				// in between. The value the session had before is put back afterwards.
+				// in between. The value the session had before is put back afterwards, also when
+				// Release fails.
 				bool tmpFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 				ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 
 				DisableEvents(sessionContext);
 
-				ConcretizationDevice(sessionContext.Device).Release();
+				try
+				{
+					ConcretizationDevice(sessionContext.Device).Release();
 
-				CopyCachedValuesToConsumers(sessionContext);
-
-				ConcretizationDevice(sessionContext.Device).FreezeEvents = tmpFreezeEvents;
+					CopyCachedValuesToConsumers(sessionContext);
+				}
+				finally
+				{
+					ConcretizationDevice(sessionContext.Device).FreezeEvents = tmpFreezeEvents;
+				}
 			});
 		}
 		public void ResetStatistics(StatisticList StatisticsBuffer)
