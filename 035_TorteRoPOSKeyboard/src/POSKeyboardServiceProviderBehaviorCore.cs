@@ -1553,11 +1553,15 @@ namespace TorteRo.POSKeyboard
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     
                     WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    DeleteAsyncTemporaryFiles(sessionContext);
-
-                    // If Release throws, this line is skipped and FreezeEvents stays true.
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                    }
                 });
             }
             catch (PosControlException ex)
