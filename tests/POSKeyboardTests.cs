@@ -117,5 +117,24 @@ namespace Backend.Tests
             Close(keyboard, holder);
             Close(keyboard, other);
         }
+
+        [Fact]
+        public void ARefusedReleaseLeavesEventsUnfrozen()
+        {
+            POSKeyboard keyboard = Client();
+            string id = Guid.NewGuid().ToString();
+            keyboard.OpenSession(id, null);
+            try
+            {
+                keyboard.OpenDevice(id);
+                FaultException<UposException> notClaimed = Assert.Throws<FaultException<UposException>>(() => keyboard.Release(id));
+                Assert.Equal(ErrorCode.NotClaimed, notClaimed.Detail.ErrorCode);
+                Assert.False(keyboard.GetFreezeEvents(id));
+            }
+            finally
+            {
+                Close(keyboard, id);
+            }
+        }
     }
 }
