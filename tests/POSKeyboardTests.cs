@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.POSKeyboard.V1_3;
 using Xunit;
+using Events = UnifiedPOS.POSKeyboardEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -135,6 +138,52 @@ namespace Backend.Tests
             {
                 Close(keyboard, id);
             }
+        }
+
+        [Fact]
+        public void AKeyPushedWhileThePushConsumerIsDownArrivesOnceItIsUp()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8088/POSKeyboardEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.POSKeyboardEvent), new BasicHttpBinding(), "");
+            POSKeyboard keyboard = Client();
+            string id = Guid.NewGuid().ToString();
+            keyboard.OpenSession(id, address);
+            try
+            {
+                keyboard.OpenDevice(id);
+                keyboard.Claim(id, 1000);
+                keyboard.SetDeviceEnabled(id, true);
+                keyboard.SetDataEventEnabled(id, true);
+                PressKey("66");
+                Thread.Sleep(2000);
+                events.Open();
+                Assert.True(consumer.DataEvents.TryTake(out _, 15000), "no DataEvent");
+                Assert.False(consumer.DataEvents.TryTake(out _, 3000), "the DataEvent came again");
+            }
+            finally
+            {
+                keyboard.CloseSession(id);
+                events.Close();
+            }
+        }
+
+        /// <summary>A consumer's own events endpoint: counts the DataEvents it is sent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.POSKeyboardEvent
+        {
+            public readonly BlockingCollection<int> DataEvents = new BlockingCollection<int>();
+
+            public Events.DataContainedEventData DataContainedEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status, Events.ParameterList Parameters) { return new Events.DataContainedEventData(); }
+
+            public void DataEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { DataEvents.Add(EventID); }
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public Events.ErrorResponse ErrorEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, Events.ErrorCode ErrorCode, int ErrorCodeExtended, Events.ErrorLocus ErrorLocus, Events.ErrorResponse ErrorResponse) { return ErrorResponse; }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { }
         }
     }
 }
