@@ -1479,6 +1479,7 @@ namespace TorteRo.POSPower
             try
             {
                 ICollection<string> ids = this.GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restartEnumeration;
 
@@ -1513,11 +1514,13 @@ namespace TorteRo.POSPower
                         }
                         catch (InvalidOperationException)
                         {
-                            // Leave the foreach, because its enumerator is no longer valid after
-                            // the collection changed; the do/while then starts a fresh
-                            // enumeration.
-                            restartEnumeration = true;
-                            break;
+                            // Leave the foreach and start a fresh enumeration; a session that
+                            // fails again on a later pass is skipped.
+                            if (failedIds.Add(id))
+                            {
+                                restartEnumeration = true;
+                                break;
+                            }
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {
@@ -1980,9 +1983,15 @@ namespace TorteRo.POSPower
                     // Any event handler already running must return before Release, or it could
                     // reach the device after the claim is gone.
                     base.WaitForEventHandlerReturned(sessionContext);
-                    this.ConcretizationDevice(sessionContext.Device).Release();
-                    base.DeleteAsyncTemporaryFiles(sessionContext);
-                    this.ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEventsSaved;
+                    try
+                    {
+                        this.ConcretizationDevice(sessionContext.Device).Release();
+                        base.DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        this.ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEventsSaved;
+                    }
                 });
             }
             catch (Microsoft.PointOfService.PosControlException e)
@@ -2409,6 +2418,7 @@ namespace TorteRo.POSPower
                         {
                             try
                             {
+                                keepRetryingEvent = false;
                                 string ObjDevice = (string)e.Object;
                                 string ObjConverted= this.ConvertStringToARTSBinary(sessionContext.IsLegacySO,sessionContext.CodePageConversion,ObjDevice);
                                 // The client's reply replaces Data and Object in the event args,
@@ -2649,6 +2659,7 @@ namespace TorteRo.POSPower
                         {
                             try
                             {
+                                keepRetryingEvent = false;
                                 // Device.ToString() is sent as the event source, the same value
                                 // PollForUPOSEvent uses.
                                 DeviceEvent.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
