@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.POSPower.V1_3;
 using Xunit;
+using Events = UnifiedPOS.POSPowerEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -111,6 +114,67 @@ namespace Backend.Tests
                 power.CloseSession(first);
                 power.CloseSession(second);
             }
+        }
+
+        [Fact]
+        public void AFailedReleaseLeavesFreezeEventsAsItWas()
+        {
+            POSPower power = Client();
+            string id = Guid.NewGuid().ToString();
+            power.OpenSession(id, null);
+            try
+            {
+                power.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => power.Release(id)));
+                Assert.False(power.GetFreezeEvents(id));
+            }
+            finally
+            {
+                power.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void AStatusUpdateRetriedUntilTheConsumerListensIsDeliveredOnce()
+        {
+            string address = "http://localhost:8089/POSPowerEvents";
+            POSPower power = Client();
+            string id = Guid.NewGuid().ToString();
+            power.OpenSession(id, address);
+            Consumer consumer = new Consumer();
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.POSPowerEvent), new BasicHttpBinding(), "");
+            try
+            {
+                power.OpenDevice(id);
+                power.Claim(id, 1000);
+                power.SetDeviceEnabled(id, true);
+                // The consumer is not listening yet, so the push fails and is retried.
+                File.AppendAllText(HostFixture.SimulatorFile("POSPower.in"), "fan stopped\n");
+                Thread.Sleep(1000);
+                events.Open();
+
+                int status;
+                Assert.True(consumer.Statuses.TryTake(out status, 15000), "no StatusUpdateEvent");
+                Assert.Equal(15, status); // PWR_SUE_FAN_STOPPED
+                Assert.False(consumer.Statuses.TryTake(out status, 2000), "the StatusUpdateEvent came again");
+            }
+            finally
+            {
+                power.CloseSession(id);
+                events.Close();
+            }
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.POSPowerEvent
+        {
+            public readonly BlockingCollection<int> Statuses = new BlockingCollection<int>();
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { Statuses.Add(Status); }
         }
     }
 }
