@@ -104,7 +104,15 @@ namespace TorteRo.POSPrinter
                 // they could no longer be delivered.
                 ProcessQueuedEvents(sessionContext);
 
-                ((PosCommon)ConcretizationDevice(sessionContext.Device)).Release();
+                try
+                {
+                    ((PosCommon)ConcretizationDevice(sessionContext.Device)).Release();
+                }
+                catch
+                {
+                    ((PosCommon)ConcretizationDevice(sessionContext.Device)).FreezeEvents = oldFreezeEvents;
+                    throw;
+                }
 
                 // The device is detached only after Release, so the release runs against a device
                 // that is still attached to this session.
