@@ -93,6 +93,24 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AFailedReleaseLeavesFreezeEventsAsItWas()
+        {
+            ToneIndicator tone = Client();
+            string id = Guid.NewGuid().ToString();
+            tone.OpenSession(id, null);
+            try
+            {
+                tone.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => tone.Release(id)));
+                Assert.False(tone.GetFreezeEvents(id));
+            }
+            finally
+            {
+                tone.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void SoundingNeedsTheClaimAnEnabledDeviceAndValidCycles()
         {
             ToneIndicator owner = Client(), other = Client();
