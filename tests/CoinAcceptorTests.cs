@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.CoinAcceptor.V1_3;
 using Xunit;
+using Events = UnifiedPOS.CoinAcceptorEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -104,6 +107,82 @@ namespace Backend.Tests
                 client.CloseSession(other);
                 client.CloseSession(owner);
             }
+        }
+
+        [Fact]
+        public void AReleaseThatFailsLeavesFreezeEventsAsItWas()
+        {
+            CoinAcceptor client = HostFixture.Channel<CoinAcceptor>("CoinAcceptor");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.Release(id)));
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void APushConsumerWhoseEndpointComesUpLateGetsTheDataEventOnce()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8089/CoinAcceptorEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.CoinAcceptorEvent), new BasicHttpBinding(), "");
+            CoinAcceptor client = HostFixture.Channel<CoinAcceptor>("CoinAcceptor");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, address);
+            try
+            {
+                client.OpenDevice(id);
+                client.Claim(id, 1000);
+                client.SetDeviceEnabled(id, true);
+                client.SetDataEventEnabled(id, true);
+                client.SetRealTimeDataEnabled(id, true);
+                client.BeginDeposit(id);
+                int retries = Retries();
+                File.AppendAllText(HostFixture.SimulatorFile("CoinAcceptor.in"), "20\n");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the push found the endpoint before it was up");
+                events.Open();
+
+                int eventID;
+                Assert.True(consumer.EventIDs.TryTake(out eventID, 15000), "no DataContainedEvent");
+                Assert.False(consumer.EventIDs.TryTake(out eventID, 3000), "the DataContainedEvent came again");
+                client.FixDeposit(id);
+                client.EndDeposit(id, CashDepositAction.Repay);
+            }
+            finally
+            {
+                client.CloseSession(id);
+                events.Close();
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CoinAcceptor.") && l.Contains("then retry."));
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the EventID of each DataContainedEvent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.CoinAcceptorEvent
+        {
+            public readonly BlockingCollection<int> EventIDs = new BlockingCollection<int>();
+
+            public Events.DataContainedEventData DataContainedEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status, Events.ParameterList Parameters)
+            {
+                EventIDs.Add(EventID);
+                return new Events.DataContainedEventData();
+            }
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { }
         }
 
         private static int CoinsInTheCashUnits(CoinAcceptor client, string id)
