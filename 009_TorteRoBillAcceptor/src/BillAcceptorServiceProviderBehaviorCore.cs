@@ -1723,14 +1723,19 @@ sessionContext.CodePageConversion = b.codePageConversion;
                     //Wait for the return of EventHandler that is on the way to be executed.
                     WaitForEventHandlerReturned(sessionContext);
 
-                    ConcretizationDevice(sessionContext.Device).Release();
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
 
-                    // Temporary files are removed after Release, once the device no longer holds
-                    // them.
-                    DeleteAsyncTemporaryFiles(sessionContext);
-
-                    //Restore FreezeEvents value. (When the instance is reused with Open() again)
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = oldFreezeEvents;
+                        // Temporary files are removed after Release, once the device no longer
+                        // holds them.
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        //Restore FreezeEvents value. (When the instance is reused with Open() again)
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = oldFreezeEvents;
+                    }
                 });
             }
             catch (PosControlException expos)
@@ -2056,6 +2061,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         {
                             try
                             {
+                                flgRetry = false;
                                 {
                                     // The data travels as a DataContainedEvent that carries the
                                     // device properties SetEventRequestProperties asked for (none
@@ -2173,6 +2179,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         {
                             try
                             {
+                                flgRetry = false;
                                 {
                                     string Obj = (string)e.Object;
                                     string ConvertedObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
@@ -2430,6 +2437,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         {
                             try
                             {
+                                flgRetry = false;
                                 // Pushes the status change to the client's event endpoint. A
                                 // timeout here repeats the whole call, so the client may receive
                                 // the same event more than once.
