@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.BillAcceptor.V1_3;
 using Xunit;
+using Events = UnifiedPOS.BillAcceptorEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -103,6 +106,53 @@ namespace Backend.Tests
             }
         }
 
+        [Fact]
+        public void AReleaseRefusedAsNotClaimedDoesNotLeaveTheEventsFrozen()
+        {
+            BillAcceptor client = HostFixture.Channel<BillAcceptor>("BillAcceptor");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.Release(id)));
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void APushedEventThatFoundNoConsumerAtFirstIsDeliveredOnce()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8089/BillAcceptorEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.BillAcceptorEvent), new BasicHttpBinding(), "");
+            BillAcceptor client = HostFixture.Channel<BillAcceptor>("BillAcceptor");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, address);
+            try
+            {
+                client.OpenDevice(id);
+                client.Claim(id, 1000);
+                client.DirectIO(id, 7, 1, "x");
+                Thread.Sleep(500);
+                events.Open();
+
+                int data;
+                Assert.True(consumer.DirectIO.TryTake(out data, 15000), "no DirectIOEvent");
+                Assert.False(consumer.DirectIO.TryTake(out data, 2000), "the DirectIOEvent came again");
+            }
+            finally
+            {
+                client.CloseSession(id);
+                events.Close();
+            }
+        }
+
         private static void OpenClaimEnable(BillAcceptor client, string id)
         {
             client.OpenDevice(id);
@@ -118,6 +168,23 @@ namespace Backend.Tests
         private static ErrorCode Fault(Action call)
         {
             return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the Data of each DirectIOEvent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.BillAcceptorEvent
+        {
+            public readonly BlockingCollection<int> DirectIO = new BlockingCollection<int>();
+
+            public Events.DataContainedEventData DataContainedEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status, Events.ParameterList Parameters) { return new Events.DataContainedEventData(); }
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj)
+            {
+                DirectIO.Add(Data);
+                return new Events.DirectIOData { Data = Data, Obj = Obj };
+            }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { }
         }
     }
 }
