@@ -1644,10 +1644,10 @@ namespace TorteRo.BumpBar
             {
                 string claimedConsumerID = null;
                 ICollection<string> sessionIDs = GetAllSessionIDs();
+                HashSet<string> failedIDs = new HashSet<string>();
                 bool restart;
-                // The session collection can change while it is being walked. If removing a
-                // session makes the enumerator throw InvalidOperationException, the scan starts
-                // again from the beginning.
+                // An InvalidOperationException starts the scan again from the beginning; a session
+                // that throws it again on a later pass is skipped.
                 do
                 {
                     restart = false;
@@ -1673,10 +1673,13 @@ namespace TorteRo.BumpBar
                             });
                         }
                         catch (KeyNotFoundException) { }
-                        catch (InvalidOperationException)//if iterate on sessionIDs & session is removed by close
+                        catch (InvalidOperationException)
                         {
-                            restart = true;
-                            break;
+                            if (failedIDs.Add(id))
+                            {
+                                restart = true;
+                                break;
+                            }
                         }
                         catch (PosControlException) { }
                     }
