@@ -1008,6 +1008,7 @@ namespace TorteRo.CashChanger
             try
             {
                 IEnumerable<string> ids = base.GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
 
                 String claimedConsumerID = null;
                 bool retry;
@@ -1038,8 +1039,13 @@ namespace TorteRo.CashChanger
                         catch (System.InvalidOperationException)
                         {
                             //別thread操作中に変更されると'UpdateVersion'エラーが発生し当面対処
-                            retry = true;
-                            break;
+                            // The scan restarts over the same snapshot; a session that fails again
+                            // on a later pass is skipped.
+                            if (failedIds.Add(id_tmp))
+                            {
+                                retry = true;
+                                break;
+                            }
                         }
                         catch (PosControlException)
                         {
@@ -1661,14 +1667,19 @@ sessionContext.CodePageConversion = b.codePageConversion;
                     //Wait for the return of EventHandler that is on the way to be executed.
                     WaitForEventHandlerReturned(sessionContext);
 
-                    ConcretizationDevice(sessionContext.Device).Release();
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
 
-                    // Temporary files are removed after Release, once the device no longer holds
-                    // them.
-                    DeleteAsyncTemporaryFiles(sessionContext);
-
-                    //Restore FreezeEvents value. (When the instance is reused with Open() again)
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = oldFreezeEvents;
+                        // Temporary files are removed after Release, once the device no longer holds
+                        // them.
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        //Restore FreezeEvents value, also when the device refuses the Release. (When the instance is reused with Open() again)
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = oldFreezeEvents;
+                    }
                 });
             }
             catch (PosControlException expos)
@@ -1994,6 +2005,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         {
                             try
                             {
+                                flgRetry = false;
                                 {
                                     // The data travels as a DataContainedEvent that carries the
                                     // device properties SetEventRequestProperties asked for (none
@@ -2111,6 +2123,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         {
                             try
                             {
+                                flgRetry = false;
                                 {
                                     string Obj = (string)e.Object;
                                     string ConvertedObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
@@ -2368,6 +2381,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         {
                             try
                             {
+                                flgRetry = false;
                                 // Pushes the status change to the client's event endpoint. A
                                 // timeout here repeats the whole call, so the client may receive
                                 // the same event more than once.
