@@ -2,8 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
+using System.Collections.Concurrent;
 using UnifiedPOS.CashChanger.V1_3;
 using Xunit;
+using Events = UnifiedPOS.CashChangerEvents.V1_3;
 
 namespace Backend.Tests
 {
@@ -136,6 +139,54 @@ namespace Backend.Tests
             }
         }
 
+        [Fact]
+        public void ARefusedReleaseLeavesEventsUnfrozen()
+        {
+            CashChanger client = HostFixture.Channel<CashChanger>("CashChanger");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, null);
+            try
+            {
+                client.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => client.Release(id)).ErrorCode);
+                Assert.False(client.GetFreezeEvents(id));
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void AStatusUpdateRetriedUntilTheConsumerListensArrivesOnce()
+        {
+            Consumer consumer = new Consumer();
+            string address = "http://localhost:8088/CashChangerEvents";
+            ServiceHost events = new ServiceHost(consumer, new Uri(address));
+            events.AddServiceEndpoint(typeof(Events.CashChangerEvent), new BasicHttpBinding(), "");
+            CashChanger client = HostFixture.Channel<CashChanger>("CashChanger");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, address);
+            try
+            {
+                OpenClaimEnable(client, id);
+                client.SetAsyncMode(id, true);
+                client.DispenseChange(id, 1000000);
+                Thread.Sleep(1000);
+                events.Open();
+
+                int status;
+                Assert.True(consumer.Status.TryTake(out status, 15000), "no StatusUpdateEvent");
+                Assert.Equal(91, status);
+                Assert.False(consumer.Status.TryTake(out status, 2000), "the StatusUpdateEvent came again");
+            }
+            finally
+            {
+                client.CloseSession(id);
+                events.Close();
+            }
+        }
+
         private static void OpenClaimEnable(CashChanger client, string id)
         {
             client.OpenDevice(id);
@@ -151,6 +202,19 @@ namespace Backend.Tests
         private static UposException Fault(Action call)
         {
             return Assert.Throws<FaultException<UposException>>(call).Detail;
+        }
+
+        /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>
+        [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+        private class Consumer : Events.CashChangerEvent
+        {
+            public readonly BlockingCollection<int> Status = new BlockingCollection<int>();
+
+            public Events.DataContainedEventData DataContainedEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status, Events.ParameterList Parameters) { return new Events.DataContainedEventData(); }
+
+            public Events.DirectIOData DirectIOEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int EventNumber, int Data, object Obj) { return new Events.DirectIOData(); }
+
+            public void StatusUpdateEvent(string ConsumerID, string Source, int EventID, DateTime TimeStamp, int Status) { this.Status.Add(Status); }
         }
     }
 }
