@@ -446,6 +446,7 @@ namespace TorteRo.PINPad
             {
                 // get all session IDs - iterating over all of them to find the claimed one
                 ICollection<string> allSessionIDs = GetAllSessionIDs();
+                HashSet<string> failedIDs = new HashSet<string>();
 
                 string claimedConsumerID = null;
                 // Starts true so the loop body runs at least once.
@@ -453,8 +454,7 @@ namespace TorteRo.PINPad
                 while (restart)
                 {
                     // Cleared at the start of each pass. Only the InvalidOperationException
-                    // handler sets it again, so the scan repeats only after the session list
-                    // changes.
+                    // handler sets it again, at most once per session.
                     restart = false;
                     // A restart walks the same allSessionIDs collection fetched above; the IDs are
                     // not requested again.
@@ -479,7 +479,7 @@ namespace TorteRo.PINPad
                                     });
                         }
                         catch (KeyNotFoundException) { } // ignore KeyNotFoundException - it can happen if a session gets just closed after we got all open session IDs
-                        catch (InvalidOperationException) { restart = true; break; } // start over on InvalidOperationException - the open sessions may have changed while iterating over the list
+                        catch (InvalidOperationException) { if (failedIDs.Add(id)) { restart = true; break; } } // start over on InvalidOperationException - the open sessions may have changed while iterating over the list; a session that fails again is skipped
                         catch (PosControlException) { } // ignore PosControlExceptions while iterating
                     }
                 }
