@@ -637,10 +637,10 @@ namespace TorteRo.RFIDScanner
 				Microsoft.PointOfService.DirectIOData value = default(Microsoft.PointOfService.DirectIOData);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					// Obj is cast rather than converted, so any non-string argument throws
-					// InvalidCastException. That exception is logged and rethrown unchanged by the
-					// general handler, not turned into a UposException fault.
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, (string)Obj);
+					// Obj is cast to string, so any non-string argument throws InvalidCastException,
+					// which the general handler logs and rethrows. The string is converted back from
+					// the ARTS binary form with this session's legacy flag and code page.
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
 				});
 				// The string in the device reply is converted to the ARTS binary form using this
 				// session's legacy flag and code page. Two sessions can therefore return different
