@@ -474,7 +474,7 @@ namespace TorteRo.RFIDScanner
         /// <summary>
         /// The encrypted ConsumerID of the session whose device is claimed, or null. Sessions that
         /// vanish or whose device fails while they are checked are skipped; a change of the session
-        /// collection during the walk starts it again.
+        /// collection during the walk starts it again, once per session.
         /// </summary>
         public virtual string GetEncryptedClaimedConsumerID()
         {
@@ -482,6 +482,7 @@ namespace TorteRo.RFIDScanner
             {
                 string claimedConsumerID = null;
                 ICollection<string> ids = GetAllSessionIDs();
+                HashSet<string> failedIds = new HashSet<string>();
                 bool restart;
                 do
                 {
@@ -506,8 +507,11 @@ namespace TorteRo.RFIDScanner
                         catch (KeyNotFoundException) { }
                         catch (InvalidOperationException)
                         {
-                            restart = true;
-                            break;
+                            if (failedIds.Add(id))
+                            {
+                                restart = true;
+                                break;
+                            }
                         }
                         catch (PosControlException) { }
                     }
