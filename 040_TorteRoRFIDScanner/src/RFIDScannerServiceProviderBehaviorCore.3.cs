@@ -518,11 +518,17 @@ namespace TorteRo.RFIDScanner
                 bool prev = this.ConcretizationDevice(sessionContext.Device).FreezeEvents;
                 this.ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                 // Confirmation is disabled only around Release and enabled again before
-                // FreezeEvents is restored.
+                // FreezeEvents is restored, also when Release throws.
                 this.DisableConfirmation(sessionContext);
-                this.ConcretizationDevice(sessionContext.Device).Release();
-                this.EnableConfirmation(sessionContext);
-                this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
+                try
+                {
+                    this.ConcretizationDevice(sessionContext.Device).Release();
+                }
+                finally
+                {
+                    this.EnableConfirmation(sessionContext);
+                    this.ConcretizationDevice(sessionContext.Device).FreezeEvents = prev;
+                }
             });
             // Firmware state is released and the base close runs after the device release, whether
             // or not the action above succeeded.
