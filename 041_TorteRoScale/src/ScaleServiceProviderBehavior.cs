@@ -81,6 +81,7 @@ namespace TorteRo.Scale
                 {
                     try
                     {
+                        flag = false;
                         #region Event send to client
                         //ScaleDataEvent client notify
                         if (sessionContext.EventRequestProperties == null)
@@ -162,6 +163,7 @@ namespace TorteRo.Scale
                 {
                     try
                     {
+                        flag = false;
                         #region Event send to client
                         // The object payload is cast to string, so a non-string payload throws
                         // here and ends delivery to this client.
@@ -214,6 +216,7 @@ namespace TorteRo.Scale
                 {
                     try
                     {
+                        flag = false;
                         #region Event send to client
                         // EventConvert maps each Point of Service enum value to the matching
                         // WS-POS enum value. The reply maps back the same way, so both enum sets
@@ -295,6 +298,7 @@ namespace TorteRo.Scale
                 {
                     try
                     {
+                        flag = false;
                         #region Event send to client
                         // Status carries the raw device status code with no mapping.
                         proxy.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
