@@ -450,8 +450,7 @@ namespace TorteRo.Scale
         /// <summary>
         /// FreezeEvents is forced on while the device is released, so no events are delivered
         /// during ReleaseDevice, Release and RestoreDevice. The caller's earlier setting is
-        /// captured first and put back last. If any step throws, the restore line is not reached
-        /// and FreezeEvents stays true.
+        /// captured first and put back last, also when Release throws.
         /// </summary>
         public void Release()
         {
@@ -465,11 +464,16 @@ namespace TorteRo.Scale
                 // this order when adding steps.
                 ReleaseDevice(sessionContext);
 
-                ConcretizationDevice(sessionContext.Device).Release();
+                try
+                {
+                    ConcretizationDevice(sessionContext.Device).Release();
+                }
+                finally
+                {
+                    RestoreDevice(sessionContext);
 
-                RestoreDevice(sessionContext);
-
-                ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
+                }
             });
         }
 
