@@ -566,10 +566,12 @@ namespace TorteRo.Scale {
         public virtual string GetEncryptedClaimedConsumerID() {
             try {
                 System.Collections.Generic.ICollection<string> sessions = this.GetAllSessionIDs();
+                System.Collections.Generic.HashSet<string> failedIds = new System.Collections.Generic.HashSet<string>();
                 string claimedConsumerID = null;
                 // The scan runs at least once. It repeats only when enumerating the session ids
                 // throws InvalidOperationException, as .NET collections do when they change during
-                // a foreach. The next pass starts again from the first id.
+                // a foreach. The next pass starts again from the first id; an id that throws it
+                // again on a later pass is skipped.
                 bool restart = true;
                 while (restart) {
                     restart = false;
@@ -596,8 +598,10 @@ namespace TorteRo.Scale {
                             continue;
                         }
                         catch (System.InvalidOperationException ex) {
-                            restart = true;
-                            break;
+                            if (failedIds.Add(id)) {
+                                restart = true;
+                                break;
+                            }
                         }
                         catch (Microsoft.PointOfService.PosControlException ex) {
                             continue;
