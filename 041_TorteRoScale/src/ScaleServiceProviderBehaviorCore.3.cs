@@ -382,9 +382,14 @@ namespace TorteRo.Scale
                     {
                         // The device turns DataEventEnabled off after it delivers a data event. It
                         // is turned back on here only when the client answered in time, asked for
-                        // properties, and set SetDataEventEnabled.
+                        // properties, and set SetDataEventEnabled; a requested clear of the input
+                        // properties is applied first.
                         if (sessionContext.EventRequestProperties != null)
                         {
+                            if (sessionContext.CallClearInputProperties)
+                            {
+                                ConcretizationDevice(sessionContext.Device).ClearInputProperties();
+                            }
                             if (sessionContext.SetDataEventEnabled)
                             {
                                 ConcretizationDevice(sessionContext.Device).DataEventEnabled = true;
