@@ -1723,8 +1723,8 @@ namespace TorteRo.SignatureCapture
 
     /// <summary>
     /// Release is bracketed by FreezeEvents = true and a restore of the caller's value. This keeps
-    /// event handlers from running while the claim is given up. If Release or the file cleanup
-    /// throws, the restore step is not reached and events stay frozen.
+    /// event handlers from running while the claim is given up. The value is restored also when
+    /// Release or the file cleanup throws.
     /// </summary>
     virtual public void Release(string ConsumerID)
     {
@@ -1737,16 +1737,20 @@ namespace TorteRo.SignatureCapture
           // Read before freezing so the caller's setting can be put back afterwards.
           bool orginalFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
           ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
+          try
+          {
+            // restore all Thread-queue of device-event to origin queue,and Thread-queue of device-event must be empty.
+            WaitForEventHandlerReturned(sessionContext);
 
-          // restore all Thread-queue of device-event to origin queue,and Thread-queue of device-event must be empty.
-          WaitForEventHandlerReturned(sessionContext);
+            ConcretizationDevice(sessionContext.Device).Release();
 
-          ConcretizationDevice(sessionContext.Device).Release();
-
-          // must clear device temp file
-          DeleteAsyncTemporaryFiles(sessionContext);
-
-          ConcretizationDevice(sessionContext.Device).FreezeEvents = orginalFreezeEvents;
+            // must clear device temp file
+            DeleteAsyncTemporaryFiles(sessionContext);
+          }
+          finally
+          {
+            ConcretizationDevice(sessionContext.Device).FreezeEvents = orginalFreezeEvents;
+          }
         });
       }
       catch (Microsoft.PointOfService.PosControlException ec)
