@@ -128,6 +128,24 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AFailedReleaseLeavesFreezeEventsAsItWas()
+        {
+            UnifiedPOS.SignatureCapture.V1_3.SignatureCapture pad = Client();
+            string id = Guid.NewGuid().ToString();
+            pad.OpenSession(id, null);
+            try
+            {
+                pad.OpenDevice(id);
+                Assert.Equal(ErrorCode.NotClaimed, Fault(() => pad.Release(id)));
+                Assert.False(pad.GetFreezeEvents(id));
+            }
+            finally
+            {
+                pad.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void LetsOnlyOneConsumerClaimThePad()
         {
             UnifiedPOS.SignatureCapture.V1_3.SignatureCapture pad = Client();
