@@ -301,7 +301,7 @@ namespace TorteRo.Biometrics
                     string sObj = (string)Obj;
                     // How the string is converted depends on the session's IsLegacySO and
                     // CodePageConversion settings.
-                    string tempStr = ConvertAsciiToBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sObj);
+                    string tempStr = ConvertBinaryToAscii(sessionContext.IsLegacySO, sessionContext.CodePageConversion, sObj);
                     value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, tempStr);
                 }) != WorkerThreadHolder.ExecuteResult.Processed)
             {
@@ -314,7 +314,7 @@ namespace TorteRo.Biometrics
                 {
                     Command = value.Command,
                     Data = value.Data,
-                    Obj = value.Object
+                    Obj = ConvertAsciiToBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object)
                 };
         }
 
@@ -331,13 +331,18 @@ namespace TorteRo.Biometrics
 
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 
-                    // If Release throws, Resume and the FreezeEvents restore are skipped, leaving
-                    // the thread stopped and events frozen.
+                    // If Release throws, the thread is still resumed and FreezeEvents restored.
                     sessionContext.DeviceThread.Stop();
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    sessionContext.DeviceThread.Resume();
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                    }
+                    finally
+                    {
+                        sessionContext.DeviceThread.Resume();
 
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = bInit;
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = bInit;
+                    }
                 });
         }
 
@@ -544,6 +549,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 // With requested properties, DataContainedEvent carries their
                                 // current values and gets a reply back. Without them, a plain
                                 // DataEvent is sent and no reply is used.
@@ -654,6 +660,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 // Object is cast to string, so any other type throws
                                 // InvalidCastException. That is not a timeout, so the event is
                                 // dropped for this session. A null Object passes the cast as null.
@@ -730,6 +737,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 // ErrorCode, ErrorLocus and ErrorResponse are mapped through
                                 // EventConvert in both directions, not cast by number.
                                 UnifiedPOS.BiometricsEvents.V1_3.ErrorResponse response = eventPort.ErrorEvent(
@@ -799,6 +807,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 eventPort.OutputCompleteEvent(
                                     sessionContext.ConsumerID,
                                     sessionContext.Device.ToString(),
@@ -854,6 +863,7 @@ namespace TorteRo.Biometrics
                         {
                             try
                             {
+                                timeout = false;
                                 eventPort.StatusUpdateEvent(
                                     sessionContext.ConsumerID,
                                     sessionContext.Device.ToString(),

@@ -993,11 +993,17 @@ namespace TorteRo.Lights
 					bool prevConcreteFreezeEventsValue = ConcretizationDevice(sessionContext.Device).FreezeEvents;
 					ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
 					WaitForEventHandlerReturned(sessionContext);
-					ConcretizationDevice(sessionContext.Device).Release();
-					// Temporary firmware files stay on the session until release or close, because
-					// the device may still use them after the call that created them returns.
-					DeleteAsyncTemporaryFiles(sessionContext);
-					ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					try
+					{
+						ConcretizationDevice(sessionContext.Device).Release();
+						// Temporary firmware files stay on the session until release or close, because
+						// the device may still use them after the call that created them returns.
+						DeleteAsyncTemporaryFiles(sessionContext);
+					}
+					finally
+					{
+						ConcretizationDevice(sessionContext.Device).FreezeEvents = prevConcreteFreezeEventsValue;
+					}
 				});
 			}
 			catch (PosControlException ex)
@@ -1358,16 +1364,17 @@ namespace TorteRo.Lights
 						{
 							try
 							{
+								isRetry = false;
 								// Object crosses the wire as a converted string; the conversion
 								// depends on the legacy flag and the session's code page setting.
-								string targetData = this.ConvertARTSBinaryToString(
+								string targetData = this.ConvertStringToARTSBinary(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 								// The consumer's reply replaces the event's Data and Object, which
 								// is how the device receives the DirectIO answer in callback mode.
 								UnifiedPOS.LightsEvents.V1_3.DirectIOData retVal = channel.DirectIOEvent(
 									sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, targetData);
 								e.Data = retVal.Data;
-								e.Object = this.ConvertStringToARTSBinary(
+								e.Object = this.ConvertARTSBinaryToString(
 									sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retVal.Obj);
 							}
 							catch (Exception ex)
@@ -1594,6 +1601,7 @@ namespace TorteRo.Lights
 						{
 							try
 							{
+								isRetry = false;
 								// In callback mode only the status update is sent to the consumer;
 								// a reply, if any, is not applied to the event args.
 								channel.StatusUpdateEvent(

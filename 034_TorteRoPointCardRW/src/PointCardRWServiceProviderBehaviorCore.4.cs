@@ -429,6 +429,7 @@ namespace TorteRo.PointCardRW
             try
             {
                 ICollection<string> sessionIDs = GetAllSessionIDs();
+                HashSet<string> failedIDs = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restart;
                 do
@@ -436,7 +437,8 @@ namespace TorteRo.PointCardRW
                     restart = false;
                     // A session can be removed by another call while this scan runs. A missing ID
                     // is skipped, and a collection changed mid-enumeration
-                    // (InvalidOperationException) restarts the scan from the first ID.
+                    // (InvalidOperationException) restarts the scan from the first ID. A session
+                    // that fails so again is skipped.
                     foreach (string id in sessionIDs)
                     {
                         try
@@ -461,8 +463,11 @@ namespace TorteRo.PointCardRW
                         {
                             // A restart keeps any ID already found, so the check at the top of the
                             // loop ends the rescan at once.
-                            restart = true;
-                            break;
+                            if (failedIDs.Add(id))
+                            {
+                                restart = true;
+                                break;
+                            }
                         }
                         catch (PosControlException)
                         {
@@ -569,11 +574,12 @@ namespace TorteRo.PointCardRW
                     // whatever the last one stored.
                     _deviceControlDescription = ConcretizationDevice(sessionContext.Device).DeviceControlDescription;
                     string deviceControlVersion = ConcretizationDevice(sessionContext.Device).DeviceControlVersion.ToString();
-                    // Keeps only the leading three dot-separated numbers. For example, "1.14.1
-                    // extra" yields "1.14.1", which gives Major 1, Minor 14 and Build 1.
-                    Match match = Regex.Match(deviceControlVersion, @"([0-9]+\.[0-9]+\.[0-9]+)(.*)");
+                    // Keeps only the leading two or three dot-separated numbers. For example, "1.14.1
+                    // extra" yields "1.14.1", which gives Major 1, Minor 14 and Build 1; "1.14"
+                    // gives Build 0.
+                    Match match = Regex.Match(deviceControlVersion, @"([0-9]+\.[0-9]+(?:\.[0-9]+)?)(.*)");
                     Version version = new Version(match.Groups[1].Value);
-                    _deviceControlVersion = new UposVersion { Build = version.Build, Major = version.Major, Minor = version.Minor };
+                    _deviceControlVersion = new UposVersion { Build = Math.Max(version.Build, 0), Major = version.Major, Minor = version.Minor };
                 });
             }
             catch (PosControlException pce)

@@ -1553,11 +1553,15 @@ namespace TorteRo.POSKeyboard
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     
                     WaitForEventHandlerReturned(sessionContext);
-                    ConcretizationDevice(sessionContext.Device).Release();
-                    DeleteAsyncTemporaryFiles(sessionContext);
-
-                    // If Release throws, this line is skipped and FreezeEvents stays true.
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                    try
+                    {
+                        ConcretizationDevice(sessionContext.Device).Release();
+                        DeleteAsyncTemporaryFiles(sessionContext);
+                    }
+                    finally
+                    {
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                    }
                 });
             }
             catch (PosControlException ex)
@@ -1868,6 +1872,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 if (sessionContext.EventRequestProperties != null)
                                 {
                                     Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
@@ -1979,6 +1984,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 // The device's DirectIO object is expected to be a string. It is
                                 // converted to the wire form before sending, and the client's
                                 // reply is converted back and written into the event args so the
@@ -2070,6 +2076,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 UnifiedPOS.POSKeyboardEvents.V1_3.ErrorResponse response = consumerEventPort.ErrorEvent(
                                 sessionContext.ConsumerID
                                 , sessionContext.Device.ToString()
@@ -2239,6 +2246,7 @@ namespace TorteRo.POSKeyboard
                         {
                             try
                             {
+                                TimeoutOccuredAndRetried = false;
                                 consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception ex)
