@@ -28,14 +28,14 @@ namespace TorteRo.Common
             else
             {
                 // ISessionContext 구현 클래스의 어셈블리와 클래스명 지정 "경로.dll,네임스페이스.클래스"
-                string mngClassName = ConfigurationManager.AppSettings["CommonBehavior_SessionContextImpl"];
+                string assemblyAndClassName = ConfigurationManager.AppSettings["CommonBehavior_SessionContextImpl"];
                 // CommonBehavior_SessionContextImpl 설정 값이 비정상적이면 오류 발생
-                string[] s = mngClassName.Split(',');
+                string[] assemblyAndType = assemblyAndClassName.Split(',');
                 // The setting is split on the first comma into an assembly path and a type name; a
                 // value without a comma, a type that cannot be found or an unmatched constructor
                 // throws.
-                Assembly asm = Assembly.LoadFrom(s[0]);
-                Type t = asm.GetType(s[1]);
+                Assembly asm = Assembly.LoadFrom(assemblyAndType[0]);
+                Type t = asm.GetType(assemblyAndType[1]);
                 // The type needs a constructor taking (string, PosDevice, object, ILog, string) in
                 // that order.
                 return (ISessionContext)Activator.CreateInstance(t, new object[] { sessionID, device, consumerEventPort, log, devicename });

@@ -19,9 +19,9 @@ namespace TorteRo.Common
             if (StringArrayContainsHelper.Contains(ConfigurationManager.AppSettings.AllKeys, "CommonBehavior_SessionManagerImpl"))
             {
                 // SessionManagerImpl was specified in the config file.
-                string[] Tmp = ConfigurationManager.AppSettings["CommonBehavior_SessionManagerImpl"].Split(new char[] { ',' });
-                Assembly loadAssem = Assembly.LoadFrom(Tmp[0]);
-                Type t = loadAssem.GetType(Tmp[1]);
+                string[] assemblyAndType = ConfigurationManager.AppSettings["CommonBehavior_SessionManagerImpl"].Split(new char[] { ',' });
+                Assembly loadAssem = Assembly.LoadFrom(assemblyAndType[0]);
+                Type t = loadAssem.GetType(assemblyAndType[1]);
                 object[] args = new object[] { log };
                 // The configured type needs a public constructor that takes a single ILog, because
                 // the log is passed as the only argument.

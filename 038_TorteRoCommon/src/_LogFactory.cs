@@ -16,14 +16,14 @@ namespace TorteRo.Common
             else
             {
                 //あったら、型を取得
-                string typeAndAssembly = ConfigurationManager.AppSettings["CommonBehavior_LogImpl"];
+                string assemblyAndClassName = ConfigurationManager.AppSettings["CommonBehavior_LogImpl"];
                 // The value must be "assemblyPath,TypeName"; a value without a comma throws
                 // IndexOutOfRangeException, and the type name is used as given without trimming.
-                string[] args = typeAndAssembly.Split(',');
+                string[] assemblyAndType = assemblyAndClassName.Split(',');
 
                 System.Reflection.Assembly asm
-                    = System.Reflection.Assembly.LoadFrom(args[0]); //絶対パス/相対パス対応。
-                Type t = asm.GetType(args[1]);
+                    = System.Reflection.Assembly.LoadFrom(assemblyAndType[0]); //絶対パス/相対パス対応。
+                Type t = asm.GetType(assemblyAndType[1]);
 
                 // The type needs a public parameterless constructor and must implement ILog, or
                 // the cast throws.
