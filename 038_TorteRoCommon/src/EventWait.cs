@@ -182,14 +182,12 @@ namespace TorteRo.Common
 
         public bool Signal()
         {
-            bool ret = SetEvent(_waitHandle);
-            return ret;
+            return SetEvent(_waitHandle);
         }
 
         public bool NonSignal()
         {
-            bool ret = ResetEvent(_waitHandle);
-            return ret;
+            return ResetEvent(_waitHandle);
         }
         #endregion
 

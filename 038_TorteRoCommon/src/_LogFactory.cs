@@ -27,8 +27,7 @@ namespace TorteRo.Common
 
                 // The type needs a public parameterless constructor and must implement ILog, or
                 // the cast throws.
-                ILog obj = (ILog) Activator.CreateInstance(t);
-                return obj;
+                return (ILog) Activator.CreateInstance(t);
             }
         }
     }
