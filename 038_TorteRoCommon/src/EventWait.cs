@@ -72,7 +72,7 @@ namespace TorteRo.Common
             // The thread-local slot tells worker threads apart from UI threads; without a core,
             // the caller is treated as a UI thread.
             WorkerThreadHolder.WorkerThreadCore core =
-                    Thread.GetData(Thread.GetNamedDataSlot("TorteRo.Common.WorkerThreadHolder.LoopCore")) as WorkerThreadHolder.WorkerThreadCore;
+                    Thread.GetData(Thread.GetNamedDataSlot(WorkerThreadHolder.LoopCoreThreadSlotName)) as WorkerThreadHolder.WorkerThreadCore;
 
             //See : MSDN | Platform SDK | MsgWaitForMultipleObjects function
 
