@@ -149,14 +149,14 @@ namespace WinRT_ConsumerLongPollingSample
             //
             // Create KeepAlive Timer 
             //
-            var keepAliveRequestIntervallMsec = this.posprinterChannel.GetProviderSessionTimeout(this.consumerID);
+            var providerSessionTimeout = this.posprinterChannel.GetProviderSessionTimeout(this.consumerID);
 
             var keepAliveTimer = new DispatcherTimer();
             keepAliveTimer.Tick += KeepAliveTimer_TimerCallback;
             // Ticks at half the reported timeout so the session is renewed before it lapses. A
             // reported 60 gives a 30-second interval, and integer division rounds an odd value
             // down.
-            keepAliveTimer.Interval = new TimeSpan(0, 0, keepAliveRequestIntervallMsec / 2); // KeepAliveRequest.
+            keepAliveTimer.Interval = new TimeSpan(0, 0, providerSessionTimeout / 2); // KeepAliveRequest.
             keepAliveTimer.Start();
 
             //
