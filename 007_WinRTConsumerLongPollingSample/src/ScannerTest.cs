@@ -105,11 +105,8 @@ namespace WinRT_ConsumerLongPollingSample
 
         private void KeepAliveTimer_TimerCallback(object s, Object o)
         {
-            // The field is copied to a local so the call uses one channel reference for the whole
-            // tick.
-            Scanner scannerChannel = this.scannerChannel;
             try {
-                scannerChannel.KeepAlive(this.consumerID);
+                this.scannerChannel.KeepAlive(this.consumerID);
             }
             catch ( TimeoutException ) {
                 LogStr("WS-POS KeepAlive Timeout happend.");
