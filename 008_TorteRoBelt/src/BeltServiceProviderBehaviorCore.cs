@@ -1973,7 +1973,7 @@ namespace TorteRo.Belt
                 });
                 // The reply is converted in the opposite direction to the request, so the client
                 // gets back the same representation it sent.
-                return new UnifiedPOS.Belt.V1_3.DirectIOData() { Data = value.Data, Obj = (object)ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object) }; ;
+                return new UnifiedPOS.Belt.V1_3.DirectIOData() { Data = value.Data, Obj = (object)ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object) };
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -3012,14 +3012,14 @@ namespace TorteRo.Belt
             if (IsValidSessionID(consumerID) == false)
             {
                 throw new FaultException<UposException>(
-                    new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Illegal }, "Invalid sessionID.", new FaultCode("Server")); ;
+                    new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Illegal }, "Invalid sessionID.", new FaultCode("Server"));
             }
             if (throwWhenExistId == true)
             {
                 if (IsExistSession(consumerID) == true)
                 {
                     throw new FaultException<UposException>(
-                        new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Illegal }, "Duplicated sessionID.", new FaultCode("Server")); ;
+                        new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Illegal }, "Duplicated sessionID.", new FaultCode("Server"));
                 }
             }
             else
@@ -3027,7 +3027,7 @@ namespace TorteRo.Belt
                 if (IsExistSession(consumerID) == false)
                 {
                     throw new FaultException<UposException>(
-                        new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Illegal }, "Not Active sessionID.", new FaultCode("Server")); ;
+                        new UposException { ErrorCode = UnifiedPOS.Belt.V1_3.ErrorCode.Illegal }, "Not Active sessionID.", new FaultCode("Server"));
                 }
             }
         }
