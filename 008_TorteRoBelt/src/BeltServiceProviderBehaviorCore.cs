@@ -1973,7 +1973,7 @@ namespace TorteRo.Belt
                 });
                 // The reply is converted in the opposite direction to the request, so the client
                 // gets back the same representation it sent.
-                return new UnifiedPOS.Belt.V1_3.DirectIOData() { Data = value.Data, Obj = (object)ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object) };
+                return new UnifiedPOS.Belt.V1_3.DirectIOData() { Data = value.Data, Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object) };
             }
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -2415,9 +2415,9 @@ namespace TorteRo.Belt
                                     String Obj2 = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj1);
                                     // The call blocks until the client answers. A timeout or a
                                     // missing endpoint repeats the whole exchange.
-                                    UnifiedPOS.BeltEvents.V1_3.DirectIOData eventData = eventSink.DirectIOEvent(sessionContext.ConsumerID, ((object)sessionContext.Device).ToString(), ((Microsoft.PointOfService.PosEventArgs)e).EventId, ((Microsoft.PointOfService.PosEventArgs)e).TimeStamp, (int)e.EventNumber, e.Data, (object)Obj2);
+                                    UnifiedPOS.BeltEvents.V1_3.DirectIOData eventData = eventSink.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, Obj2);
                                     e.Data = eventData.Data;
-                                    e.Object = (object)ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)eventData.Obj);
+                                    e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)eventData.Obj);
                                 }
                                 catch (Exception exception)
                                 {
@@ -2461,7 +2461,7 @@ namespace TorteRo.Belt
                         // that response is missing, the null access is logged by the general
                         // catch.
                         e.Data = data.Data;
-                        e.Object = (object)ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)data.Obj);
+                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)data.Obj);
                     }
                 }
             }
@@ -2672,7 +2672,7 @@ namespace TorteRo.Belt
                                 try
                                 {
                                     retry = false;
-                                    eventSink.StatusUpdateEvent(sessionContext.ConsumerID, ((object)sessionContext.Device).ToString(), ((Microsoft.PointOfService.PosEventArgs)e).EventId, ((Microsoft.PointOfService.PosEventArgs)e).TimeStamp, e.Status);
+                                    eventSink.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                                 }
                                 catch (Exception exception)
                                 {
@@ -2876,7 +2876,7 @@ namespace TorteRo.Belt
                         // -----
                         // Convert binary conversion here in PollForUPOSEvent(WCF plus polling model)
                         // -----
-                        value.DirectIOEvent.Obj = (object)ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
+                        value.DirectIOEvent.Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
                         // The object goes out in the client's binary representation.
                         return value;
                     }
