@@ -1134,14 +1134,13 @@ namespace TorteRo.BillAcceptor
                 do
                 {
                     retry = false;
-                    foreach (string id_tmp in ids)
+                    foreach (string id in ids)
                     {
                         try
                         {
                             // Stops at the first session found to hold the claim, so at most one
                             // ID is returned.
                             if (claimedConsumerID != null) break;
-                            string id = id_tmp;
                             ISessionContext sessionContext = base.GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                             {
@@ -1678,8 +1677,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 {
                     // Obj must be a string or null; any other type fails this cast. It is
                     // converted from the wire form before the device sees it.
-                    string _Obj = (string)Obj;
-                    string ConvertedObj = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, _Obj);
+                    string ConvertedObj = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
                     value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, ConvertedObj);
                 });
                 // The device's returned Object is converted back to the wire form using the
@@ -2179,8 +2177,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                             {
                                 flgRetry = false;
                                 {
-                                    string Obj = (string)e.Object;
-                                    string ConvertedObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
+                                    string ConvertedObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
                                     // The device control's ToString() is sent as the event source.
                                     // The client's returned Data and Obj replace the event's
                                     // values, so the device sees the client's answer.
