@@ -273,14 +273,14 @@ namespace TorteRo.BillDispenser
             {
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Created empty before the device call, so the client gets empty lists rather than
-                // nulls. The casts rely on BillList and CoinList being List<int> types.
+                // nulls.
                 UnifiedPOS.BillDispenser.V1_3.CashUnits value = new UnifiedPOS.BillDispenser.V1_3.CashUnits() { Bills = new BillList(), Coins = new CoinList() };
                 // Processing with invoking the device sensitively
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     Microsoft.PointOfService.CashUnits nativeValue = ConcretizationDevice(sessionContext.Device).CurrencyCashList;
-                    ((List<int>)value.Bills).AddRange(nativeValue.Bills);
-                    ((List<int>)value.Coins).AddRange(nativeValue.Coins);
+                    value.Bills.AddRange(nativeValue.Bills);
+                    value.Coins.AddRange(nativeValue.Coins);
                 });
                 return value;
             }
@@ -354,12 +354,11 @@ namespace TorteRo.BillDispenser
             try
             {
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
-                // The cast relies on CurrencyCodeList being a List<string>.
                 CurrencyCodeList value = new UnifiedPOS.BillDispenser.V1_3.CurrencyCodeList();
                 // Processing with invoking the device sensitively
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((List<string>)value).AddRange(ConcretizationDevice(sessionContext.Device).CurrencyCodeList);
+                    value.AddRange(ConcretizationDevice(sessionContext.Device).CurrencyCodeList);
                 });
                 return value;
             }
@@ -491,8 +490,8 @@ namespace TorteRo.BillDispenser
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     Microsoft.PointOfService.CashUnits nativeValue = ConcretizationDevice(sessionContext.Device).ExitCashList;
-                    ((List<int>)value.Bills).AddRange(nativeValue.Bills);
-                    ((List<int>)value.Coins).AddRange(nativeValue.Coins);
+                    value.Bills.AddRange(nativeValue.Bills);
+                    value.Coins.AddRange(nativeValue.Coins);
                 });
                 return value;
             }
@@ -1342,7 +1341,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         // Type is the only field that needs translating; nominal value and count
                         // are plain integers.
                         uposCount.Type = (UnifiedPOS.BillDispenser.V1_3.CashCountType)Convert[nativeCount.Type];
-                        ((List<UnifiedPOS.BillDispenser.V1_3.CashCount>)value.Counts).Add(uposCount);
+                        value.Counts.Add(uposCount);
                     }
                 });
                 return value;
@@ -1897,7 +1896,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     // The device control's ToString() is sent as the event source.
                                     // The client's returned Data and Obj replace the event's
                                     // values, so the device sees the client's answer.
-                                    UnifiedPOS.BillDispenserEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
+                                    UnifiedPOS.BillDispenserEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
                                     e.Data = ret.Data;
                                     // Converted back with the same session settings used to send
                                     // it.
@@ -2152,7 +2151,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                 // Pushes the status change to the client's event endpoint. A
                                 // timeout here repeats the whole call, so the client may receive
                                 // the same event more than once.
-                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status);
+                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception exp)
                             {
