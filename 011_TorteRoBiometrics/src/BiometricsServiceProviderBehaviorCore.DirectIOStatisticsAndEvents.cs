@@ -249,7 +249,7 @@ namespace TorteRo.Biometrics
                                     Source = sessionContext.Device.ToString(),
                                     EventID = e.EventId,
                                     TimeStamp = e.TimeStamp,
-                                    Status = (((Microsoft.PointOfService.DataEventArgs)e).Status)
+                                    Status = (e.Status)
                                 };
                             }
                             else
@@ -268,7 +268,7 @@ namespace TorteRo.Biometrics
                                     Source = sessionContext.Device.ToString(),
                                     EventID = e.EventId,
                                     TimeStamp = e.TimeStamp,
-                                    Status = (((Microsoft.PointOfService.DataEventArgs)e).Status),
+                                    Status = (e.Status),
                                     Parameters = (parameters)
                                 };
                             }
@@ -715,7 +715,7 @@ namespace TorteRo.Biometrics
                                     Source = (sessionContext.Device).ToString(),
                                     EventID = eDio.EventId,
                                     TimeStamp = eDio.TimeStamp,
-                                    Status = (((Microsoft.PointOfService.DataEventArgs)eDio).Status),
+                                    Status = (eDio.Status),
                                     Parameters = (parameters)
                                 };
                             }

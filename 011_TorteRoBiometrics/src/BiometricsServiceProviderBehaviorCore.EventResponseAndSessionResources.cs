@@ -333,14 +333,13 @@ namespace TorteRo.Biometrics
             // The int is cast to BinaryConversion without a range check, so any value reaches the
             // device. The device's own rejection comes back as a PosControlException and is mapped
             // to a fault below.
-            int temp_binaryConversion = binaryConversion;
             try
             {
                 ISessionContext sessionContext = GetSessionContext(consumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ConcretizationDevice(sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion) temp_binaryConversion;
+                    ConcretizationDevice(sessionContext.Device).BinaryConversion = (Microsoft.PointOfService.BinaryConversion) binaryConversion;
                 });
             }
             catch (PosControlException ex)

@@ -78,7 +78,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                int value = (int)0;
+                int value = 0;
 
                 // The session is looked up inside the try, so a failed lookup is logged by the
                 // general handler and rethrown unchanged, not turned into a UposException fault.
@@ -130,7 +130,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -203,7 +203,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -276,7 +276,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                int value = (int)0;
+                int value = 0;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -390,7 +390,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -427,7 +427,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -464,7 +464,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -501,7 +501,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                int value = (int)0;
+                int value = 0;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -538,7 +538,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                int value = (int)0;
+                int value = 0;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -575,7 +575,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                int value = (int)0;
+                int value = 0;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -612,7 +612,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -655,7 +655,7 @@ namespace TorteRo.Biometrics
             try
             {
                 // Null stays the result unless the worker thread assigns the device buffer.
-                byte[] value = (byte[])null;
+                byte[] value = null;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
@@ -695,7 +695,7 @@ namespace TorteRo.Biometrics
         {
             try
             {
-                bool value = (bool)false;
+                bool value = false;
 
                 TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
