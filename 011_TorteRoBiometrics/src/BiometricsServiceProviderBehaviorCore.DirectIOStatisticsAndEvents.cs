@@ -273,10 +273,10 @@ namespace TorteRo.Biometrics
                                 };
                             }
 
-                            var temp = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                            var eventPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                             if (upos.DataEvent != null)
                             {
-                                temp.DataEvent(sessionContext.ConsumerID, upos.DataEvent.Source, upos.DataEvent.EventID, upos.DataEvent.TimeStamp, upos.DataEvent.Status);
+                                eventPort.DataEvent(sessionContext.ConsumerID, upos.DataEvent.Source, upos.DataEvent.EventID, upos.DataEvent.TimeStamp, upos.DataEvent.Status);
                             }
                             else
                             {
@@ -285,7 +285,7 @@ namespace TorteRo.Biometrics
                                 {
                                     eventParameters.Add(parameter.Key, parameter.Value);
                                 }
-                                UnifiedPOS.BiometricsEvents.V1_3.DataContainedEventData reply = temp.DataContainedEvent(sessionContext.ConsumerID, upos.DataContainedEvent.Source, upos.DataContainedEvent.EventID, upos.DataContainedEvent.TimeStamp, upos.DataContainedEvent.Status, eventParameters);
+                                UnifiedPOS.BiometricsEvents.V1_3.DataContainedEventData reply = eventPort.DataContainedEvent(sessionContext.ConsumerID, upos.DataContainedEvent.Source, upos.DataContainedEvent.EventID, upos.DataContainedEvent.TimeStamp, upos.DataContainedEvent.Status, eventParameters);
                                 if (reply.CallClearInputProperties)
                                 {
                                     this.ConcretizationDevice(sessionContext.Device).ClearInputProperties();
@@ -687,16 +687,16 @@ namespace TorteRo.Biometrics
                         // if DataEvent occcured
                         if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DataEventArgs)
                         {
-                            var eDio = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
+                            var eData = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
                             UnifiedPOS.Biometrics.V1_3.BiometricsEvent upos = new UnifiedPOS.Biometrics.V1_3.BiometricsEvent();
                             if (sessionContext.EventRequestProperties == null)
                             {
                                 upos.DataEvent = new DataEvent()
                                 {
                                     Source = (sessionContext.Device).ToString(),
-                                    EventID = eDio.EventId,
-                                    TimeStamp = eDio.TimeStamp,
-                                    Status = (eDio.Status)
+                                    EventID = eData.EventId,
+                                    TimeStamp = eData.TimeStamp,
+                                    Status = (eData.Status)
                                 };
                             }
                             else
@@ -713,9 +713,9 @@ namespace TorteRo.Biometrics
                                 upos.DataContainedEvent = new DataContainedEvent()
                                 {
                                     Source = (sessionContext.Device).ToString(),
-                                    EventID = eDio.EventId,
-                                    TimeStamp = eDio.TimeStamp,
-                                    Status = (eDio.Status),
+                                    EventID = eData.EventId,
+                                    TimeStamp = eData.TimeStamp,
+                                    Status = (eData.Status),
                                     Parameters = (parameters)
                                 };
                             }
@@ -725,17 +725,17 @@ namespace TorteRo.Biometrics
                             // if DeviceErrorEvent occcured
                             if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DeviceErrorEventArgs)
                             {
-                                var eDio = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
+                                var eError = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
                                 UnifiedPOS.Biometrics.V1_3.BiometricsEvent upos = new UnifiedPOS.Biometrics.V1_3.BiometricsEvent();
                                 upos.ErrorEvent = new UnifiedPOS.Biometrics.V1_3.ErrorEvent()
                                 {
                                     Source = (sessionContext.Device).ToString(),
-                                    EventID = eDio.EventId,
-                                    TimeStamp = eDio.TimeStamp,
-                                    ErrorCode = (UnifiedPOS.Biometrics.V1_3.ErrorCode)EventConvert[eDio.ErrorCode],
-                                    ErrorCodeExtended = (eDio.ErrorCodeExtended),
-                                    ErrorLocus = (UnifiedPOS.Biometrics.V1_3.ErrorLocus)EventConvert[eDio.ErrorLocus],
-                                    ErrorResponse = (UnifiedPOS.Biometrics.V1_3.ErrorResponse)EventConvert[eDio.ErrorResponse]
+                                    EventID = eError.EventId,
+                                    TimeStamp = eError.TimeStamp,
+                                    ErrorCode = (UnifiedPOS.Biometrics.V1_3.ErrorCode)EventConvert[eError.ErrorCode],
+                                    ErrorCodeExtended = (eError.ErrorCodeExtended),
+                                    ErrorLocus = (UnifiedPOS.Biometrics.V1_3.ErrorLocus)EventConvert[eError.ErrorLocus],
+                                    ErrorResponse = (UnifiedPOS.Biometrics.V1_3.ErrorResponse)EventConvert[eError.ErrorResponse]
                                 };
                                 return upos;
                             }
@@ -743,7 +743,7 @@ namespace TorteRo.Biometrics
                                 // if OutputCompleteEvent occcured
                                 if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
                                 {
-                                    var eDio = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
+                                    var eOutput = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
                                     UnifiedPOS.Biometrics.V1_3.BiometricsEvent upos = new UnifiedPOS.Biometrics.V1_3.BiometricsEvent();
                                     return upos;
                                 }
@@ -751,14 +751,14 @@ namespace TorteRo.Biometrics
                                     // if StatusUpdateEvent occcured
                                     if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.StatusUpdateEventArgs)
                                     {
-                                        var eDio = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
+                                        var eStatus = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
                                         UnifiedPOS.Biometrics.V1_3.BiometricsEvent upos = new UnifiedPOS.Biometrics.V1_3.BiometricsEvent();
                                         upos.StatusUpdateEvent = new UnifiedPOS.Biometrics.V1_3.StatusUpdateEvent()
                                         {
                                             Source = (sessionContext.Device).ToString(),
-                                            EventID = eDio.EventId,
-                                            TimeStamp = eDio.TimeStamp,
-                                            Status = (eDio.Status)
+                                            EventID = eStatus.EventId,
+                                            TimeStamp = eStatus.TimeStamp,
+                                            Status = (eStatus.Status)
                                         };
                                         return upos;
                                     }

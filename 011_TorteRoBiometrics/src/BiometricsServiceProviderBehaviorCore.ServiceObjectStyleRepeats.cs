@@ -535,8 +535,8 @@ namespace TorteRo.Biometrics
         {
             // Every session attached to this device gets the event, each through its own session's
             // event thread.
-            List<ISessionContext> distances = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
-            foreach (ISessionContext sessionContext in distances)
+            List<ISessionContext> sessionContexts = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
+            foreach (ISessionContext sessionContext in sessionContexts)
             {
                 sessionContext.DeviceThread.ExecuteOnEventThread(
                     delegate()
@@ -647,8 +647,8 @@ namespace TorteRo.Biometrics
         /// </summary>
         private void ConcretizationDevice_DirectIOEvent(object sender, Microsoft.PointOfService.DirectIOEventArgs e)
         {
-            List<ISessionContext> distances = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
-            foreach (ISessionContext sessionContext in distances)
+            List<ISessionContext> sessionContexts = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
+            foreach (ISessionContext sessionContext in sessionContexts)
             {
                 sessionContext.DeviceThread.ExecuteOnEventThread(
                     delegate()
@@ -724,8 +724,8 @@ namespace TorteRo.Biometrics
         /// </summary>
         private void ConcretizationDevice_ErrorEvent(object sender, Microsoft.PointOfService.DeviceErrorEventArgs e)
         {
-            List<ISessionContext> distances = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
-            foreach (ISessionContext sessionContext in distances)
+            List<ISessionContext> sessionContexts = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
+            foreach (ISessionContext sessionContext in sessionContexts)
             {
                 sessionContext.DeviceThread.ExecuteOnEventThread(
                     delegate()
@@ -794,8 +794,8 @@ namespace TorteRo.Biometrics
         /// </summary>
         private void ConcretizationDevice_OutputCompleteEvent(object sender, Microsoft.PointOfService.OutputCompleteEventArgs e)
         {
-            List<ISessionContext> distances = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
-            foreach (ISessionContext sessionContext in distances)
+            List<ISessionContext> sessionContexts = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
+            foreach (ISessionContext sessionContext in sessionContexts)
             {
                 sessionContext.DeviceThread.ExecuteOnEventThread(
                     delegate()
@@ -850,8 +850,8 @@ namespace TorteRo.Biometrics
         /// </summary>
         private void ConcretizationDevice_StatusUpdateEvent(object sender, Microsoft.PointOfService.StatusUpdateEventArgs e)
         {
-            List<ISessionContext> distances = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
-            foreach (ISessionContext sessionContext in distances)
+            List<ISessionContext> sessionContexts = ServiceProviderManager.GetSessionContextsFromDevice(ConcretizationDevice(sender as Microsoft.PointOfService.Biometrics));
+            foreach (ISessionContext sessionContext in sessionContexts)
             {
                 sessionContext.DeviceThread.ExecuteOnEventThread(
                     delegate()

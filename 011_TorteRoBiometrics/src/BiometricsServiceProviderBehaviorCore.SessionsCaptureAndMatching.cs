@@ -25,7 +25,7 @@ namespace TorteRo.Biometrics
             {
                 // The session IDs are taken once, so sessions added after this point are not seen,
                 // even when the scan restarts.
-                var sessionContextHolder = base.GetAllSessionIDs();
+                var sessionIDs = base.GetAllSessionIDs();
                 HashSet<String> failedIds = new HashSet<String>();
                 String consumerID = null;
                 bool validContext = false;
@@ -35,7 +35,7 @@ namespace TorteRo.Biometrics
                 do
                 {
                     validContext = true;
-                    foreach (var id in sessionContextHolder)
+                    foreach (var id in sessionIDs)
                     {
                         // Stops at the first ID found. Without this check, a later session would
                         // overwrite it.
