@@ -1663,10 +1663,10 @@ namespace TorteRo.BumpBar
                             {
                                 break;
                             }
-                            ISessionContext sessionContext0 = this.GetSessionContext(id);
-                            sessionContext0.DeviceThread.ExecuteOnWorkerThread(delegate()
+                            ISessionContext sessionContext = this.GetSessionContext(id);
+                            sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                             {
-                                if (ConcretizationDevice(sessionContext0.Device).Claimed)
+                                if (ConcretizationDevice(sessionContext.Device).Claimed)
                                 {
                                     claimedConsumerID = id;
                                 }
@@ -2183,7 +2183,7 @@ namespace TorteRo.BumpBar
                     // Events are frozen while in-flight handlers finish and the device is
                     // released, so no new event reaches a handler part-way through. The caller's
                     // FreezeEvents setting is restored afterwards.
-                    bool b = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    bool savedFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     try
                     {
@@ -2193,7 +2193,7 @@ namespace TorteRo.BumpBar
                     }
                     finally
                     {
-                        ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = savedFreezeEvents;
                     }
                 });
             }
@@ -2340,16 +2340,16 @@ namespace TorteRo.BumpBar
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     Microsoft.PointOfService.BumpBar d = ConcretizationDevice(sessionContext.Device);
-                    List<Microsoft.PointOfService.Statistic> statisstics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (Statistic statistic in StatisticsBuffer) statisstics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
+                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
                     // The same category markers as ResetStatistics. An empty buffer still calls
                     // UpdateStatistics, with an empty array. For a category, the single value is
                     // applied to every statistic in that category.
-                    switch (statisstics.Count)
+                    switch (statistics.Count)
                     {
-                        case 0: d.UpdateStatistics(statisstics.ToArray()); break;
+                        case 0: d.UpdateStatistics(statistics.ToArray()); break;
                         case 1:
-                            var statistic = statisstics[0];
+                            var statistic = statistics[0];
                             switch (statistic.Name)
                             {
                                 case "": d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value); break;
@@ -2358,7 +2358,7 @@ namespace TorteRo.BumpBar
                                 default: d.UpdateStatistic(statistic.Name,statistic.Value); break;
                             }
                             break;
-                        default: d.UpdateStatistics(statisstics.ToArray());  break;
+                        default: d.UpdateStatistics(statistics.ToArray());  break;
                     }
                 });
             }
