@@ -1581,7 +1581,6 @@ namespace TorteRo.BumpBar
         {
             try
             {
-                WorkerThreadHolder.TargetMethod ts = null;
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // A null list turns off data-contained events, and plain DataEvents are sent
                 // again.
@@ -1591,7 +1590,7 @@ namespace TorteRo.BumpBar
                 }
                 else
                 {
-                    sessionContext.DeviceThread.ExecuteOnWorkerThread(ts ?? (ts = () =>
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
                         Microsoft.PointOfService.BumpBar d = ConcretizationDevice(sessionContext.Device);
                         Type t = d.GetType();
@@ -1614,7 +1613,7 @@ namespace TorteRo.BumpBar
                                 sessionContext.EventRequestProperties.Add(p);
                             }
                         }
-                    }));
+                    });
                 }
             }
             catch (PosControlException ex)
@@ -2341,7 +2340,7 @@ namespace TorteRo.BumpBar
                 {
                     Microsoft.PointOfService.BumpBar d = ConcretizationDevice(sessionContext.Device);
                     List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
+                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
                     // The same category markers as ResetStatistics. An empty buffer still calls
                     // UpdateStatistics, with an empty array. For a category, the single value is
                     // applied to every statistic in that category.
@@ -2567,7 +2566,7 @@ namespace TorteRo.BumpBar
                     // then this handler blocks for up to EventResponseTimeout for SetEventResponse.
                     // Only one event can be pending per session, because this handler does not
                     // return before then.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                     // On timeout nothing is changed on the device. The stored response
                     // flags only matter when the client answered within
@@ -2666,7 +2665,7 @@ namespace TorteRo.BumpBar
                 }
                 else
                 {
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                     if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
                     {
@@ -2758,7 +2757,7 @@ namespace TorteRo.BumpBar
                 }
                 else
                 {
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                     if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
                     {
@@ -2840,7 +2839,7 @@ namespace TorteRo.BumpBar
                 {
                     // In polling mode the event is still queued for a poll, and the handler waits
                     // for SetEventResponse or the timeout, as it does for the other event kinds.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                     sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
@@ -2908,7 +2907,7 @@ namespace TorteRo.BumpBar
                 }
                 else
                 {
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                     sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
@@ -2979,7 +2978,7 @@ namespace TorteRo.BumpBar
                 {
                     // In polling mode the event is still queued for a poll, and the handler waits
                     // for SetEventResponse or the timeout, as it does for the other event kinds.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                     sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
