@@ -933,9 +933,8 @@ namespace TorteRo.CashDrawer
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceString);
 				});
 				return new UnifiedPOS.CashDrawer.V1_3.DirectIOData
 				{
