@@ -1245,8 +1245,8 @@ namespace TorteRo.CashDrawer
 			{
 				ISessionContext sessionContext = sender as ISessionContext;
 				// Marks the session as busy in an event handler; WaitForEventHandlerReturned, used
-				// before Close and Release, presumably waits on this flag, and finally clears it
-				// even when delivery fails.
+				// before Close and Release, reads this flag to release the running handler, and
+				// finally clears it even when delivery fails.
 				sessionContext.UPOSEventHandlingOnGoing = true;
 
 				if (sessionContext.ConsumerEventPort != null)
