@@ -311,16 +311,16 @@ namespace TorteRo.CAT
                 #region In case of DirectIOEventResponse
 				if (Response.DirectIOEventResponse != null)
 				{
-					DirectIOEventArgs deviceEven = sessionContext.DeviceEventArgs as DirectIOEventArgs;
+					DirectIOEventArgs deviceEvent = sessionContext.DeviceEventArgs as DirectIOEventArgs;
 	
-					if (deviceEven == null)
+					if (deviceEvent == null)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid Operation.", new FaultCode("Server"));
 					}
 
 					// The response must carry the EventID of the event currently held in the
 					// session. This keeps a stale response from answering a newer event.
-					if (Response.DirectIOEventResponse.EventID != deviceEven.EventId)
+					if (Response.DirectIOEventResponse.EventID != deviceEvent.EventId)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid EventID.", new FaultCode("Server"));
 					}
@@ -331,14 +331,14 @@ namespace TorteRo.CAT
                 #region In case of ErrorEventResponse
 				else if (Response.ErrorEventResponse != null)
 				{
-					DeviceErrorEventArgs deviceEven = sessionContext.DeviceEventArgs as DeviceErrorEventArgs;
+					DeviceErrorEventArgs deviceEvent = sessionContext.DeviceEventArgs as DeviceErrorEventArgs;
 
-					if (deviceEven == null)
+					if (deviceEvent == null)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid Operation.", new FaultCode("Server"));
 					}
 
-					if (Response.ErrorEventResponse.EventID != deviceEven.EventId)
+					if (Response.ErrorEventResponse.EventID != deviceEvent.EventId)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid EventID.", new FaultCode("Server"));
 					}
@@ -349,16 +349,16 @@ namespace TorteRo.CAT
                 #region In case of OutputCompleteEventResponse
 				else if (Response.OutputCompleteEventResponse != null)
 				{
-					OutputCompleteEventArgs deviceEven = sessionContext.DeviceEventArgs as OutputCompleteEventArgs;
+					OutputCompleteEventArgs deviceEvent = sessionContext.DeviceEventArgs as OutputCompleteEventArgs;
 
-					if (deviceEven == null)
+					if (deviceEvent == null)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid Operation.", new FaultCode("Server"));
 					}
 
 					// For OutputComplete and StatusUpdate responses, the EventID is checked and
 					// DeviceEventResponse is left as it was.
-					if (Response.OutputCompleteEventResponse.EventID != deviceEven.EventId)
+					if (Response.OutputCompleteEventResponse.EventID != deviceEvent.EventId)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid EventID.", new FaultCode("Server"));
 					}
@@ -368,14 +368,14 @@ namespace TorteRo.CAT
                 #region In case of StatusUpdateEventResponse
 				else if (Response.StatusUpdateEventResponse != null)
 				{
-					StatusUpdateEventArgs deviceEven = sessionContext.DeviceEventArgs as StatusUpdateEventArgs;
+					StatusUpdateEventArgs deviceEvent = sessionContext.DeviceEventArgs as StatusUpdateEventArgs;
 
-					if (deviceEven == null)
+					if (deviceEvent == null)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid Operation.", new FaultCode("Server"));
 					}
 
-					if (Response.StatusUpdateEventResponse.EventID != deviceEven.EventId)
+					if (Response.StatusUpdateEventResponse.EventID != deviceEvent.EventId)
 					{
 						throw new FaultException<UposException>(new UposException { ErrorCode = UnifiedPOS.CAT.V1_3.ErrorCode.Illegal }, "Invalid EventID.", new FaultCode("Server"));
 					}

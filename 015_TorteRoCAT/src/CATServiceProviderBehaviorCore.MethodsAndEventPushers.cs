@@ -513,7 +513,7 @@ namespace TorteRo.CAT
             try
             {
                 Thread thread;
-                ThreadStart upointerToIndirect = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                 // This flag stays set while the event is being delivered to the client or
@@ -524,7 +524,7 @@ namespace TorteRo.CAT
                 // pair.
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if(upointerToIndirect == null) upointerToIndirect = () => {
+                    if(pushEvent == null) pushEvent = () => {
                         UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                         // A timeout or missing endpoint is retried with no delay until the session
                         // closes. Any other error drops the event.
@@ -559,7 +559,7 @@ namespace TorteRo.CAT
                         }
                         while (bRetry);
                     };
-                    thread = new Thread(upointerToIndirect);
+                    thread = new Thread(pushEvent);
                     thread.Start();
                     // Join blocks the device event thread until the client callback returns, so
                     // events are delivered one at a time and in order.
@@ -599,13 +599,13 @@ namespace TorteRo.CAT
             try
             {
                 Thread thread;
-                    ThreadStart upointerToIndirect = null;
+                    ThreadStart pushEvent = null;
 
                     var sessionContext = sender as ISessionContext;
                     sessionContext.UPOSEventHandlingOnGoing = true;
                     if (sessionContext.ConsumerEventPort != null)
                     {
-                        if (upointerToIndirect == null) upointerToIndirect = () =>
+                        if (pushEvent == null) pushEvent = () =>
                             {
                                 UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                                 bool bRetry = false;
@@ -646,7 +646,7 @@ namespace TorteRo.CAT
                                 }
                                 while (bRetry);
                             };
-                        thread = new Thread(upointerToIndirect);
+                        thread = new Thread(pushEvent);
                         thread.Start();
                         thread.Join();
                 }
@@ -689,13 +689,13 @@ namespace TorteRo.CAT
             try
             {
                 Thread thread;
-                    ThreadStart upointerToIndirect = null;
+                    ThreadStart pushEvent = null;
 
                     var sessionContext = sender as ISessionContext;
                     sessionContext.UPOSEventHandlingOnGoing = true;
                     if (sessionContext.ConsumerEventPort != null)
                     {
-                        if (upointerToIndirect == null) upointerToIndirect = () =>
+                        if (pushEvent == null) pushEvent = () =>
                             {
                                 UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                                 bool bRetry = false;
@@ -736,7 +736,7 @@ namespace TorteRo.CAT
                                 }
                                 while (bRetry);
                             };
-                        thread = new Thread(upointerToIndirect);
+                        thread = new Thread(pushEvent);
                         thread.Start();
                         thread.Join();
                     }
@@ -780,12 +780,12 @@ namespace TorteRo.CAT
             try
             {
                 Thread thread;
-                    ThreadStart upointerToIndirect = null;
+                    ThreadStart pushEvent = null;
                     var sessionContext = sender as ISessionContext;
                     sessionContext.UPOSEventHandlingOnGoing = true;
                     if (sessionContext.ConsumerEventPort != null)
                     {
-                        if (upointerToIndirect == null) upointerToIndirect = () => {
+                        if (pushEvent == null) pushEvent = () => {
                         UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                         bool bRetry = false;
                         do
@@ -818,7 +818,7 @@ namespace TorteRo.CAT
                         }
                         while (bRetry);
                     };
-                    thread = new Thread(upointerToIndirect);
+                    thread = new Thread(pushEvent);
                     thread.Start();
                     thread.Join();
                 }
@@ -850,13 +850,13 @@ namespace TorteRo.CAT
             try
             {
                 Thread thread;
-                ThreadStart upointerToIndirect = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                        if (upointerToIndirect == null) upointerToIndirect = () =>
+                        if (pushEvent == null) pushEvent = () =>
                         {
                                 UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                                 bool bRetry = false;
@@ -890,7 +890,7 @@ namespace TorteRo.CAT
                                 }
                                 while (bRetry);
                         };
-                        thread = new Thread(upointerToIndirect);
+                        thread = new Thread(pushEvent);
                     thread.Start();
                     thread.Join();
                 }
