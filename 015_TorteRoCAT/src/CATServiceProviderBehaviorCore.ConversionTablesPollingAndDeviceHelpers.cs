@@ -522,7 +522,7 @@ namespace TorteRo.CAT
         }
  
 		#endregion Standard protected and private members
-		#region Serivce Specific
+		#region Service Specific
 		public int GetBinaryConversion(string consumerID)
 		{
 			try
@@ -592,7 +592,7 @@ namespace TorteRo.CAT
 				throw;
 			}
 		}
-		#endregion Serivce Specific
+		#endregion Service Specific
 
     }
 }
