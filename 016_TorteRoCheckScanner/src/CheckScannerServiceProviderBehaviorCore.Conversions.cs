@@ -276,9 +276,9 @@ namespace TorteRo.CheckScanner
         /// This and the following private members forward to the base member of the same name with
         /// their arguments and results unchanged.
         /// </summary>
-        string ConvertARTSBinaryToString(bool fMakeItPlain, bool fAddPathHeader, string strArtsBinary)
+        string ConvertARTSBinaryToString(bool isLegacySO, bool codePageConversion, string bin)
         {
-            return base.ConvertARTSBinaryToString(fMakeItPlain, fAddPathHeader, strArtsBinary);
+            return base.ConvertARTSBinaryToString(isLegacySO, codePageConversion, bin);
         }
         void WaitForEventHandlerReturned(ISessionContext sessionContext)
         {
@@ -292,9 +292,9 @@ namespace TorteRo.CheckScanner
         {
             base.LogWriteLineMessage(rmb, message);
         }
-        string ConvertStringToARTSBinary(bool fMakeItPlain, bool fAddPathHeader, string strArtsBinary)
+        string ConvertStringToARTSBinary(bool isLegacySO, bool codePageConversion, string str)
         {
-            return base.ConvertStringToARTSBinary(fMakeItPlain, fAddPathHeader, strArtsBinary);
+            return base.ConvertStringToARTSBinary(isLegacySO, codePageConversion, str);
         }
     }
 }
