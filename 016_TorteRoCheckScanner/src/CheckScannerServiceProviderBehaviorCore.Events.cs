@@ -517,28 +517,28 @@ namespace TorteRo.CheckScanner
                     if( null != sessionContext.EventRequestProperties )
                     {
                         var device = ConcretizationDevice( sessionContext.Device );
-                        var t = device.GetType();
-                        var pl = new UnifiedPOS.CheckScannerEvents.V1_3.ParameterList();
-                        foreach( var p in sessionContext.EventRequestProperties )
+                        var deviceType = device.GetType();
+                        var parameters = new UnifiedPOS.CheckScannerEvents.V1_3.ParameterList();
+                        foreach( var property in sessionContext.EventRequestProperties )
                         {
                             // Property names come from the client. A name the device type lacks
                             // makes GetProperty return null, and the resulting exception is not a
                             // network one, so it is logged and this data event is never delivered.
                             // Values are re-read on every retry.
-                            var v = t.GetProperty( p ).GetValue( device, null );
+                            var value = deviceType.GetProperty( property ).GetValue( device, null );
                             // As (Object) for DataContainedEvent can be received.
-                            pl.Add( p, v );
+                            parameters.Add( property, value );
                         }
                         // The device's ToString value is what tells the client which device raised
                         // the event.
-                        var dcedn = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DataContainedEvent( 
+                        var response = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DataContainedEvent( 
                             sessionContext.ConsumerID, sessionContext.Device.ToString(),
-                            e.EventId, e.TimeStamp,e.Status, pl 
+                            e.EventId, e.TimeStamp,e.Status, parameters 
                         );	
                         // Input properties are cleared before DataEventEnabled is set again, so a
                         // data event raised after re-enabling does not have its input cleared.
-                        if( dcedn.CallClearInputProperties ) device.ClearInputProperties();
-                        if( dcedn.SetDataEventEnabled ) device.DataEventEnabled = true;
+                        if( response.CallClearInputProperties ) device.ClearInputProperties();
+                        if( response.SetDataEventEnabled ) device.DataEventEnabled = true;
                     }
                         // legacy
                     else
@@ -585,20 +585,20 @@ namespace TorteRo.CheckScanner
                 { 
                     // The same string rule as DirectIO applies; a non-string Object throws
                     // InvalidCastException and is logged, not retried.
-                    var wk = (string) e.Object;
+                    var deviceObject = (string) e.Object;
 
                     var isLegacySO = sessionContext.IsLegacySO;
                     var codePageConversion = sessionContext.CodePageConversion;
-                    string str_Object = ConvertStringToARTSBinary( isLegacySO, codePageConversion, wk );
+                    string clientObject = ConvertStringToARTSBinary( isLegacySO, codePageConversion, deviceObject );
 
-                    var res = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DirectIOEvent( 
+                    var reply = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).DirectIOEvent( 
                         sessionContext.ConsumerID, sessionContext.Device.ToString(),
-                        e.EventId, e.TimeStamp,e.EventNumber, e.Data, str_Object );	
+                        e.EventId, e.TimeStamp,e.EventNumber, e.Data, clientObject );	
                     
                     // The client's reply is written back into the event args, so the device sees
                     // the client's Data and Object as the DirectIO result.
-                    e.Data = res.Data;
-                    e.Object = ConvertARTSBinaryToString( isLegacySO, codePageConversion, (string) res.Obj );
+                    e.Data = reply.Data;
+                    e.Object = ConvertARTSBinaryToString( isLegacySO, codePageConversion, (string) reply.Obj );
                     retry = false;
                 }
                 catch( Exception crash )
@@ -635,7 +635,7 @@ namespace TorteRo.CheckScanner
                 {
                     // Error code, locus and response are each mapped to the event contract's types
                     // before sending. e.ErrorCodeExtended is passed through unmapped.
-                    var res = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).ErrorEvent(
+                    var response = ConcretizationConsumerEventPort( sessionContext.ConsumerEventPort ).ErrorEvent(
                         sessionContext.ConsumerID, sessionContext.Device.ToString(),
                         e.EventId, e.TimeStamp, 
                         (UnifiedPOS.CheckScannerEvents.V1_3.ErrorCode) CheckScannerServiceProviderBehaviorCore.EventConvert[e.ErrorCode], e.ErrorCodeExtended,
@@ -645,7 +645,7 @@ namespace TorteRo.CheckScanner
                     // The client's chosen response is mapped back and stored in the args, so the
                     // device acts on it. If a non-network exception occurs, the response the
                     // device raised with is left unchanged.
-                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse) CheckScannerServiceProviderBehaviorCore.EventConvert[res];
+                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse) CheckScannerServiceProviderBehaviorCore.EventConvert[response];
                     retry = false;
                 }
                 catch( Exception crash )
