@@ -30,13 +30,13 @@ namespace TorteRo.CheckScanner
             {
                 // This lookup sits inside the try, so any PosControlException it raises is also
                 // reported to the client as a UposException fault, not as a raw exception.
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The device is only touched inside this delegate, so every device access for the
                 // session happens on its worker thread.
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Document_Width(SessionContext, DocumentWidth);
+                        Document_Width(sessionContext, DocumentWidth);
                     });
             }
             catch (PosControlException ex)
@@ -65,15 +65,15 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 String value = null;
 
                 // The local is assigned inside the delegate and read right after this call. The
                 // returned value is only meaningful if ExecuteOnWorkerThread has finished running
                 // the delegate when it returns.
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_FileId(SessionContext);
+                        value = Image_FileId(sessionContext);
                     });
 
                 return value;
@@ -94,11 +94,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_FileId(SessionContext, FileID);
+                        Image_FileId(sessionContext, FileID);
                     });
             }
             catch (PosControlException ex)
@@ -120,14 +120,14 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
                 // The assignment happens on the worker thread; the caller's thread reads the
                 // captured local afterwards.
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_FileIndex(SessionContext);
+                        value = Image_FileIndex(sessionContext);
                     });
 
                 return value;
@@ -148,11 +148,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_FileIndex(SessionContext, FileIndex);
+                        Image_FileIndex(sessionContext, FileIndex);
                     });
             }
             catch (PosControlException ex)
@@ -175,17 +175,17 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
                 // The stream is disposed when the using block ends. The caller receives only the
                 // array copied from it, so a closed stream is never handed out.
                 using (MemoryStream res = new MemoryStream())
                 {
-                    SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                         {
                             // The device writes into the stream rather than returning an array. If
                             // it writes nothing, the caller gets an empty array, not null.
-                            Image_ImageData(SessionContext).WriteTo(res);
+                            Image_ImageData(sessionContext).WriteTo(res);
                         });
 
                     // ToArray copies the written bytes before disposal. Reading the stream after
@@ -215,12 +215,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_Format(SessionContext);
+                        value = Image_Format(sessionContext);
                     });
 
                 return value;
@@ -245,11 +245,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_Format(SessionContext, ImageFormat);
+                        Image_Format(sessionContext, ImageFormat);
                     });
             }
             catch (PosControlException ex)
@@ -272,12 +272,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 ImageMemoryStatus value = ImageMemoryStatus.Empty;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_MemoryStatus(SessionContext);
+                        value = Image_MemoryStatus(sessionContext);
                     });
 
                 return value;
@@ -302,12 +302,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 string value = null;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_ImageTagData(SessionContext);
+                        value = Image_ImageTagData(sessionContext);
                     });
 
                 return value;
@@ -331,11 +331,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_ImageTagData(SessionContext, ImageTagData);
+                        Image_ImageTagData(sessionContext, ImageTagData);
                     });
             }
             catch (PosControlException ex)
@@ -357,12 +357,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 MapMode value = MapMode.Dots;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_Mode(SessionContext);
+                        value = Image_Mode(sessionContext);
                     });
 
                 return value;
@@ -387,11 +387,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_Mode(SessionContext, MapMode);
+                        Image_Mode(sessionContext, MapMode);
                     });
             }
             catch (PosControlException ex)
@@ -413,12 +413,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_MaxCropAreas(SessionContext);
+                        value = Image_MaxCropAreas(sessionContext);
                     });
 
                 return value;
@@ -442,12 +442,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_Quality(SessionContext);
+                        value = Image_Quality(sessionContext);
                     });
 
                 return value;
@@ -472,11 +472,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_Quality(SessionContext, Quality);
+                        Image_Quality(sessionContext, Quality);
                     });
             }
             catch (PosControlException ex)
@@ -499,14 +499,14 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 QualityList value = new QualityList();
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
                         // This assignment replaces the list object; it does not fill the one
                         // created above.
-                        value = Image_QualityList(SessionContext);
+                        value = Image_QualityList(sessionContext);
                     });
 
                 return value;
@@ -530,12 +530,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_RemainingImagesEstimate(SessionContext);
+                        value = Image_RemainingImagesEstimate(sessionContext);
                     });
 
                 return value;
@@ -560,12 +560,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 bool value = false;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_Auto_Contrast(SessionContext);
+                        value = Image_Auto_Contrast(sessionContext);
                     });
 
                 return value;
@@ -589,12 +589,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 bool value = false;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_CapContrast(SessionContext);
+                        value = Image_CapContrast(sessionContext);
                     });
 
                 return value;
@@ -618,12 +618,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 int value = 0;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Image_Contrast(SessionContext);
+                        value = Image_Contrast(sessionContext);
                     });
 
                 return value;
@@ -647,11 +647,11 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        Image_Contrast(SessionContext, Contrast);
+                        Image_Contrast(sessionContext, Contrast);
                     });
             }
             catch (PosControlException ex)
@@ -673,12 +673,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 PowerReporting value = PowerReporting.None;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_CapPowerReporting(SessionContext);
+                        value = Device_CapPowerReporting(sessionContext);
                     });
 
                 return value;
@@ -702,12 +702,12 @@ namespace TorteRo.CheckScanner
         {
             try
             {
-                ISessionContext SessionContext = this.GetSessionContext(ConsumerID);
+                ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 bool value = false;
 
-                SessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                     {
-                        value = Device_CapStatisticsReporting(SessionContext);
+                        value = Device_CapStatisticsReporting(sessionContext);
                     });
 
                 return value;
