@@ -51,7 +51,7 @@ namespace TorteRo.CheckScanner
                             // An unreachable client endpoint is logged and skipped.
                             // SetEventResponseCalled is not signalled, so nothing waits on it in
                             // callback mode.
-                            LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                            LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
                     };
@@ -102,11 +102,11 @@ namespace TorteRo.CheckScanner
             }
             catch (ObjectDisposedException objectDisposedException)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), objectDisposedException);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), objectDisposedException);
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
             }
             finally
             {
@@ -146,7 +146,7 @@ namespace TorteRo.CheckScanner
                         }
                         catch (EndpointNotFoundException exception)
                         {
-                            LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                            LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
                     };
@@ -184,11 +184,11 @@ namespace TorteRo.CheckScanner
             }
             catch (ObjectDisposedException objectDisposedException)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), objectDisposedException);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), objectDisposedException);
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
             }
             finally
             {
@@ -229,7 +229,7 @@ namespace TorteRo.CheckScanner
                         }
                         catch (EndpointNotFoundException exception)
                         {
-                            LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                            LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
                     };
@@ -273,11 +273,11 @@ namespace TorteRo.CheckScanner
             }
             catch (ObjectDisposedException objectDisposedException)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), objectDisposedException);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), objectDisposedException);
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
             }
             finally
             {
@@ -314,7 +314,7 @@ namespace TorteRo.CheckScanner
                         }
                         catch (EndpointNotFoundException exception)
                         {
-                            LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                            LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
                     };
@@ -343,11 +343,11 @@ namespace TorteRo.CheckScanner
             }
             catch (ObjectDisposedException objectDisposedException)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), objectDisposedException);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), objectDisposedException);
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
             }
             finally
             {
@@ -383,7 +383,7 @@ namespace TorteRo.CheckScanner
                         }
                         catch (EndpointNotFoundException exception)
                         {
-                            LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                            LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
                     };
@@ -411,11 +411,11 @@ namespace TorteRo.CheckScanner
             }
             catch (ObjectDisposedException objectDisposedException)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), objectDisposedException);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), objectDisposedException);
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
             }
             finally
             {
@@ -452,7 +452,7 @@ namespace TorteRo.CheckScanner
                         }
                         catch (EndpointNotFoundException exception)
                         {
-                            LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                            LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                             return;
                         }
                     };
@@ -479,11 +479,11 @@ namespace TorteRo.CheckScanner
             }
             catch (ObjectDisposedException objectDisposedException)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), objectDisposedException);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), objectDisposedException);
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
             }
             finally
             {
@@ -770,7 +770,7 @@ namespace TorteRo.CheckScanner
                     if (index != 0)
                     {
                         // timeout or abort
-                        LogWriteLineMessage((MethodBase)MethodInfo.GetCurrentMethod(), "PollForUPOSEvent aborted by timeout or other PollForUPOSEvent call.");
+                        LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "PollForUPOSEvent aborted by timeout or other PollForUPOSEvent call.");
                         returnValue = null;
                     }
                     else
@@ -904,7 +904,7 @@ namespace TorteRo.CheckScanner
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                 // Every failure is logged here and rethrown, so WCF still returns the fault to the
                 // client.
                 throw;
@@ -1073,7 +1073,7 @@ namespace TorteRo.CheckScanner
             }
             catch (Exception exception)
             {
-                LogWriteLineException((MethodBase)MethodInfo.GetCurrentMethod(), exception);
+                LogWriteLineException(MethodInfo.GetCurrentMethod(), exception);
                 throw;
 
             }
