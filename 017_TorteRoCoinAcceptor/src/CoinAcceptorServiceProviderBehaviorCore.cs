@@ -2076,7 +2076,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                             parameters.Add(name, device.GetType().GetProperty(name).GetValue(device, null));
                                         }
                                     }
-                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DataContainedEventData ret = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status, parameters);
+                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DataContainedEventData ret = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, parameters);
                                     if (ret.CallClearInputProperties)
                                     {
                                         device.ClearInputProperties();
@@ -2186,7 +2186,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     // The device control's ToString() is sent as the event source.
                                     // The client's returned Data and Obj replace the event's
                                     // values, so the device sees the client's answer.
-                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
+                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
                                     e.Data = ret.Data;
                                     // Converted back with the same session settings used to send
                                     // it.
@@ -2441,7 +2441,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                 // Pushes the status change to the client's event endpoint. A
                                 // timeout here repeats the whole call, so the client may receive
                                 // the same event more than once.
-                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status);
+                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception exp)
                             {
