@@ -1895,39 +1895,39 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 {
                     //まず名前のListを作る
                     Microsoft.PointOfService.CoinAcceptor device = ConcretizationDevice(sessionContext.Device);
-                    List<Microsoft.PointOfService.Statistic> names = new List<Microsoft.PointOfService.Statistic>();
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
                     foreach (UnifiedPOS.CoinAcceptor.V1_3.Statistic stat in StatisticsBuffer)
                     {
-                        names.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
+                        statistics.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
                     }
                     // Same routing by name count. For a single category, the one entry's Value is
                     // applied to every statistic in that category.
-                    switch (names.Count)
+                    switch (statistics.Count)
                     {
                         case 0: //引数がないならすべて更新する
-                            device.UpdateStatistics(names.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                         case 1: //個別指定更新か、カテゴリ指定更新
                             // The entry's Name selects the target and its Value is the new value.
-                            Microsoft.PointOfService.Statistic name = names[0];
-                            switch (name.Name)
+                            Microsoft.PointOfService.Statistic statistic = statistics[0];
+                            switch (statistic.Name)
                             {
                                 case "":
-                                    device.UpdateStatistics(StatisticCategories.All, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.All, statistic.Value);
                                     break;
                                 case "M_":
-                                    device.UpdateStatistics(StatisticCategories.Manufacturer, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.Manufacturer, statistic.Value);
                                     break;
                                 case "U_":
-                                    device.UpdateStatistics(StatisticCategories.Upos, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.Upos, statistic.Value);
                                     break;
                                 default:
-                                    device.UpdateStatistic(name.Name, name.Value);
+                                    device.UpdateStatistic(statistic.Name, statistic.Value);
                                     break;
                             }
                             break;
                         default: //複数個別更新
-                            device.UpdateStatistics(names.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                     }
                 });
