@@ -1136,14 +1136,13 @@ namespace TorteRo.CoinAcceptor
                 do
                 {
                     retry = false;
-                    foreach (string id_tmp in ids)
+                    foreach (string id in ids)
                     {
                         try
                         {
                             // Stops at the first session found to hold the claim, so at most one
                             // ID is returned.
                             if (claimedConsumerID != null) break;
-                            string id = id_tmp;
                             ISessionContext sessionContext = base.GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                             {
