@@ -953,9 +953,8 @@ namespace TorteRo.CoinDispenser
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string deviceObj = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceObj);
 				});
 				return new UnifiedPOS.CoinDispenser.V1_3.DirectIOData
 				{
