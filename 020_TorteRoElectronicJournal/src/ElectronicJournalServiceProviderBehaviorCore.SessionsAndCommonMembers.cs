@@ -28,10 +28,10 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
                     // The device enum is cast through its integer value, so this relies on both
                     // enums using the same numbering.
-                    value = (UnifiedPOS.ElectronicJournal.V1_3.PowerState)(int)elctrnc.PowerState;
+                    value = (UnifiedPOS.ElectronicJournal.V1_3.PowerState)(int)journal.PowerState;
                 });
                 return value;
             }
@@ -62,8 +62,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = (UnifiedPOS.ElectronicJournal.V1_3.ControlState)(int)elctrnc.State;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = (UnifiedPOS.ElectronicJournal.V1_3.ControlState)(int)journal.State;
                 });
                 return value;
             }
@@ -91,8 +91,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.CapCompareFirmwareVersion;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = journal.CapCompareFirmwareVersion;
                 });
                 return value;
             }
@@ -120,8 +120,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.CapUpdateFirmware;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = journal.CapUpdateFirmware;
                 });
                 return value;
             }
@@ -172,8 +172,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.ServiceObjectDescription;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = journal.ServiceObjectDescription;
                 });
                 return value;
             }
@@ -204,8 +204,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.ServiceObjectVersion;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = journal.ServiceObjectVersion;
                 });
                 return new UnifiedPOS.ElectronicJournal.V1_3.UposVersion()
                 {
@@ -240,8 +240,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.DeviceDescription;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = journal.DeviceDescription;
                 });
                 return value;
             }
@@ -269,8 +269,8 @@ namespace TorteRo.ElectronicJournal
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate ()
                 {
-                    Microsoft.PointOfService.ElectronicJournal elctrnc = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
-                    value = elctrnc.DeviceName;
+                    Microsoft.PointOfService.ElectronicJournal journal = (Microsoft.PointOfService.ElectronicJournal)sessionContext.Device;
+                    value = journal.DeviceName;
                 });
                 return value;
             }
