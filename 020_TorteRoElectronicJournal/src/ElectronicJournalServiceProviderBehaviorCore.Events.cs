@@ -25,7 +25,7 @@ namespace TorteRo.ElectronicJournal
 
             try
             {
-                ThreadStart DoModeAsyc = null;
+                ThreadStart doEventModeAsync = null;
 
                 var threadCont = new
                 {
@@ -58,14 +58,14 @@ namespace TorteRo.ElectronicJournal
 
                 if (threadCont.sessionContext.ConsumerEventPort != null)
                 {
-                    // DoModeAsyc is always null at this point, so a new delegate is built for
+                    // doEventModeAsync is always null at this point, so a new delegate is built for
                     // every event.
-                    if (DoModeAsyc == null)
-                        DoModeAsyc = () => DoEventModeAsync(threadCont.sessionContext, e, this.ConcretizationDevice);
+                    if (doEventModeAsync == null)
+                        doEventModeAsync = () => DoEventModeAsync(threadCont.sessionContext, e, this.ConcretizationDevice);
                     // Join keeps the device event handler blocked until the callback delivery has
                     // returned, so the device gets control back only after the client has been
                     // called.
-                    var t = new Thread(DoModeAsyc);
+                    var t = new Thread(doEventModeAsync);
                     t.Start();
                     t.Join();
                 }
@@ -115,7 +115,7 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                ThreadStart DoModeAsyc = null;
+                ThreadStart doEventModeAsync = null;
 
                 var threadCont = new
                 {
@@ -126,9 +126,9 @@ namespace TorteRo.ElectronicJournal
 
                 if (threadCont.sessionContext.ConsumerEventPort != null)
                 {
-                    if (DoModeAsyc == null)
-                        DoModeAsyc = () => DoEventModeAsync(threadCont.sessionContext, e);
-                    var t = new Thread(DoModeAsyc);
+                    if (doEventModeAsync == null)
+                        doEventModeAsync = () => DoEventModeAsync(threadCont.sessionContext, e);
+                    var t = new Thread(doEventModeAsync);
                     t.Start();
                     t.Join();
                 }
@@ -171,7 +171,7 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                ThreadStart DoModeAsyc = null;
+                ThreadStart doEventModeAsync = null;
 
                 var threadCont = new
                 {
@@ -182,9 +182,9 @@ namespace TorteRo.ElectronicJournal
 
                 if (threadCont.sessionContext.ConsumerEventPort != null)
                 {
-                    if (DoModeAsyc == null)
-                        DoModeAsyc = () => DoEventModeAsync(threadCont.sessionContext, e);
-                    var t = new Thread(DoModeAsyc);
+                    if (doEventModeAsync == null)
+                        doEventModeAsync = () => DoEventModeAsync(threadCont.sessionContext, e);
+                    var t = new Thread(doEventModeAsync);
                     t.Start();
                     t.Join();
                 }
@@ -229,7 +229,7 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                ThreadStart DoModeAsyc = null;
+                ThreadStart doEventModeAsync = null;
 
                 var threadCont = new
                 {
@@ -240,9 +240,9 @@ namespace TorteRo.ElectronicJournal
 
                 if (threadCont.sessionContext.ConsumerEventPort != null)
                 {
-                    if (DoModeAsyc == null)
-                        DoModeAsyc = () => DoEventModeAsync(threadCont.sessionContext, e);
-                    var t = new Thread(DoModeAsyc);
+                    if (doEventModeAsync == null)
+                        doEventModeAsync = () => DoEventModeAsync(threadCont.sessionContext, e);
+                    var t = new Thread(doEventModeAsync);
                     t.Start();
                     t.Join();
                 }
@@ -274,7 +274,7 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                ThreadStart DoModeAsyc = null;
+                ThreadStart doEventModeAsync = null;
 
                 var threadCont = new
                 {
@@ -285,9 +285,9 @@ namespace TorteRo.ElectronicJournal
 
                 if (threadCont.sessionContext.ConsumerEventPort != null)
                 {
-                    if (DoModeAsyc == null)
-                        DoModeAsyc = () => DoEventModeAsync(threadCont.sessionContext, e);
-                    var t = new Thread(DoModeAsyc);
+                    if (doEventModeAsync == null)
+                        doEventModeAsync = () => DoEventModeAsync(threadCont.sessionContext, e);
+                    var t = new Thread(doEventModeAsync);
                     t.Start();
                     t.Join();
                 }
@@ -319,7 +319,7 @@ namespace TorteRo.ElectronicJournal
         {
             try
             {
-                ThreadStart DoModeAsyc = null;
+                ThreadStart doEventModeAsync = null;
 
                 var threadCont = new
                 {
@@ -330,9 +330,9 @@ namespace TorteRo.ElectronicJournal
 
                 if (threadCont.sessionContext.ConsumerEventPort != null)
                 {
-                    if (DoModeAsyc == null)
-                        DoModeAsyc = () => DoEventModeAsync(threadCont.sessionContext, e);
-                    var t = new Thread(DoModeAsyc);
+                    if (doEventModeAsync == null)
+                        doEventModeAsync = () => DoEventModeAsync(threadCont.sessionContext, e);
+                    var t = new Thread(doEventModeAsync);
                     t.Start();
                     t.Join();
                 }
