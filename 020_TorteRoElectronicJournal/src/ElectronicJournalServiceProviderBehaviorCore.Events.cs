@@ -576,7 +576,7 @@ namespace TorteRo.ElectronicJournal
                 // published, 1 means a newer poll displaced this one, and any other value means
                 // EventPollingTimeout expired. Reordering the array changes the checks below and
                 // in the finally block.
-                int mutiWaitResult = context.DeviceEventHappened.WaitForAny(
+                int multiWaitResult = context.DeviceEventHappened.WaitForAny(
                                         new IEventWait[] { context.DeviceEventHappened, context.OtherPollForUPOSEventCalled },
                                         context.EventPollingTimeout);
 
@@ -584,7 +584,7 @@ namespace TorteRo.ElectronicJournal
                 {
                     // Null tells the client that no event arrived. The client is expected to poll
                     // again.
-                    if (mutiWaitResult != 0)
+                    if (multiWaitResult != 0)
                     {
                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "PollForUPOSEvent aborted by timeout or other PollForUPOSEvent call.");
                         return null;
@@ -720,7 +720,7 @@ namespace TorteRo.ElectronicJournal
                     // poll A is waiting and poll B arrives, sees IsPollingNow and signals
                     // OtherPollForUPOSEventCalled. A wakes with result 1 and returns null. Its
                     // signal here releases B, which is waiting inside the lock.
-                    if (mutiWaitResult == 1)
+                    if (multiWaitResult == 1)
                     {
                         context.PreviousPollForUPOSEventEnded.Signal();
                     }
