@@ -148,7 +148,7 @@ namespace TorteRo.ElectronicJournal
                         // This is the reverse of the ConvertStringToARTSBinary call in
                         // PollForUPOSEvent, using the same legacy and code page settings of the
                         // session.
-                        e.Object = this.ConvertARTSBinaryToString(threadCont.sessionContext.IsLegacySO, threadCont.sessionContext.CodePageConversion, (string)res.Obj) as object;
+                        e.Object = this.ConvertARTSBinaryToString(threadCont.sessionContext.IsLegacySO, threadCont.sessionContext.CodePageConversion, (string)res.Obj);
                     }
                 }
             }
@@ -197,12 +197,12 @@ namespace TorteRo.ElectronicJournal
                     // therefore never gets a retry.
                     if (threadCont.sessionContext.SetEventResponseCalled.Wait(threadCont.sessionContext.EventResponseTimeout))
                     {
-                        var res = ((ErrorResponse)threadCont.sessionContext.DeviceEventResponse);
+                        var res = (ErrorResponse)threadCont.sessionContext.DeviceEventResponse;
 
                         // EventConvert maps the service's enum values to the Point of Service enum
                         // values. Every ErrorResponse value that a client can send needs an entry
                         // here.
-                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[(ErrorResponse)res];
+                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[res];
                     }
                     else
                     {
@@ -381,7 +381,7 @@ namespace TorteRo.ElectronicJournal
                     if (sessionContext.EventRequestProperties != null)
                     {
                         Microsoft.PointOfService.ElectronicJournal device = concretizationDevice(sessionContext.Device);
-                        Type type = ((object)device).GetType();
+                        Type type = device.GetType();
                         UnifiedPOS.ElectronicJournalEvents.V1_3.ParameterList list = new UnifiedPOS.ElectronicJournalEvents.V1_3.ParameterList();
 
                         foreach (string property in sessionContext.EventRequestProperties)
