@@ -425,12 +425,12 @@ namespace TorteRo.ElectronicJournal
                 retry = false;
                 try
                 {
-                    string value2 = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
+                    string eventObject = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
 
-                    UnifiedPOS.ElectronicJournalEvents.V1_3.DirectIOData _edata = port.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, value2);
-                    e.Data = _edata.Data;
+                    UnifiedPOS.ElectronicJournalEvents.V1_3.DirectIOData reply = port.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, eventObject);
+                    e.Data = reply.Data;
 
-                    e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)(_edata.Obj));
+                    e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)(reply.Obj));
                 }
                 catch (Exception inner)
                 {
@@ -453,8 +453,8 @@ namespace TorteRo.ElectronicJournal
                 retry = false;
                 try
                 {
-                    UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorResponse _e = port.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
-                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[_e];
+                    UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorResponse reply = port.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.ElectronicJournalEvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+                    e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[reply];
                 }
                 catch (Exception inner)
                 {
