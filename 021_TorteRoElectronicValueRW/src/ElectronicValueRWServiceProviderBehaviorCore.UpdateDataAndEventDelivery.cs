@@ -161,11 +161,11 @@ namespace TorteRo.ElectronicValueRW
                 {
                     ThreadStart Consumer_CallBack = null;
                     Consumer_CallBack = delegate() {
-                        UnifiedPOS.ElectronicValueRWEvents.V1_3.DirectIOData Consuer_EventResponse = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).DirectIOEvent(
+                        UnifiedPOS.ElectronicValueRWEvents.V1_3.DirectIOData Consumer_EventResponse = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).DirectIOEvent(
                             sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
                         // The consumer's Data and Obj go back to the device in the event args.
-                        e.Data = Consuer_EventResponse.Data;
-                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Consuer_EventResponse.Obj);
+                        e.Data = Consumer_EventResponse.Data;
+                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Consumer_EventResponse.Obj);
                     };
                     var thread = new Thread(Consumer_CallBack);
                     thread.Start();
