@@ -151,7 +151,7 @@ namespace TorteRo.ElectronicValueRW
             {
                 // This initial value is only a default and is always replaced when the
                 // worker-thread call succeeds.
-                Version value = new Version(0, 0, 0);;
+                Version value = new Version(0, 0, 0);
 
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate

@@ -26,7 +26,7 @@ namespace TorteRo.ElectronicValueRW
                     delegate () {
                         // Obj arrives from the client in ARTS binary form and is converted to the
                         // string the device takes, according to IsLegacySO and CodePageConversion.
-                        value = ConcretizationDevice(sessionContext.Device).UpdateData((int)DataType, (int)Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
+                        value = ConcretizationDevice(sessionContext.Device).UpdateData(DataType, Data, ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
                     });
 
                 return new UpdateDataData(){
