@@ -895,7 +895,7 @@ namespace TorteRo.FiscalPrinter
 		#region Consumer event port
 
 		// Duplex mode: the handlers above push each event to the consumer's FiscalPrinterEvents
-		// endpoint through these methods (brought from piece .15, which is left out of the build).
+		// endpoint through these methods (brought from the MethodsWithoutConsumerID piece, which is left out of the build).
 		// Only timeouts and unreachable endpoints are retried, with no limit while the session
 		// stays open; any other exception drops the event without logging.
 
