@@ -917,15 +917,15 @@ namespace TorteRo.FiscalPrinter
                     eventHandlerProxy = factory.CreateChannel();
                 }        
 
-                ISessionContext appSentry = CreateSessionContext(ConsumerID, eventHandlerProxy);
+                ISessionContext sessionContext = CreateSessionContext(ConsumerID, eventHandlerProxy);
 
                 // The handlers are attached before the session is added, so the session is never
                 // reachable through the session list without them.
-                appSentry.ServiceDirectIOEvent += SessionContext_ServiceDirectIOEvent;
-                appSentry.ServiceDataEvent += SessionContext_ServiceDataEvent;
-                appSentry.ServiceErrorEvent += SessionContext_ServiceErrorEvent;
-                appSentry.ServiceOutputCompleteEvent += SessionContext_ServiceOutputCompleteEvent;
-                appSentry.ServiceStatusUpdateEvent += SessionContext_ServiceStatusUpdateEvent;
+                sessionContext.ServiceDirectIOEvent += SessionContext_ServiceDirectIOEvent;
+                sessionContext.ServiceDataEvent += SessionContext_ServiceDataEvent;
+                sessionContext.ServiceErrorEvent += SessionContext_ServiceErrorEvent;
+                sessionContext.ServiceOutputCompleteEvent += SessionContext_ServiceOutputCompleteEvent;
+                sessionContext.ServiceStatusUpdateEvent += SessionContext_ServiceStatusUpdateEvent;
                 
                 // Update the FiscalPrinter use the default setting.
                 foreach (System.ServiceModel.Description.ServiceEndpoint ep in OperationContext.Current.Host.Description.Endpoints)
@@ -940,22 +940,22 @@ namespace TorteRo.FiscalPrinter
                         ConfigDeviceBehavior CDB = ep.Behaviors.Find<ConfigDeviceBehavior>();
                         if (CDB != null)
                         {
-                            appSentry.DeviceName = CDB.deviceName;
-                            appSentry.ProviderSessionTimeout = CDB.providerSessionTimeout;
+                            sessionContext.DeviceName = CDB.deviceName;
+                            sessionContext.ProviderSessionTimeout = CDB.providerSessionTimeout;
                             // Positive timeouts from the configuration are multiplied by 1000, so
                             // 30 becomes 30000. Zero and negative values are passed through
                             // unscaled, so 0 stays 0 and -1 stays -1. The same rule applies to the
                             // response timeout on the next line.
-                            appSentry.EventPollingTimeout = (CDB.eventPollingTimeout > 0) ? CDB.eventPollingTimeout * 1000 : CDB.eventPollingTimeout;
-                            appSentry.EventResponseTimeout = (CDB.eventResponseTimeout > 0) ? CDB.eventResponseTimeout * 1000 : CDB.eventResponseTimeout;
-                            appSentry.CodePageConversion = CDB.codePageConversion;
+                            sessionContext.EventPollingTimeout = (CDB.eventPollingTimeout > 0) ? CDB.eventPollingTimeout * 1000 : CDB.eventPollingTimeout;
+                            sessionContext.EventResponseTimeout = (CDB.eventResponseTimeout > 0) ? CDB.eventResponseTimeout * 1000 : CDB.eventResponseTimeout;
+                            sessionContext.CodePageConversion = CDB.codePageConversion;
                         }
                     }
                 }
 
                 // The session is registered last, so other calls can only find it with its
                 // handlers and settings already in place.
-                AddSession(ConsumerID, appSentry);
+                AddSession(ConsumerID, sessionContext);
             }
             catch (PosControlException ex)
             {
