@@ -298,14 +298,14 @@ namespace TorteRo.FiscalPrinter
                     // worker thread. If VatAdjustments is null, the loop throws, and the general
                     // catch logs and rethrows that error instead of a device fault. An empty list
                     // passes an empty array to the device.
-                    List<Microsoft.PointOfService.VatInfo> p2 = new List<Microsoft.PointOfService.VatInfo>();
+                    List<Microsoft.PointOfService.VatInfo> vatInfos = new List<Microsoft.PointOfService.VatInfo>();
                     foreach (var p in VatAdjustments)
                     {
-                        p2.Add(new Microsoft.PointOfService.VatInfo(p.ID, p.Amount));
+                        vatInfos.Add(new Microsoft.PointOfService.VatInfo(p.ID, p.Amount));
                     }
                     // The package adjustment type is a different enum (FiscalAdjustmentType) from
                     // the item adjustments, and it is also cast straight to int with no check.
-                    ConcretizationDevice(sessionContext.Device).PrintRecPackageAdjustment((Microsoft.PointOfService.FiscalAdjustmentType)(int)AdjustmentType, Description, p2.ToArray());
+                    ConcretizationDevice(sessionContext.Device).PrintRecPackageAdjustment((Microsoft.PointOfService.FiscalAdjustmentType)(int)AdjustmentType, Description, vatInfos.ToArray());
                 });
             }
             catch (PosControlException e)
@@ -338,14 +338,14 @@ namespace TorteRo.FiscalPrinter
                     // VatInfo values the device expects. A null list fails here and surfaces
                     // through the general catch, and an empty list reaches the device as an empty
                     // array.
-                    List<Microsoft.PointOfService.VatInfo> p1 = new List<Microsoft.PointOfService.VatInfo>();
+                    List<Microsoft.PointOfService.VatInfo> vatInfos = new List<Microsoft.PointOfService.VatInfo>();
                     foreach (var p in VatAdjustments)
                     {
-                        p1.Add(new Microsoft.PointOfService.VatInfo(p.ID, p.Amount));
+                        vatInfos.Add(new Microsoft.PointOfService.VatInfo(p.ID, p.Amount));
                     }
                     // Unlike the package adjustment, the void has no description. Only the type
                     // and the VAT list reach the device.
-                    ConcretizationDevice(sessionContext.Device).PrintRecPackageAdjustVoid((Microsoft.PointOfService.FiscalAdjustmentType)(int)AdjustmentType, p1.ToArray());
+                    ConcretizationDevice(sessionContext.Device).PrintRecPackageAdjustVoid((Microsoft.PointOfService.FiscalAdjustmentType)(int)AdjustmentType, vatInfos.ToArray());
                 });
             }
             catch (PosControlException e)
