@@ -86,14 +86,14 @@ namespace TorteRo.FiscalPrinter
                 }
                 else if (null != Response.StatusUpdateEventResponse)
                 {
-                    StatusUpdateEventArgs statusUpdateeArgs = sessionContext.DeviceEventArgs as StatusUpdateEventArgs;
-                    if (null == statusUpdateeArgs)
+                    StatusUpdateEventArgs statusUpdateArgs = sessionContext.DeviceEventArgs as StatusUpdateEventArgs;
+                    if (null == statusUpdateArgs)
                     {
                         throw new FaultException<UposException>(
                             new UposException()
                             { ErrorCode = ErrorCode.Failure }, "Invalid Operation.", new FaultCode("Server"));
                     }
-                    if (Response.StatusUpdateEventResponse.EventID != statusUpdateeArgs.EventId)
+                    if (Response.StatusUpdateEventResponse.EventID != statusUpdateArgs.EventId)
                     {
                         throw new FaultException<UposException>(
                             new UposException()
