@@ -885,9 +885,8 @@ namespace TorteRo.Gate
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 				delegate()
 				{
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string deviceObj = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceObj);
 				});
 				return new UnifiedPOS.Gate.V1_3.DirectIOData
 				{
