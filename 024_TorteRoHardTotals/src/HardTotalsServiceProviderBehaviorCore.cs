@@ -1862,7 +1862,7 @@ namespace TorteRo.HardTotals
                     var d = ConcretizationDevice(sessionContext.Device);
 
                     var statisticNames = new List<string>();
-                    foreach (var s in (List<UnifiedPOS.HardTotals.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (var s in StatisticsBuffer)
                     {
                         statisticNames.Add(s.Name);
                     }
@@ -1927,7 +1927,7 @@ namespace TorteRo.HardTotals
                     var d = ConcretizationDevice(sessionContext.Device);
 
                     var statisticNames = new List<string>();
-                    foreach (var s in (List<UnifiedPOS.HardTotals.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (var s in StatisticsBuffer)
                     {
                         statisticNames.Add(s.Name);
                     }
@@ -1992,7 +1992,7 @@ namespace TorteRo.HardTotals
                     Microsoft.PointOfService.HardTotals d = ConcretizationDevice(sessionContext.Device);
 
                     var statistics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (var s in (List<UnifiedPOS.HardTotals.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (var s in StatisticsBuffer)
                     {
                         statistics.Add(new Microsoft.PointOfService.Statistic(s.Name, s.Value));
                     }
