@@ -1374,7 +1374,7 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     ConcretizationDevice(sessionContext.Device).Delete(FileName);
-                });;
+                });
             } 
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -1439,7 +1439,7 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     value = ConcretizationDevice(sessionContext.Device).FindByIndex(Index);
-                });;
+                });
                 return value;
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -1474,8 +1474,8 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Byte[] v = ConcretizationDevice(sessionContext.Device).Read(Handle, Offset, Count);
-                    value = ConvertDeviceBytesToWSPOSBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, v);;
-                });;
+                    value = ConvertDeviceBytesToWSPOSBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, v);
+                });
                 return value;
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -1536,7 +1536,7 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     ConcretizationDevice(sessionContext.Device).ReleaseFile(Handle);
-                });;
+                });
             } 
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -1691,7 +1691,7 @@ namespace TorteRo.HardTotals
                 {
                     Byte[] v = ConvertWSPOSBytesToDeviceBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data);
                     ConcretizationDevice(sessionContext.Device).Write(Handle, v, Offset, Count);
-                });;
+                });
             } 
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -1789,7 +1789,7 @@ namespace TorteRo.HardTotals
                     string o = (string)Obj;
                     string v = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, o);
                     value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, v);
-                });;
+                });
                 return new UnifiedPOS.HardTotals.V1_3.DirectIOData(){Data = value.Data, Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object)};
             } 
             catch (Microsoft.PointOfService.PosControlException e)
