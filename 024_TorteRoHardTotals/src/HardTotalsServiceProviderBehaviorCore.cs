@@ -2591,50 +2591,50 @@ namespace TorteRo.HardTotals
                     }
                     if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DirectIOEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DirectIOEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        event2.DirectIOEvent = new UnifiedPOS.HardTotals.V1_3.DirectIOEvent();
-                        event2.DirectIOEvent.Source = sessionContext.Device.ToString();
-                        event2.DirectIOEvent.EventID = device2.EventId;
-                        event2.DirectIOEvent.TimeStamp = device2.TimeStamp;
-                        event2.DirectIOEvent.EventNumber = device2.EventNumber;
-                        event2.DirectIOEvent.Data = device2.Data;
-                        event2.DirectIOEvent.Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)device2.Object);
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DirectIOEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        polledEvent.DirectIOEvent = new UnifiedPOS.HardTotals.V1_3.DirectIOEvent();
+                        polledEvent.DirectIOEvent.Source = sessionContext.Device.ToString();
+                        polledEvent.DirectIOEvent.EventID = deviceEvent.EventId;
+                        polledEvent.DirectIOEvent.TimeStamp = deviceEvent.TimeStamp;
+                        polledEvent.DirectIOEvent.EventNumber = deviceEvent.EventNumber;
+                        polledEvent.DirectIOEvent.Data = deviceEvent.Data;
+                        polledEvent.DirectIOEvent.Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)deviceEvent.Object);
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DataEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DeviceErrorEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.StatusUpdateEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
                         //
                         // Q. what is device information of DeviceObject in StatusUpdateEvent?
                         // A. ? UnifiedPOS Forum prefer device name, like 2" Rw Only Smart card reader.
                         //    ? WSPOS uses a information acquired with an intetrface, it is fixed. like a device information element of profile.
                         //
-                        event2.StatusUpdateEvent = new UnifiedPOS.HardTotals.V1_3.StatusUpdateEvent();
-                        event2.StatusUpdateEvent.Source = sessionContext.Device.ToString();
-                        event2.StatusUpdateEvent.EventID = device2.EventId;
-                        event2.StatusUpdateEvent.TimeStamp = device2.TimeStamp;
-                        event2.StatusUpdateEvent.Status = device2.Status;
-                        return event2;
+                        polledEvent.StatusUpdateEvent = new UnifiedPOS.HardTotals.V1_3.StatusUpdateEvent();
+                        polledEvent.StatusUpdateEvent.Source = sessionContext.Device.ToString();
+                        polledEvent.StatusUpdateEvent.EventID = deviceEvent.EventId;
+                        polledEvent.StatusUpdateEvent.TimeStamp = deviceEvent.TimeStamp;
+                        polledEvent.StatusUpdateEvent.Status = deviceEvent.Status;
+                        return polledEvent;
                     }
                     else
                     {
