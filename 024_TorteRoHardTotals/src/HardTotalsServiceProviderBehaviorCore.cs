@@ -1473,8 +1473,8 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Byte[] v = ConcretizationDevice(sessionContext.Device).Read(Handle, Offset, Count);
-                    value = ConvertDeviceBytesToWSPOSBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, v);
+                    Byte[] deviceBytes = ConcretizationDevice(sessionContext.Device).Read(Handle, Offset, Count);
+                    value = ConvertDeviceBytesToWSPOSBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceBytes);
                 });
                 return value;
             } 
@@ -1786,9 +1786,9 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    string o = (string)Obj;
-                    string v = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, o);
-                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, v);
+                    string clientString = (string)Obj;
+                    string deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, clientString);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceString);
                 });
                 return new UnifiedPOS.HardTotals.V1_3.DirectIOData(){Data = value.Data, Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object)};
             } 
@@ -1859,7 +1859,7 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    var d = ConcretizationDevice(sessionContext.Device);
+                    var device = ConcretizationDevice(sessionContext.Device);
 
                     var statisticNames = new List<string>();
                     foreach (var s in StatisticsBuffer)
@@ -1870,28 +1870,28 @@ namespace TorteRo.HardTotals
                     switch (statisticNames.Count)
                     {
                         case 0:
-                            d.ResetStatistics();
+                            device.ResetStatistics();
                             break;
                         case 1:
                             var name = statisticNames[0];
                             switch (name)
                             {
                                 case "":
-                                    d.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
                                     break;
                                 case "M_":
-                                    d.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
                                     break;
                                 case "U_":
-                                    d.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    d.ResetStatistic(name);
+                                    device.ResetStatistic(name);
                                     break;
                             }
                             break;
                         default:
-                            d.ResetStatistics(statisticNames.ToArray());
+                            device.ResetStatistics(statisticNames.ToArray());
                             break;
                     }
                 });
@@ -1924,7 +1924,7 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    var d = ConcretizationDevice(sessionContext.Device);
+                    var device = ConcretizationDevice(sessionContext.Device);
 
                     var statisticNames = new List<string>();
                     foreach (var s in StatisticsBuffer)
@@ -1935,28 +1935,28 @@ namespace TorteRo.HardTotals
                     switch (statisticNames.Count)
                     {
                         case 0:
-                            res = d.RetrieveStatistics();
+                            res = device.RetrieveStatistics();
                             break;
                         case 1:
                             var name = statisticNames[0];
                             switch (name)
                             {
                                 case "":
-                                    res = d.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
                                     break;
                                 case "M_":
-                                    res = d.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
                                     break;
                                 case "U_":
-                                    res = d.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    res = d.RetrieveStatistic(name);
+                                    res = device.RetrieveStatistic(name);
                                     break;
                             }
                             break;
                         default:
-                            res = d.RetrieveStatistics(statisticNames.ToArray());
+                            res = device.RetrieveStatistics(statisticNames.ToArray());
                             break;
                     }
                 });
@@ -1989,7 +1989,7 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Microsoft.PointOfService.HardTotals d = ConcretizationDevice(sessionContext.Device);
+                    Microsoft.PointOfService.HardTotals device = ConcretizationDevice(sessionContext.Device);
 
                     var statistics = new List<Microsoft.PointOfService.Statistic>();
                     foreach (var s in StatisticsBuffer)
@@ -2000,28 +2000,28 @@ namespace TorteRo.HardTotals
                     switch (statistics.Count)
                     {
                         case 0:
-                            d.UpdateStatistics(statistics.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                         case 1:
                             var statistic = statistics[0];
                             switch (statistic.Name)
                             {
                                 case "":
-                                    d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value);
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value);
                                     break;
                                 case "M_":
-                                    d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, statistic.Value);
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, statistic.Value);
                                     break;
                                 case "U_":
-                                    d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, statistic.Value);
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, statistic.Value);
                                     break;
                                 default:
-                                    d.UpdateStatistic(statistic.Name, statistic.Value);
+                                    device.UpdateStatistic(statistic.Name, statistic.Value);
                                     break;
                             }
                             break;
                         default:
-                            d.UpdateStatistics(statistics.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                     }
                 });
