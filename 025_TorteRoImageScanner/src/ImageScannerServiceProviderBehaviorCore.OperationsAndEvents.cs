@@ -14,7 +14,7 @@ namespace TorteRo.ImageScanner
     /// device and event operations, and the members ServiceProviderBehavior leaves abstract, written
     /// in the pattern of the complete cores. Claim, DirectIO, Release, ClearInput,
     /// ClearInputProperties, StartSession, StopSession, ResetStatistics,
-    /// CheckHealth and SetEventRequestProperties take their device calls from the .3 piece, which
+    /// CheckHealth and SetEventRequestProperties take their device calls from the WithoutConsumerID piece, which
     /// stays out of the build.
     /// </summary>
     public partial class ImageScannerServiceProviderBehaviorCore
@@ -153,7 +153,7 @@ namespace TorteRo.ImageScanner
         };
 
         /// <summary>
-        /// SetPropertyNumber of the .3 piece as the contract operation: the names of the device
+        /// SetPropertyNumber of the WithoutConsumerID piece as the contract operation: the names of the device
         /// properties a DataEvent carries as a DataContainedEvent.
         /// </summary>
         public void SetEventRequestProperties(string ConsumerID, PropertyNameList list)
