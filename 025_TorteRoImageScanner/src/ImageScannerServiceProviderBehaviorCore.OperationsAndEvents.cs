@@ -301,14 +301,14 @@ namespace TorteRo.ImageScanner
                 sessionContext.ServiceStatusUpdateEvent += new EventHandler<Microsoft.PointOfService.StatusUpdateEventArgs>(this.SessionContext_ServiceStatusUpdateEvent);
 
                 //look up config device behavior and apply parameters
-                foreach (ServiceEndpoint with_1 in OperationContext.Current.Host.Description.Endpoints)
+                foreach (ServiceEndpoint endpoint in OperationContext.Current.Host.Description.Endpoints)
                 {
                     // Only the endpoint the current request arrived on supplies the device
                     // settings. Sessions opened through different endpoints can therefore drive
                     // different devices.
-                    if (with_1.Address.Equals(OperationContext.Current.Channel.LocalAddress))
+                    if (endpoint.Address.Equals(OperationContext.Current.Channel.LocalAddress))
                     {
-                        ConfigDeviceBehavior b = with_1.Behaviors.Find<ConfigDeviceBehavior>();
+                        ConfigDeviceBehavior b = endpoint.Behaviors.Find<ConfigDeviceBehavior>();
                         // If the endpoint has no ConfigDeviceBehavior, the session keeps whatever
                         // defaults CreateSessionContext gave it.
                         if (b != null)
