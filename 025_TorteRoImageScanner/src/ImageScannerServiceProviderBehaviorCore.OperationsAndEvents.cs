@@ -209,9 +209,8 @@ namespace TorteRo.ImageScanner
                 while (true)
                 {
                     bool recalculate = false;
-                    foreach (string id2 in ids)
+                    foreach (string id in ids)
                     {
-                        string id = id2;
                         try
                         {
                             // The first claiming session found wins. The check sits inside the try
@@ -753,8 +752,7 @@ namespace TorteRo.ImageScanner
                             break;
                         case 1:
                             Microsoft.PointOfService.Statistic namevalue = nameValueList[0];
-                            String name1 = namevalue.Name;
-                            switch (name1)
+                            switch (namevalue.Name)
                             {
                                 case "":
                                     device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, namevalue.Value);
