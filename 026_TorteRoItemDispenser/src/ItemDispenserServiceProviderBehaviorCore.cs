@@ -1046,9 +1046,8 @@ namespace TorteRo.ItemDispenser
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string deviceObj = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceObj);
 				});
 				return new UnifiedPOS.ItemDispenser.V1_3.DirectIOData
 				{
