@@ -905,8 +905,7 @@ namespace TorteRo.Keylock
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 				delegate()
 				{
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
+					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
 					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
 				});
 				return new UnifiedPOS.Keylock.V1_3.DirectIOData
