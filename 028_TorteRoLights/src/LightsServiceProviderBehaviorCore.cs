@@ -957,9 +957,9 @@ namespace TorteRo.Lights
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string wireObject = (string)Obj;
+					string deviceObject = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, wireObject);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceObject);
 				});
 				return new UnifiedPOS.Lights.V1_3.DirectIOData
 				{
