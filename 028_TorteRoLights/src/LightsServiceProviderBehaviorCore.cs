@@ -1800,21 +1800,15 @@ namespace TorteRo.Lights
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DataEventArgs)
 					{
-						Microsoft.PointOfService.DataEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
-						UnifiedPOS.Lights.V1_3.LightsEvent retVal = new UnifiedPOS.Lights.V1_3.LightsEvent();
-						return retVal;
+						return new UnifiedPOS.Lights.V1_3.LightsEvent();
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DeviceErrorEventArgs)
 					{
-						Microsoft.PointOfService.DeviceErrorEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
-						UnifiedPOS.Lights.V1_3.LightsEvent retVal = new UnifiedPOS.Lights.V1_3.LightsEvent();
-						return retVal;
+						return new UnifiedPOS.Lights.V1_3.LightsEvent();
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
 					{
-						Microsoft.PointOfService.OutputCompleteEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
-						UnifiedPOS.Lights.V1_3.LightsEvent retVal = new UnifiedPOS.Lights.V1_3.LightsEvent();
-						return retVal;
+						return new UnifiedPOS.Lights.V1_3.LightsEvent();
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.StatusUpdateEventArgs)
 					{
