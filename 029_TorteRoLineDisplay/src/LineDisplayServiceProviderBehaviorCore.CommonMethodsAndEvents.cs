@@ -219,15 +219,15 @@ namespace TorteRo.LineDisplay
 				};
 
 				var value = default(Microsoft.PointOfService.DirectIOData);
-				var ConsumerSession = GetSessionContext(ConsumerID);
+				var sessionContext = GetSessionContext(ConsumerID);
 
                 // ポートへの転送先がobject型の場合、アプリケーションが型変換する必要がある。
-                ConsumerSession.DeviceThread.ExecuteOnWorkerThread(delegate()
+                sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     // value is assigned inside the delegate and read after ExecuteOnWorkerThread
                     // returns. The return statement below therefore depends on the delegate having
                     // run by then.
-                    value = ConcretizationDevice(ConsumerSession.Device).DirectIO(DirectIOParameter.Command,
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(DirectIOParameter.Command,
                                                             DirectIOParameter.Data,
                                                             DirectIOParameter.Obj);
                 });
@@ -237,8 +237,8 @@ namespace TorteRo.LineDisplay
 				// not turned into a fault.
 				return new UnifiedPOS.LineDisplay.V1_3.DirectIOData {
 				    Data = value.Data,
-				    Obj = ConvertStringToARTSBinary(ConsumerSession.IsLegacySO,
-				                                    ConsumerSession.CodePageConversion,
+				    Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO,
+				                                    sessionContext.CodePageConversion,
 				                                    (String)value.Object)
 				};
 
