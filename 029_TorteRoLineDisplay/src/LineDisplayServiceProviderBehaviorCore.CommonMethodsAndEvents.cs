@@ -264,8 +264,6 @@ namespace TorteRo.LineDisplay
 			string ConsumerID) {
 
 			try {
-				var LineDisplayBehaviorCore = this;
-
 				var sessionContext = GetSessionContext(ConsumerID);
 
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
@@ -436,7 +434,6 @@ namespace TorteRo.LineDisplay
 			var consumerID   = ConsumerID;
 
 			try {
-				var LineDisplayBehaviorCore  = this;
 				var result = UnifiedPOS.LineDisplay.V1_3.CompareFirmwareResult.Unknown;
 
                 UriToTempFileHelper.TargetMethod DeviceTargetMethod = delegate(string FirmwareFileNameToPath)
