@@ -790,18 +790,18 @@ namespace TorteRo.LineDisplay
                 isRetry = false;
                 try{
                     
-                    string str = (string)e.Object;
-                    string str2 = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, str);
-                    UnifiedPOS.LineDisplayEvents.V1_3.DirectIOData doi = port.DirectIOEvent(
+                    string deviceObj = (string)e.Object;
+                    string consumerObj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceObj);
+                    UnifiedPOS.LineDisplayEvents.V1_3.DirectIOData reply = port.DirectIOEvent(
                         sessionContext.ConsumerID,
                         sessionContext.Device.ToString(),
                         e.EventId,
                         e.TimeStamp,
                         e.EventNumber,
                         e.Data,
-                        str2 );
-                    e.Data = doi.Data;
-                    e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)doi.Obj);
+                        consumerObj );
+                    e.Data = reply.Data;
+                    e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)reply.Obj);
                 }catch(Exception ex){
                     if( ex is TimeoutException || ex is EndpointNotFoundException){
                         isRetry = true;
