@@ -1543,9 +1543,7 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<string> nameList = new List<string>();
-                    // A cast to List is required here. A StatisticList that is not actually a List
-                    // fails with InvalidCastException before the device is called.
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in (List<UnifiedPOS.MICR.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in StatisticsBuffer)
                     {
                         nameList.Add(statisticName.Name);
                     }
@@ -1605,7 +1603,7 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<string> nameList = new List<string>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in (List<UnifiedPOS.MICR.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in StatisticsBuffer)
                     {
                         nameList.Add(statisticName.Name);
                     }
@@ -1661,7 +1659,7 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<Microsoft.PointOfService.Statistic> nameValueList = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in (List<UnifiedPOS.MICR.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in StatisticsBuffer)
                     {
                         // Name and value are copied together, so the single-name case below can
                         // pass the value to a whole category update.
