@@ -1543,9 +1543,9 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<string> nameList = new List<string>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statistic in StatisticsBuffer)
                     {
-                        nameList.Add(statisticName.Name);
+                        nameList.Add(statistic.Name);
                     }
                     // Statistic requests with a single name use special values: "" means all
                     // categories, "M_" means manufacturer statistics, "U_" means UnifiedPOS
@@ -1603,9 +1603,9 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<string> nameList = new List<string>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statistic in StatisticsBuffer)
                     {
-                        nameList.Add(statisticName.Name);
+                        nameList.Add(statistic.Name);
                     }
                     switch (nameList.Count)
                     {
@@ -1659,11 +1659,11 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<Microsoft.PointOfService.Statistic> nameValueList = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statistic in StatisticsBuffer)
                     {
                         // Name and value are copied together, so the single-name case below can
                         // pass the value to a whole category update.
-                        nameValueList.Add(new Microsoft.PointOfService.Statistic(statisticName.Name, statisticName.Value));
+                        nameValueList.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
                     }
                     switch (nameValueList.Count)
                     {
