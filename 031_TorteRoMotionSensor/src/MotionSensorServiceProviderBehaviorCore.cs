@@ -910,9 +910,9 @@ namespace TorteRo.MotionSensor
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string clientData = (string)Obj;
+					string deviceData = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, clientData);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceData);
 				});
 				return new UnifiedPOS.MotionSensor.V1_3.DirectIOData
 				{
