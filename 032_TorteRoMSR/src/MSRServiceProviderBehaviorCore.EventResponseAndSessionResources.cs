@@ -25,10 +25,10 @@ namespace TorteRo.MSR
                 {
                     // GetSessionContext is called inside the try, so session lookup failures are
                     // logged here as well.
-                    ISessionContext con = GetSessionContext( ConsumerID );
+                    ISessionContext sessionContext = GetSessionContext( ConsumerID );
                     // This call is refused for sessions that have a consumer event port. It only
                     // serves sessions that answer events through this method.
-                    if ( con.ConsumerEventPort != null )
+                    if ( sessionContext.ConsumerEventPort != null )
                         throw new FaultException<UposException>
                         (
                             new UposException()
@@ -45,7 +45,7 @@ namespace TorteRo.MSR
                     {
                         // The response must match the type of the event currently pending in the
                         // session.
-                        if ( con.DeviceEventArgs is DirectIOEventArgs == false )
+                        if ( sessionContext.DeviceEventArgs is DirectIOEventArgs == false )
                             throw new FaultException<UposException>
                             (
                                 new UposException()
@@ -57,7 +57,7 @@ namespace TorteRo.MSR
                             );
                         // The event id must also match, so a late answer to an earlier event is
                         // rejected rather than applied to the current one.
-                        if ( Response.DirectIOEventResponse.EventID != ( ( DirectIOEventArgs )con.DeviceEventArgs ).EventId )
+                        if ( Response.DirectIOEventResponse.EventID != ( ( DirectIOEventArgs )sessionContext.DeviceEventArgs ).EventId )
                             throw new FaultException<UposException>
                             (
                                 new UposException()
@@ -68,14 +68,14 @@ namespace TorteRo.MSR
                                 , new FaultCode( "Server" )
                             );
                         // The client's DirectIO data is stored for the waiting side to pick up.
-                        con.DeviceEventResponse = Response.DirectIOEventResponse.DirectIOData;
+                        sessionContext.DeviceEventResponse = Response.DirectIOEventResponse.DirectIOData;
                     }
                     else
                         if ( Response.DataEventResponse != ( DataEventResponse )null )
                         {
                             // A Data response only passes the type and id checks. It stores
                             // nothing before the signal.
-                            if ( con.DeviceEventArgs is DataEventArgs == false )
+                            if ( sessionContext.DeviceEventArgs is DataEventArgs == false )
                                 throw new FaultException<UposException>
                                 (
                                     new UposException()
@@ -85,7 +85,7 @@ namespace TorteRo.MSR
                                     , "Invalid Operation."
                                     , new FaultCode( "Server" )
                                 );
-                            if ( Response.DataEventResponse.EventID != ( ( DataEventArgs )con.DeviceEventArgs ).EventId )
+                            if ( Response.DataEventResponse.EventID != ( ( DataEventArgs )sessionContext.DeviceEventArgs ).EventId )
                                 throw new FaultException<UposException>
                                 (
                                     new UposException()
@@ -101,7 +101,7 @@ namespace TorteRo.MSR
                             {
                                 // A DataContained response is also matched against a pending
                                 // DataEventArgs, like a plain Data response.
-                                if ( con.DeviceEventArgs is DataEventArgs == false )
+                                if ( sessionContext.DeviceEventArgs is DataEventArgs == false )
                                     throw new FaultException<UposException>
                                     (
                                         new UposException()
@@ -111,7 +111,7 @@ namespace TorteRo.MSR
                                         , "Invalid Operation."
                                         , new FaultCode( "Server" )
                                     );
-                                if ( Response.DataContainedEventResponse.EventID != ( ( DataEventArgs )con.DeviceEventArgs ).EventId )
+                                if ( Response.DataContainedEventResponse.EventID != ( ( DataEventArgs )sessionContext.DeviceEventArgs ).EventId )
                                     throw new FaultException<UposException>
                                     (
                                         new UposException()
@@ -123,14 +123,14 @@ namespace TorteRo.MSR
                                     );
                                 // These two flags are copied into the session for the waiting side
                                 // to pick up.
-                                con.CallClearInputProperties = Response.DataContainedEventResponse.CallClearInputProperties;
-                                con.SetDataEventEnabled= Response.DataContainedEventResponse.SetDataEventEnabled;
+                                sessionContext.CallClearInputProperties = Response.DataContainedEventResponse.CallClearInputProperties;
+                                sessionContext.SetDataEventEnabled= Response.DataContainedEventResponse.SetDataEventEnabled;
                                 
                             }
                             else
                                 if ( Response.ErrorEventResponse != ( DeviceErrorEventResponse )null )
                                 {
-                                    if ( con.DeviceEventArgs is DeviceErrorEventArgs == false )
+                                    if ( sessionContext.DeviceEventArgs is DeviceErrorEventArgs == false )
                                         throw new FaultException<UposException>
                                         (
                                             new UposException()
@@ -140,7 +140,7 @@ namespace TorteRo.MSR
                                             , "Invalid Operation."
                                             , new FaultCode( "Server" )
                                         );
-                                    if ( Response.ErrorEventResponse.EventID != ( ( DeviceErrorEventArgs )con.DeviceEventArgs ).EventId )
+                                    if ( Response.ErrorEventResponse.EventID != ( ( DeviceErrorEventArgs )sessionContext.DeviceEventArgs ).EventId )
                                         throw new FaultException<UposException>
                                         (
                                             new UposException()
@@ -152,14 +152,14 @@ namespace TorteRo.MSR
                                         );
                                     // The client's error response is stored for the waiting side
                                     // to pick up.
-                                    con.DeviceEventResponse = Response.ErrorEventResponse.ErrorResponse;
+                                    sessionContext.DeviceEventResponse = Response.ErrorEventResponse.ErrorResponse;
                                 }
                                 else
                                     if ( Response.StatusUpdateEventResponse != ( StatusUpdateEventResponse )null )
                                     {
                                         // A StatusUpdate response only passes the type and id
                                         // checks. It stores nothing before the signal.
-                                        if ( con.DeviceEventArgs is StatusUpdateEventArgs == false )
+                                        if ( sessionContext.DeviceEventArgs is StatusUpdateEventArgs == false )
                                             throw new FaultException<UposException>
                                             (
                                                 new UposException()
@@ -169,7 +169,7 @@ namespace TorteRo.MSR
                                                 , "Invalid Operation."
                                                 , new FaultCode( "Server" )
                                             );
-                                        if ( Response.StatusUpdateEventResponse.EventID != ( ( StatusUpdateEventArgs )con.DeviceEventArgs ).EventId )
+                                        if ( Response.StatusUpdateEventResponse.EventID != ( ( StatusUpdateEventArgs )sessionContext.DeviceEventArgs ).EventId )
                                             throw new FaultException<UposException>
                                             (
                                                 new UposException()
@@ -192,7 +192,7 @@ namespace TorteRo.MSR
                                         );
                     // The signal is reached only when a response was accepted. Every rejected call
                     // throws first, so the waiting side is not released by a bad answer.
-                    con.SetEventResponseCalled.Signal();
+                    sessionContext.SetEventResponseCalled.Signal();
 
                 }
                 catch ( Exception Error )
