@@ -24,7 +24,7 @@ namespace TorteRo.MSR
         {
             MSREventsContract.MSREvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
 
-            bool retiable = false;
+            bool retriable = false;
             do
             {
                 try
@@ -37,7 +37,7 @@ namespace TorteRo.MSR
                     if (ex is System.TimeoutException ||
                         ex is System.ServiceModel.EndpointNotFoundException)
                     {
-                        retiable = true;
+                        retriable = true;
 
                         // Retrying stops once the session is closed.
                         if (sessionContext.IsClosed == true)
@@ -52,7 +52,7 @@ namespace TorteRo.MSR
                         break;
                 }
             }
-            while (retiable);
+            while (retriable);
         }
 
         int GetBinaryConversion(ISessionContext sessionContext)
