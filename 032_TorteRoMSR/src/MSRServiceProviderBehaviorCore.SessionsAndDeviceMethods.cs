@@ -254,7 +254,7 @@ namespace TorteRo.MSR
 		public virtual string GetEncryptedClaimedConsumerID()
 		{
 			try {
-				ICollection<string> _Sessions = this.GetAllSessionIDs();
+				ICollection<string> sessionIDs = this.GetAllSessionIDs();
 				HashSet<string> failedSessions = new HashSet<string>();
 				string remoteClaimedConsumerID = null;
 				bool restart;
@@ -262,7 +262,7 @@ namespace TorteRo.MSR
 				do {
 					restart = false;
 
-					foreach (string ConsumerID in _Sessions) {
+					foreach (string ConsumerID in sessionIDs) {
 						try {
 							// Once a claimed session is found, the remaining sessions are not
 							// queried. The first session in collection order whose device reports
