@@ -661,7 +661,7 @@ namespace TorteRo.MSR
                         proxyEvent.DirectIOEvent.Source = sessionContext.Device.ToString();
                         proxyEvent.DirectIOEvent.EventID = e.EventId;
                         proxyEvent.DirectIOEvent.TimeStamp = e.TimeStamp;
-                        proxyEvent.DirectIOEvent.EventNumber = (int)e.EventNumber;
+                        proxyEvent.DirectIOEvent.EventNumber = e.EventNumber;
                         proxyEvent.DirectIOEvent.Data = e.Data;
                         proxyEvent.DirectIOEvent.Obj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
                         return proxyEvent;
@@ -678,7 +678,7 @@ namespace TorteRo.MSR
                             proxyEvent.DataEvent.Source = sessionContext.Device.ToString();
                             proxyEvent.DataEvent.EventID = e.EventId;
                             proxyEvent.DataEvent.TimeStamp = e.TimeStamp;
-                            proxyEvent.DataEvent.Status = (Int32)e.Status;
+                            proxyEvent.DataEvent.Status = e.Status;
                         }
                         else
                         {
@@ -695,7 +695,7 @@ namespace TorteRo.MSR
                             proxyEvent.DataContainedEvent.Source = sessionContext.Device.ToString();
                             proxyEvent.DataContainedEvent.EventID = e.EventId;
                             proxyEvent.DataContainedEvent.TimeStamp = e.TimeStamp;
-                            proxyEvent.DataContainedEvent.Status = (Int32)e.Status;
+                            proxyEvent.DataContainedEvent.Status = e.Status;
                             proxyEvent.DataContainedEvent.Parameters = parameters;
                         }
                         return proxyEvent;
@@ -731,7 +731,7 @@ namespace TorteRo.MSR
                         proxyEvent.StatusUpdateEvent.Source = sessionContext.Device.ToString();
                         proxyEvent.StatusUpdateEvent.EventID = e.EventId;
                         proxyEvent.StatusUpdateEvent.TimeStamp = e.TimeStamp;
-                        proxyEvent.StatusUpdateEvent.Status = (Int32)e.Status;
+                        proxyEvent.StatusUpdateEvent.Status = e.Status;
                         return proxyEvent;
                     }
                     else

@@ -64,7 +64,7 @@ namespace TorteRo.MSR
 						// InvalidCastException. That is not a PosUposException, so it takes the
 						// general catch below and is rethrown without being turned into a
 						// UposException fault.
-						value = (int)ConcretizationDevice(sessionContext.Device).DataCount;
+						value = ConcretizationDevice(sessionContext.Device).DataCount;
 					}
 				);
 				return value;
@@ -377,7 +377,7 @@ namespace TorteRo.MSR
 						// The length is read in a separate call from the data itself. Another read
 						// on the device between the two calls can make the length and the array
 						// describe different cards.
-						value = (int)ConcretizationDevice(sessionContext.Device).Track1EncryptedDataLength;
+						value = ConcretizationDevice(sessionContext.Device).Track1EncryptedDataLength;
 					}
 				);
 				return value;
@@ -435,7 +435,7 @@ namespace TorteRo.MSR
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (int)ConcretizationDevice(sessionContext.Device).Track2EncryptedDataLength;
+						value = ConcretizationDevice(sessionContext.Device).Track2EncryptedDataLength;
 					}
 				);
 				return value;
@@ -493,7 +493,7 @@ namespace TorteRo.MSR
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (int)ConcretizationDevice(sessionContext.Device).Track3EncryptedDataLength;
+						value = ConcretizationDevice(sessionContext.Device).Track3EncryptedDataLength;
 					}
 				);
 				return value;
@@ -551,7 +551,7 @@ namespace TorteRo.MSR
 				int value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate() {
-						value = (int)ConcretizationDevice(sessionContext.Device).Track4EncryptedDataLength;
+						value = ConcretizationDevice(sessionContext.Device).Track4EncryptedDataLength;
 					}
 				);
 				return value;
@@ -613,7 +613,7 @@ namespace TorteRo.MSR
 					delegate() {
 						// The string result starts as null, and null is returned as-is if the
 						// device reports none.
-						value = (string)ConcretizationDevice(sessionContext.Device).CapCardAuthentication;
+						value = ConcretizationDevice(sessionContext.Device).CapCardAuthentication;
 					}
 				);
 				return value;
@@ -673,7 +673,7 @@ namespace TorteRo.MSR
 					delegate() {
 						// CardAuthenticationDataLength is read independently of
 						// CardAuthenticationData, in its own worker thread call.
-						value = (int)ConcretizationDevice(sessionContext.Device).CardAuthenticationDataLength;
+						value = ConcretizationDevice(sessionContext.Device).CardAuthenticationDataLength;
 					}
 				);
 				return value;
