@@ -28,11 +28,11 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					// The enums are cast by numeric value, so both must keep matching values.
-					ConcretizationDevice(wtHolder.Device).EndEftTransaction
+					ConcretizationDevice(sessionContext.Device).EndEftTransaction
 					((Microsoft.PointOfService.EftTransactionCompletion)CompletionCode);
 				});
 			}
@@ -52,10 +52,10 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					ConcretizationDevice(wtHolder.Device).UpdateKey
+					ConcretizationDevice(sessionContext.Device).UpdateKey
 					(KeyNum, Key);
 				});
 			}
@@ -75,10 +75,10 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					ConcretizationDevice(wtHolder.Device).VerifyMac
+					ConcretizationDevice(sessionContext.Device).VerifyMac
 					(Message);
 				});
 			}
@@ -98,11 +98,11 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					// The cast is by numeric value, as with the other enum parameters.
-					ConcretizationDevice(wtHolder.Device).CheckHealth
+					ConcretizationDevice(sessionContext.Device).CheckHealth
 					((Microsoft.PointOfService.HealthCheckLevel)Level);
 				});
 			}
@@ -122,10 +122,10 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					ConcretizationDevice(wtHolder.Device).Claim
+					ConcretizationDevice(sessionContext.Device).Claim
 					(Timeout);
 				});
 			}
@@ -146,21 +146,21 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				// This is assigned on the worker thread and read only after ExecuteOnWorkerThread
 				// returns.
 				Microsoft.PointOfService.DirectIOData value = default(Microsoft.PointOfService.DirectIOData);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
 					// Obj must be a string or null; any other type throws InvalidCastException,
 					// which is logged and rethrown. Text is converted from the ARTS binary form
 					// before it reaches the device, and the device's string is converted back on
 					// return.
-					value = ConcretizationDevice(wtHolder.Device).DirectIO
-					(Command, Data, base.ConvertARTSBinaryToString(wtHolder.IsLegacySO, wtHolder.CodePageConversion, (System.String)Obj));
+					value = ConcretizationDevice(sessionContext.Device).DirectIO
+					(Command, Data, base.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (System.String)Obj));
 				});
 				return new DirectIOData{Data = value.Data,
-				                           Obj = base.ConvertStringToARTSBinary(wtHolder.IsLegacySO, wtHolder.CodePageConversion, (System.String)value.Object)};
+				                           Obj = base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (System.String)value.Object)};
 			}
 			catch(PosControlException exc)
 			{
@@ -178,10 +178,10 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					ConcretizationDevice(wtHolder.Device).Release();
+					ConcretizationDevice(sessionContext.Device).Release();
 				});
 			}
 			catch(PosControlException exc)
@@ -200,10 +200,10 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					Microsoft.PointOfService.PinPad device = ConcretizationDevice(wtHolder.Device);
+					Microsoft.PointOfService.PinPad device = ConcretizationDevice(sessionContext.Device);
 
 					List<string> names = new List<string>();
 					foreach (UnifiedPOS.PINPad.V1_3.Statistic stat in StatisticsBuffer)
@@ -260,11 +260,11 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
 				System.String res = null;
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					Microsoft.PointOfService.PinPad device = ConcretizationDevice(wtHolder.Device);
+					Microsoft.PointOfService.PinPad device = ConcretizationDevice(sessionContext.Device);
 
 					List<string> names = new List<string>();
 					foreach (UnifiedPOS.PINPad.V1_3.Statistic stat in StatisticsBuffer)
@@ -320,10 +320,10 @@ namespace TorteRo.PINPad
 		{
 			try
 			{
-				TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-				wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+				TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 				{
-					Microsoft.PointOfService.PinPad device = ConcretizationDevice(wtHolder.Device);
+					Microsoft.PointOfService.PinPad device = ConcretizationDevice(sessionContext.Device);
 
 					List<Microsoft.PointOfService.Statistic> stats = new List<Microsoft.PointOfService.Statistic>();
 
@@ -391,12 +391,12 @@ namespace TorteRo.PINPad
 				{
 					// The session is looked up only after the firmware file is available at
 					// tempPath, so a bad ConsumerID is reported after the file has been fetched.
-					TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-					wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+					TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+					sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 					{
 						// The device sees only the local temp copy, never the name the client
 						// passed.
-						result = (CompareFirmwareResult)ConcretizationDevice(wtHolder.Device).CompareFirmwareVersion(tempPath
+						result = (CompareFirmwareResult)ConcretizationDevice(sessionContext.Device).CompareFirmwareVersion(tempPath
 						                                                                                                   );
 					});
 				});
@@ -425,10 +425,10 @@ namespace TorteRo.PINPad
 				 false,
 				 delegate(string tempPath)
 				{
-					TorteRo.Common.ISessionContext wtHolder = this.GetSessionContext(ConsumerID);
-					wtHolder.DeviceThread.ExecuteOnWorkerThread(delegate
+					TorteRo.Common.ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
+					sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
 					{
-						ConcretizationDevice(wtHolder.Device).UpdateFirmware(tempPath
+						ConcretizationDevice(sessionContext.Device).UpdateFirmware(tempPath
 						                                                       );
 					});
 				});
