@@ -77,12 +77,12 @@ namespace TorteRo.PINPad
                             eventPort.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                         }
                     }
-                    catch (Exception b)
+                    catch (Exception ex)
                     {
                         // Only these two network failures are retried, with no limit, until the
                         // session closes; any other exception ends delivery to this session, and
                         // the loop goes on to the next one.
-                        if (b is TimeoutException || b is EndpointNotFoundException)
+                        if (ex is TimeoutException || ex is EndpointNotFoundException)
                         {
                             retry = true;
                             if (sessionContext.IsClosed)
@@ -123,9 +123,9 @@ namespace TorteRo.PINPad
                         e.Data = retValue.Data;
                         e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)retValue.Obj);
                     }
-                    catch (Exception b)
+                    catch (Exception ex)
                     {
-                        if (b is TimeoutException || b is EndpointNotFoundException)
+                        if (ex is TimeoutException || ex is EndpointNotFoundException)
                         {
                             retry = true;
                             if (sessionContext.IsClosed)
@@ -163,9 +163,9 @@ namespace TorteRo.PINPad
                         // in both directions.
                         e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[retValue];
                     }
-                    catch (Exception b)
+                    catch (Exception ex)
                     {
-                        if (b is TimeoutException || b is EndpointNotFoundException)
+                        if (ex is TimeoutException || ex is EndpointNotFoundException)
                         {
                             retry = true;
                             if (sessionContext.IsClosed)
@@ -201,9 +201,9 @@ namespace TorteRo.PINPad
                     {
                         eventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                     }
-                    catch (Exception b)
+                    catch (Exception ex)
                     {
-                        if (b is TimeoutException || b is EndpointNotFoundException)
+                        if (ex is TimeoutException || ex is EndpointNotFoundException)
                         {
                             retry = true;
                             if (sessionContext.IsClosed)
