@@ -42,7 +42,7 @@ namespace TorteRo.PINPad
                         if (sessionContext.EventRequestProperties != null)
                         {
                             Microsoft.PointOfService.PinPad device = ConcretizationDevice(sessionContext.Device);
-                            Type deviceType = ((object)device).GetType();
+                            Type deviceType = device.GetType();
 
                             UnifiedPOS.PINPadEvents.V1_3.ParameterList parameterList = new UnifiedPOS.PINPadEvents.V1_3.ParameterList();
 

@@ -39,7 +39,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -62,7 +62,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -85,7 +85,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -109,7 +109,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -132,7 +132,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -165,7 +165,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -187,7 +187,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -247,7 +247,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -307,7 +307,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -367,7 +367,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -406,7 +406,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{
@@ -436,7 +436,7 @@ namespace TorteRo.PINPad
 			catch(PosControlException exc)
 			{
 				this.LogWriteLineException(MethodBase.GetCurrentMethod(), exc);
-				throw new FaultException<UposException>((UposException)(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}), exc.Message);
+				throw new FaultException<UposException>(new UposException{ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[exc.ErrorCode], ErrorCodeExtended = exc.ErrorCodeExtended}, exc.Message);
 			}
 			catch(Exception exc)
 			{

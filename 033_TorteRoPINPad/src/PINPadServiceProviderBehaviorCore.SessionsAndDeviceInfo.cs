@@ -758,7 +758,7 @@ namespace TorteRo.PINPad
                     UposException uposException = new UposException()
                     {
                         ErrorCode = (ErrorCode)Convert[Microsoft.PointOfService.ErrorCode.Illegal],
-                        ErrorCodeExtended = (int)0
+                        ErrorCodeExtended = 0
                     };
                     // This fault is not a PosControlException, so the general handler below logs
                     // it and rethrows it unchanged.

@@ -61,7 +61,7 @@ namespace TorteRo.PINPad
                 {
                     // A device that is not open throws PosControlException, which becomes a
                     // fault.
-                    retValue = (int)ConcretizationDevice(sessionContext.Device).DataCount;
+                    retValue = ConcretizationDevice(sessionContext.Device).DataCount;
                 });
 
                 return retValue;
@@ -77,7 +77,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -101,7 +101,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)ConcretizationDevice(sessionContext.Device).DataEventEnabled;
+                    retValue = ConcretizationDevice(sessionContext.Device).DataEventEnabled;
                 });
 
                 return retValue;
@@ -112,7 +112,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -148,7 +148,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -184,7 +184,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -204,7 +204,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)ConcretizationDevice(sessionContext.Device).CapKeyboard;
+                    retValue = ConcretizationDevice(sessionContext.Device).CapKeyboard;
                 });
 
                 return retValue;
@@ -215,7 +215,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -246,7 +246,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -266,7 +266,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)ConcretizationDevice(sessionContext.Device).CapMacCalculation;
+                    retValue = ConcretizationDevice(sessionContext.Device).CapMacCalculation;
                 });
 
                 return retValue;
@@ -277,7 +277,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -297,7 +297,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (bool)ConcretizationDevice(sessionContext.Device).CapTone;
+                    retValue = ConcretizationDevice(sessionContext.Device).CapTone;
                 });
 
                 return retValue;
@@ -308,7 +308,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -330,7 +330,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)ConcretizationDevice(sessionContext.Device).AccountNumber;
+                    retValue = ConcretizationDevice(sessionContext.Device).AccountNumber;
                 });
 
                 return retValue;
@@ -341,7 +341,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -375,7 +375,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -395,7 +395,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)ConcretizationDevice(sessionContext.Device).AdditionalSecurityInformation;
+                    retValue = ConcretizationDevice(sessionContext.Device).AdditionalSecurityInformation;
                 });
 
                 return retValue;
@@ -406,7 +406,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -438,7 +438,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -472,7 +472,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -505,7 +505,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -538,7 +538,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -560,7 +560,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)ConcretizationDevice(sessionContext.Device).EncryptedPin;
+                    retValue = ConcretizationDevice(sessionContext.Device).EncryptedPin;
                 });
 
                 return retValue;
@@ -571,7 +571,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -591,7 +591,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (int)ConcretizationDevice(sessionContext.Device).MaximumPinLength;
+                    retValue = ConcretizationDevice(sessionContext.Device).MaximumPinLength;
                 });
 
                 return retValue;
@@ -602,7 +602,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -636,7 +636,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -656,7 +656,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (String)ConcretizationDevice(sessionContext.Device).MerchantId;
+                    retValue = ConcretizationDevice(sessionContext.Device).MerchantId;
                 });
 
                 return retValue;
@@ -667,7 +667,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -698,7 +698,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -718,7 +718,7 @@ namespace TorteRo.PINPad
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    retValue = (int)ConcretizationDevice(sessionContext.Device).MinimumPinLength;
+                    retValue = ConcretizationDevice(sessionContext.Device).MinimumPinLength;
                 });
 
                 return retValue;
@@ -729,7 +729,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -760,7 +760,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -782,7 +782,7 @@ namespace TorteRo.PINPad
                 {
                     // When PIN entry is enabled depends on the device control's state. This method
                     // only reads it on the device thread.
-                    retValue = (bool)ConcretizationDevice(sessionContext.Device).PinEntryEnabled;
+                    retValue = ConcretizationDevice(sessionContext.Device).PinEntryEnabled;
                 });
 
                 return retValue;
@@ -793,7 +793,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
@@ -826,7 +826,7 @@ namespace TorteRo.PINPad
                 throw new FaultException<UnifiedPOS.PINPad.V1_3.UposException>(new UnifiedPOS.PINPad.V1_3.UposException()
                 {
                     ErrorCode = (UnifiedPOS.PINPad.V1_3.ErrorCode)Convert[pce.ErrorCode],
-                    ErrorCodeExtended = (int)pce.ErrorCodeExtended
+                    ErrorCodeExtended = pce.ErrorCodeExtended
                 },
                 pce.Message);
             }
