@@ -21,7 +21,7 @@ namespace TorteRo.PointCardRW
         /// イベントの変換
         /// </summary>
         /// <param name="e"></param>
-        private void Event1_DataEvent(ISessionContext sessionContext, DataEventArgs e)
+        private void NotifyDataEvent(ISessionContext sessionContext, DataEventArgs e)
         {
             #region フォーマット変換登録イベント内 引数の構造変更に伴う引数の追加
 
@@ -123,7 +123,7 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event2_DirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
+        private void NotifyDirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
         {
             #region フォーマット変換登録イベント内 引数の構造変更に伴う引数の追加
             // Without a session the event is dropped and e.Data and e.Object are left unchanged.
@@ -189,7 +189,7 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event3_ErrorEvent(ISessionContext sessionContext, DeviceErrorEventArgs e)
+        private void NotifyErrorEvent(ISessionContext sessionContext, DeviceErrorEventArgs e)
         {
             #region フォーマット変換登録イベント内 引数のListによるソート
 
@@ -254,7 +254,7 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event4_OutputCompleteEvent(ISessionContext sessionContext, OutputCompleteEventArgs e)
+        private void NotifyOutputCompleteEvent(ISessionContext sessionContext, OutputCompleteEventArgs e)
         {
             #region フォーマット変換登録イベント内 編集追加箇所
             // セッションコンテキストが持つコンシューマのエンドポイントにノーティフィケーションイベントを投げる
@@ -309,7 +309,7 @@ namespace TorteRo.PointCardRW
         ///
         /// </summary>
         /// <param name="e"></param>
-        private void Event5_StatusUpdateEvent(ISessionContext sessionContext, StatusUpdateEventArgs e)
+        private void NotifyStatusUpdateEvent(ISessionContext sessionContext, StatusUpdateEventArgs e)
         {
             #region フォーマット変換登録イベント内 編集追加箇所
             // セッションコンテキストが持つコンシューマのエンドポイントにノーティフィケーションイベントを投げる

@@ -595,7 +595,7 @@ namespace TorteRo.PointCardRW
 					// The event goes to the consumer's PointCardRWEvent port, on a thread of its own.
 					System.Threading.ThreadStart callBack = () =>
 					{
-                        Event1_DataEvent(sessionContext, e);
+                        NotifyDataEvent(sessionContext, e);
                     };
                     // Join blocks until the callback ends, so the handler returns only after the
                     // consumer has answered, just as in the branch without an event port.

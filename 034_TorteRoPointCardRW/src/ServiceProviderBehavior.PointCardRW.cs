@@ -118,7 +118,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            Event2_DirectIOEvent(sessionContext, e);
+                            NotifyDirectIOEvent(sessionContext, e);
                         };
                     // Join blocks the device handler until the callback returns, so the event
                     // stays in progress for the whole client round trip; the pusher writes the
@@ -185,7 +185,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            Event3_ErrorEvent(sessionContext, e);
+                            NotifyErrorEvent(sessionContext, e);
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
@@ -245,7 +245,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            Event4_OutputCompleteEvent(sessionContext, e);
+                            NotifyOutputCompleteEvent(sessionContext, e);
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
@@ -295,7 +295,7 @@ namespace TorteRo.PointCardRW
                     if (son_of_fop == null)
                         son_of_fop = delegate
                         {
-                            Event5_StatusUpdateEvent(sessionContext, e);
+                            NotifyStatusUpdateEvent(sessionContext, e);
                         };
 
                     var eventSinkThread = new Thread(son_of_fop);
