@@ -103,7 +103,7 @@ namespace TorteRo.PointCardRW
         {
             try
             {
-                ThreadStart son_of_fop = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                 // Stays true until the finally block, so DisposeDevice can wait for this handler
@@ -115,15 +115,15 @@ namespace TorteRo.PointCardRW
                 // timeout passes.
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (son_of_fop == null)
-                        son_of_fop = delegate
+                    if (pushEvent == null)
+                        pushEvent = delegate
                         {
                             NotifyDirectIOEvent(sessionContext, e);
                         };
                     // Join blocks the device handler until the callback returns, so the event
                     // stays in progress for the whole client round trip; the pusher writes the
                     // consumer's answer back into the event args.
-                    var eventSinkThread = new Thread(son_of_fop);
+                    var eventSinkThread = new Thread(pushEvent);
                     eventSinkThread.Start();
                     eventSinkThread.Join();
                 }
@@ -140,12 +140,12 @@ namespace TorteRo.PointCardRW
                     {
                         // SetEventResponse stores DirectIOData here only after it has checked the
                         // event type and EventID against DeviceEventArgs.
-                        var eventResopnse = sessionContext.DeviceEventResponse as UnifiedPOS.PointCardRW.V1_3.DirectIOData;
+                        var eventResponse = sessionContext.DeviceEventResponse as UnifiedPOS.PointCardRW.V1_3.DirectIOData;
 
-                        e.Data = eventResopnse.Data;
+                        e.Data = eventResponse.Data;
                         // Reverses the conversion used on the way out, so the device gets back a
                         // string in its own code page form.
-                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)eventResopnse.Obj);
+                        e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)eventResponse.Obj);
                     }
                 }
             }
@@ -175,20 +175,20 @@ namespace TorteRo.PointCardRW
         {
             try
             {
-                ThreadStart son_of_fop = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                     sessionContext.UPOSEventHandlingOnGoing = true;
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (son_of_fop == null)
-                        son_of_fop = delegate
+                    if (pushEvent == null)
+                        pushEvent = delegate
                         {
                             NotifyErrorEvent(sessionContext, e);
                         };
 
-                    var eventSinkThread = new Thread(son_of_fop);
+                    var eventSinkThread = new Thread(pushEvent);
                     eventSinkThread.Start();
                     eventSinkThread.Join();
                 }
@@ -201,8 +201,8 @@ namespace TorteRo.PointCardRW
                     {
                         // SetEventResponse stored the contract's ErrorResponse enum; it is mapped
                         // back to the device library value here.
-                        var eventResopnse = (UnifiedPOS.PointCardRW.V1_3.ErrorResponse)sessionContext.DeviceEventResponse;
-                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[eventResopnse];
+                        var eventResponse = (UnifiedPOS.PointCardRW.V1_3.ErrorResponse)sessionContext.DeviceEventResponse;
+                        e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[eventResponse];
                     }
                     else
                     {
@@ -235,20 +235,20 @@ namespace TorteRo.PointCardRW
         {
             try
             {
-                ThreadStart son_of_fop = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                 sessionContext.UPOSEventHandlingOnGoing = true;
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (son_of_fop == null)
-                        son_of_fop = delegate
+                    if (pushEvent == null)
+                        pushEvent = delegate
                         {
                             NotifyOutputCompleteEvent(sessionContext, e);
                         };
 
-                    var eventSinkThread = new Thread(son_of_fop);
+                    var eventSinkThread = new Thread(pushEvent);
                     eventSinkThread.Start();
                     eventSinkThread.Join();
                 }
@@ -285,20 +285,20 @@ namespace TorteRo.PointCardRW
         {
             try
             {
-                ThreadStart son_of_fop = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                 sessionContext.UPOSEventHandlingOnGoing = true;
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (son_of_fop == null)
-                        son_of_fop = delegate
+                    if (pushEvent == null)
+                        pushEvent = delegate
                         {
                             NotifyStatusUpdateEvent(sessionContext, e);
                         };
 
-                    var eventSinkThread = new Thread(son_of_fop);
+                    var eventSinkThread = new Thread(pushEvent);
                     eventSinkThread.Start();
                     eventSinkThread.Join();
                 }
@@ -333,22 +333,22 @@ namespace TorteRo.PointCardRW
         {
             try
             {
-                ThreadStart son_of_fop = null;
+                ThreadStart pushEvent = null;
 
                 var sessionContext = sender as ISessionContext;
                 sessionContext.UPOSEventHandlingOnGoing = true;
 
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    if (son_of_fop == null)
-                        son_of_fop = delegate
+                    if (pushEvent == null)
+                        pushEvent = delegate
                         {
                             // The PointCardRWEvent port has no transition operation, so the
                             // event is only logged.
                             LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "EventSink.TransitionEvent() is not in the PointCardRWEvent contract.");
                         };
 
-                    var eventSinkThread = new Thread(son_of_fop);
+                    var eventSinkThread = new Thread(pushEvent);
                     eventSinkThread.Start();
                     eventSinkThread.Join();
                 }
