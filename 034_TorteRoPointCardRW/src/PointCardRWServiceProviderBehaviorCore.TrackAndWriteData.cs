@@ -41,7 +41,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Track1Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -78,7 +78,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Track2Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -107,7 +107,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Track3Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -136,7 +136,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Track4Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -165,7 +165,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Track5Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -194,7 +194,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Track6Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -264,7 +264,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Write1Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -320,7 +320,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Write2Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -376,7 +376,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Write3Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -432,7 +432,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Write4Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -488,7 +488,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Write5Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -544,7 +544,7 @@ namespace TorteRo.PointCardRW
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
 						Value = posDevice.Write6Data;
 					});
-				return (byte[])(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -632,9 +632,9 @@ namespace TorteRo.PointCardRW
 					delegate()
 					{
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
-						Value = (bool)(posDevice.CapStatisticsReporting);
+						Value = posDevice.CapStatisticsReporting;
 					});
-				return (bool)(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -662,9 +662,9 @@ namespace TorteRo.PointCardRW
 					delegate()
 					{
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
-						Value = (bool)(posDevice.CapUpdateStatistics);
+						Value = posDevice.CapUpdateStatistics;
 					});
-				return (bool)(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -692,9 +692,9 @@ namespace TorteRo.PointCardRW
 					delegate()
 					{
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
-						Value = (string)(posDevice.CheckHealthText);
+						Value = posDevice.CheckHealthText;
 					});
-				return (string)(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
@@ -722,9 +722,9 @@ namespace TorteRo.PointCardRW
 					delegate()
 					{
 						Microsoft.PointOfService.PointCardRW posDevice = ConcretizationDevice(sessionContext.Device);
-						Value = (bool)(posDevice.Claimed);
+						Value = posDevice.Claimed;
 					});
-				return (bool)(Value);
+				return Value;
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
 			{
