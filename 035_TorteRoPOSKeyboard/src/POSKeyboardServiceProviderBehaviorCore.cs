@@ -1707,16 +1707,16 @@ namespace TorteRo.POSKeyboard
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
-                    List<Microsoft.PointOfService.Statistic> statisstics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (Statistic statistic in StatisticsBuffer) statisstics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
+                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
                     // The same category markers as ResetStatistics. An empty buffer still calls
                     // UpdateStatistics, with an empty array. For a category, the single value is
                     // applied to every statistic in that category.
-                    switch (statisstics.Count)
+                    switch (statistics.Count)
                     {
-                        case 0: d.UpdateStatistics(statisstics.ToArray()); break;
+                        case 0: d.UpdateStatistics(statistics.ToArray()); break;
                         case 1:
-                            var statistic = statisstics[0];
+                            var statistic = statistics[0];
                             switch (statistic.Name)
                             {
                                 case "": d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value); break;
@@ -1725,7 +1725,7 @@ namespace TorteRo.POSKeyboard
                                 default: d.UpdateStatistic(statistic.Name,statistic.Value); break;
                             }
                             break;
-                        default: d.UpdateStatistics(statisstics.ToArray());  break;
+                        default: d.UpdateStatistics(statistics.ToArray());  break;
                     }
                 });
             }
