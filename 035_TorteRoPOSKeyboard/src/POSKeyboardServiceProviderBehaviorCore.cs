@@ -1549,7 +1549,7 @@ namespace TorteRo.POSKeyboard
                     // Events are frozen while in-flight handlers finish and the device is
                     // released, so no new event reaches a handler part-way through. The caller's
                     // FreezeEvents setting is restored afterwards.
-                    bool b = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     
                     WaitForEventHandlerReturned(sessionContext);
@@ -1560,7 +1560,7 @@ namespace TorteRo.POSKeyboard
                     }
                     finally
                     {
-                        ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
                     }
                 });
             }
