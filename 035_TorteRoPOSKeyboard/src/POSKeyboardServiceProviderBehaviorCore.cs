@@ -1165,10 +1165,10 @@ namespace TorteRo.POSKeyboard
                             {
                                 break;
                             }
-                            ISessionContext sessionContext0 = this.GetSessionContext(id);
-                            sessionContext0.DeviceThread.ExecuteOnWorkerThread(delegate()
+                            ISessionContext sessionContext = this.GetSessionContext(id);
+                            sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                             {
-                                if (ConcretizationDevice(sessionContext0.Device).Claimed)
+                                if (ConcretizationDevice(sessionContext.Device).Claimed)
                                 {
                                     claimedConsumerID = id;
                                 }
