@@ -1708,7 +1708,7 @@ namespace TorteRo.POSKeyboard
                 {
                     Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
                     List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
+                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
                     // The same category markers as ResetStatistics. An empty buffer still calls
                     // UpdateStatistics, with an empty array. For a category, the single value is
                     // applied to every statistic in that category.
@@ -1933,7 +1933,7 @@ namespace TorteRo.POSKeyboard
                    // then this handler blocks for up to EventResponseTimeout for SetEventResponse.
                    // Only one event can be pending per session, because this handler does not
                    // return before then.
-                   sessionContext.DeviceEventArgs = (object)e;
+                   sessionContext.DeviceEventArgs = e;
                    sessionContext.DeviceEventHappened.Signal();
                             // On timeout nothing is changed on the device. The stored response
                             // flags only matter when the client answered within
@@ -2032,7 +2032,7 @@ namespace TorteRo.POSKeyboard
                 else
                 {
                     
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
                             {
@@ -2126,7 +2126,7 @@ namespace TorteRo.POSKeyboard
                 else
                 {
                     
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
                             {
@@ -2210,7 +2210,7 @@ namespace TorteRo.POSKeyboard
                     
                     // In polling mode the event is still queued for a poll, and the handler waits
                     // for SetEventResponse or the timeout, as it does for the other event kinds.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
@@ -2279,7 +2279,7 @@ namespace TorteRo.POSKeyboard
                 else
                 {
                     
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
@@ -2350,7 +2350,7 @@ namespace TorteRo.POSKeyboard
                     
                     // In polling mode the event is still queued for a poll, and the handler waits
                     // for SetEventResponse or the timeout, as it does for the other event kinds.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
