@@ -1083,7 +1083,6 @@ namespace TorteRo.POSKeyboard
         {
             try
             {
-                WorkerThreadHolder.TargetMethod ts = null;
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // A null list turns off data-contained events, and plain DataEvents are sent
                 // again.
@@ -1093,7 +1092,7 @@ namespace TorteRo.POSKeyboard
                 }
                 else
                 {
-                    sessionContext.DeviceThread.ExecuteOnWorkerThread(ts ?? (ts = () =>
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
                         Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
                         Type t = d.GetType();
@@ -1116,7 +1115,7 @@ namespace TorteRo.POSKeyboard
                                 sessionContext.EventRequestProperties.Add(p);
                             }
                         }
-                    }));
+                    });
                 }
             }
             catch (PosControlException ex)
