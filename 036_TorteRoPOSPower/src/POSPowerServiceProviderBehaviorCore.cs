@@ -2023,23 +2023,23 @@ namespace TorteRo.POSPower
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.PosPower device = this.ConcretizationDevice(sessionContext.Device);
-                    List<string> ProductIdentifiers = new List<string>();
+                    List<string> StatisticNames = new List<string>();
                     foreach (UnifiedPOS.POSPower.V1_3.Statistic st in StatisticsBuffer)
                     {
-                        ProductIdentifiers.Add(st.Name);
+                        StatisticNames.Add(st.Name);
                     }
                     // An empty list resets everything the device supports. A single name can be a
                     // category: empty string for all, "M_" for manufacturer, "U_" for UPOS; any
                     // other single name resets one statistic. Two or more names are passed as a
                     // list.
-                    switch (ProductIdentifiers.Count)
+                    switch (StatisticNames.Count)
                     {
                         case 0:
                             device.ResetStatistics();
                             break;
                         case 1:
-                            string Identifier = ProductIdentifiers[0];
-                            switch (Identifier)
+                            string StatisticName = StatisticNames[0];
+                            switch (StatisticName)
                             {
                                 // These category keys are only recognised when the list holds
                                 // exactly one entry. Inside a longer list they are passed through
@@ -2054,12 +2054,12 @@ namespace TorteRo.POSPower
                                     device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    device.ResetStatistic(Identifier);
+                                    device.ResetStatistic(StatisticName);
                                     break;
                             }
                             break;
                         default:
-                            device.ResetStatistics(ProductIdentifiers.ToArray());
+                            device.ResetStatistics(StatisticNames.ToArray());
                             break;
                     }
                 });
@@ -2094,21 +2094,21 @@ namespace TorteRo.POSPower
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.PosPower device = this.ConcretizationDevice(sessionContext.Device);
-                    List<string> ProductIdentifiers = new List<string>();
+                    List<string> StatisticNames = new List<string>();
                     foreach (UnifiedPOS.POSPower.V1_3.Statistic st in StatisticsBuffer)
                     {
-                        ProductIdentifiers.Add(st.Name);
+                        StatisticNames.Add(st.Name);
                     }
                     // Same dispatch as ResetStatistics: no names means all statistics, and one
                     // entry is checked against the category keys first.
-                    switch (ProductIdentifiers.Count)
+                    switch (StatisticNames.Count)
                     {
                         case 0:
                             res = device.RetrieveStatistics();
                             break;
                         case 1:
-                            string Identifier = ProductIdentifiers[0];
-                            switch (Identifier)
+                            string StatisticName = StatisticNames[0];
+                            switch (StatisticName)
                             {
                                 case "":
                                     res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
@@ -2120,12 +2120,12 @@ namespace TorteRo.POSPower
                                     res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    res = device.RetrieveStatistic(Identifier);
+                                    res = device.RetrieveStatistic(StatisticName);
                                     break;
                             }
                             break;
                         default:
-                            res = device.RetrieveStatistics(ProductIdentifiers.ToArray());
+                            res = device.RetrieveStatistics(StatisticNames.ToArray());
                             break;
                     }
                 });
