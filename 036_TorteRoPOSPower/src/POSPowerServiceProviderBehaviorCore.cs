@@ -2326,7 +2326,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     // The callback runs on its own thread, but Join blocks the device's event
                     // thread until delivery finishes or gives up. Events therefore reach the
                     // client one at a time and in order.
@@ -2410,7 +2410,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2423,11 +2423,11 @@ namespace TorteRo.POSPower
                                 string ObjConverted= this.ConvertStringToARTSBinary(sessionContext.IsLegacySO,sessionContext.CodePageConversion,ObjDevice);
                                 // The client's reply replaces Data and Object in the event args,
                                 // which is how a DirectIO callback returns data to the device.
-                                UnifiedPOS.POSPowerEvents.V1_3.DirectIOData receiver = DeviceEvent.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ObjConverted);
-                                e.Data = receiver.Data;
+                                UnifiedPOS.POSPowerEvents.V1_3.DirectIOData reply = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ObjConverted);
+                                e.Data = reply.Data;
                                 // The reply object is converted from wire form back to the
                                 // device's string form, as in the polling path.
-                                e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)receiver.Obj);
+                                e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)reply.Obj);
                             }
                             catch (Exception ex)
                             {
@@ -2499,7 +2499,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2582,7 +2582,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2651,7 +2651,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2662,7 +2662,7 @@ namespace TorteRo.POSPower
                                 keepRetryingEvent = false;
                                 // Device.ToString() is sent as the event source, the same value
                                 // PollForUPOSEvent uses.
-                                DeviceEvent.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception ex)
                             {
@@ -2724,7 +2724,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
