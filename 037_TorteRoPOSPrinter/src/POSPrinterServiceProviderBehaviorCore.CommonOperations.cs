@@ -571,7 +571,7 @@ namespace TorteRo.POSPrinter
         }
 
         // The common properties and the page mode properties below came only as methods without a
-        // ConsumerID (piece .12, left out of the build); here they take the ConsumerID like the rest.
+        // ConsumerID (MethodsWithoutConsumerID piece, left out of the build); here they take the ConsumerID like the rest.
 
         public virtual PowerReporting GetCapPowerReporting(string ConsumerID)
         {

@@ -456,7 +456,7 @@ namespace TorteRo.POSPrinter
         }
 
         // Duplex mode: the handlers above push each event to the consumer's POSPrinterEvents
-        // endpoint through these methods (brought from piece .13, which is left out of the build).
+        // endpoint through these methods (brought from the SecondServiceBehavior piece, which is left out of the build).
         /// <summary>
         /// Notifies the consumer when the device raises a DirectIO event.
         /// </summary>
