@@ -363,8 +363,8 @@ namespace TorteRo.POSPrinter
 				var value = new UnifiedPOS.POSPrinter.V1_3.RotationList();
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = ConcretizationDevice(sessionContext.Device);
-					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])slip.SlpBarCodeRotationList);
+					var device = ConcretizationDevice(sessionContext.Device);
+					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])device.SlpBarCodeRotationList);
 				});
 				return value;
 			}
@@ -395,8 +395,8 @@ namespace TorteRo.POSPrinter
 				var value = new UnifiedPOS.POSPrinter.V1_3.RotationList();
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])slip.SlpBitmapRotationList);
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					value = (UnifiedPOS.POSPrinter.V1_3.RotationList)((int[])device.SlpBitmapRotationList);
 				});
 				return value;
 			}
@@ -427,8 +427,8 @@ namespace TorteRo.POSPrinter
 				var value = default(UnifiedPOS.POSPrinter.V1_3.PrinterSide);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = ConcretizationDevice(sessionContext.Device);
-                    value = (UnifiedPOS.POSPrinter.V1_3.PrinterSide)((int)slip.SlpPrintSide);
+					var device = ConcretizationDevice(sessionContext.Device);
+                    value = (UnifiedPOS.POSPrinter.V1_3.PrinterSide)((int)device.SlpPrintSide);
 				});
 				return value;
 			}
@@ -459,8 +459,8 @@ namespace TorteRo.POSPrinter
 				var value = default(UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					value = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)((int)slip.SlpCartridgeState);
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					value = (UnifiedPOS.POSPrinter.V1_3.PrinterCartridgeStates)((int)device.SlpCartridgeState);
 				});
 				return value;
 			}
@@ -491,9 +491,9 @@ namespace TorteRo.POSPrinter
 				var value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					if (slip.SlpCurrentCartridge == PrinterCartridge.Black) value = (int)PrinterCartridge.Black;
-					else if (slip.SlpCurrentCartridge == PrinterCartridge.Other) value = (int)PrinterCartridge.Other;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					if (device.SlpCurrentCartridge == PrinterCartridge.Black) value = (int)PrinterCartridge.Black;
+					else if (device.SlpCurrentCartridge == PrinterCartridge.Other) value = (int)PrinterCartridge.Other;
 					else value = (int)PrinterCartridge.Unknown;
 				});
 				return value;
@@ -521,8 +521,8 @@ namespace TorteRo.POSPrinter
 				var sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					slip.SlpCurrentCartridge = (PrinterCartridge)SlpCurrentCartridge;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					device.SlpCurrentCartridge = (PrinterCartridge)SlpCurrentCartridge;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
@@ -552,8 +552,8 @@ namespace TorteRo.POSPrinter
 				var value = false;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					value = slip.CapConcurrentPageMode;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					value = device.CapConcurrentPageMode;
 				});
 				return value;
 			}
@@ -648,8 +648,8 @@ namespace TorteRo.POSPrinter
 				var value = System.Drawing.Point.Empty;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					value = slip.PageModeArea;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					value = device.PageModeArea;
 				});
 				return new UnifiedPOS.POSPrinter.V1_3.Point() { X = value.X, Y = value.Y };
 			}
@@ -680,8 +680,8 @@ namespace TorteRo.POSPrinter
 				var value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					value = (int)slip.PageModeDescriptor;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					value = (int)device.PageModeDescriptor;
 				});
 				return value;
 			}
@@ -712,8 +712,8 @@ namespace TorteRo.POSPrinter
 				var value = 0;
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					value = slip.PageModeHorizontalPosition;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					value = device.PageModeHorizontalPosition;
 				});
 				return value;
 			}
@@ -740,8 +740,8 @@ namespace TorteRo.POSPrinter
 				var sessionContext = GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
 				{
-					var slip = this.ConcretizationDevice(sessionContext.Device);
-					slip.PageModeHorizontalPosition = PageModeHorizontalPosition;
+					var device = this.ConcretizationDevice(sessionContext.Device);
+					device.PageModeHorizontalPosition = PageModeHorizontalPosition;
 				});
 			}
 			catch (Microsoft.PointOfService.PosControlException ex)
