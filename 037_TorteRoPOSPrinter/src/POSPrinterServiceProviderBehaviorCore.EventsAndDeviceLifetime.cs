@@ -740,9 +740,7 @@ namespace TorteRo.POSPrinter
 
             // A device that is not a PosPrinter yields null, and callers such as DisposeDevice
             // would then fail on first use.
-            var concretizationDevice = device as Microsoft.PointOfService.PosPrinter;
-		
-			return concretizationDevice;
+            return device as Microsoft.PointOfService.PosPrinter;
 		}
 		
 		/// <summary>
@@ -750,9 +748,7 @@ namespace TorteRo.POSPrinter
 		/// </summary>
         protected virtual UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent ConcretizationConsumerEventPort(Object deviceEvent)
 		{
-            var concretizationDevice = deviceEvent as UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent;
-
-			return concretizationDevice;
+            return deviceEvent as UnifiedPOS.POSPrinterEvents.V1_3.POSPrinterEvent;
 		}
         #endregion
 
