@@ -716,8 +716,8 @@ namespace TorteRo.RemoteOrderDisplay
         }
 
         // Duplex mode: the handlers above push each event to the consumer's
-        // RemoteOrderDisplayEvents endpoint through these methods (brought from pieces .8 and .9,
-        // which are left out of the build).
+        // RemoteOrderDisplayEvents endpoint through these methods (brought from the pieces
+        // ExplicitMembers and EventPushersAndBinaryConversion, which are left out of the build).
 
         /// <summary>
         /// Relays one data event to the consumer: with the requested property values read from
