@@ -38,7 +38,7 @@ namespace TorteRo.RemoteOrderDisplay
 				// This must be initialised because the delegate assigns the captured local. The
 				// return line reads it only after ExecuteOnWorkerThread returns, so the value is
 				// the device's only if that call has finished running the delegate by then.
-				int value=(int)0;
+				int value=0;
 
 				// This lookup runs on the calling thread, outside the worker. Any exception it
 				// throws still goes through the catch blocks below.
@@ -131,7 +131,7 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				// Zero is only the initial value. A caller cannot tell it apart from a device that
 				// really reports zero.
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -169,7 +169,7 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -214,7 +214,7 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)ConcretizationDevice(sessionContext.Device).MapCharacterSet;
+						value=ConcretizationDevice(sessionContext.Device).MapCharacterSet;
 					}
 				);
 				return value;
@@ -253,7 +253,7 @@ namespace TorteRo.RemoteOrderDisplay
 						// A set goes to the device as given. Whether it is allowed in the current
 						// state (open, claimed, enabled) is left to the device, and its refusal
 						// comes back as a UposException fault.
-						ConcretizationDevice(sessionContext.Device).MapCharacterSet=(bool)MapCharacterSet;
+						ConcretizationDevice(sessionContext.Device).MapCharacterSet=MapCharacterSet;
 					}
 				);
 			}
@@ -284,13 +284,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)ConcretizationDevice(sessionContext.Device).SystemClocks;
+						value=ConcretizationDevice(sessionContext.Device).SystemClocks;
 					}
 				);
 				return value;
@@ -322,13 +322,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)ConcretizationDevice(sessionContext.Device).SystemVideoSaveBuffers;
+						value=ConcretizationDevice(sessionContext.Device).SystemVideoSaveBuffers;
 					}
 				);
 				return value;
@@ -362,13 +362,13 @@ namespace TorteRo.RemoteOrderDisplay
 			{ 
 				// Same pattern as GetEventType: zero is returned only if the delegate never
 				// assigned the value.
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)ConcretizationDevice(sessionContext.Device).Timeout;
+						value=ConcretizationDevice(sessionContext.Device).Timeout;
 					}
 				);
 				return value;
@@ -406,7 +406,7 @@ namespace TorteRo.RemoteOrderDisplay
 					{
 						// The timeout is passed through unchanged. A negative or zero value is not
 						// filtered here.
-						ConcretizationDevice(sessionContext.Device).Timeout=(int)Timeout;
+						ConcretizationDevice(sessionContext.Device).Timeout=Timeout;
 					}
 				);
 			}
@@ -437,7 +437,7 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
@@ -475,13 +475,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)ConcretizationDevice(sessionContext.Device).VideoDataCount;
+						value=ConcretizationDevice(sessionContext.Device).VideoDataCount;
 					}
 				);
 				return value;
@@ -513,13 +513,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)ConcretizationDevice(sessionContext.Device).VideoMode;
+						value=ConcretizationDevice(sessionContext.Device).VideoMode;
 					}
 				);
 				return value;
@@ -557,7 +557,7 @@ namespace TorteRo.RemoteOrderDisplay
 					{
 						// The mode number is not checked against GetVideoModesList before it is
 						// sent. An unsupported mode is left for the device to reject.
-						ConcretizationDevice(sessionContext.Device).VideoMode=(int)VideoMode;
+						ConcretizationDevice(sessionContext.Device).VideoMode=VideoMode;
 					}
 				);
 			}
@@ -635,13 +635,13 @@ namespace TorteRo.RemoteOrderDisplay
 		{
 			try 
 			{ 
-				int value=(int)0;
+				int value=0;
 
 				ISessionContext	sessionContext	=	GetSessionContext(ConsumerID);
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(int)ConcretizationDevice(sessionContext.Device).VideoSaveBuffers;
+						value=ConcretizationDevice(sessionContext.Device).VideoSaveBuffers;
 					}
 				);
 				return value;
@@ -719,7 +719,7 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
+						value=ConcretizationDevice(sessionContext.Device).CapStatisticsReporting;
 					}
 				);
 				return value;
@@ -757,7 +757,7 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
+						value=ConcretizationDevice(sessionContext.Device).CapUpdateStatistics;
 					}
 				);
 				return value;
@@ -797,7 +797,7 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(string)ConcretizationDevice(sessionContext.Device).CheckHealthText;
+						value=ConcretizationDevice(sessionContext.Device).CheckHealthText;
 					}
 				);
 				return value;
@@ -837,7 +837,7 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)ConcretizationDevice(sessionContext.Device).Claimed;
+						value=ConcretizationDevice(sessionContext.Device).Claimed;
 					}
 				);
 				return value;
@@ -875,7 +875,7 @@ namespace TorteRo.RemoteOrderDisplay
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 					delegate()
 					{
-						value=(bool)ConcretizationDevice(sessionContext.Device).DeviceEnabled;
+						value=ConcretizationDevice(sessionContext.Device).DeviceEnabled;
 					}
 				);
 				return value;
@@ -914,7 +914,7 @@ namespace TorteRo.RemoteOrderDisplay
 						// Enabling is sent to the device as is. Any precondition, such as the
 						// device being claimed first, is enforced by the device, and its refusal
 						// surfaces as a fault.
-						ConcretizationDevice(sessionContext.Device).DeviceEnabled=(bool)DeviceEnabled;
+						ConcretizationDevice(sessionContext.Device).DeviceEnabled=DeviceEnabled;
 					}
 				);
 			}
