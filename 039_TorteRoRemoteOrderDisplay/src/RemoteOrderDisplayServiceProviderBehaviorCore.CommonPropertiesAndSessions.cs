@@ -69,14 +69,11 @@ namespace TorteRo.RemoteOrderDisplay
         /// <param name="FreezeEvents"></param>
         public virtual void SetFreezeEvents(String ConsumerID, bool FreezeEvents)
         {
-            // The parameter is copied into a local, and the worker-thread delegate captures that
-            // copy.
-            bool tmpFreezeEvents = FreezeEvents;
             try
             {
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(() => {
-                    ConcretizationDevice(sessionContext.Device).FreezeEvents = tmpFreezeEvents;
+                    ConcretizationDevice(sessionContext.Device).FreezeEvents = FreezeEvents;
                 });
 
 
