@@ -431,13 +431,13 @@ namespace TorteRo.RemoteOrderDisplay
 		#region Temporal balancing measure of 
 		
 		/// <summary>ConvertARTSBinaryToString Wraper method</summary>
-		/// <param name="hideControlCode"></param>
-		/// <param name="hideEsc"></param>
+		/// <param name="isLegacySO"></param>
+		/// <param name="codePageConversion"></param>
 		/// <param name="convertTarget"></param>
 		/// <returns></returns>
-		private string ConvertARTSBinaryToString(bool hideControlCode, bool hideEsc, string convertTarget)
+		private string ConvertARTSBinaryToString(bool isLegacySO, bool codePageConversion, string convertTarget)
 		{
-			return base.ConvertARTSBinaryToString(hideControlCode, hideEsc, convertTarget);
+			return base.ConvertARTSBinaryToString(isLegacySO, codePageConversion, convertTarget);
 		}
 
 		/// <summary>ProcessEscapeSequence Wraper method</summary>
@@ -449,13 +449,13 @@ namespace TorteRo.RemoteOrderDisplay
 		}
 
 		/// <summary>ConvertStringToARTSBinary Wraper method</summary>
-		/// <param name="hideControlCode"></param>
-		/// <param name="hideEsc"></param>
+		/// <param name="isLegacySO"></param>
+		/// <param name="codePageConversion"></param>
 		/// <param name="convertTarget"></param>
 		/// <returns></returns>
-		private string ConvertStringToARTSBinary(bool hideControlCode, bool hideEsc, string convertTarget)
+		private string ConvertStringToARTSBinary(bool isLegacySO, bool codePageConversion, string convertTarget)
 		{
-			return base.ConvertStringToARTSBinary(hideControlCode, hideEsc, convertTarget);
+			return base.ConvertStringToARTSBinary(isLegacySO, codePageConversion, convertTarget);
 		}
 
 		#endregion //  Temporal balancing measure of 
