@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Collections.Generic;
 using TorteRo.Common;
 using Microsoft.PointOfService;
-using PosPrinter = Microsoft.PointOfService.RemoteOrderDisplay;
+using RemoteOrderDisplayDevice = Microsoft.PointOfService.RemoteOrderDisplay;
 using UnifiedPOS.RemoteOrderDisplay.V1_3;
 
 namespace TorteRo.RemoteOrderDisplay
@@ -16,7 +16,7 @@ namespace TorteRo.RemoteOrderDisplay
         #region StatusUpdateEvent
         public event EventHandler<StatusUpdateEventArgsWsPOS> StatusUpdateEvent;
 
-        private void PosPrinter_StatusUpdateEvent(object sender, Microsoft.PointOfService.StatusUpdateEventArgs e)
+        private void RemoteOrderDisplay_StatusUpdateEvent(object sender, Microsoft.PointOfService.StatusUpdateEventArgs e)
         {
             // The consumer ID was stored in the device's open properties under the handler
             // property name, which is how an event raised by a shared device is routed back to the
@@ -61,7 +61,7 @@ namespace TorteRo.RemoteOrderDisplay
 
         public event EventHandler<TorteRo.Common.DataEventArgsWsPOS> DataEvent;
 
-        private void PosPrinter_DataEvent(object sender, Microsoft.PointOfService.DataEventArgs e)
+        private void RemoteOrderDisplay_DataEvent(object sender, Microsoft.PointOfService.DataEventArgs e)
         {
             string consumerID = (string)((PosCommon)sender).OpenProperties[this.HandlerCommonPropertyName];
             ISessionContext sessionContext = base.GetSessionContext(consumerID);
@@ -1374,7 +1374,7 @@ namespace TorteRo.RemoteOrderDisplay
                 base.SafetyCall(sessionContext, () =>
                 {
                     // initialize the requested event properties. 
-                    PosPrinter device = this.ConcretizationDevice(sessionContext.Device);
+                    RemoteOrderDisplayDevice device = this.ConcretizationDevice(sessionContext.Device);
                     Type deviceType = ((Object)device).GetType();
                     sessionContext.EventRequestProperties = new List<String>();
                     foreach (String propertyName in list)
@@ -1422,11 +1422,11 @@ namespace TorteRo.RemoteOrderDisplay
             // Both handler wrappers are created before the claim, so the same instances are handed
             // to the base and then attached to the device.
             StatusUpdateEventHandlers _statusUpdateEventHandler =
-                new StatusUpdateEventHandlers(new EventHandler<Microsoft.PointOfService.StatusUpdateEventArgs>(this.PosPrinter_StatusUpdateEvent));
+                new StatusUpdateEventHandlers(new EventHandler<Microsoft.PointOfService.StatusUpdateEventArgs>(this.RemoteOrderDisplay_StatusUpdateEvent));
 
             // DataEventHandler 
             DataEventHandlers _dataEventHandler =
-                new DataEventHandlers(new EventHandler<Microsoft.PointOfService.DataEventArgs>(this.PosPrinter_DataEvent));
+                new DataEventHandlers(new EventHandler<Microsoft.PointOfService.DataEventArgs>(this.RemoteOrderDisplay_DataEvent));
 
             try
             {
