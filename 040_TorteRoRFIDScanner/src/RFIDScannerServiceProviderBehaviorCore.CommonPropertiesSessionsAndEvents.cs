@@ -22,7 +22,7 @@ namespace TorteRo.RFIDScanner
         #region Common properties
 
         /// <summary>
-        /// The common properties below were the ConsumerID-less properties of the .3 piece; here they
+        /// The common properties below were properties of the piece without ConsumerID; here they
         /// take the session of ConsumerID and run on its worker thread like the rest of the core.
         /// </summary>
         public virtual string GetCheckHealthText(string ConsumerID)
@@ -429,7 +429,7 @@ namespace TorteRo.RFIDScanner
         /// <summary>
         /// Names the device properties whose values come with each data event (a DataContainedEvent
         /// then replaces the DataEvent); every name must be a public property of the device. A null
-        /// list turns this off. This was EventsRequest of the .3 piece.
+        /// list turns this off. This was EventsRequest of the piece without ConsumerID.
         /// </summary>
         public virtual void SetEventRequestProperties(string ConsumerID, UnifiedPOS.RFIDScanner.V1_3.PropertyNameList list)
         {
@@ -707,10 +707,10 @@ namespace TorteRo.RFIDScanner
         }
 
         /// <summary>
-        /// Closes the session's device (the .3 piece disposed it): events are frozen and running
-        /// handlers waited for before Close, the device's events unhooked after it, and the session
-        /// left without a device, so later calls fault with Closed. A device already gone or closed
-        /// is left as it is.
+        /// Closes the session's device (the piece without ConsumerID disposed it): events are frozen
+        /// and running handlers waited for before Close, the device's events unhooked after it, and
+        /// the session left without a device, so later calls fault with Closed. A device already gone
+        /// or closed is left as it is.
         /// </summary>
         protected virtual void DisposeDevice(ISessionContext sessionContext)
         {
