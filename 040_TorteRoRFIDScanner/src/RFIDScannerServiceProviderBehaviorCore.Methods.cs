@@ -6,8 +6,6 @@ using Microsoft.PointOfService;
 using UnifiedPOS.RFIDScanner.V1_3;
 using System.ServiceModel;
 using TorteRo.Common;
-using _ErrorCode = Microsoft.PointOfService.ErrorCode;
-using _ErrorCodeExtended = System.Int32;
 using ErrorCode = UnifiedPOS.RFIDScanner.V1_3.ErrorCode;
 using HealthCheckLevel = UnifiedPOS.RFIDScanner.V1_3.HealthCheckLevel;
 using DirectIOData = UnifiedPOS.RFIDScanner.V1_3.DirectIOData;
