@@ -140,8 +140,8 @@ namespace TorteRo.Scale
                 }
                 else if (Response.StatusUpdateEventResponse != null)
                 {
-                    StatusUpdateEventArgs statusUpdatEventEventArgs = sessionContext.DeviceEventArgs as StatusUpdateEventArgs;
-                    if (statusUpdatEventEventArgs == null)
+                    StatusUpdateEventArgs statusUpdateEventArgs = sessionContext.DeviceEventArgs as StatusUpdateEventArgs;
+                    if (statusUpdateEventArgs == null)
                     {
                         throw new FaultException<Contract.UposException>
                             (new Contract.UposException() { ErrorCode = Contract.ErrorCode.Illegal },
@@ -149,7 +149,7 @@ namespace TorteRo.Scale
                             new FaultCode("Server"));
 
                     }
-                    if (Response.StatusUpdateEventResponse.EventID != statusUpdatEventEventArgs.EventId)
+                    if (Response.StatusUpdateEventResponse.EventID != statusUpdateEventArgs.EventId)
                     {
                         throw new FaultException<Contract.UposException>
                             (new Contract.UposException() { ErrorCode = Contract.ErrorCode.Illegal },
