@@ -126,9 +126,9 @@ namespace TorteRo.Scale
 
                         #endregion
                     }
-                    catch (Exception responceCreateException)
+                    catch (Exception notifyException)
                     {
-                        if (responceCreateException is TimeoutException || responceCreateException is System.ServiceModel.EndpointNotFoundException)
+                        if (notifyException is TimeoutException || notifyException is System.ServiceModel.EndpointNotFoundException)
                         {
                             flag = true;
                             // When the session is already closed, the retry loop ends so it does
@@ -183,9 +183,9 @@ namespace TorteRo.Scale
 
                         #endregion
                     }
-                    catch (Exception responceCreateException)
+                    catch (Exception notifyException)
                     {
-                        if (responceCreateException is TimeoutException || responceCreateException is System.ServiceModel.EndpointNotFoundException)
+                        if (notifyException is TimeoutException || notifyException is System.ServiceModel.EndpointNotFoundException)
                         {
                             flag = true;
                             if (sessionContext.IsClosed)
@@ -227,9 +227,9 @@ namespace TorteRo.Scale
                         e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[responsedata];
                         #endregion
                     }
-                    catch (Exception responceCreateException)
+                    catch (Exception notifyException)
                     {
-                        if (responceCreateException is TimeoutException || responceCreateException is System.ServiceModel.EndpointNotFoundException)
+                        if (notifyException is TimeoutException || notifyException is System.ServiceModel.EndpointNotFoundException)
                         {
                             flag = true;
                             if (sessionContext.IsClosed)
@@ -265,9 +265,9 @@ namespace TorteRo.Scale
                     try
                     {
                     }
-                    catch (Exception responceCreateException)
+                    catch (Exception notifyException)
                     {
-                        if (responceCreateException is TimeoutException || responceCreateException is System.ServiceModel.EndpointNotFoundException)
+                        if (notifyException is TimeoutException || notifyException is System.ServiceModel.EndpointNotFoundException)
                         {
                             flag = true;
                             if (sessionContext.IsClosed)
@@ -304,9 +304,9 @@ namespace TorteRo.Scale
                         proxy.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                         #endregion
                     }
-                    catch (Exception responceCreateException)
+                    catch (Exception notifyException)
                     {
-                        if (responceCreateException is TimeoutException || responceCreateException is System.ServiceModel.EndpointNotFoundException)
+                        if (notifyException is TimeoutException || notifyException is System.ServiceModel.EndpointNotFoundException)
                         {
                             flag = true;
                             if (sessionContext.IsClosed)
@@ -340,9 +340,9 @@ namespace TorteRo.Scale
                     try
                     {
                     }
-                    catch (Exception responceCreateException)
+                    catch (Exception notifyException)
                     {
-                        if (responceCreateException is TimeoutException || responceCreateException is System.ServiceModel.EndpointNotFoundException)
+                        if (notifyException is TimeoutException || notifyException is System.ServiceModel.EndpointNotFoundException)
                         {
                             flag = true;
                             if (sessionContext.IsClosed)
