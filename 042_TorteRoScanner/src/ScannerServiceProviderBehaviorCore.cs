@@ -1045,26 +1045,26 @@ namespace TorteRo.Scanner
                 sessionContext.ServiceStatusUpdateEvent += new EventHandler<Microsoft.PointOfService.StatusUpdateEventArgs>(this.SessionContext_ServiceStatusUpdateEvent);
 
                 //look up config device behavior and apply parameters
-                foreach (ServiceEndpoint with_1 in OperationContext.Current.Host.Description.Endpoints)
+                foreach (ServiceEndpoint endpoint in OperationContext.Current.Host.Description.Endpoints)
                 {
                     // Only the endpoint the current request arrived on supplies the device
                     // settings. Sessions opened through different endpoints can therefore drive
                     // different devices.
-                    if (with_1.Address.Equals(OperationContext.Current.Channel.LocalAddress))
+                    if (endpoint.Address.Equals(OperationContext.Current.Channel.LocalAddress))
                     {
-                        ConfigDeviceBehavior b = with_1.Behaviors.Find<ConfigDeviceBehavior>();
+                        ConfigDeviceBehavior configBehavior = endpoint.Behaviors.Find<ConfigDeviceBehavior>();
                         // If the endpoint has no ConfigDeviceBehavior, the session keeps whatever
                         // defaults CreateSessionContext gave it.
-                        if (b != null)
+                        if (configBehavior != null)
                         {
-                            sessionContext.DeviceName = b.deviceName;
-                            sessionContext.ProviderSessionTimeout = b.providerSessionTimeout;
+                            sessionContext.DeviceName = configBehavior.deviceName;
+                            sessionContext.ProviderSessionTimeout = configBehavior.providerSessionTimeout;
                             // Configured timeouts are in seconds and are stored in milliseconds.
                             // For example, 30 becomes 30000. Zero or negative values pass through
                             // unchanged, so special values such as -1 keep their meaning for Wait.
-                            sessionContext.EventPollingTimeout = ((b.eventPollingTimeout > 0)? b.eventPollingTimeout * 1000 : b.eventPollingTimeout);
-                            sessionContext.EventResponseTimeout = ((b.eventResponseTimeout > 0)? b.eventResponseTimeout * 1000 : b.eventResponseTimeout);
-                            sessionContext.CodePageConversion = b.codePageConversion;                            
+                            sessionContext.EventPollingTimeout = ((configBehavior.eventPollingTimeout > 0)? configBehavior.eventPollingTimeout * 1000 : configBehavior.eventPollingTimeout);
+                            sessionContext.EventResponseTimeout = ((configBehavior.eventResponseTimeout > 0)? configBehavior.eventResponseTimeout * 1000 : configBehavior.eventResponseTimeout);
+                            sessionContext.CodePageConversion = configBehavior.codePageConversion;                            
                         }
                     }
                 }
