@@ -909,9 +909,9 @@ namespace TorteRo.Scanner
                         // whole setting is cleared to null, not left partly filled, so earlier
                         // valid names are not kept.
                         sessionContext.EventRequestProperties = new List<string>();
-                        foreach (string context in list)
+                        foreach (string propertyName in list)
                         {
-                            PropertyInfo pi = type.GetProperty(context);
+                            PropertyInfo pi = type.GetProperty(propertyName);
                             if (pi == null)
                             {
                                 //Failed
@@ -919,11 +919,11 @@ namespace TorteRo.Scanner
                                 // This ArgumentException is not a PosControlException. It goes
                                 // back to the client as the original exception rather than as a
                                 // UposException fault.
-                                throw new ArgumentException("Device does not have the specified property:" + context);
+                                throw new ArgumentException("Device does not have the specified property:" + propertyName);
                             }
                             else
                             {
-                                sessionContext.EventRequestProperties.Add(context);
+                                sessionContext.EventRequestProperties.Add(propertyName);
                             }
                         }
                     });
