@@ -953,9 +953,8 @@ namespace TorteRo.Scanner
                 while (true)
                 {
                     bool recalculate = false;
-                    foreach (string id2 in ids)
+                    foreach (string id in ids)
                     {
-                        string id = id2;
                         try
                         {
                             // The first claiming session found wins. The check sits inside the try
