@@ -1214,7 +1214,6 @@ namespace TorteRo.SignatureCapture
     {
       try
       {
-        TorteRo.Common.WorkerThreadHolder.TargetMethod worker = null;
         var sessionContext = GetSessionContext(ConsumerID);
 
         if (list == null)
@@ -1225,7 +1224,7 @@ namespace TorteRo.SignatureCapture
         {
           // The list is rebuilt from scratch on every call, so names from an earlier call are not
           // kept.
-          sessionContext.DeviceThread.ExecuteOnWorkerThread(worker ?? (worker = () =>
+          sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
           {
             var device = ConcretizationDevice(sessionContext.Device);
             Type type = device.GetType();
@@ -1241,7 +1240,7 @@ namespace TorteRo.SignatureCapture
               }
               sessionContext.EventRequestProperties.Add(property_name);
             }
-          }));
+          });
         }
       }
       catch (Microsoft.PointOfService.PosControlException ec)
@@ -2038,9 +2037,7 @@ namespace TorteRo.SignatureCapture
     {
       try
       {
-        TorteRo.Common.UriToTempFileHelper.TargetMethod worker = null;
-
-        UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, worker ?? (worker = (tempFileName) =>
+        UriToTempFileHelper.UriToTempFileExecuteTargetMethod(FirmwareFileName, false, (tempFileName) =>
         {
           var sessionContext = GetSessionContext(ConsumerID);
 
@@ -2051,7 +2048,7 @@ namespace TorteRo.SignatureCapture
 
             ConcretizationDevice(sessionContext.Device).UpdateFirmware(tempFileName);
           });
-        }));
+        });
       }
       catch (Microsoft.PointOfService.PosControlException ec)
       {
@@ -2089,11 +2086,9 @@ namespace TorteRo.SignatureCapture
 
         if (sessionContext.ConsumerEventPort != null)
         {
-          ThreadStart worker = null;
-
           // The remote call runs on its own thread, but Join blocks right away. The device's event
           // thread therefore waits for the full consumer round trip, including retries.
-          var upos_thread = new System.Threading.Thread(worker ?? (worker = () =>
+          var upos_thread = new System.Threading.Thread(() =>
           {
             try
             {
@@ -2176,7 +2171,7 @@ namespace TorteRo.SignatureCapture
               LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ec);
               throw;
             }
-          }));
+          });
           upos_thread.Start();
           upos_thread.Join();
         }
@@ -2235,9 +2230,7 @@ namespace TorteRo.SignatureCapture
 
         if (sessionContext.ConsumerEventPort != null)
         {
-          ThreadStart worker = null;
-
-          var upos_thread = new System.Threading.Thread(worker ?? (worker = () =>
+          var upos_thread = new System.Threading.Thread(() =>
           {
             try
             {
@@ -2293,7 +2286,7 @@ namespace TorteRo.SignatureCapture
               LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ec);
               throw;
             }
-          }));
+          });
           upos_thread.Start();
           upos_thread.Join();
         }
@@ -2342,9 +2335,7 @@ namespace TorteRo.SignatureCapture
 
         if (sessionContext.ConsumerEventPort != null)
         {
-          ThreadStart worker = null;
-
-          var upos_thread = new System.Threading.Thread(worker ?? (worker = () =>
+          var upos_thread = new System.Threading.Thread(() =>
           {
             try
             {
@@ -2400,7 +2391,7 @@ namespace TorteRo.SignatureCapture
               LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ec);
               throw;
             }
-          }));
+          });
           upos_thread.Start();
           upos_thread.Join();
         }
@@ -2452,9 +2443,7 @@ namespace TorteRo.SignatureCapture
 
         if (sessionContext.ConsumerEventPort != null)
         {
-          ThreadStart worker = null;
-
-          var upos_thread = new System.Threading.Thread(worker ?? (worker = () =>
+          var upos_thread = new System.Threading.Thread(() =>
           {
             try
             {
@@ -2494,7 +2483,7 @@ namespace TorteRo.SignatureCapture
               LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ec);
               throw;
             }
-          }));
+          });
           upos_thread.Start();
           upos_thread.Join();
         }
@@ -2536,9 +2525,7 @@ namespace TorteRo.SignatureCapture
 
         if (sessionContext.ConsumerEventPort != null)
         {
-          ThreadStart worker = null;
-
-          var upos_thread = new System.Threading.Thread(worker ?? (worker = () =>
+          var upos_thread = new System.Threading.Thread(() =>
           {
             try
             {
@@ -2585,7 +2572,7 @@ namespace TorteRo.SignatureCapture
               LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ec);
               throw;
             }
-          }));
+          });
           upos_thread.Start();
           upos_thread.Join();
         }
@@ -2627,9 +2614,7 @@ namespace TorteRo.SignatureCapture
 
         if (sessionContext.ConsumerEventPort != null)
         {
-          ThreadStart worker = null;
-
-          var upos_thread = new System.Threading.Thread(worker ?? (worker = () =>
+          var upos_thread = new System.Threading.Thread(() =>
           {
             try
             {
@@ -2669,7 +2654,7 @@ namespace TorteRo.SignatureCapture
               LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ec);
               throw;
             }
-          }));
+          });
           upos_thread.Start();
           upos_thread.Join();
         }
