@@ -1734,7 +1734,7 @@ namespace TorteRo.SignatureCapture
         sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
         {
           // Read before freezing so the caller's setting can be put back afterwards.
-          bool orginalFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+          bool originalFreezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
           ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
           try
           {
@@ -1748,7 +1748,7 @@ namespace TorteRo.SignatureCapture
           }
           finally
           {
-            ConcretizationDevice(sessionContext.Device).FreezeEvents = orginalFreezeEvents;
+            ConcretizationDevice(sessionContext.Device).FreezeEvents = originalFreezeEvents;
           }
         });
       }
