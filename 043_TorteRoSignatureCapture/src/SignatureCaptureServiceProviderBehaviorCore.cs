@@ -2798,7 +2798,6 @@ namespace TorteRo.SignatureCapture
           else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
           {
             // Returned with no event member set.
-            var e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
             var upos_event = new UnifiedPOS.SignatureCapture.V1_3.SignatureCaptureEvent();
             return upos_event;
           }
