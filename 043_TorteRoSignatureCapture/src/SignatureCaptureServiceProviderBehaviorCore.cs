@@ -1373,22 +1373,22 @@ namespace TorteRo.SignatureCapture
             if (configDevice != null)
             {
               sessionContext.DeviceName = configDevice.deviceName;
+              sessionContext.ProviderSessionTimeout = configDevice.providerSessionTimeout;
+              // UnifiedPOS Spec Format Seconds,WSPOS Spec Milliseconds.
               // Only positive values are scaled. Zero or negative values pass through unchanged,
               // so their special meaning (if any) in the wait calls is kept. Example: 30 becomes
               // 30000 ms, while -1 stays -1.
-              sessionContext.ProviderSessionTimeout = configDevice.providerSessionTimeout;
-              // UnifiedPOS Spec Format Seconds,WSPOS Spec Milliseconds.
               sessionContext.EventPollingTimeout = configDevice.eventPollingTimeout > 0 ? configDevice.eventPollingTimeout * 1000 : configDevice.eventPollingTimeout;
               // UnifiedPOS Spec Format Seconds,WSPOS Spec Milliseconds.
               sessionContext.EventResponseTimeout = configDevice.eventResponseTimeout > 0 ? configDevice.eventResponseTimeout * 1000 : configDevice.eventResponseTimeout;
-              // The session is added last, so a failure in any earlier step leaves no half-built
-              // session registered.
               sessionContext.CodePageConversion = configDevice.codePageConversion;
             }
           }
         }
 
         // SessionContext append to sessions.
+        // The session is added last, so a failure in any earlier step leaves no half-built
+        // session registered.
         AddSession(ConsumerID, sessionContext);
       }
       catch (Microsoft.PointOfService.PosControlException ec)
