@@ -358,7 +358,7 @@ namespace TorteRo.SmartCardRW
                             e.TimeStamp,
                                 e.EventNumber,
                                 e.Data,
-                                (object)request
+                                request
                                 );
 
                         // The client's Data and Obj are written back into the event args so the
@@ -674,7 +674,7 @@ namespace TorteRo.SmartCardRW
                 return (int)((ILegacyControlObject)(sessionContext.Device)).BinaryConversion;
             else
                 // "illegal" call to Peripheral with other than lengacySO
-                return (int)0;
+                return 0;
         }
 
         /// <summary>

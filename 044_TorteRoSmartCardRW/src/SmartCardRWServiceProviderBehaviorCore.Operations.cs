@@ -288,7 +288,7 @@ namespace TorteRo.SmartCardRW
 					// Obj is sent as a string in the service's binary text form and converted for
 					// the device with the session's legacy and code page settings; a non-string
 					// Obj makes this cast throw.
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command,Data,(string)ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command,Data,ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj));
 				});
 				// value.Object is cast to string, so a device reply whose Object is not a string
 				// throws here.
@@ -697,7 +697,7 @@ namespace TorteRo.SmartCardRW
 						// Obj arrives in the service's string form and is turned back into the
 						// device string form with the session's legacy and code page settings, the
 						// reverse of what DirectIO does with its reply.
-						e.Object = (object)ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)res.Obj);
+						e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)res.Obj);
 					}
 				}
 				else
