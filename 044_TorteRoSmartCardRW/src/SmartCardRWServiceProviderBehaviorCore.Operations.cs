@@ -1085,9 +1085,8 @@ namespace TorteRo.SmartCardRW
 				while (true)
 				{
 					bool recalculate = false;
-					foreach (string id2 in ids)
+					foreach (string id in ids)
 					{
-						string id = id2;
 						try
 						{
 							if (claimedConsumerID != null)
