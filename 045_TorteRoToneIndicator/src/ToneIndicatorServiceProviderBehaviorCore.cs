@@ -1430,9 +1430,8 @@ namespace TorteRo.ToneIndicator
 				sessionContext.DeviceThread.ExecuteOnWorkerThread(
 				delegate()
 				{
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string deviceObj = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceObj);
 				});
 				return new UnifiedPOS.ToneIndicator.V1_3.DirectIOData
 				{
