@@ -273,12 +273,11 @@ namespace TorteRo.BillAcceptor
             try
             {
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
-                // The cast relies on CurrencyCodeList being a List<string>.
                 CurrencyCodeList value = new UnifiedPOS.BillAcceptor.V1_3.CurrencyCodeList();
                 // Processing with invoking the device sensitively
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((List<string>)value).AddRange(ConcretizationDevice(sessionContext.Device).CurrencyCodeList);
+                    value.AddRange(ConcretizationDevice(sessionContext.Device).CurrencyCodeList);
                 });
                 return value;
             }
@@ -408,14 +407,14 @@ namespace TorteRo.BillAcceptor
             {
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
                 // Created empty before the device call, so the client gets empty lists rather than
-                // nulls. The casts rely on BillList and CoinList being List<int> types.
+                // nulls.
                 UnifiedPOS.BillAcceptor.V1_3.CashUnits value = new UnifiedPOS.BillAcceptor.V1_3.CashUnits() { Bills = new BillList(), Coins = new CoinList() };
                 // Processing with invoking the device sensitively
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     Microsoft.PointOfService.CashUnits nativeValue = ConcretizationDevice(sessionContext.Device).DepositCashList;
-                    ((List<int>)value.Bills).AddRange(nativeValue.Bills);
-                    ((List<int>)value.Coins).AddRange(nativeValue.Coins);
+                    value.Bills.AddRange(nativeValue.Bills);
+                    value.Coins.AddRange(nativeValue.Coins);
                 });
                 return value;
             }
@@ -441,12 +440,11 @@ namespace TorteRo.BillAcceptor
             try
             {
                 ISessionContext sessionContext = base.GetSessionContext(ConsumerID);
-                // The cast relies on DepositCodeList being a List<string>.
                 DepositCodeList value = new UnifiedPOS.BillAcceptor.V1_3.DepositCodeList();
                 // Processing with invoking the device sensitively
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
-                    ((List<string>)value).AddRange(ConcretizationDevice(sessionContext.Device).DepositCodeList);
+                    value.AddRange(ConcretizationDevice(sessionContext.Device).DepositCodeList);
                 });
                 return value;
             }
@@ -1136,14 +1134,13 @@ namespace TorteRo.BillAcceptor
                 do
                 {
                     retry = false;
-                    foreach (string id_tmp in ids)
+                    foreach (string id in ids)
                     {
                         try
                         {
                             // Stops at the first session found to hold the claim, so at most one
                             // ID is returned.
                             if (claimedConsumerID != null) break;
-                            string id = id_tmp;
                             ISessionContext sessionContext = base.GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                             {
@@ -1549,7 +1546,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                         // Type is the only field that needs translating; nominal value and count
                         // are plain integers.
                         uposCount.Type = (UnifiedPOS.BillAcceptor.V1_3.CashCountType)Convert[nativeCount.Type];
-                        ((List<UnifiedPOS.BillAcceptor.V1_3.CashCount>)value.Counts).Add(uposCount);
+                        value.Counts.Add(uposCount);
                     }
                 });
                 return value;
@@ -1680,8 +1677,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 {
                     // Obj must be a string or null; any other type fails this cast. It is
                     // converted from the wire form before the device sees it.
-                    string _Obj = (string)Obj;
-                    string ConvertedObj = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, _Obj);
+                    string ConvertedObj = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
                     value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, ConvertedObj);
                 });
                 // The device's returned Object is converted back to the wire form using the
@@ -1895,39 +1891,39 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 {
                     //まず名前のListを作る
                     Microsoft.PointOfService.BillAcceptor device = ConcretizationDevice(sessionContext.Device);
-                    List<Microsoft.PointOfService.Statistic> names = new List<Microsoft.PointOfService.Statistic>();
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
                     foreach (UnifiedPOS.BillAcceptor.V1_3.Statistic stat in StatisticsBuffer)
                     {
-                        names.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
+                        statistics.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
                     }
                     // Same routing by name count. For a single category, the one entry's Value is
                     // applied to every statistic in that category.
-                    switch (names.Count)
+                    switch (statistics.Count)
                     {
                         case 0: //引数がないならすべて更新する
-                            device.UpdateStatistics(names.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                         case 1: //個別指定更新か、カテゴリ指定更新
                             // The entry's Name selects the target and its Value is the new value.
-                            Microsoft.PointOfService.Statistic name = names[0];
-                            switch (name.Name)
+                            Microsoft.PointOfService.Statistic statistic = statistics[0];
+                            switch (statistic.Name)
                             {
                                 case "":
-                                    device.UpdateStatistics(StatisticCategories.All, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.All, statistic.Value);
                                     break;
                                 case "M_":
-                                    device.UpdateStatistics(StatisticCategories.Manufacturer, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.Manufacturer, statistic.Value);
                                     break;
                                 case "U_":
-                                    device.UpdateStatistics(StatisticCategories.Upos, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.Upos, statistic.Value);
                                     break;
                                 default:
-                                    device.UpdateStatistic(name.Name, name.Value);
+                                    device.UpdateStatistic(statistic.Name, statistic.Value);
                                     break;
                             }
                             break;
                         default: //複数個別更新
-                            device.UpdateStatistics(names.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                     }
                 });
@@ -2076,7 +2072,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                             parameters.Add(name, device.GetType().GetProperty(name).GetValue(device, null));
                                         }
                                     }
-                                    UnifiedPOS.BillAcceptorEvents.V1_3.DataContainedEventData ret = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status, parameters);
+                                    UnifiedPOS.BillAcceptorEvents.V1_3.DataContainedEventData ret = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, parameters);
                                     if (ret.CallClearInputProperties)
                                     {
                                         device.ClearInputProperties();
@@ -2181,12 +2177,11 @@ sessionContext.CodePageConversion = b.codePageConversion;
                             {
                                 flgRetry = false;
                                 {
-                                    string Obj = (string)e.Object;
-                                    string ConvertedObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Obj);
+                                    string ConvertedObj = this.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object);
                                     // The device control's ToString() is sent as the event source.
                                     // The client's returned Data and Obj replace the event's
                                     // values, so the device sees the client's answer.
-                                    UnifiedPOS.BillAcceptorEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
+                                    UnifiedPOS.BillAcceptorEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
                                     e.Data = ret.Data;
                                     // Converted back with the same session settings used to send
                                     // it.
@@ -2441,7 +2436,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                 // Pushes the status change to the client's event endpoint. A
                                 // timeout here repeats the whole call, so the client may receive
                                 // the same event more than once.
-                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status);
+                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception exp)
                             {

@@ -933,9 +933,8 @@ namespace TorteRo.CashDrawer
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Obj);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceString);
 				});
 				return new UnifiedPOS.CashDrawer.V1_3.DirectIOData
 				{
@@ -1246,8 +1245,8 @@ namespace TorteRo.CashDrawer
 			{
 				ISessionContext sessionContext = sender as ISessionContext;
 				// Marks the session as busy in an event handler; WaitForEventHandlerReturned, used
-				// before Close and Release, presumably waits on this flag, and finally clears it
-				// even when delivery fails.
+				// before Close and Release, reads this flag to release the running handler, and
+				// finally clears it even when delivery fails.
 				sessionContext.UPOSEventHandlingOnGoing = true;
 
 				if (sessionContext.ConsumerEventPort != null)

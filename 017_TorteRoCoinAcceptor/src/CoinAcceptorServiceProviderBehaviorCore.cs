@@ -1136,14 +1136,13 @@ namespace TorteRo.CoinAcceptor
                 do
                 {
                     retry = false;
-                    foreach (string id_tmp in ids)
+                    foreach (string id in ids)
                     {
                         try
                         {
                             // Stops at the first session found to hold the claim, so at most one
                             // ID is returned.
                             if (claimedConsumerID != null) break;
-                            string id = id_tmp;
                             ISessionContext sessionContext = base.GetSessionContext(id);
                             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                             {
@@ -1895,39 +1894,39 @@ sessionContext.CodePageConversion = b.codePageConversion;
                 {
                     //まず名前のListを作る
                     Microsoft.PointOfService.CoinAcceptor device = ConcretizationDevice(sessionContext.Device);
-                    List<Microsoft.PointOfService.Statistic> names = new List<Microsoft.PointOfService.Statistic>();
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
                     foreach (UnifiedPOS.CoinAcceptor.V1_3.Statistic stat in StatisticsBuffer)
                     {
-                        names.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
+                        statistics.Add(new Microsoft.PointOfService.Statistic(stat.Name, stat.Value));
                     }
                     // Same routing by name count. For a single category, the one entry's Value is
                     // applied to every statistic in that category.
-                    switch (names.Count)
+                    switch (statistics.Count)
                     {
                         case 0: //引数がないならすべて更新する
-                            device.UpdateStatistics(names.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                         case 1: //個別指定更新か、カテゴリ指定更新
                             // The entry's Name selects the target and its Value is the new value.
-                            Microsoft.PointOfService.Statistic name = names[0];
-                            switch (name.Name)
+                            Microsoft.PointOfService.Statistic statistic = statistics[0];
+                            switch (statistic.Name)
                             {
                                 case "":
-                                    device.UpdateStatistics(StatisticCategories.All, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.All, statistic.Value);
                                     break;
                                 case "M_":
-                                    device.UpdateStatistics(StatisticCategories.Manufacturer, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.Manufacturer, statistic.Value);
                                     break;
                                 case "U_":
-                                    device.UpdateStatistics(StatisticCategories.Upos, name.Value);
+                                    device.UpdateStatistics(StatisticCategories.Upos, statistic.Value);
                                     break;
                                 default:
-                                    device.UpdateStatistic(name.Name, name.Value);
+                                    device.UpdateStatistic(statistic.Name, statistic.Value);
                                     break;
                             }
                             break;
                         default: //複数個別更新
-                            device.UpdateStatistics(names.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                     }
                 });
@@ -2076,7 +2075,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                             parameters.Add(name, device.GetType().GetProperty(name).GetValue(device, null));
                                         }
                                     }
-                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DataContainedEventData ret = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status, parameters);
+                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DataContainedEventData ret = consumerEventPort.DataContainedEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status, parameters);
                                     if (ret.CallClearInputProperties)
                                     {
                                         device.ClearInputProperties();
@@ -2186,7 +2185,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     // The device control's ToString() is sent as the event source.
                                     // The client's returned Data and Obj replace the event's
                                     // values, so the device sees the client's answer.
-                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
+                                    UnifiedPOS.CoinAcceptorEvents.V1_3.DirectIOData ret = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ConvertedObj);
                                     e.Data = ret.Data;
                                     // Converted back with the same session settings used to send
                                     // it.
@@ -2441,7 +2440,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                 // Pushes the status change to the client's event endpoint. A
                                 // timeout here repeats the whole call, so the client may receive
                                 // the same event more than once.
-                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, ((PosCommon)sessionContext.Device).ToString(), e.EventId, e.TimeStamp, e.Status);
+                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception exp)
                             {

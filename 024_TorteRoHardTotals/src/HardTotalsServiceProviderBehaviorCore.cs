@@ -1374,7 +1374,7 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     ConcretizationDevice(sessionContext.Device).Delete(FileName);
-                });;
+                });
             } 
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -1439,7 +1439,7 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     value = ConcretizationDevice(sessionContext.Device).FindByIndex(Index);
-                });;
+                });
                 return value;
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -1473,9 +1473,9 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Byte[] v = ConcretizationDevice(sessionContext.Device).Read(Handle, Offset, Count);
-                    value = ConvertDeviceBytesToWSPOSBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, v);;
-                });;
+                    Byte[] deviceBytes = ConcretizationDevice(sessionContext.Device).Read(Handle, Offset, Count);
+                    value = ConvertDeviceBytesToWSPOSBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, deviceBytes);
+                });
                 return value;
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -1536,7 +1536,7 @@ namespace TorteRo.HardTotals
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     ConcretizationDevice(sessionContext.Device).ReleaseFile(Handle);
-                });;
+                });
             } 
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -1691,7 +1691,7 @@ namespace TorteRo.HardTotals
                 {
                     Byte[] v = ConvertWSPOSBytesToDeviceBytes(sessionContext.IsLegacySO, sessionContext.CodePageConversion, Data);
                     ConcretizationDevice(sessionContext.Device).Write(Handle, v, Offset, Count);
-                });;
+                });
             } 
             catch (Microsoft.PointOfService.PosControlException e)
             {
@@ -1786,10 +1786,10 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    string o = (string)Obj;
-                    string v = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, o);
-                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, v);
-                });;
+                    string clientString = (string)Obj;
+                    string deviceString = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, clientString);
+                    value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceString);
+                });
                 return new UnifiedPOS.HardTotals.V1_3.DirectIOData(){Data = value.Data, Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)value.Object)};
             } 
             catch (Microsoft.PointOfService.PosControlException e)
@@ -1859,10 +1859,10 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    var d = ConcretizationDevice(sessionContext.Device);
+                    var device = ConcretizationDevice(sessionContext.Device);
 
                     var statisticNames = new List<string>();
-                    foreach (var s in (List<UnifiedPOS.HardTotals.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (var s in StatisticsBuffer)
                     {
                         statisticNames.Add(s.Name);
                     }
@@ -1870,28 +1870,28 @@ namespace TorteRo.HardTotals
                     switch (statisticNames.Count)
                     {
                         case 0:
-                            d.ResetStatistics();
+                            device.ResetStatistics();
                             break;
                         case 1:
                             var name = statisticNames[0];
                             switch (name)
                             {
                                 case "":
-                                    d.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.All);
                                     break;
                                 case "M_":
-                                    d.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
                                     break;
                                 case "U_":
-                                    d.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    d.ResetStatistic(name);
+                                    device.ResetStatistic(name);
                                     break;
                             }
                             break;
                         default:
-                            d.ResetStatistics(statisticNames.ToArray());
+                            device.ResetStatistics(statisticNames.ToArray());
                             break;
                     }
                 });
@@ -1924,10 +1924,10 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    var d = ConcretizationDevice(sessionContext.Device);
+                    var device = ConcretizationDevice(sessionContext.Device);
 
                     var statisticNames = new List<string>();
-                    foreach (var s in (List<UnifiedPOS.HardTotals.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (var s in StatisticsBuffer)
                     {
                         statisticNames.Add(s.Name);
                     }
@@ -1935,28 +1935,28 @@ namespace TorteRo.HardTotals
                     switch (statisticNames.Count)
                     {
                         case 0:
-                            res = d.RetrieveStatistics();
+                            res = device.RetrieveStatistics();
                             break;
                         case 1:
                             var name = statisticNames[0];
                             switch (name)
                             {
                                 case "":
-                                    res = d.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
                                     break;
                                 case "M_":
-                                    res = d.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer);
                                     break;
                                 case "U_":
-                                    res = d.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
+                                    res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    res = d.RetrieveStatistic(name);
+                                    res = device.RetrieveStatistic(name);
                                     break;
                             }
                             break;
                         default:
-                            res = d.RetrieveStatistics(statisticNames.ToArray());
+                            res = device.RetrieveStatistics(statisticNames.ToArray());
                             break;
                     }
                 });
@@ -1989,10 +1989,10 @@ namespace TorteRo.HardTotals
                 ISessionContext sessionContext = GetSessionContext(ConsumerID);
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
-                    Microsoft.PointOfService.HardTotals d = ConcretizationDevice(sessionContext.Device);
+                    Microsoft.PointOfService.HardTotals device = ConcretizationDevice(sessionContext.Device);
 
                     var statistics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (var s in (List<UnifiedPOS.HardTotals.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (var s in StatisticsBuffer)
                     {
                         statistics.Add(new Microsoft.PointOfService.Statistic(s.Name, s.Value));
                     }
@@ -2000,28 +2000,28 @@ namespace TorteRo.HardTotals
                     switch (statistics.Count)
                     {
                         case 0:
-                            d.UpdateStatistics(statistics.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                         case 1:
                             var statistic = statistics[0];
                             switch (statistic.Name)
                             {
                                 case "":
-                                    d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value);
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value);
                                     break;
                                 case "M_":
-                                    d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, statistic.Value);
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Manufacturer, statistic.Value);
                                     break;
                                 case "U_":
-                                    d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, statistic.Value);
+                                    device.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.Upos, statistic.Value);
                                     break;
                                 default:
-                                    d.UpdateStatistic(statistic.Name, statistic.Value);
+                                    device.UpdateStatistic(statistic.Name, statistic.Value);
                                     break;
                             }
                             break;
                         default:
-                            d.UpdateStatistics(statistics.ToArray());
+                            device.UpdateStatistics(statistics.ToArray());
                             break;
                     }
                 });
@@ -2591,50 +2591,50 @@ namespace TorteRo.HardTotals
                     }
                     if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DirectIOEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DirectIOEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        event2.DirectIOEvent = new UnifiedPOS.HardTotals.V1_3.DirectIOEvent();
-                        event2.DirectIOEvent.Source = sessionContext.Device.ToString();
-                        event2.DirectIOEvent.EventID = device2.EventId;
-                        event2.DirectIOEvent.TimeStamp = device2.TimeStamp;
-                        event2.DirectIOEvent.EventNumber = device2.EventNumber;
-                        event2.DirectIOEvent.Data = device2.Data;
-                        event2.DirectIOEvent.Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)device2.Object);
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DirectIOEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        polledEvent.DirectIOEvent = new UnifiedPOS.HardTotals.V1_3.DirectIOEvent();
+                        polledEvent.DirectIOEvent.Source = sessionContext.Device.ToString();
+                        polledEvent.DirectIOEvent.EventID = deviceEvent.EventId;
+                        polledEvent.DirectIOEvent.TimeStamp = deviceEvent.TimeStamp;
+                        polledEvent.DirectIOEvent.EventNumber = deviceEvent.EventNumber;
+                        polledEvent.DirectIOEvent.Data = deviceEvent.Data;
+                        polledEvent.DirectIOEvent.Obj = ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)deviceEvent.Object);
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DataEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DeviceErrorEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
-                        return event2;
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        return polledEvent;
                     }
                     else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.StatusUpdateEventArgs)
                     {
-                        var device2 = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
-                        var event2 = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
+                        var deviceEvent = sessionContext.DeviceEventArgs as Microsoft.PointOfService.StatusUpdateEventArgs;
+                        var polledEvent = new UnifiedPOS.HardTotals.V1_3.HardTotalsEvent();
                         //
                         // Q. what is device information of DeviceObject in StatusUpdateEvent?
                         // A. ? UnifiedPOS Forum prefer device name, like 2" Rw Only Smart card reader.
                         //    ? WSPOS uses a information acquired with an intetrface, it is fixed. like a device information element of profile.
                         //
-                        event2.StatusUpdateEvent = new UnifiedPOS.HardTotals.V1_3.StatusUpdateEvent();
-                        event2.StatusUpdateEvent.Source = sessionContext.Device.ToString();
-                        event2.StatusUpdateEvent.EventID = device2.EventId;
-                        event2.StatusUpdateEvent.TimeStamp = device2.TimeStamp;
-                        event2.StatusUpdateEvent.Status = device2.Status;
-                        return event2;
+                        polledEvent.StatusUpdateEvent = new UnifiedPOS.HardTotals.V1_3.StatusUpdateEvent();
+                        polledEvent.StatusUpdateEvent.Source = sessionContext.Device.ToString();
+                        polledEvent.StatusUpdateEvent.EventID = deviceEvent.EventId;
+                        polledEvent.StatusUpdateEvent.TimeStamp = deviceEvent.TimeStamp;
+                        polledEvent.StatusUpdateEvent.Status = deviceEvent.Status;
+                        return polledEvent;
                     }
                     else
                     {

@@ -957,9 +957,9 @@ namespace TorteRo.Lights
 				{
 					// The client object must be a string in the encoded wire form; another type
 					// throws InvalidCastException.
-					string b = (string)Obj;
-					string convert = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, b);
-					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, convert);
+					string wireObject = (string)Obj;
+					string deviceObject = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, wireObject);
+					value = ConcretizationDevice(sessionContext.Device).DirectIO(Command, Data, deviceObject);
 				});
 				return new UnifiedPOS.Lights.V1_3.DirectIOData
 				{
@@ -1800,21 +1800,15 @@ namespace TorteRo.Lights
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DataEventArgs)
 					{
-						Microsoft.PointOfService.DataEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DataEventArgs;
-						UnifiedPOS.Lights.V1_3.LightsEvent retVal = new UnifiedPOS.Lights.V1_3.LightsEvent();
-						return retVal;
+						return new UnifiedPOS.Lights.V1_3.LightsEvent();
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.DeviceErrorEventArgs)
 					{
-						Microsoft.PointOfService.DeviceErrorEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.DeviceErrorEventArgs;
-						UnifiedPOS.Lights.V1_3.LightsEvent retVal = new UnifiedPOS.Lights.V1_3.LightsEvent();
-						return retVal;
+						return new UnifiedPOS.Lights.V1_3.LightsEvent();
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.OutputCompleteEventArgs)
 					{
-						Microsoft.PointOfService.OutputCompleteEventArgs e = sessionContext.DeviceEventArgs as Microsoft.PointOfService.OutputCompleteEventArgs;
-						UnifiedPOS.Lights.V1_3.LightsEvent retVal = new UnifiedPOS.Lights.V1_3.LightsEvent();
-						return retVal;
+						return new UnifiedPOS.Lights.V1_3.LightsEvent();
 					}
 					else if (sessionContext.DeviceEventArgs is Microsoft.PointOfService.StatusUpdateEventArgs)
 					{

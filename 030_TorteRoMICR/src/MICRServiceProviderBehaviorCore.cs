@@ -1077,9 +1077,8 @@ namespace TorteRo.MICR
                 while (true)
                 {
                     bool recalculate = false;
-                    foreach (string id2 in ids)
+                    foreach (string id in ids)
                     {
-                        string id = id2;
                         try
                         {
                             // The first claiming session found wins. The check sits inside the try
@@ -1544,11 +1543,9 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<string> nameList = new List<string>();
-                    // A cast to List is required here. A StatisticList that is not actually a List
-                    // fails with InvalidCastException before the device is called.
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in (List<UnifiedPOS.MICR.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statistic in StatisticsBuffer)
                     {
-                        nameList.Add(statisticName.Name);
+                        nameList.Add(statistic.Name);
                     }
                     // Statistic requests with a single name use special values: "" means all
                     // categories, "M_" means manufacturer statistics, "U_" means UnifiedPOS
@@ -1606,9 +1603,9 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<string> nameList = new List<string>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in (List<UnifiedPOS.MICR.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statistic in StatisticsBuffer)
                     {
-                        nameList.Add(statisticName.Name);
+                        nameList.Add(statistic.Name);
                     }
                     switch (nameList.Count)
                     {
@@ -1662,11 +1659,11 @@ namespace TorteRo.MICR
                 {
                     Microsoft.PointOfService.Micr device = ConcretizationDevice(sessionContext.Device);
                     List<Microsoft.PointOfService.Statistic> nameValueList = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (UnifiedPOS.MICR.V1_3.Statistic statisticName in (List<UnifiedPOS.MICR.V1_3.Statistic>)StatisticsBuffer)
+                    foreach (UnifiedPOS.MICR.V1_3.Statistic statistic in StatisticsBuffer)
                     {
                         // Name and value are copied together, so the single-name case below can
                         // pass the value to a whole category update.
-                        nameValueList.Add(new Microsoft.PointOfService.Statistic(statisticName.Name, statisticName.Value));
+                        nameValueList.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
                     }
                     switch (nameValueList.Count)
                     {

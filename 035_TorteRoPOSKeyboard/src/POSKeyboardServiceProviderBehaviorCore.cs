@@ -1083,7 +1083,6 @@ namespace TorteRo.POSKeyboard
         {
             try
             {
-                WorkerThreadHolder.TargetMethod ts = null;
                 ISessionContext sessionContext = this.GetSessionContext(ConsumerID);
                 // A null list turns off data-contained events, and plain DataEvents are sent
                 // again.
@@ -1093,7 +1092,7 @@ namespace TorteRo.POSKeyboard
                 }
                 else
                 {
-                    sessionContext.DeviceThread.ExecuteOnWorkerThread(ts ?? (ts = () =>
+                    sessionContext.DeviceThread.ExecuteOnWorkerThread(() =>
                     {
                         Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
                         Type t = d.GetType();
@@ -1116,7 +1115,7 @@ namespace TorteRo.POSKeyboard
                                 sessionContext.EventRequestProperties.Add(p);
                             }
                         }
-                    }));
+                    });
                 }
             }
             catch (PosControlException ex)
@@ -1165,10 +1164,10 @@ namespace TorteRo.POSKeyboard
                             {
                                 break;
                             }
-                            ISessionContext sessionContext0 = this.GetSessionContext(id);
-                            sessionContext0.DeviceThread.ExecuteOnWorkerThread(delegate()
+                            ISessionContext sessionContext = this.GetSessionContext(id);
+                            sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                             {
-                                if (ConcretizationDevice(sessionContext0.Device).Claimed)
+                                if (ConcretizationDevice(sessionContext.Device).Claimed)
                                 {
                                     claimedConsumerID = id;
                                 }
@@ -1549,7 +1548,7 @@ namespace TorteRo.POSKeyboard
                     // Events are frozen while in-flight handlers finish and the device is
                     // released, so no new event reaches a handler part-way through. The caller's
                     // FreezeEvents setting is restored afterwards.
-                    bool b = ConcretizationDevice(sessionContext.Device).FreezeEvents;
+                    bool freezeEvents = ConcretizationDevice(sessionContext.Device).FreezeEvents;
                     ConcretizationDevice(sessionContext.Device).FreezeEvents = true;
                     
                     WaitForEventHandlerReturned(sessionContext);
@@ -1560,7 +1559,7 @@ namespace TorteRo.POSKeyboard
                     }
                     finally
                     {
-                        ConcretizationDevice(sessionContext.Device).FreezeEvents = b;
+                        ConcretizationDevice(sessionContext.Device).FreezeEvents = freezeEvents;
                     }
                 });
             }
@@ -1707,16 +1706,16 @@ namespace TorteRo.POSKeyboard
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate
                 {
                     Microsoft.PointOfService.PosKeyboard d = ConcretizationDevice(sessionContext.Device);
-                    List<Microsoft.PointOfService.Statistic> statisstics = new List<Microsoft.PointOfService.Statistic>();
-                    foreach (Statistic statistic in StatisticsBuffer) statisstics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, (object)statistic.Value));
+                    List<Microsoft.PointOfService.Statistic> statistics = new List<Microsoft.PointOfService.Statistic>();
+                    foreach (Statistic statistic in StatisticsBuffer) statistics.Add(new Microsoft.PointOfService.Statistic(statistic.Name, statistic.Value));
                     // The same category markers as ResetStatistics. An empty buffer still calls
                     // UpdateStatistics, with an empty array. For a category, the single value is
                     // applied to every statistic in that category.
-                    switch (statisstics.Count)
+                    switch (statistics.Count)
                     {
-                        case 0: d.UpdateStatistics(statisstics.ToArray()); break;
+                        case 0: d.UpdateStatistics(statistics.ToArray()); break;
                         case 1:
-                            var statistic = statisstics[0];
+                            var statistic = statistics[0];
                             switch (statistic.Name)
                             {
                                 case "": d.UpdateStatistics(Microsoft.PointOfService.StatisticCategories.All, statistic.Value); break;
@@ -1725,7 +1724,7 @@ namespace TorteRo.POSKeyboard
                                 default: d.UpdateStatistic(statistic.Name,statistic.Value); break;
                             }
                             break;
-                        default: d.UpdateStatistics(statisstics.ToArray());  break;
+                        default: d.UpdateStatistics(statistics.ToArray());  break;
                     }
                 });
             }
@@ -1933,7 +1932,7 @@ namespace TorteRo.POSKeyboard
                    // then this handler blocks for up to EventResponseTimeout for SetEventResponse.
                    // Only one event can be pending per session, because this handler does not
                    // return before then.
-                   sessionContext.DeviceEventArgs = (object)e;
+                   sessionContext.DeviceEventArgs = e;
                    sessionContext.DeviceEventHappened.Signal();
                             // On timeout nothing is changed on the device. The stored response
                             // flags only matter when the client answered within
@@ -2032,7 +2031,7 @@ namespace TorteRo.POSKeyboard
                 else
                 {
                     
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
                             {
@@ -2126,7 +2125,7 @@ namespace TorteRo.POSKeyboard
                 else
                 {
                     
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             if (sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout))
                             {
@@ -2210,7 +2209,7 @@ namespace TorteRo.POSKeyboard
                     
                     // In polling mode the event is still queued for a poll, and the handler waits
                     // for SetEventResponse or the timeout, as it does for the other event kinds.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
@@ -2279,7 +2278,7 @@ namespace TorteRo.POSKeyboard
                 else
                 {
                     
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }
@@ -2350,7 +2349,7 @@ namespace TorteRo.POSKeyboard
                     
                     // In polling mode the event is still queued for a poll, and the handler waits
                     // for SetEventResponse or the timeout, as it does for the other event kinds.
-                    sessionContext.DeviceEventArgs = (object)e;
+                    sessionContext.DeviceEventArgs = e;
                     sessionContext.DeviceEventHappened.Signal();
                             sessionContext.SetEventResponseCalled.Wait(sessionContext.EventResponseTimeout);
                 }

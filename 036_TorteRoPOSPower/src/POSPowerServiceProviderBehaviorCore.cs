@@ -2023,23 +2023,23 @@ namespace TorteRo.POSPower
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.PosPower device = this.ConcretizationDevice(sessionContext.Device);
-                    List<string> ProductIdentifiers = new List<string>();
+                    List<string> StatisticNames = new List<string>();
                     foreach (UnifiedPOS.POSPower.V1_3.Statistic st in StatisticsBuffer)
                     {
-                        ProductIdentifiers.Add(st.Name);
+                        StatisticNames.Add(st.Name);
                     }
                     // An empty list resets everything the device supports. A single name can be a
                     // category: empty string for all, "M_" for manufacturer, "U_" for UPOS; any
                     // other single name resets one statistic. Two or more names are passed as a
                     // list.
-                    switch (ProductIdentifiers.Count)
+                    switch (StatisticNames.Count)
                     {
                         case 0:
                             device.ResetStatistics();
                             break;
                         case 1:
-                            string Identifier = ProductIdentifiers[0];
-                            switch (Identifier)
+                            string StatisticName = StatisticNames[0];
+                            switch (StatisticName)
                             {
                                 // These category keys are only recognised when the list holds
                                 // exactly one entry. Inside a longer list they are passed through
@@ -2054,12 +2054,12 @@ namespace TorteRo.POSPower
                                     device.ResetStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    device.ResetStatistic(Identifier);
+                                    device.ResetStatistic(StatisticName);
                                     break;
                             }
                             break;
                         default:
-                            device.ResetStatistics(ProductIdentifiers.ToArray());
+                            device.ResetStatistics(StatisticNames.ToArray());
                             break;
                     }
                 });
@@ -2094,21 +2094,21 @@ namespace TorteRo.POSPower
                 sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate()
                 {
                     Microsoft.PointOfService.PosPower device = this.ConcretizationDevice(sessionContext.Device);
-                    List<string> ProductIdentifiers = new List<string>();
+                    List<string> StatisticNames = new List<string>();
                     foreach (UnifiedPOS.POSPower.V1_3.Statistic st in StatisticsBuffer)
                     {
-                        ProductIdentifiers.Add(st.Name);
+                        StatisticNames.Add(st.Name);
                     }
                     // Same dispatch as ResetStatistics: no names means all statistics, and one
                     // entry is checked against the category keys first.
-                    switch (ProductIdentifiers.Count)
+                    switch (StatisticNames.Count)
                     {
                         case 0:
                             res = device.RetrieveStatistics();
                             break;
                         case 1:
-                            string Identifier = ProductIdentifiers[0];
-                            switch (Identifier)
+                            string StatisticName = StatisticNames[0];
+                            switch (StatisticName)
                             {
                                 case "":
                                     res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.All);
@@ -2120,12 +2120,12 @@ namespace TorteRo.POSPower
                                     res = device.RetrieveStatistics(Microsoft.PointOfService.StatisticCategories.Upos);
                                     break;
                                 default:
-                                    res = device.RetrieveStatistic(Identifier);
+                                    res = device.RetrieveStatistic(StatisticName);
                                     break;
                             }
                             break;
                         default:
-                            res = device.RetrieveStatistics(ProductIdentifiers.ToArray());
+                            res = device.RetrieveStatistics(StatisticNames.ToArray());
                             break;
                     }
                 });
@@ -2326,7 +2326,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     // The callback runs on its own thread, but Join blocks the device's event
                     // thread until delivery finishes or gives up. Events therefore reach the
                     // client one at a time and in order.
@@ -2410,7 +2410,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2423,11 +2423,11 @@ namespace TorteRo.POSPower
                                 string ObjConverted= this.ConvertStringToARTSBinary(sessionContext.IsLegacySO,sessionContext.CodePageConversion,ObjDevice);
                                 // The client's reply replaces Data and Object in the event args,
                                 // which is how a DirectIO callback returns data to the device.
-                                UnifiedPOS.POSPowerEvents.V1_3.DirectIOData receiver = DeviceEvent.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ObjConverted);
-                                e.Data = receiver.Data;
+                                UnifiedPOS.POSPowerEvents.V1_3.DirectIOData reply = consumerEventPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, ObjConverted);
+                                e.Data = reply.Data;
                                 // The reply object is converted from wire form back to the
                                 // device's string form, as in the polling path.
-                                e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)receiver.Obj);
+                                e.Object = this.ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)reply.Obj);
                             }
                             catch (Exception ex)
                             {
@@ -2499,7 +2499,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2582,7 +2582,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2651,7 +2651,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
@@ -2662,7 +2662,7 @@ namespace TorteRo.POSPower
                                 keepRetryingEvent = false;
                                 // Device.ToString() is sent as the event source, the same value
                                 // PollForUPOSEvent uses.
-                                DeviceEvent.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                                consumerEventPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                             }
                             catch (Exception ex)
                             {
@@ -2724,7 +2724,7 @@ namespace TorteRo.POSPower
                 sessionContext.UPOSEventHandlingOnGoing = true;
                 if (sessionContext.ConsumerEventPort != null)
                 {
-                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent DeviceEvent = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
+                    UnifiedPOS.POSPowerEvents.V1_3.POSPowerEvent consumerEventPort = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                     Thread eventRaiser = new Thread(delegate()
                     {
                         bool keepRetryingEvent = false;
