@@ -92,17 +92,7 @@ namespace TorteRo.Common
                     // responding while blocked.
                     System.Windows.Forms.Application.DoEvents();
 
-                    // Only the time remaining from the caller's timeout is waited on each pass.
-                    int remaining = millisecondsTimeout;
-                    if (millisecondsTimeout != -1)
-                    {
-                        remaining = millisecondsTimeout - (int)(DateTime.Now - startTime).TotalMilliseconds;
-                        if (remaining < 0)
-                        {
-                            remaining = 0;
-                        }
-                    }
-                    uint retVal = MsgWaitForMultipleObjects(1, handle, false, remaining, QS_ALLINPUT);
+                    uint retVal = MsgWaitForMultipleObjects(1, handle, false, RemainingTimeout(millisecondsTimeout, startTime), QS_ALLINPUT);
 
                     switch (retVal)
                     {
@@ -219,17 +209,7 @@ namespace TorteRo.Common
             DateTime startTime = DateTime.Now;
             while (true)
             {
-                // Only the time remaining from the caller's timeout is waited on each pass.
-                int remaining = millisecondsTimeout;
-                if (millisecondsTimeout != -1)
-                {
-                    remaining = millisecondsTimeout - (int)(DateTime.Now - startTime).TotalMilliseconds;
-                    if (remaining < 0)
-                    {
-                        remaining = 0;
-                    }
-                }
-                uint waitResult = MsgWaitForMultipleObjects(waitCount, handleArray, false, remaining, QS_ALLINPUT);
+                uint waitResult = MsgWaitForMultipleObjects(waitCount, handleArray, false, RemainingTimeout(millisecondsTimeout, startTime), QS_ALLINPUT);
 
                 // An index in [0, count) is a signalled handle; the value count itself means a
                 // message arrived, which falls through to DoEvents.
@@ -253,5 +233,20 @@ namespace TorteRo.Common
         }
 
         #endregion
+
+        /// <summary>
+        /// The part of millisecondsTimeout not yet spent since startTime, never below 0; -1
+        /// (infinite) stays -1. Each pass of a wait loop waits only this long, so messages that
+        /// wake the loop do not extend the caller's timeout.
+        /// </summary>
+        private static int RemainingTimeout(int millisecondsTimeout, DateTime startTime)
+        {
+            if (millisecondsTimeout == -1)
+            {
+                return millisecondsTimeout;
+            }
+            int remaining = millisecondsTimeout - (int)(DateTime.Now - startTime).TotalMilliseconds;
+            return remaining < 0 ? 0 : remaining;
+        }
     }
 }
