@@ -1484,7 +1484,6 @@ namespace TorteRo.Belt
             {
                 // Retreive SessionIDs that this host has.
                 var sessionIDs = GetAllSessionIDs();
-                var failedIDs = new HashSet<string>();
 
                 // Search Claimed Device
                 string claimedConsumerID = null;
@@ -1526,16 +1525,12 @@ namespace TorteRo.Belt
                         }
                         catch (InvalidOperationException)
                         {
-                            // Search again from the first session, once per session: a session
-                            // that fails again on a later pass is skipped.
-                            if (failedIDs.Add(id))
-                            {
-                                retry = true;
-                                // Restarts the scan from the first ID, with the same ID list. A
-                                // claimed ID found earlier in a pass that is later restarted stays
-                                // in claimedConsumerID.
-                                break;
-                            }
+                            // Search again from the first session.
+                            retry = true;
+                            // Restarts the scan from the first ID, with the same ID list. A
+                            // claimed ID found earlier in a pass that is later restarted stays in
+                            // claimedConsumerID.
+                            break;
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {

@@ -26,12 +26,11 @@ namespace TorteRo.Biometrics
                 // The session IDs are taken once, so sessions added after this point are not seen,
                 // even when the scan restarts.
                 var sessionIDs = base.GetAllSessionIDs();
-                HashSet<String> failedIds = new HashSet<String>();
                 String consumerID = null;
                 bool validContext = false;
                 // The scan restarts from the first session whenever a session context reports
-                // InvalidOperationException. A context that fails again on a later pass is
-                // skipped, so the loop ends.
+                // InvalidOperationException. It repeats until a full pass ends without one, so a
+                // context that keeps failing keeps this loop running.
                 do
                 {
                     validContext = true;
@@ -65,12 +64,9 @@ namespace TorteRo.Biometrics
                         catch (InvalidOperationException)
                         {
                             // The context is not usable yet, so the whole pass is restarted
-                            // instead of moving on to the next session, once per session.
-                            if (failedIds.Add(id))
-                            {
-                                validContext = false;
-                                break;
-                            }
+                            // instead of moving on to the next session.
+                            validContext = false;
+                            break;
                         }
                         catch (PosControlException)
                         {

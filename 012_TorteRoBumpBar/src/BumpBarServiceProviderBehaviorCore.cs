@@ -1643,10 +1643,10 @@ namespace TorteRo.BumpBar
             {
                 string claimedConsumerID = null;
                 ICollection<string> sessionIDs = GetAllSessionIDs();
-                HashSet<string> failedIDs = new HashSet<string>();
                 bool restart;
-                // An InvalidOperationException starts the scan again from the beginning; a session
-                // that throws it again on a later pass is skipped.
+                // The session collection can change while it is being walked. If removing a
+                // session makes the enumerator throw InvalidOperationException, the scan starts
+                // again from the beginning.
                 do
                 {
                     restart = false;
@@ -1672,13 +1672,10 @@ namespace TorteRo.BumpBar
                             });
                         }
                         catch (KeyNotFoundException) { }
-                        catch (InvalidOperationException)
+                        catch (InvalidOperationException)//if iterate on sessionIDs & session is removed by close
                         {
-                            if (failedIDs.Add(id))
-                            {
-                                restart = true;
-                                break;
-                            }
+                            restart = true;
+                            break;
                         }
                         catch (PosControlException) { }
                     }

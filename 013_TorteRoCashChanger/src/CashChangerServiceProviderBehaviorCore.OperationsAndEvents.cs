@@ -1008,7 +1008,6 @@ namespace TorteRo.CashChanger
             try
             {
                 IEnumerable<string> ids = base.GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
 
                 String claimedConsumerID = null;
                 bool retry;
@@ -1039,13 +1038,8 @@ namespace TorteRo.CashChanger
                         catch (System.InvalidOperationException)
                         {
                             //別thread操作中に変更されると'UpdateVersion'エラーが発生し当面対処
-                            // The scan restarts over the same snapshot; a session that fails again
-                            // on a later pass is skipped.
-                            if (failedIds.Add(id_tmp))
-                            {
-                                retry = true;
-                                break;
-                            }
+                            retry = true;
+                            break;
                         }
                         catch (PosControlException)
                         {

@@ -642,12 +642,11 @@ namespace TorteRo.CashDrawer
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
-				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
 			// An InvalidOperationException, which may come from the session collection changing
-			// during enumeration, restarts the scan from the top once per session; a session that
-			// throws it again, or that vanished or whose device fails, is skipped.
+			// during enumeration, restarts the scan from the top; sessions that vanished or whose
+			// device fails are skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -670,7 +669,7 @@ namespace TorteRo.CashDrawer
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { if (failedIds.Add(id)) goto retry; }
+					catch (InvalidOperationException) { goto retry; }
 					catch (PosControlException) { }
 				}
 

@@ -375,10 +375,9 @@ namespace TorteRo.CAT
             {
                 string claimedConsumerID = null;
                 ICollection<string> sessionIDCollection = GetAllSessionIDs();
-                HashSet<string> failedSessionIDs = new HashSet<string>();
-                // The scan restarts from the beginning when an InvalidOperationException ends
+                // The scan restarts from the beginning whenever an InvalidOperationException ends
                 // a pass, so a pass that cannot finish is retried rather than ending the search
-                // with a partial answer. A session that fails again on a later pass is skipped.
+                // with a partial answer.
                 bool retry = true;
                 while (retry)
                 {
@@ -412,10 +411,7 @@ namespace TorteRo.CAT
                         catch (KeyNotFoundException)
                         { }
                         catch (InvalidOperationException)
-                        {
-                            if (failedSessionIDs.Add(sessionID))
-                            { retry = true; break; }
-                        }
+                        { retry = true; break; }
                         catch (PosControlException)
                         { }
                 }

@@ -651,10 +651,9 @@ namespace TorteRo.CheckScanner
 		{
 			try
 			{
-				// The loop below restarts from the first session when a session throws
-				// InvalidOperationException; a session that throws it again is skipped.
+				// The loop below restarts from the first session whenever enumeration throws
+				// InvalidOperationException.
 				ICollection<string> sessions = base.GetAllSessionIDs();
-				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 				bool restart = true;
 				while (restart)
@@ -690,13 +689,10 @@ namespace TorteRo.CheckScanner
 						catch (InvalidOperationException)
 						{
 							// The session list changed, start over.
+							restart = true;
 							// This leaves the foreach, and restart makes the while loop enumerate
 							// again from the start, so earlier sessions are checked again.
-							if (failedIds.Add(id))
-							{
-								restart = true;
-								break;
-							}
+							break;
 						}
 						catch (PosControlException e)
 						{

@@ -683,12 +683,11 @@ namespace TorteRo.CoinDispenser
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
-				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
-			// An InvalidOperationException from a session restarts the scan from the top; a
-			// session that throws it again, sessions that vanished and sessions whose device fails
-			// are skipped.
+			// An InvalidOperationException, which may come from the session collection changing
+			// during enumeration, restarts the scan from the top; sessions that vanished or whose
+			// device fails are skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -711,7 +710,7 @@ namespace TorteRo.CoinDispenser
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { if (failedIds.Add(id)) goto retry; }
+					catch (InvalidOperationException) { goto retry; }
 					catch (PosControlException) { }
 				}
 

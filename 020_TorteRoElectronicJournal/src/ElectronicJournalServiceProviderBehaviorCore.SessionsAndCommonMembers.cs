@@ -368,13 +368,11 @@ namespace TorteRo.ElectronicJournal
             try
             {
                 ICollection<string> ids = base.GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool retry = true;
                 // The scan restarts from the beginning whenever enumerating the session collection
                 // throws InvalidOperationException, and it ends once a claimed consumer is found
-                // or a full pass completes without that exception. A session that fails again on a
-                // later pass is skipped.
+                // or a full pass completes without that exception.
                 while (retry)
                 {
                     retry = false;
@@ -409,11 +407,8 @@ namespace TorteRo.ElectronicJournal
                         catch (InvalidOperationException)
                         {
                             // The session list changed; start over
-                            if (failedIds.Add(id))
-                            {
-                                retry = true;
-                                break;
-                            }
+                            retry = true;
+                            break;
                         }
                         catch (PosControlException)
                         {

@@ -277,7 +277,6 @@ namespace TorteRo.ElectronicValueRW
             try
             {
                 ICollection<String> consumerIDs = GetAllSessionIDs();
-                HashSet<String> failedIds = new HashSet<String>();
 
                 String claimedConsumerID = null;
                 bool restart = true;
@@ -316,13 +315,9 @@ namespace TorteRo.ElectronicValueRW
                             // If the ID collection changes while it is being enumerated, an
                             // InvalidOperationException is raised and the scan restarts from the
                             // top. The same collection object is reused, and it is fetched only
-                            // once, before the loop. A session that fails again on a later pass
-                            // is skipped.
-                            if (failedIds.Add(id))
-                            {
-                                restart = true;
-                                break;
-                            }
+                            // once, before the loop.
+                            restart = true;
+                            break;
                         }
                         catch (PosControlException)
                         {

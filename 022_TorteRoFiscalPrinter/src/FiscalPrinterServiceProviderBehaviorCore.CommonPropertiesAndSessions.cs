@@ -804,7 +804,6 @@ namespace TorteRo.FiscalPrinter
                 // The id list is taken once, before the loop. Sessions may be closed while the
                 // loop below works through it.
                 ICollection<string> sessions = GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restart;
 
@@ -847,7 +846,7 @@ namespace TorteRo.FiscalPrinter
                                 );
                         }
                         catch (KeyNotFoundException) { }
-                        catch (InvalidOperationException) { if (failedIds.Add(id)) { restart = true; break; } }
+                        catch (InvalidOperationException) { restart = true; break; }
                         catch (PosControlException) { }
                     }
                 } while (restart);

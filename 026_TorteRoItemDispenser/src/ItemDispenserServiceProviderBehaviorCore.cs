@@ -729,11 +729,11 @@ namespace TorteRo.ItemDispenser
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
-				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
-			// An InvalidOperationException restarts the scan from the top, once per session; a
-			// session that throws it again, has vanished or whose device fails is skipped.
+			// An InvalidOperationException, which may come from the session collection changing
+			// during enumeration, restarts the scan from the top; sessions that vanished or whose
+			// device fails are skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -756,7 +756,7 @@ namespace TorteRo.ItemDispenser
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { if (failedIds.Add(id)) goto retry; }
+					catch (InvalidOperationException) { goto retry; }
 					catch (PosControlException) { }
 				}
 

@@ -665,6 +665,7 @@ namespace TorteRo.Keylock
 				ICollection<string> ids = GetAllSessionIDs();
 				string claimedConsumerID = null;
 
+			retry:
 				foreach (string id in ids)
 				{
 					try
@@ -684,7 +685,7 @@ namespace TorteRo.Keylock
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { }
+					catch (InvalidOperationException) { goto retry; }
 					catch (PosControlException) { }
 				}
 

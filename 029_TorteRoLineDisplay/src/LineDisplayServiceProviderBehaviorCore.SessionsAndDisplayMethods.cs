@@ -190,11 +190,9 @@ namespace TorteRo.LineDisplay
             try
             {
                 ICollection<string> ids = GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
             // An InvalidOperationException jumps back here and restarts the foreach over the same
-            // ids collection from its first entry. Ids already checked are queried again; a
-            // session that fails again on a later pass is skipped.
+            // ids collection from its first entry. Ids already checked are queried again.
             retry:
                 foreach (string id in ids)
                 {
@@ -217,8 +215,7 @@ namespace TorteRo.LineDisplay
                     }
                     catch (InvalidOperationException)
                     {
-                        if (failedIds.Add(id))
-                            goto retry;
+                        goto retry;
                     }
                     catch (PosControlException)
                     {

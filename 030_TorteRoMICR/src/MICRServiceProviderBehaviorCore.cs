@@ -1069,11 +1069,10 @@ namespace TorteRo.MICR
             try
             {
                 ICollection<string> ids = GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
-                // An InvalidOperationException restarts the whole scan once per session; a session
-                // that fails again is skipped, as are sessions removed between listing and lookup
-                // (KeyNotFoundException).
+                // The session collection can change while it is being enumerated. An
+                // InvalidOperationException from the enumerator restarts the whole scan, and
+                // sessions removed between listing and lookup (KeyNotFoundException) are skipped.
                 while (true)
                 {
                     bool recalculate = false;
@@ -1104,11 +1103,8 @@ namespace TorteRo.MICR
                         catch (InvalidOperationException)
                         {
                             //this exception is not a problem because it is re-calculated
-                            if (failedIds.Add(id))
-                            {
-                                recalculate = true;
-                                break;
-                            }
+                            recalculate = true;
+                            break;
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {

@@ -636,12 +636,11 @@ namespace TorteRo.MotionSensor
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
-				HashSet<string> failedIds = new HashSet<string>();
 				string claimedConsumerID = null;
 
 			// An InvalidOperationException, which may come from the session collection changing
-			// during enumeration, restarts the scan from the top; sessions that vanished, whose
-			// device fails or that fail again on a later pass are skipped.
+			// during enumeration, restarts the scan from the top; sessions that vanished or whose
+			// device fails are skipped.
 			retry:
 				foreach (string id in ids)
 				{
@@ -664,7 +663,7 @@ namespace TorteRo.MotionSensor
 						}
 					}
 					catch (KeyNotFoundException) { }
-					catch (InvalidOperationException) { if (failedIds.Add(id)) { goto retry; } }
+					catch (InvalidOperationException) { goto retry; }
 					catch (PosControlException) { }
 				}
 

@@ -255,7 +255,6 @@ namespace TorteRo.MSR
 		{
 			try {
 				ICollection<string> sessionIDs = this.GetAllSessionIDs();
-				HashSet<string> failedSessions = new HashSet<string>();
 				string remoteClaimedConsumerID = null;
 				bool restart;
 
@@ -284,13 +283,11 @@ namespace TorteRo.MSR
 						}
 						catch (System.InvalidOperationException) {
 							// An InvalidOperationException raised while looking up or querying a
-							// session starts the whole scan again from the first ID. A session that
-							// fails again on a later pass is skipped, as a PosControlException from
-							// one device skips that session.
-							if (failedSessions.Add(ConsumerID)) {
-								restart = true;
-								break;
-							}
+							// session starts the whole scan again from the first ID. The loop
+							// repeats for as long as that exception recurs, while a
+							// PosControlException from one device only skips that session.
+							restart = true;
+							break;
 						}
 						catch (PosControlException) {
 						}

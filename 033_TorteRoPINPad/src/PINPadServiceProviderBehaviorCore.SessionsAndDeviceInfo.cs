@@ -446,7 +446,6 @@ namespace TorteRo.PINPad
             {
                 // get all session IDs - iterating over all of them to find the claimed one
                 ICollection<string> allSessionIDs = GetAllSessionIDs();
-                HashSet<string> failedIDs = new HashSet<string>();
 
                 string claimedConsumerID = null;
                 // Starts true so the loop body runs at least once.
@@ -479,7 +478,7 @@ namespace TorteRo.PINPad
                                     });
                         }
                         catch (KeyNotFoundException) { } // ignore KeyNotFoundException - it can happen if a session gets just closed after we got all open session IDs
-                        catch (InvalidOperationException) { if (failedIDs.Add(id)) { restart = true; break; } } // start over on InvalidOperationException - the open sessions may have changed while iterating over the list; a session that fails again is skipped
+                        catch (InvalidOperationException) { restart = true; break; } // start over on InvalidOperationException - the open sessions may have changed while iterating over the list
                         catch (PosControlException) { } // ignore PosControlExceptions while iterating
                     }
                 }

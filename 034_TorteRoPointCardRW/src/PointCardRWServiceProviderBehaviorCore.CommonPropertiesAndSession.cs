@@ -429,7 +429,6 @@ namespace TorteRo.PointCardRW
             try
             {
                 ICollection<string> sessionIDs = GetAllSessionIDs();
-                HashSet<string> failedIDs = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restart;
                 do
@@ -463,11 +462,8 @@ namespace TorteRo.PointCardRW
                         {
                             // A restart keeps any ID already found, so the check at the top of the
                             // loop ends the rescan at once.
-                            if (failedIDs.Add(id))
-                            {
-                                restart = true;
-                                break;
-                            }
+                            restart = true;
+                            break;
                         }
                         catch (PosControlException)
                         {

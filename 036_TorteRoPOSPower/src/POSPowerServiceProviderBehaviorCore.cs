@@ -1479,7 +1479,6 @@ namespace TorteRo.POSPower
             try
             {
                 ICollection<string> ids = this.GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
                 string claimedConsumerID = null;
                 bool restartEnumeration;
 
@@ -1514,13 +1513,11 @@ namespace TorteRo.POSPower
                         }
                         catch (InvalidOperationException)
                         {
-                            // Leave the foreach and start a fresh enumeration; a session that
-                            // fails again on a later pass is skipped.
-                            if (failedIds.Add(id))
-                            {
-                                restartEnumeration = true;
-                                break;
-                            }
+                            // Leave the foreach, because its enumerator is no longer valid after
+                            // the collection changed; the do/while then starts a fresh
+                            // enumeration.
+                            restartEnumeration = true;
+                            break;
                         }
                         catch (Microsoft.PointOfService.PosControlException)
                         {

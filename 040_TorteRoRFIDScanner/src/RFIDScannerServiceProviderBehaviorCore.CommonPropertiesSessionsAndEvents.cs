@@ -482,7 +482,6 @@ namespace TorteRo.RFIDScanner
             {
                 string claimedConsumerID = null;
                 ICollection<string> ids = GetAllSessionIDs();
-                HashSet<string> failedIds = new HashSet<string>();
                 bool restart;
                 do
                 {
@@ -507,11 +506,8 @@ namespace TorteRo.RFIDScanner
                         catch (KeyNotFoundException) { }
                         catch (InvalidOperationException)
                         {
-                            if (failedIds.Add(id))
-                            {
-                                restart = true;
-                                break;
-                            }
+                            restart = true;
+                            break;
                         }
                         catch (PosControlException) { }
                     }

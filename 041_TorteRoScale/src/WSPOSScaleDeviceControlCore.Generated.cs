@@ -566,12 +566,10 @@ namespace TorteRo.Scale {
         public virtual string GetEncryptedClaimedConsumerID() {
             try {
                 System.Collections.Generic.ICollection<string> sessions = this.GetAllSessionIDs();
-                System.Collections.Generic.HashSet<string> failedIds = new System.Collections.Generic.HashSet<string>();
                 string claimedConsumerID = null;
                 // The scan runs at least once. It repeats only when enumerating the session ids
                 // throws InvalidOperationException, as .NET collections do when they change during
-                // a foreach. The next pass starts again from the first id; an id that throws it
-                // again on a later pass is skipped.
+                // a foreach. The next pass starts again from the first id.
                 bool restart = true;
                 while (restart) {
                     restart = false;
@@ -598,10 +596,8 @@ namespace TorteRo.Scale {
                             continue;
                         }
                         catch (System.InvalidOperationException ex) {
-                            if (failedIds.Add(id)) {
-                                restart = true;
-                                break;
-                            }
+                            restart = true;
+                            break;
                         }
                         catch (Microsoft.PointOfService.PosControlException ex) {
                             continue;

@@ -1072,15 +1072,14 @@ namespace TorteRo.SmartCardRW
 
 		/// <summary>
 		/// The encrypted ConsumerID of the first session whose device holds the claim, or null.
-		/// Sessions that go away or whose device fails while they are looked at are skipped; an
-		/// InvalidOperationException starts the search again once per session.
+		/// Sessions that go away or whose device fails while they are looked at are skipped; a
+		/// change of the session list starts the search again.
 		/// </summary>
 		public virtual string GetEncryptedClaimedConsumerID()
 		{
 			try
 			{
 				ICollection<string> ids = GetAllSessionIDs();
-				HashSet<string> failedIDs = new HashSet<string>();
 				string claimedConsumerID = null;
 				while (true)
 				{
@@ -1106,11 +1105,8 @@ namespace TorteRo.SmartCardRW
 						}
 						catch(InvalidOperationException)
 						{
-							if (failedIDs.Add(id))
-							{
-								recalculate = true;
-								break;
-							}
+							recalculate = true;
+							break;
 						}
 						catch(Microsoft.PointOfService.PosControlException)
 						{
