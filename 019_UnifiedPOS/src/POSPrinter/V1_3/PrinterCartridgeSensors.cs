@@ -2,12 +2,9 @@ using System;
 
 namespace UnifiedPOS.POSPrinter.V1_3
 {
-    /// <summary>
-    /// UNKNOWN and OK share the value 0, so a zero reading cannot tell them apart.
-    /// </summary>
     public class PrinterCartridgeSensors
     {
-        public const Int32 PTR_CART_UNKNOWN = 0;
+        public const Int32 PTR_CART_UNKNOWN = 268435456;
         public const Int32 PTR_CART_OK = 0;
         public const Int32 PTR_CART_REMOVED = 1;
         public const Int32 PTR_CART_EMPTY = 2;
