@@ -606,11 +606,11 @@ namespace TorteRo.Biometrics
                             }
                             catch (Exception exp)
                             {
-                                // Only a timeout or an unreachable endpoint is retried, with no
-                                // pause between attempts. Any other exception, including a fault
-                                // sent back by the client, ends delivery of this event to this
-                                // session without a log line. The retry path stops once the
-                                // session is closed.
+                                // Only a timeout or an unreachable endpoint is retried, with a
+                                // one-second pause between attempts. Any other exception,
+                                // including a fault sent back by the client, ends delivery of this
+                                // event to this session without a log line. The retry path stops
+                                // once the session is closed.
                                 if (exp is TimeoutException || exp is EndpointNotFoundException)
                                 {
                                     timeout = true;
@@ -625,6 +625,7 @@ namespace TorteRo.Biometrics
                                     else
                                     {
                                         LogWriteLine(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -702,6 +703,7 @@ namespace TorteRo.Biometrics
                                     else
                                     {
                                         LogWriteLine(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -773,6 +775,7 @@ namespace TorteRo.Biometrics
                                     else
                                     {
                                         LogWriteLine(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -829,6 +832,7 @@ namespace TorteRo.Biometrics
                                     else
                                     {
                                         LogWriteLine(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -885,6 +889,7 @@ namespace TorteRo.Biometrics
                                     else
                                     {
                                         LogWriteLine(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
