@@ -138,8 +138,10 @@ namespace Backend.Tests
             {
                 client.OpenDevice(id);
                 client.Claim(id, 1000);
+                int retries = Retries();
                 client.DirectIO(id, 7, 1, "x");
-                Thread.Sleep(500);
+                Thread.Sleep(2000);
+                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
                 events.Open();
 
                 int data;
@@ -151,6 +153,11 @@ namespace Backend.Tests
                 client.CloseSession(id);
                 events.Close();
             }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.BillAcceptor.") && l.Contains("then retry."));
         }
 
         private static void OpenClaimEnable(BillAcceptor client, string id)

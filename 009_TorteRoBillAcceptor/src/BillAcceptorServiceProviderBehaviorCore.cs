@@ -2102,6 +2102,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2201,6 +2202,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2289,6 +2291,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2375,6 +2378,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2451,6 +2455,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2523,6 +2528,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
