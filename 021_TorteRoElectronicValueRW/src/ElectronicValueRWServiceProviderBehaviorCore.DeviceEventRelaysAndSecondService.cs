@@ -216,13 +216,11 @@ namespace TorteRo.ElectronicValueRW
         public void OpenDailyEVServiceComplete(int Data, object Obj)
         {
             // This handler is dispatched through the event helper under the name
-            // "OpenDailyEVServiceComplete" and runs the device's OpenDailyEVService with the given
-            // arguments.
+            // "OpenDailyEVServiceComplete" and only acknowledges that the daily open processing has
+            // completed. OpenDailyEVService already ran it on the device, so it is not run again.
             WSPOSEvent(System.Reflection.MethodBase.GetCurrentMethod(), "OpenDailyEVServiceComplete", delegate(ISessionContext sessionContext)
             {
-                EVRWResult value = ConcretizationDevice(sessionContext.Device).OpenDailyEVService(Data, Obj);
-                sessionContext.LastControlMethodResult = (EVRWResult)((PosCommon.EventConverter)EventConvert)[value];
-                return (OpenDailyEVServiceResponse)GetResponse(sessionContext);
+                return null;
             });
 
         }
@@ -324,6 +322,7 @@ namespace TorteRo.ElectronicValueRW
                                 // and the same notification is attempted again.
                                 LoggingHelper.Error(System.Reflection.MethodBase.GetCurrentMethod(),
                                     "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                             }
                         }
                         else
@@ -457,6 +456,7 @@ namespace TorteRo.ElectronicValueRW
                             {
                                 LoggingHelper.Error(System.Reflection.MethodBase.GetCurrentMethod(),
                                     "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                             }
                         }
                         else
@@ -518,6 +518,7 @@ namespace TorteRo.ElectronicValueRW
                             {
                                 LoggingHelper.Error(System.Reflection.MethodBase.GetCurrentMethod(),
                                     "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                             }
                         }
                         else
@@ -566,6 +567,7 @@ namespace TorteRo.ElectronicValueRW
                             {
                                 LoggingHelper.Error(System.Reflection.MethodBase.GetCurrentMethod(),
                                     "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                             }
                         }
                         else
@@ -613,6 +615,7 @@ namespace TorteRo.ElectronicValueRW
                             {
                                 LoggingHelper.Error(System.Reflection.MethodBase.GetCurrentMethod(),
                                     "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                             }
                         }
                         else
@@ -663,6 +666,7 @@ namespace TorteRo.ElectronicValueRW
                             {
                                 LoggingHelper.Error(System.Reflection.MethodBase.GetCurrentMethod(),
                                     "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                             }
                         }
                         else
