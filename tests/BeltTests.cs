@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.Belt.V1_3;
 using Xunit;
 
@@ -24,6 +26,11 @@ namespace Backend.Tests
         private static ErrorCode Fault(Action call)
         {
             return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Belt.") && l.Contains("then retry."));
         }
 
         private static string OutputSince(long length)
@@ -139,6 +146,31 @@ namespace Backend.Tests
                 Assert.Equal(ErrorCode.NotClaimed, Fault(() => belt.Release(id)));
                 Assert.False(belt.GetFreezeEvents(id));
                 belt.CloseDevice(id);
+            }
+            finally
+            {
+                belt.CloseSession(id);
+            }
+        }
+
+        [Fact]
+        public void AStatusUpdatePushedToNoListenerIsRetriedWithAPause()
+        {
+            Belt belt = Client();
+            string id = Guid.NewGuid().ToString();
+            belt.OpenSession(id, "http://localhost:8088/BeltEvents");
+            try
+            {
+                belt.OpenDevice(id);
+                belt.Claim(id, 1000);
+                belt.SetDeviceEnabled(id, true);
+                belt.SetAutoStopForwardDelayTime(id, 100);
+                belt.SetAutoStopForward(id, true);
+                int retries = Retries();
+                belt.MoveForward(id, 1);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
             }
             finally
             {

@@ -2335,6 +2335,7 @@ namespace TorteRo.Belt
                                         else
                                         {
                                             LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            Thread.Sleep(1000);
                                         }
                                     }
                                     else
@@ -2427,6 +2428,7 @@ namespace TorteRo.Belt
                                         else
                                         {
                                             LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            Thread.Sleep(1000);
                                         }
                                     }
                                     else
@@ -2518,6 +2520,7 @@ namespace TorteRo.Belt
                                         else
                                         {
                                             LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            Thread.Sleep(1000);
                                         }
                                     }
                                     else
@@ -2602,6 +2605,7 @@ namespace TorteRo.Belt
                                         else
                                         {
                                             LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            Thread.Sleep(1000);
                                         }
                                     }
                                     else
@@ -2682,6 +2686,7 @@ namespace TorteRo.Belt
                                         else
                                         {
                                             LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            Thread.Sleep(1000);
                                         }
                                     }
                                     else
@@ -2759,6 +2764,7 @@ namespace TorteRo.Belt
                                         else
                                         {
                                             LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                            Thread.Sleep(1000);
                                         }
                                     }
                                     else
