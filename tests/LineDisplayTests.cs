@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.LineDisplay.V1_3;
 using Xunit;
 
@@ -165,6 +167,33 @@ namespace Backend.Tests
                 owner.CloseSession(ownerId);
                 other.CloseSession(otherId);
             }
+        }
+
+        [Fact]
+        public void AStatusUpdatePushedWhereNothingListensIsRetriedWithAPause()
+        {
+            LineDisplay display = Client();
+            string id = Guid.NewGuid().ToString();
+            display.OpenSession(id, "http://localhost:8088/LineDisplayEvents");
+            try
+            {
+                display.OpenDevice(id);
+                display.Claim(id, 1000);
+                display.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                display.SetDeviceEnabled(id, true);
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                display.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.LineDisplay.") && l.Contains("then retry."));
         }
     }
 }

@@ -810,6 +810,7 @@ namespace TorteRo.LineDisplay
                             break;
                         }
                         LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }else{
                         break;
                     }
@@ -844,6 +845,7 @@ namespace TorteRo.LineDisplay
                             break;
                         }
                         LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }else{
                         break;
                     }
