@@ -292,7 +292,7 @@ namespace TorteRo.LineDisplay
             sessionContext.DeviceThread.ExecuteOnWorkerThread(delegate(){
                 ConcretizationDevice(sessionContext.Device).DefineGlyph(
                     GlyphCode,
-                    Glyph);
+                    glyph);
             });
 		}catch (Exception e) {
 			base.ThrowStandardPosException(e);
@@ -759,6 +759,7 @@ namespace TorteRo.LineDisplay
                             break;
                         }
                         LogFireEvent(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }else{
                         break;
                     }
@@ -785,6 +786,7 @@ namespace TorteRo.LineDisplay
                             break;
                         }
                         LogFireEvent(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }else{
                         break;
                     }
@@ -817,6 +819,7 @@ namespace TorteRo.LineDisplay
                             break;
                         }
                         LogFireEvent(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }else{
                         break;
                     }
@@ -837,6 +840,7 @@ namespace TorteRo.LineDisplay
                             break;
                         }
                         LogFireEvent(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }else{
                         break;
                     }
