@@ -166,9 +166,9 @@ namespace TorteRo.FiscalPrinter
 
             public void Invoke()
             {
-                // DataItem is passed as the service enum with no Convert lookup, unlike the
-                // adjustment and station values elsewhere. OptArgs is forwarded unchanged.
-                value = Arguments.Owner.ConcretizationDevice(sessionContext.Device).GetData(Arguments.DataItem, Arguments.OptArgs);
+                // DataItem is looked up in Convert, like the adjustment and station values
+                // elsewhere. OptArgs is forwarded unchanged.
+                value = Arguments.Owner.ConcretizationDevice(sessionContext.Device).GetData((Microsoft.PointOfService.FiscalData)FiscalPrinterServiceProviderBehaviorCore.Convert[Arguments.DataItem], Arguments.OptArgs);
             }
         }
 
