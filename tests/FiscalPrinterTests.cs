@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.FiscalPrinter.V1_3;
 using Xunit;
 
@@ -11,9 +13,11 @@ namespace Backend.Tests
     public class FiscalPrinterTests
     {
         private readonly FiscalPrinter printer = HostFixture.Channel<FiscalPrinter>("FiscalPrinter");
+        private readonly HostFixture host;
 
         public FiscalPrinterTests(HostFixture host)
         {
+            this.host = host;
         }
 
         [Fact]
@@ -135,6 +139,32 @@ namespace Backend.Tests
             {
                 printer.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void AnEventPushedToAConsumerThatDoesNotListenIsRetriedAboutOnceASecond()
+        {
+            string id = Guid.NewGuid().ToString();
+            printer.OpenSession(id, "http://localhost:8088/FiscalPrinterEvents");
+            try
+            {
+                printer.OpenDevice(id);
+                printer.Claim(id, 1000);
+                printer.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                printer.SetDeviceEnabled(id, true);
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                printer.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.FiscalPrinter.") && l.Contains("then retry."));
         }
 
         private UposException EndReceiptFault(string id)

@@ -1002,7 +1002,7 @@ namespace TorteRo.FiscalPrinter
 
 		/// <summary>
 		/// True when a failed event notify should be sent again: a network timeout on a session
-		/// that is still open.
+		/// that is still open. It then pauses a second before the caller sends again.
 		/// </summary>
 		private bool RetryEventNotify(ISessionContext sessionContext, Exception ex)
 		{
@@ -1014,6 +1014,7 @@ namespace TorteRo.FiscalPrinter
 					return false;
 				}
 				LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+				Thread.Sleep(1000);
 				return true;
 			}
 			return false;
