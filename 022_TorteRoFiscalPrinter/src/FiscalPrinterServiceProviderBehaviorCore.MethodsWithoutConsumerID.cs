@@ -479,6 +479,7 @@ namespace TorteRo.FiscalPrinter
                             else
                             {
                                 LogError(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                System.Threading.Thread.Sleep(1000);
                             }
                         }
                     }
@@ -534,6 +535,7 @@ namespace TorteRo.FiscalPrinter
                             else
                             {
                                 LogError(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                System.Threading.Thread.Sleep(1000);
                             }
                         }
                     }
@@ -567,6 +569,7 @@ namespace TorteRo.FiscalPrinter
                             else
                             {
                                 LogError(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                System.Threading.Thread.Sleep(1000);
                             }
                         }
                     }
@@ -621,6 +624,7 @@ namespace TorteRo.FiscalPrinter
                             else
                             {
                                 LogError(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                System.Threading.Thread.Sleep(1000);
                             }
                         }
                     }
