@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.BillDispenser.V1_3;
 using Xunit;
 
@@ -132,6 +133,35 @@ namespace Backend.Tests
             {
                 client.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void AStatusUpdateForAConsumerThatDoesNotListenIsRetriedAfterAPause()
+        {
+            BillDispenser client = HostFixture.Channel<BillDispenser>("BillDispenser");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, "http://localhost:8088/BillDispenserEvents");
+            try
+            {
+                OpenClaimEnable(client, id);
+                client.AdjustCashCounts(id, Counts(1000, 1));
+                client.SetAsyncMode(id, true);
+                int retries = Retries();
+
+                client.DispenseCash(id, Counts(1000, 1));
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.BillDispenser.") && l.Contains("then retry."));
         }
 
         private static void OpenClaimEnable(BillDispenser client, string id)

@@ -1828,6 +1828,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1916,6 +1917,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2004,6 +2006,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2090,6 +2093,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2166,6 +2170,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2238,6 +2243,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
