@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using UnifiedPOS.SmartCardRW.V1_3;
 using Xunit;
 
@@ -128,6 +130,36 @@ namespace Backend.Tests
                 reader.CloseSession(first);
                 reader.CloseSession(second);
             }
+        }
+
+        [Fact]
+        public void APushedDataEventIsRetriedOnlyAboutOnceASecondWhileNothingListens()
+        {
+            UnifiedPOS.SmartCardRW.V1_3.SmartCardRW reader = Client();
+            string id = Guid.NewGuid().ToString();
+            reader.OpenSession(id, "http://localhost:8088/SmartCardRWEvents");
+            try
+            {
+                reader.OpenDevice(id);
+                reader.Claim(id, 1000);
+                reader.SetDeviceEnabled(id, true);
+                reader.SetDataEventEnabled(id, true);
+                int retries = Retries();
+                File.AppendAllText(HostFixture.SimulatorFile("SmartCardRW.in"), "CARD-0043 balance=80\n");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 0, 5);
+            }
+            finally
+            {
+                reader.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.SmartCardRW.") && l.Contains("then retry."));
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using Microsoft.PointOfService;
 using System.ServiceModel.Channels;
 using TorteRo.Common;
@@ -194,8 +195,8 @@ namespace TorteRo.SmartCardRW
                 bool doRetry = false;
                 do
                 {
-                    // There is no delay or retry cap, so while the session stays open a client
-                    // that keeps timing out holds this thread in the loop.
+                    // Each retry waits a second, but there is no retry cap, so while the session
+                    // stays open a client that keeps timing out holds this thread in the loop.
                     try
                     {
                         // When the client asked for event request properties, their current device
@@ -293,6 +294,7 @@ namespace TorteRo.SmartCardRW
                             else
                             {
                                 LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 
                             }
                         }
@@ -383,6 +385,7 @@ namespace TorteRo.SmartCardRW
                             else
                             {
                                 LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 
                             }
                         }
@@ -467,6 +470,7 @@ namespace TorteRo.SmartCardRW
                             else
                             {
                                 LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 
                             }
                         }
@@ -537,6 +541,7 @@ namespace TorteRo.SmartCardRW
                             else
                             {
                                 LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 
                             }
                         }
@@ -605,6 +610,7 @@ namespace TorteRo.SmartCardRW
                             else
                             {
                                 LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 
                             }
                         }
