@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.BumpBar.V1_3;
 using Xunit;
 
@@ -9,8 +11,11 @@ namespace Backend.Tests
     [Collection("Host")]
     public class BumpBarTests
     {
+        private readonly HostFixture host;
+
         public BumpBarTests(HostFixture host)
         {
+            this.host = host;
         }
 
         private static BumpBar Client()
@@ -124,6 +129,34 @@ namespace Backend.Tests
 
             Close(bumpBar, holder);
             Close(bumpBar, other);
+        }
+
+        [Fact]
+        public void APushToAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            BumpBar bumpBar = Client();
+            string id = Guid.NewGuid().ToString();
+            bumpBar.OpenSession(id, "http://localhost:8088/BumpBarEvents");
+            try
+            {
+                bumpBar.OpenDevice(id);
+                bumpBar.Claim(id, 1000);
+                bumpBar.SetDeviceEnabled(id, true);
+                bumpBar.SetAsyncMode(id, true);
+                int retries = Retries();
+                bumpBar.BumpBarSound(id, 1, 440, 100, 1, 0);
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                Close(bumpBar, id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.BumpBar.") && l.Contains("then retry."));
         }
     }
 }

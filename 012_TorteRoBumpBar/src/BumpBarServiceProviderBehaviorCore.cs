@@ -2543,6 +2543,7 @@ namespace TorteRo.BumpBar
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2646,6 +2647,7 @@ namespace TorteRo.BumpBar
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2738,6 +2740,7 @@ namespace TorteRo.BumpBar
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2818,6 +2821,7 @@ namespace TorteRo.BumpBar
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2888,6 +2892,7 @@ namespace TorteRo.BumpBar
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2957,6 +2962,7 @@ namespace TorteRo.BumpBar
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
