@@ -2044,6 +2044,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2144,6 +2145,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2232,6 +2234,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2318,6 +2321,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2394,6 +2398,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2466,6 +2471,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
