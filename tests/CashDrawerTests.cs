@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
@@ -154,6 +155,32 @@ namespace Backend.Tests
             {
                 drawer.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void APushToAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            CashDrawer drawer = Client();
+            string id = Guid.NewGuid().ToString();
+            drawer.OpenSession(id, "http://localhost:8088/CashDrawerEvents");
+            try
+            {
+                drawer.OpenDevice(id);
+                drawer.Claim(id, 1000);
+                int retries = Retries();
+                drawer.DirectIO(id, 7, 1, "x");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                drawer.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CashDrawer.") && l.Contains("then retry."));
         }
     }
 }

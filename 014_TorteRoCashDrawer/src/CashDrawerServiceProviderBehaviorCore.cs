@@ -1279,6 +1279,7 @@ namespace TorteRo.CashDrawer
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1363,6 +1364,7 @@ namespace TorteRo.CashDrawer
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1444,6 +1446,7 @@ namespace TorteRo.CashDrawer
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1521,6 +1524,7 @@ namespace TorteRo.CashDrawer
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1593,6 +1597,7 @@ namespace TorteRo.CashDrawer
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1661,6 +1666,7 @@ namespace TorteRo.CashDrawer
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
