@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.CAT.V1_3;
 using Xunit;
 
@@ -168,6 +169,34 @@ namespace Backend.Tests
             {
                 cat.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void PausesBetweenRetriesOfAnEventPushedToAConsumerThatDoesNotListen()
+        {
+            CAT cat = Client();
+            string id = Guid.NewGuid().ToString();
+            cat.OpenSession(id, "http://localhost:8088/CATEvents");
+            try
+            {
+                Enable(cat, id);
+                cat.SetAsyncMode(id, true);
+                int retries = Retries();
+                cat.AuthorizeSales(id, 1, 10m, 0m, 5000);
+                Answer("A1 10.00");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the OutputCompleteEvent was not pushed");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                cat.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CAT.") && l.Contains("then retry."));
         }
     }
 }

@@ -526,7 +526,7 @@ namespace TorteRo.CAT
                 {
                     if(pushEvent == null) pushEvent = () => {
                         UnifiedPOS.CATEvents.V1_3.CATEvent port = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
-                        // A timeout or missing endpoint is retried with no delay until the session
+                        // A timeout or missing endpoint is retried once a second until the session
                         // closes. Any other error drops the event.
                         bool bRetry = false;
                         do
@@ -549,6 +549,7 @@ namespace TorteRo.CAT
                                     else
                                     {
                                         this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -636,6 +637,7 @@ namespace TorteRo.CAT
                                             else
                                             {
                                                 this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                                Thread.Sleep(1000);
                                             }
                                         }
                                         else
@@ -726,6 +728,7 @@ namespace TorteRo.CAT
                                             else
                                             {
                                                 this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                                Thread.Sleep(1000);
                                             }
                                         }
                                         else
@@ -808,6 +811,7 @@ namespace TorteRo.CAT
                                     else
                                     {
                                         this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -880,6 +884,7 @@ namespace TorteRo.CAT
                                             else
                                             {
                                                 this.LogWriteLineMessage(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                                Thread.Sleep(1000);
                                             }
                                         }
                                         else
