@@ -413,7 +413,7 @@ namespace TorteRo.CAT
                 () =>
                 {
                     CATEvent port = this.ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
-                    // A timeout or missing endpoint is retried with no delay and no limit until
+                    // A timeout or missing endpoint is retried once a second, with no limit, until
                     // the session closes. Any other error drops the event without logging it.
                     bool bRetry = false;
                     do
@@ -445,6 +445,7 @@ namespace TorteRo.CAT
                                 else
                                 {
                                     this.LogServiceTrace(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    System.Threading.Thread.Sleep(1000);
                                 }
                             }
                             else
@@ -510,6 +511,7 @@ namespace TorteRo.CAT
                                 else
                                 {
                                     this.LogServiceTrace(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    System.Threading.Thread.Sleep(1000);
                                 }
                             }
                             else
@@ -568,6 +570,7 @@ namespace TorteRo.CAT
                                 else
                                 {
                                     this.LogServiceTrace(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    System.Threading.Thread.Sleep(1000);
                                 }
                             }
                             else
@@ -618,6 +621,7 @@ namespace TorteRo.CAT
                                 else
                                 {
                                     this.LogServiceTrace(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    System.Threading.Thread.Sleep(1000);
                                 }
                             }
                             else
@@ -666,6 +670,7 @@ namespace TorteRo.CAT
                                 else
                                 {
                                     this.LogServiceTrace(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    System.Threading.Thread.Sleep(1000);
                                 }
                             }
                             else
