@@ -1302,6 +1302,7 @@ namespace TorteRo.CoinDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1386,6 +1387,7 @@ namespace TorteRo.CoinDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1467,6 +1469,7 @@ namespace TorteRo.CoinDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1544,6 +1547,7 @@ namespace TorteRo.CoinDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1616,6 +1620,7 @@ namespace TorteRo.CoinDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1684,6 +1689,7 @@ namespace TorteRo.CoinDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
