@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.CheckScanner.V1_3;
 using Xunit;
 
@@ -11,8 +13,11 @@ namespace Backend.Tests
     [Collection("Host")]
     public class CheckScannerTests
     {
+        private readonly HostFixture host;
+
         public CheckScannerTests(HostFixture host)
         {
+            this.host = host;
         }
 
         private static CheckScanner Client()
@@ -142,6 +147,35 @@ namespace Backend.Tests
 
             Close(scanner, holder);
             Close(scanner, other);
+        }
+
+        [Fact]
+        public void AnEventPushToAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            CheckScanner scanner = Client();
+            string id = Guid.NewGuid().ToString();
+            scanner.OpenSession(id, "http://localhost:8088/CheckScannerEvents");
+            try
+            {
+                scanner.OpenDevice(id);
+                scanner.Claim(id, 1000);
+                scanner.SetDataEventEnabled(id, true);
+                scanner.SetDeviceEnabled(id, true);
+                int retries = Retries();
+                Insert("no-such-check-" + id + ".png");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the ErrorEvent was not pushed");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                scanner.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CheckScanner.") && l.Contains("then retry."));
         }
     }
 }

@@ -505,8 +505,8 @@ namespace TorteRo.CheckScanner
             // device reach only that device's client.
             var sessionContext = sender as ISessionContext;
             var retry = false;
-            // Delivery is retried only on TimeoutException or EndpointNotFoundException. The retry
-            // is immediate, has no count limit, and stops only once the session reports closed.
+            // Delivery is retried only on TimeoutException or EndpointNotFoundException. Each retry
+            // waits a second, has no count limit, and stops only once the session reports closed.
             // Any other exception is logged and the event is dropped. The same loop is used by
             // every handler below.
             do
@@ -563,6 +563,7 @@ namespace TorteRo.CheckScanner
                         else
                         {
                             LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                            Thread.Sleep(1000);
                         }
                     }
                     else 
@@ -614,6 +615,7 @@ namespace TorteRo.CheckScanner
                         else
                         {
                             LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                            Thread.Sleep(1000);
                         }
                     }
                     else 
@@ -664,6 +666,7 @@ namespace TorteRo.CheckScanner
                         else
                         {
                             LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                            Thread.Sleep(1000);
                         }
                     }
                     else 
@@ -702,6 +705,7 @@ namespace TorteRo.CheckScanner
                         else
                         {
                             LogWriteLineMessage( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+                            Thread.Sleep(1000);
                         }
                     }
                     else 
