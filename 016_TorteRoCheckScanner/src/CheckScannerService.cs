@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using Microsoft.PointOfService;
 using UnifiedPOS.Packaging;
 using TorteRo.Common;
@@ -336,8 +337,8 @@ namespace TorteRo.CheckScanner
 			// device reach only that device's client.
 			var sessionContext = base.GetSessionContext( base.ConcretizationDevice( sender ) );
 			var retry = false;
-			// Delivery is retried only on TimeoutException or EndpointNotFoundException. The retry
-			// is immediate, has no count limit, and stops only once the session reports closed.
+			// Delivery is retried only on TimeoutException or EndpointNotFoundException. Each retry
+			// waits a second, has no count limit, and stops only once the session reports closed.
 			// Any other exception is logged and the event is dropped. The same loop is used by
 			// every handler below.
 			do
@@ -394,6 +395,7 @@ namespace TorteRo.CheckScanner
 						else
 						{
 							Log( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+							Thread.Sleep(1000);
 						}
 					}
 					else 
@@ -445,6 +447,7 @@ namespace TorteRo.CheckScanner
 						else
 						{
 							Log( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+							Thread.Sleep(1000);
 						}
 					}
 					else 
@@ -495,6 +498,7 @@ namespace TorteRo.CheckScanner
 						else
 						{
 							Log( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+							Thread.Sleep(1000);
 						}
 					}
 					else 
@@ -529,6 +533,7 @@ namespace TorteRo.CheckScanner
 						else
 						{
 							Log( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+							Thread.Sleep(1000);
 						}
 					}
 					else 
@@ -567,6 +572,7 @@ namespace TorteRo.CheckScanner
 						else
 						{
 							Log( MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry." );
+							Thread.Sleep(1000);
 						}
 					}
 					else 
