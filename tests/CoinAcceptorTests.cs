@@ -148,6 +148,8 @@ namespace Backend.Tests
                 int retries = Retries();
                 File.AppendAllText(HostFixture.SimulatorFile("CoinAcceptor.in"), "20\n");
                 Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the push found the endpoint before it was up");
+                Thread.Sleep(2000);
+                Assert.True(Retries() - retries <= 5, "the push was retried with no pause");
                 events.Open();
 
                 int eventID;

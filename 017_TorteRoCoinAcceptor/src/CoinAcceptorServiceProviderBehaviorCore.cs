@@ -2105,6 +2105,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2205,6 +2206,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2293,6 +2295,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2379,6 +2382,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2455,6 +2459,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2527,6 +2532,7 @@ sessionContext.CodePageConversion = b.codePageConversion;
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
