@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using System.Threading.Tasks;
 using UnifiedPOS.Gate.V1_3;
 using Xunit;
@@ -160,6 +162,33 @@ namespace Backend.Tests
                 owner.CloseSession(ownerId);
                 other.CloseSession(otherId);
             }
+        }
+
+        [Fact]
+        public void RetriesAPushToAConsumerThatDoesNotListenOnlyOnceASecond()
+        {
+            Gate gate = Client();
+            string id = Guid.NewGuid().ToString();
+            gate.OpenSession(id, "http://localhost:8088/GateEvents");
+            try
+            {
+                gate.OpenDevice(id);
+                gate.Claim(id, 1000);
+                gate.SetDeviceEnabled(id, true);
+                int retries = Retries();
+                gate.OpenGate(id);
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                gate.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Gate.") && l.Contains("then retry."));
         }
     }
 }

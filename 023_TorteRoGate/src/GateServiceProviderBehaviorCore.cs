@@ -1218,6 +1218,7 @@ namespace TorteRo.Gate
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1304,6 +1305,7 @@ namespace TorteRo.Gate
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
