@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.ElectronicValueRW.V1_3;
 using Xunit;
 
@@ -194,6 +195,28 @@ namespace Backend.Tests
 
             Close(evrw, holder);
             Close(evrw, other);
+        }
+
+        [Fact]
+        public void ADataEventForAConsumerNobodyListensAtLeavesTheServiceAnswering()
+        {
+            ElectronicValueRW evrw = Client();
+            string id = Guid.NewGuid().ToString();
+            evrw.OpenSession(id, "http://localhost:8088/ElectronicValueRWEvents");
+            try
+            {
+                evrw.OpenDevice(id);
+                evrw.Claim(id, 1000);
+                evrw.SetDeviceEnabled(id, true);
+                evrw.SetDataEventEnabled(id, true);
+                Touch("C0005,5000,120");
+                Thread.Sleep(2000);
+                Assert.True(evrw.GetProviderSessionTimeout(id) > 0);
+            }
+            finally
+            {
+                Close(evrw, id);
+            }
         }
     }
 }

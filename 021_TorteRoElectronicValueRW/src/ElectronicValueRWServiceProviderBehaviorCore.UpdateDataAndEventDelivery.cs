@@ -98,9 +98,10 @@ namespace TorteRo.ElectronicValueRW
                         }
                     };
                     // The callback runs on its own thread, but Join keeps this device event
-                    // handler blocked until the client's callback returns. Events therefore reach
+                    // handler blocked until the client's callback returns or fails. A failure, such
+                    // as an unreachable client, is logged on that thread. Events therefore reach
                     // a bidirectional client one at a time.
-                    var thread = new Thread(Consumer_CallBack);
+                    var thread = new Thread(() => { try { Consumer_CallBack(); } catch (Exception ex) { LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ex); } });
                     thread.Start();
                     thread.Join();
                 }
@@ -167,7 +168,7 @@ namespace TorteRo.ElectronicValueRW
                         e.Data = Consumer_EventResponse.Data;
                         e.Object = ConvertARTSBinaryToString(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)Consumer_EventResponse.Obj);
                     };
-                    var thread = new Thread(Consumer_CallBack);
+                    var thread = new Thread(() => { try { Consumer_CallBack(); } catch (Exception ex) { LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ex); } });
                     thread.Start();
                     thread.Join();
                 }
@@ -222,7 +223,7 @@ namespace TorteRo.ElectronicValueRW
                         // The consumer's answer tells the device how to go on.
                         e.ErrorResponse = (Microsoft.PointOfService.ErrorResponse)EventConvert[_e];
                     };
-                    var thread = new Thread(Consumer_CallBack);
+                    var thread = new Thread(() => { try { Consumer_CallBack(); } catch (Exception ex) { LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ex); } });
                     thread.Start();
                     thread.Join();
                 }
@@ -275,7 +276,7 @@ namespace TorteRo.ElectronicValueRW
                         ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).OutputCompleteEvent(
                             sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.OutputId);
                     };
-                    var thread = new Thread(Consumer_CallBack);
+                    var thread = new Thread(() => { try { Consumer_CallBack(); } catch (Exception ex) { LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ex); } });
                     thread.Start();
                     thread.Join();
                 }
@@ -318,7 +319,7 @@ namespace TorteRo.ElectronicValueRW
                         ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).StatusUpdateEvent(
                             sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
                     };
-                    var thread = new Thread(Consumer_CallBack);
+                    var thread = new Thread(() => { try { Consumer_CallBack(); } catch (Exception ex) { LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ex); } });
                     thread.Start();
                     thread.Join();
                 }
@@ -358,7 +359,7 @@ namespace TorteRo.ElectronicValueRW
                         ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort).TransitionEvent(
                             sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, e.String);
                     };
-                    var thread = new Thread(Consumer_CallBack);
+                    var thread = new Thread(() => { try { Consumer_CallBack(); } catch (Exception ex) { LogWriteLineException(System.Reflection.MethodInfo.GetCurrentMethod(), ex); } });
                     thread.Start();
                     thread.Join();
                 }
