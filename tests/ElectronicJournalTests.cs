@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using UnifiedPOS.ElectronicJournal.V1_3;
@@ -164,6 +165,35 @@ namespace Backend.Tests
             {
                 journal.CloseSession(idle);
             }
+        }
+
+        [Fact]
+        public void APushToAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            ElectronicJournal journal = Client();
+            string id = Guid.NewGuid().ToString();
+            journal.OpenSession(id, "http://localhost:8088/ElectronicJournalEvents");
+            try
+            {
+                journal.OpenDevice(id);
+                journal.Claim(id, 1000);
+                journal.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                journal.SetDeviceEnabled(id, true);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+            }
+            finally
+            {
+                journal.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ElectronicJournal.") && l.Contains("then retry."));
         }
 
         [Fact]

@@ -529,6 +529,7 @@ namespace TorteRo.ElectronicJournal
                 }
 
                 this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                Thread.Sleep(1000);
                 return true;
             }
             // Other failures are logged and the event is dropped.
