@@ -583,6 +583,7 @@ namespace TorteRo.ElectronicJournal
                                 }
 
                                 this.LogExecuteCommandError(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
 
                                 continue;
                             }
@@ -632,6 +633,7 @@ namespace TorteRo.ElectronicJournal
                                 }
 
                                 this.LogExecuteCommandError(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
 
                                 continue;
                             }
@@ -677,6 +679,7 @@ namespace TorteRo.ElectronicJournal
                                 }
 
                                 this.LogExecuteCommandError(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
 
                                 continue;
                             }
@@ -720,6 +723,7 @@ namespace TorteRo.ElectronicJournal
                                 }
 
                                 this.LogExecuteCommandError(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
 
                                 continue;
                             }
@@ -763,6 +767,7 @@ namespace TorteRo.ElectronicJournal
                                 }
 
                                 this.LogExecuteCommandError(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
 
                                 continue;
                             }
@@ -806,6 +811,7 @@ namespace TorteRo.ElectronicJournal
                             }
 
                             this.LogExecuteCommandError(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             continue;
                         }
