@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.ImageScanner.V1_3;
 using Xunit;
 
@@ -172,6 +174,36 @@ namespace Backend.Tests
             Close(scanner, id);
 
             Assert.False(frozen);
+        }
+
+        [Fact]
+        public void APushToAConsumerWhoNeverListensIsRetriedWithAPause()
+        {
+            ImageScanner scanner = Client();
+            string id = Guid.NewGuid().ToString();
+            scanner.OpenSession(id, "http://localhost:8088/ImageScannerEvents");
+            try
+            {
+                scanner.OpenDevice(id);
+                scanner.Claim(id, 1000);
+                scanner.SetDeviceEnabled(id, true);
+                scanner.SetDataEventEnabled(id, true);
+                int retries = Retries();
+                Capture(Path.Combine(HostFixture.BinDirectory, "simulator", "no-such-image.png"));
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the ErrorEvent was not pushed");
+                Thread.Sleep(2000);
+
+                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+            }
+            finally
+            {
+                scanner.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ImageScanner.") && l.Contains("then retry."));
         }
     }
 }

@@ -913,7 +913,7 @@ namespace TorteRo.ImageScanner
                             catch (Exception ex)
                             {
                                 // Only TimeoutException and EndpointNotFoundException are retried,
-                                // and with no delay or retry limit. The loop ends only when the
+                                // a second apart, with no retry limit. The loop ends only when the
                                 // call succeeds, when the session is marked closed, or when some
                                 // other exception type breaks out. Any other exception drops the
                                 // event silently.
@@ -924,7 +924,7 @@ namespace TorteRo.ImageScanner
                                     // A closed session is the only way out of the retry loop for a
                                     // client that never answers. Without this check the worker
                                     // thread, and with it the device event thread joined on it,
-                                    // would spin forever.
+                                    // would retry forever.
                                     if (sessionContext.IsClosed)
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
@@ -933,6 +933,7 @@ namespace TorteRo.ImageScanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1032,6 +1033,7 @@ namespace TorteRo.ImageScanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1117,6 +1119,7 @@ namespace TorteRo.ImageScanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1196,6 +1199,7 @@ namespace TorteRo.ImageScanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1267,6 +1271,7 @@ namespace TorteRo.ImageScanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1337,6 +1342,7 @@ namespace TorteRo.ImageScanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
