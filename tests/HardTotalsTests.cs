@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.HardTotals.V1_3;
 using Xunit;
 
@@ -148,6 +150,34 @@ namespace Backend.Tests
                 if (second != null) Close(second, other);
                 Close(first, owner);
             }
+        }
+
+        [Fact]
+        public void AStatusUpdateForAConsumerWhoseEndpointIsDownIsRetriedWithAPause()
+        {
+            HardTotals client = HostFixture.Channel<HardTotals>("HardTotals");
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, "http://localhost:8088/HardTotalsEvents");
+            try
+            {
+                client.OpenDevice(id);
+                client.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                client.SetDeviceEnabled(id, true);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Thread.Sleep(2000);
+                int more = Retries() - retries;
+                Assert.True(more <= 5, more + " retries in about 2 seconds");
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.HardTotals.") && l.Contains("then retry."));
         }
     }
 }

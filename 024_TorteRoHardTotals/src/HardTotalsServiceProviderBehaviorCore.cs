@@ -2158,6 +2158,7 @@ namespace TorteRo.HardTotals
                                         break;
                                     }
                                     LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -2235,6 +2236,7 @@ namespace TorteRo.HardTotals
                                         break;
                                     }
                                     LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -2305,6 +2307,7 @@ namespace TorteRo.HardTotals
                                         break;
                                     }
                                     LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -2376,6 +2379,7 @@ namespace TorteRo.HardTotals
                                         break;
                                     }
                                     LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -2446,6 +2450,7 @@ namespace TorteRo.HardTotals
                                         break;
                                     }
                                     LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -2509,6 +2514,7 @@ namespace TorteRo.HardTotals
                                         break;
                                     }
                                     LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
