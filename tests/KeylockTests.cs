@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
@@ -185,9 +186,11 @@ namespace Backend.Tests
                 keylock.OpenDevice(id);
                 keylock.SetDeviceEnabled(id, true);
                 int position = keylock.GetKeyPosition(id);
-                // The first push finds no endpoint and is retried until the consumer listens.
+                // The first push finds no endpoint and is retried, with a pause, until the consumer listens.
+                int retries = Retries();
                 TurnTo(Other(position));
-                Thread.Sleep(1000);
+                Thread.Sleep(2000);
+                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
                 events.Open();
                 TurnTo(position);
                 int status;
@@ -201,6 +204,11 @@ namespace Backend.Tests
                 keylock.CloseSession(id);
                 events.Close();
             }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Keylock.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>

@@ -1239,6 +1239,7 @@ namespace TorteRo.Keylock
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1325,6 +1326,7 @@ namespace TorteRo.Keylock
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
