@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using System.Threading.Tasks;
 using UnifiedPOS.MotionSensor.V1_3;
 using Xunit;
@@ -146,6 +148,32 @@ namespace Backend.Tests
                 sensor.CloseSession(first);
                 sensor.CloseSession(second);
             }
+        }
+
+        [Fact]
+        public void APushToAConsumerWhoNeverListensIsRetriedWithAPause()
+        {
+            MotionSensor sensor = Client();
+            string id = Guid.NewGuid().ToString();
+            sensor.OpenSession(id, "http://localhost:8088/MotionSensorEvents");
+            try
+            {
+                sensor.OpenDevice(id);
+                sensor.SetDeviceEnabled(id, true);
+                int retries = Retries();
+                Sense("present");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                sensor.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.MotionSensor.") && l.Contains("then retry."));
         }
     }
 }
