@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.Lights.V1_3;
 using Xunit;
 
@@ -123,6 +125,34 @@ namespace Backend.Tests
             {
                 lights.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void AnUnreachableConsumerIsRetriedOnlyAboutOnceASecond()
+        {
+            Lights lights = Client();
+            string id = Guid.NewGuid().ToString();
+            lights.OpenSession(id, "http://localhost:8088/LightsEvents");
+            try
+            {
+                int retries = Retries();
+                lights.OpenDevice(id);
+                lights.Claim(id, 1000);
+                lights.SetPowerNotify(id, PowerNotification.Enabled);
+                lights.SetDeviceEnabled(id, true);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                lights.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Lights.") && l.Contains("then retry."));
         }
     }
 }
