@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.MICR.V1_3;
 using Xunit;
 
@@ -9,8 +11,11 @@ namespace Backend.Tests
     [Collection("Host")]
     public class MICRTests
     {
+        private readonly HostFixture host;
+
         public MICRTests(HostFixture host)
         {
+            this.host = host;
         }
 
         private static MICR Client()
@@ -137,6 +142,36 @@ namespace Backend.Tests
 
             Close(micr, holder);
             Close(micr, other);
+        }
+
+        [Fact]
+        public void ADataEventPushedToAnUnreachableConsumerIsRetriedWithAPause()
+        {
+            MICR micr = Client();
+            string id = Guid.NewGuid().ToString();
+            micr.OpenSession(id, "http://localhost:8088/MICREvents");
+            try
+            {
+                micr.OpenDevice(id);
+                micr.Claim(id, 1000);
+                micr.SetDeviceEnabled(id, true);
+                micr.SetDataEventEnabled(id, true);
+                int retries = Retries();
+                ReadCheck("o004567o 5 t021000021t 98765-4321o a0000012345a");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 0, 5);
+            }
+            finally
+            {
+                micr.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.MICR.") && l.Contains("then retry."));
         }
     }
 }

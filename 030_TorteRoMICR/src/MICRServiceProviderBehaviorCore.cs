@@ -1832,8 +1832,8 @@ namespace TorteRo.MICR
                             catch (Exception ex)
                             {
                                 // Only TimeoutException and EndpointNotFoundException are retried,
-                                // and with no delay or retry limit. The loop ends only when the
-                                // call succeeds, when the session is marked closed, or when some
+                                // one second apart and with no retry limit. The loop ends only when
+                                // the call succeeds, when the session is marked closed, or when some
                                 // other exception type breaks out. Any other exception drops the
                                 // event silently.
                                 if (ex is TimeoutException || ex is EndpointNotFoundException)
@@ -1843,7 +1843,7 @@ namespace TorteRo.MICR
                                     // A closed session is the only way out of the retry loop for a
                                     // client that never answers. Without this check the worker
                                     // thread, and with it the device event thread joined on it,
-                                    // would spin forever.
+                                    // would retry forever.
                                     if (sessionContext.IsClosed)
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
@@ -1852,6 +1852,7 @@ namespace TorteRo.MICR
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1951,6 +1952,7 @@ namespace TorteRo.MICR
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2036,6 +2038,7 @@ namespace TorteRo.MICR
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2115,6 +2118,7 @@ namespace TorteRo.MICR
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2186,6 +2190,7 @@ namespace TorteRo.MICR
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2256,6 +2261,7 @@ namespace TorteRo.MICR
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
