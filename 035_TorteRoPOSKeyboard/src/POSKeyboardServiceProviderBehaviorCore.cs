@@ -1912,6 +1912,7 @@ namespace TorteRo.POSKeyboard
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2014,6 +2015,7 @@ namespace TorteRo.POSKeyboard
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2108,6 +2110,7 @@ namespace TorteRo.POSKeyboard
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2190,6 +2193,7 @@ namespace TorteRo.POSKeyboard
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2261,6 +2265,7 @@ namespace TorteRo.POSKeyboard
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2330,6 +2335,7 @@ namespace TorteRo.POSKeyboard
                                     else
                                     {
                                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
