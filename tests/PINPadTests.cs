@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.PINPad.V1_3;
 using Xunit;
 
@@ -171,6 +172,27 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void PausesBetweenRetriesOfADataEventPushedToAConsumerThatDoesNotListen()
+        {
+            PINPad pad = Client();
+            string id = Guid.NewGuid().ToString();
+            pad.OpenSession(id, "http://localhost:8088/PINPadEvents");
+            try
+            {
+                StartPinEntry(pad, id);
+                int retries = Retries();
+                Type("1234");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                pad.CloseSession(id);
+            }
+        }
+
+        [Fact]
         public void KeepsTheValueOfAnUpdatedStatistic()
         {
             PINPad pad = Client();
@@ -189,6 +211,11 @@ namespace Backend.Tests
             {
                 pad.CloseSession(id);
             }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.PINPad.") && l.Contains("then retry."));
         }
     }
 }

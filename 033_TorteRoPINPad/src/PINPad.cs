@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Configuration;
 using System.Reflection;
+using System.Threading;
 
 
 using UnifiedPOS.PINPad.V1_3;
@@ -91,6 +92,7 @@ namespace TorteRo.PINPad
                                 break;
                             }
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                             // In a do-while, continue jumps to the condition, and retry is true
                             // here, so the same call is sent again.
                             continue;
@@ -134,6 +136,7 @@ namespace TorteRo.PINPad
                                 break;
                             }
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                             continue;
                         }
                         break;
@@ -177,6 +180,7 @@ namespace TorteRo.PINPad
                                 break;
                             }
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                             continue;
                         }
                         break;
@@ -212,6 +216,7 @@ namespace TorteRo.PINPad
                                 break;
                             }
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                             continue;
                         }
                         break;
