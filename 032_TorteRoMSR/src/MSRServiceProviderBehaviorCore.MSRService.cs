@@ -46,7 +46,10 @@ namespace TorteRo.MSR
                             break;
                         }
                         else
+                        {
                             LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            System.Threading.Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
