@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.Threading;
 using Microsoft.PointOfService;
 using TorteRo.Common;
 using UnifiedPOS.MSR.V1_3;
@@ -86,6 +87,7 @@ namespace TorteRo.MSR
                                     break;
                                 }
                                 LogDebug(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 continue;
                             }
                             break;
@@ -132,6 +134,7 @@ namespace TorteRo.MSR
                                     break;
                                 }
                                 LogDebug(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 continue;
                             }
                             break;
@@ -181,6 +184,7 @@ namespace TorteRo.MSR
                                     break;
                                 }
                                 LogDebug(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 continue;
                             }
                             break;
@@ -216,6 +220,7 @@ namespace TorteRo.MSR
                                     break;
                                 }
                                 LogDebug(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 continue;
                             }
                             break;
@@ -255,6 +260,7 @@ namespace TorteRo.MSR
                                     break;
                                 }
                                 LogDebug(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                Thread.Sleep(1000);
                                 continue;
                             }
                             break;
