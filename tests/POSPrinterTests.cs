@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using UnifiedPOS.POSPrinter.V1_3;
 using Xunit;
 
@@ -12,9 +13,11 @@ namespace Backend.Tests
     public class POSPrinterTests
     {
         private readonly POSPrinter printer = HostFixture.Channel<POSPrinter>("POSPrinter");
+        private readonly HostFixture host;
 
         public POSPrinterTests(HostFixture host)
         {
+            this.host = host;
         }
 
         [Fact]
@@ -121,6 +124,35 @@ namespace Backend.Tests
             {
                 printer.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void AStatusUpdateForAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            string id = Guid.NewGuid().ToString();
+            printer.OpenSession(id, "http://localhost:8088/POSPrinterEvents");
+            try
+            {
+                printer.OpenDevice(id);
+                printer.Claim(id, 1000);
+                printer.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                printer.SetDeviceEnabled(id, true);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 0, 5);
+            }
+            finally
+            {
+                printer.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.POSPrinter.") && l.Contains("then retry."));
         }
 
         private ErrorCode PrintFault(string id)

@@ -504,6 +504,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
@@ -553,6 +554,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
@@ -596,6 +598,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
@@ -635,6 +638,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
