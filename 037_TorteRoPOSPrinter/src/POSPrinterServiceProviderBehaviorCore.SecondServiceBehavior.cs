@@ -7,6 +7,7 @@ namespace TorteRo.POSPrinter
     using System.IO;
     using System.Reflection;
     using System.ServiceModel;
+    using System.Threading;
     using Microsoft.PointOfService;
     using UnifiedPOS.POSPrinter.V1_3;
     using TorteRo.Common;
@@ -538,6 +539,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         TraceException(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
@@ -587,6 +589,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         TraceException(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
@@ -630,6 +633,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         TraceException(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
@@ -669,6 +673,7 @@ namespace TorteRo.POSPrinter
                             break;
                         }
                         TraceException(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                     }
                     else
                     {
