@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using UnifiedPOS.PointCardRW.V1_3;
 using Xunit;
 
@@ -11,8 +12,11 @@ namespace Backend.Tests
     [Collection("Host")]
     public class PointCardRWTests
     {
+        private readonly HostFixture host;
+
         public PointCardRWTests(HostFixture host)
         {
+            this.host = host;
         }
 
         private static PointCardRW Client()
@@ -159,6 +163,36 @@ namespace Backend.Tests
 
             Close(rw, holder);
             Close(rw, other);
+        }
+
+        [Fact]
+        public void ADataEventForAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            PointCardRW rw = Client();
+            string id = Guid.NewGuid().ToString();
+            rw.OpenSession(id, "http://localhost:8088/PointCardRWEvents");
+            try
+            {
+                rw.OpenDevice(id);
+                rw.Claim(id, 1000);
+                rw.SetDeviceEnabled(id, true);
+                rw.SetDataEventEnabled(id, true);
+                int retries = Retries();
+                InsertCard("MEMBER0099|POINTS=1");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the data event was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.True(Retries() - retries <= 5, "retried " + (Retries() - retries) + " times in 2 s");
+            }
+            finally
+            {
+                Close(rw, id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.PointCardRW.") && l.Contains("then retry."));
         }
     }
 }

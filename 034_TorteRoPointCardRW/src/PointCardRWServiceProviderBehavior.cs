@@ -7,6 +7,7 @@ namespace TorteRo.PointCardRW
     using System.ServiceModel.Description;
     using System.Reflection;
     using System.Configuration;
+    using System.Threading;
     using UnifiedPOS.PointCardRW.V1_3;
     using UnifiedPOS.PointCardRWEvents.V1_3;
     using Microsoft.PointOfService;
@@ -31,8 +32,9 @@ namespace TorteRo.PointCardRW
                 // ワイルドカードによるEndPoint.ConsumerAddressの補正
                 UnifiedPOS.PointCardRWEvents.V1_3.PointCardRWEvent consumerEventPortEx = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
 
-                // There is no retry count and no delay, so this loop holds the calling thread
-                // until delivery succeeds, the session closes, or a different exception is thrown.
+                // There is no retry count, only a one-second pause between attempts, so this loop
+                // holds the calling thread until delivery succeeds, the session closes, or a
+                // different exception is thrown.
                 var isRetry = false;
                 do
                 {
@@ -106,6 +108,7 @@ namespace TorteRo.PointCardRW
 
                             // そうでなければリトライする。
                             this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                         }
                         else
                         {
@@ -173,6 +176,7 @@ namespace TorteRo.PointCardRW
                             }
                             // そうでなければリトライする。
                             this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                         }
                         else
                         {
@@ -238,6 +242,7 @@ namespace TorteRo.PointCardRW
                             }
                             // そうでなければリトライする。
                             this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                         }
                         else
                         {
@@ -293,6 +298,7 @@ namespace TorteRo.PointCardRW
                             }
                             // そうでなければリトライする。
                             this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                         }
                         else
                         {
@@ -348,6 +354,7 @@ namespace TorteRo.PointCardRW
                             }
                             // そうでなければリトライする。
                             this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
                         }
                         else
                         {
