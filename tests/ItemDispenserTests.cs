@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.ItemDispenser.V1_3;
 using Xunit;
 
@@ -126,6 +127,34 @@ namespace Backend.Tests
                 client.CloseSession(other);
                 client.CloseSession(owner);
             }
+        }
+
+        [Fact]
+        public void AStatusUpdatePushedToAnEndpointNobodyListensAtIsRetriedWithAPause()
+        {
+            ItemDispenser client = Client();
+            string id = Guid.NewGuid().ToString();
+            client.OpenSession(id, "http://localhost:8088/ItemDispenserEvents");
+            try
+            {
+                client.OpenDevice(id);
+                client.Claim(id, 1000);
+                client.SetDeviceEnabled(id, true);
+                client.AdjustItemCount(id, 5, 3);
+                int retries = Retries();
+                Assert.Equal(3, client.DispenseItem(id, 3, 3));
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                client.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ItemDispenser.") && l.Contains("then retry."));
         }
     }
 }

@@ -1396,6 +1396,7 @@ namespace TorteRo.ItemDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1480,6 +1481,7 @@ namespace TorteRo.ItemDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1561,6 +1563,7 @@ namespace TorteRo.ItemDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1638,6 +1641,7 @@ namespace TorteRo.ItemDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1710,6 +1714,7 @@ namespace TorteRo.ItemDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
@@ -1778,6 +1783,7 @@ namespace TorteRo.ItemDispenser
 									{
 										LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(),
 											"Network timeout when event notify, then retry.");
+										System.Threading.Thread.Sleep(1000);
 									}
 								}
 								else
