@@ -149,9 +149,11 @@ namespace Backend.Tests
                 power.OpenDevice(id);
                 power.Claim(id, 1000);
                 power.SetDeviceEnabled(id, true);
-                // The consumer is not listening yet, so the push fails and is retried.
+                // The consumer is not listening yet, so the push fails and is retried after a pause.
+                int retries = Retries();
                 File.AppendAllText(HostFixture.SimulatorFile("POSPower.in"), "fan stopped\n");
-                Thread.Sleep(1000);
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 0, 5); // without a pause between retries there are hundreds
                 events.Open();
 
                 int status;
@@ -164,6 +166,11 @@ namespace Backend.Tests
                 power.CloseSession(id);
                 events.Close();
             }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.POSPower.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>

@@ -2351,6 +2351,7 @@ namespace TorteRo.POSPower
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2439,6 +2440,7 @@ namespace TorteRo.POSPower
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2522,6 +2524,7 @@ namespace TorteRo.POSPower
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2601,6 +2604,7 @@ namespace TorteRo.POSPower
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2674,6 +2678,7 @@ namespace TorteRo.POSPower
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2743,6 +2748,7 @@ namespace TorteRo.POSPower
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
