@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.RFIDScanner.V1_3;
 using Xunit;
 
@@ -9,8 +11,11 @@ namespace Backend.Tests
     [Collection("Host")]
     public class RFIDScannerTests
     {
+        private readonly HostFixture host;
+
         public RFIDScannerTests(HostFixture host)
         {
+            this.host = host;
         }
 
         private static RFIDScanner Client()
@@ -160,6 +165,33 @@ namespace Backend.Tests
 
             Close(scanner, holder);
             Close(scanner, other);
+        }
+
+        [Fact]
+        public void APushToAConsumerWhoseEndpointIsDownIsRetriedWithAPause()
+        {
+            RFIDScanner scanner = Client();
+            string id = Guid.NewGuid().ToString();
+            scanner.OpenSession(id, "http://localhost:8088/RFIDScannerEvents");
+            try
+            {
+                scanner.OpenDevice(id);
+                scanner.Claim(id, 1000);
+                scanner.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                scanner.SetDeviceEnabled(id, true);
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                Close(scanner, id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.RFIDScanner.") && l.Contains("then retry."));
         }
     }
 }

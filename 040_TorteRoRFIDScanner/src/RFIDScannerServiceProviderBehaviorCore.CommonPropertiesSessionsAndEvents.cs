@@ -844,6 +844,7 @@ namespace TorteRo.RFIDScanner
                             break;
                         }
                         LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                        Thread.Sleep(1000);
                         retry = true;
                     }
                 }
