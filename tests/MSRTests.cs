@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using UnifiedPOS.MSR.V1_3;
 using Xunit;
 
@@ -90,6 +91,30 @@ namespace Backend.Tests
             msr.SetEventResponse(id, new MSREventResponse { ErrorEventResponse = new DeviceErrorEventResponse { EventID = polled.ErrorEvent.EventID, ErrorResponse = ErrorResponse.Clear } });
             Assert.Equal(0, msr.GetDataCount(id));
             Close(msr, id);
+        }
+
+        [Fact]
+        public void SwipeWithNoListenerAtTheCallbackAddressLeavesTheServiceAnswering()
+        {
+            MSR msr = Client();
+            string id = Guid.NewGuid().ToString();
+            msr.OpenSession(id, "http://localhost:8088/MSREvents");
+            try
+            {
+                msr.OpenDevice(id);
+                msr.Claim(id, 1000);
+                msr.SetDeviceEnabled(id, true);
+                msr.SetDataEventEnabled(id, true);
+
+                SwipeCard(Swipe);
+                Thread.Sleep(2000);
+
+                Assert.True(msr.GetClaimed(id));
+            }
+            finally
+            {
+                Close(msr, id);
+            }
         }
 
         [Fact]

@@ -308,9 +308,14 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
+                        try
                         {
                             UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                             receiverPort.DataEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                        }
+                        catch (Exception exception)
+                        {
+                            base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
                         }
                     });
 
@@ -374,9 +379,14 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
+                        try
                         {
                             UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                             receiverPort.DirectIOEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.EventNumber, e.Data, base.ConvertStringToARTSBinary(sessionContext.IsLegacySO, sessionContext.CodePageConversion, (string)e.Object));
+                        }
+                        catch (Exception exception)
+                        {
+                            base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
                         }
                     });
 
@@ -428,9 +438,14 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
+                        try
                         {
                             UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                             receiverPort.ErrorEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, (UnifiedPOS.MSREvents.V1_3.ErrorCode)EventConvert[e.ErrorCode], e.ErrorCodeExtended, (UnifiedPOS.MSREvents.V1_3.ErrorLocus)EventConvert[e.ErrorLocus], (UnifiedPOS.MSREvents.V1_3.ErrorResponse)EventConvert[e.ErrorResponse]);
+                        }
+                        catch (Exception exception)
+                        {
+                            base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
                         }
                     });
 
@@ -533,9 +548,14 @@ namespace TorteRo.MSR
                     //Handling of callback events requires a "ThreadJob", this handles bi-directional mode
                     Thread eventHandlingThread = new Thread(delegate()
                     {
+                        try
                         {
                             UnifiedPOS.MSREvents.V1_3.MSREvent receiverPort = ConcretizationConsumerEventPort(sessionContext.ConsumerEventPort);
                             receiverPort.StatusUpdateEvent(sessionContext.ConsumerID, sessionContext.Device.ToString(), e.EventId, e.TimeStamp, e.Status);
+                        }
+                        catch (Exception exception)
+                        {
+                            base.LogWriteLineException(MethodBase.GetCurrentMethod(), exception);
                         }
                     });
 
