@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.RemoteOrderDisplay.V1_3;
 using Xunit;
 
@@ -10,9 +12,11 @@ namespace Backend.Tests
     public class RemoteOrderDisplayTests
     {
         private readonly RemoteOrderDisplay display = HostFixture.Channel<RemoteOrderDisplay>("RemoteOrderDisplay");
+        private readonly HostFixture host;
 
         public RemoteOrderDisplayTests(HostFixture host)
         {
+            this.host = host;
         }
 
         [Fact]
@@ -141,6 +145,35 @@ namespace Backend.Tests
             {
                 display.CloseSession(id);
             }
+        }
+
+        [Fact]
+        public void AnEventPushedToAConsumerThatDoesNotListenIsRetriedWithAPause()
+        {
+            string id = Guid.NewGuid().ToString();
+            display.OpenSession(id, "http://localhost:8088/RemoteOrderDisplayEvents");
+            try
+            {
+                display.OpenDevice(id);
+                display.Claim(id, 1000);
+                display.SetPowerNotify(id, PowerNotification.Enabled);
+                int retries = Retries();
+                display.SetDeviceEnabled(id, true);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                int more = Retries() - retries;
+                Assert.True(more <= 5, more + " retries in 2 s");
+            }
+            finally
+            {
+                display.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.RemoteOrderDisplay.") && l.Contains("then retry."));
         }
 
         private ErrorCode DisplayFault(string id, int units)

@@ -763,7 +763,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -774,8 +777,8 @@ namespace TorteRo.RemoteOrderDisplay
 
         /// <summary>
         /// Forwards a direct I/O event to the client and copies the client's reply back into e. A
-        /// timeout or unreachable endpoint is retried without delay until the call succeeds or the
-        /// session closes. Any other exception is dropped, and e is left as it was.
+        /// timeout or unreachable endpoint is retried after a one-second pause until the call succeeds
+        /// or the session closes. Any other exception is dropped, and e is left as it was.
         /// </summary>
         public virtual void FireDirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
         {
@@ -802,8 +805,9 @@ namespace TorteRo.RemoteOrderDisplay
                 }
                 catch (Exception ex)
                 {
-                    // Only these two network failures lead to a retry. The loop has no count or
-                    // delay, so it keeps going for as long as the session stays open.
+                    // Only these two network failures lead to a retry. The loop has no count: it
+                    // pauses a second before each retry and keeps going for as long as the session
+                    // stays open.
                     if (ex is TimeoutException || ex is EndpointNotFoundException)
                     {
                         retry = true;
@@ -816,7 +820,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -858,7 +865,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -894,7 +904,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -927,7 +940,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             LogWriteLineMessage(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
