@@ -4,6 +4,7 @@ using System.Reflection;
 using UnifiedPOS.RemoteOrderDisplay;
 using UnifiedPOS.RemoteOrderDisplayEvents;
 using System.ServiceModel;
+using System.Threading;
 using TorteRo.Common;
 using UnifiedPOS.RemoteOrderDisplay.V1_3;
 
@@ -16,8 +17,8 @@ namespace TorteRo.RemoteOrderDisplay
         #region Event Emit Method
         /// <summary>
         /// Forwards a direct I/O event to the client and copies the client's reply back into e. A
-        /// timeout or unreachable endpoint is retried without delay until the call succeeds or the
-        /// session closes. Any other exception is dropped, and e is left as it was.
+        /// timeout or unreachable endpoint is retried after a one-second pause until the call succeeds
+        /// or the session closes. Any other exception is dropped, and e is left as it was.
         /// </summary>
         public virtual void FireDirectIOEvent(ISessionContext sessionContext, DirectIOEventArgs e)
         {
@@ -44,8 +45,9 @@ namespace TorteRo.RemoteOrderDisplay
                 }
                 catch (Exception ex)
                 {
-                    // Only these two network failures lead to a retry. The loop has no count or
-                    // delay, so it keeps going for as long as the session stays open.
+                    // Only these two network failures lead to a retry. The loop has no count: it
+                    // pauses a second before each retry and keeps going for as long as the session
+                    // stays open.
                     if (ex is TimeoutException || ex is EndpointNotFoundException)
                     {
                         retry = true;
@@ -58,7 +60,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             Log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -100,7 +105,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             Log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -136,7 +144,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             Log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -169,7 +180,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             Log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
@@ -209,7 +223,10 @@ namespace TorteRo.RemoteOrderDisplay
                             break;
                         }
                         else
+                        {
                             Log(MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
+                        }
                     }
                     else
                         break;
