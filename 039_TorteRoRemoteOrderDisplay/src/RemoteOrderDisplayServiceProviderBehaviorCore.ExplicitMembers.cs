@@ -507,8 +507,8 @@ namespace TorteRo.RemoteOrderDisplay
                         if (ex is TimeoutException || ex is System.ServiceModel.EndpointNotFoundException)
                         {
                             // A retry is requested first, and the closed check then cancels it. If
-                            // the session has not closed, this loop retries with no delay and no
-                            // upper limit.
+                            // the session has not closed, this loop retries after a one-second
+                            // pause, with no upper limit.
                             timeoutRetry = true;
                             if (sessionContext.IsClosed)
                             {
@@ -518,7 +518,10 @@ namespace TorteRo.RemoteOrderDisplay
                                 break;
                             }
                             else
+                            {
                                 this.WriteTraceIf(System.Reflection.MethodBase.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                System.Threading.Thread.Sleep(1000);
+                            }
                         }
                         else
                             break;
