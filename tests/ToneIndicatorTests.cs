@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.ToneIndicator.V1_3;
 using Xunit;
 
@@ -136,6 +138,36 @@ namespace Backend.Tests
                 owner.CloseSession(ownerId);
                 other.CloseSession(otherId);
             }
+        }
+
+        [Fact]
+        public void APushToAnUnreachableConsumerIsRetriedWithAPause()
+        {
+            ToneIndicator tone = Client();
+            string id = Guid.NewGuid().ToString();
+            tone.OpenSession(id, "http://localhost:8088/ToneIndicatorEvents");
+            try
+            {
+                tone.OpenDevice(id);
+                tone.Claim(id, 1000);
+                tone.SetDeviceEnabled(id, true);
+                tone.SetAsyncMode(id, true);
+                int retries = Retries();
+                tone.Sound(id, 1, 0);
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the OutputCompleteEvent was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 0, 5);
+            }
+            finally
+            {
+                tone.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ToneIndicator.") && l.Contains("then retry."));
         }
     }
 }
