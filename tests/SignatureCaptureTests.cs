@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using UnifiedPOS.SignatureCapture.V1_3;
 using Xunit;
 
@@ -169,6 +170,34 @@ namespace Backend.Tests
                 pad.CloseSession(first);
                 pad.CloseSession(second);
             }
+        }
+
+        [Fact]
+        public void APushedDataEventWaitsBetweenRetriesWhileNobodyListens()
+        {
+            UnifiedPOS.SignatureCapture.V1_3.SignatureCapture pad = Client();
+            string id = Guid.NewGuid().ToString();
+            pad.OpenSession(id, "http://localhost:8088/SignatureCaptureEvents");
+            try
+            {
+                Enable(pad, id);
+                pad.BeginCapture(id, "Sign here");
+                int retries = Retries();
+                Sign("10,20 30,40");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the data event was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+                Assert.True(Retries() - retries <= 5, "the push was retried with no pause");
+            }
+            finally
+            {
+                pad.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.SignatureCapture.") && l.Contains("then retry."));
         }
     }
 }

@@ -2157,6 +2157,7 @@ namespace TorteRo.SignatureCapture
                     else
                     {
                       LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                      System.Threading.Thread.Sleep(1000);
                     }
                   }
                   else
@@ -2272,6 +2273,7 @@ namespace TorteRo.SignatureCapture
                     else
                     {
                       LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                      System.Threading.Thread.Sleep(1000);
                     }
                   }
                   else
@@ -2377,6 +2379,7 @@ namespace TorteRo.SignatureCapture
                     else
                     {
                       LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                      System.Threading.Thread.Sleep(1000);
                     }
                   }
                   else
@@ -2469,6 +2472,7 @@ namespace TorteRo.SignatureCapture
                     else
                     {
                       LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                      System.Threading.Thread.Sleep(1000);
                     }
                   }
                   else
@@ -2558,6 +2562,7 @@ namespace TorteRo.SignatureCapture
                     else
                     {
                       LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                      System.Threading.Thread.Sleep(1000);
                     }
                   }
                   else
@@ -2640,6 +2645,7 @@ namespace TorteRo.SignatureCapture
                     else
                     {
                       LogWriteLineMessage(System.Reflection.MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                      System.Threading.Thread.Sleep(1000);
                     }
                   }
                   else
