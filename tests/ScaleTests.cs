@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
 using UnifiedPOS.Scale.V1_3;
 using Xunit;
 
@@ -9,8 +11,11 @@ namespace Backend.Tests
     [Collection("Host")]
     public class ScaleTests
     {
+        private readonly HostFixture host;
+
         public ScaleTests(HostFixture host)
         {
+            this.host = host;
         }
 
         private static Scale Client()
@@ -118,6 +123,36 @@ namespace Backend.Tests
 
             Close(scale, holder);
             Close(scale, other);
+        }
+
+        [Fact]
+        public void ADataEventForAnUnreachableConsumerIsRetriedWithAPause()
+        {
+            Scale scale = Client();
+            string id = Guid.NewGuid().ToString();
+            scale.OpenSession(id, "http://localhost:8088/ScaleEvents");
+            try
+            {
+                scale.OpenDevice(id);
+                scale.Claim(id, 1000);
+                scale.SetDeviceEnabled(id, true);
+                scale.SetAsyncMode(id, true);
+                scale.SetDataEventEnabled(id, true);
+                Assert.Equal(0m, scale.ReadWeight(id, 5000));
+                int retries = Retries();
+                PutOnScale("0.600");
+                Thread.Sleep(2000);
+                Assert.InRange(Retries() - retries, 1, 5);
+            }
+            finally
+            {
+                scale.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Scale.") && l.Contains("then retry."));
         }
     }
 }

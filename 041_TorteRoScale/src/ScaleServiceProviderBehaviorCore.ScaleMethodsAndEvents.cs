@@ -361,6 +361,7 @@ namespace TorteRo.Scale
                                 if (retry)
                                 {
                                     LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -447,6 +448,7 @@ namespace TorteRo.Scale
                                 if (retry)
                                 {
                                     LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -520,6 +522,7 @@ namespace TorteRo.Scale
                                 if (retry)
                                 {
                                     LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
@@ -632,6 +635,7 @@ namespace TorteRo.Scale
                                 if (retry)
                                 {
                                     LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                    Thread.Sleep(1000);
                                 }
                                 else
                                 {
