@@ -139,6 +139,7 @@ namespace TorteRo.Scale
                                 break;
                             }
                             logger(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             // continue goes to the while test, which sees flag set to true and
                             // sends the same event again.
@@ -194,6 +195,7 @@ namespace TorteRo.Scale
                                 break;
                             }
                             logger(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             continue;
                         }
@@ -240,6 +242,7 @@ namespace TorteRo.Scale
                                 break;
                             }
                             logger(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             continue;
                         }
@@ -276,6 +279,7 @@ namespace TorteRo.Scale
                                 break;
                             }
                             logger(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             continue;
                         }
@@ -315,6 +319,7 @@ namespace TorteRo.Scale
                                 break;
                             }
                             logger(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             continue;
                         }
@@ -351,6 +356,7 @@ namespace TorteRo.Scale
                                 break;
                             }
                             logger(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                            Thread.Sleep(1000);
 
                             continue;
                         }
