@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using UnifiedPOS.Scanner.V1_3;
 using Xunit;
 
@@ -152,6 +154,37 @@ namespace Backend.Tests
                 scanner.CloseSession(first);
                 scanner.CloseSession(second);
             }
+        }
+
+        [Fact]
+        public void PausesBetweenPushesToAConsumerWhoDoesNotListen()
+        {
+            UnifiedPOS.Scanner.V1_3.Scanner scanner = Client();
+            string id = Guid.NewGuid().ToString();
+            scanner.OpenSession(id, "http://localhost:8088/ScannerEvents");
+            try
+            {
+                scanner.OpenDevice(id);
+                scanner.Claim(id, 1000);
+                scanner.SetDeviceEnabled(id, true);
+                scanner.SetDataEventEnabled(id, true);
+                int retries = Retries();
+                Scan("4901234567894");
+                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
+                retries = Retries();
+                Thread.Sleep(2000);
+
+                Assert.InRange(Retries() - retries, 0, 5);
+            }
+            finally
+            {
+                scanner.CloseSession(id);
+            }
+        }
+
+        private int Retries()
+        {
+            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Scanner.") && l.Contains("then retry."));
         }
     }
 }

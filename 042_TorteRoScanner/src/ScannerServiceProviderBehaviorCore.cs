@@ -1623,7 +1623,7 @@ namespace TorteRo.Scanner
                             catch (Exception ex)
                             {
                                 // Only TimeoutException and EndpointNotFoundException are retried,
-                                // and with no delay or retry limit. The loop ends only when the
+                                // once a second and with no retry limit. The loop ends only when the
                                 // call succeeds, when the session is marked closed, or when some
                                 // other exception type breaks out. Any other exception drops the
                                 // event silently.
@@ -1634,7 +1634,7 @@ namespace TorteRo.Scanner
                                     // A closed session is the only way out of the retry loop for a
                                     // client that never answers. Without this check the worker
                                     // thread, and with it the device event thread joined on it,
-                                    // would spin forever.
+                                    // would retry forever.
                                     if (sessionContext.IsClosed)
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, and session closed.");
@@ -1643,6 +1643,7 @@ namespace TorteRo.Scanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1742,6 +1743,7 @@ namespace TorteRo.Scanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1827,6 +1829,7 @@ namespace TorteRo.Scanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1906,6 +1909,7 @@ namespace TorteRo.Scanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -1977,6 +1981,7 @@ namespace TorteRo.Scanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
@@ -2047,6 +2052,7 @@ namespace TorteRo.Scanner
                                     else
                                     {
                                         this.LogWriteLineMessage(MethodInfo.GetCurrentMethod(), "Network timeout when event notify, then retry.");
+                                        Thread.Sleep(1000);
                                     }
                                 }
                                 else
