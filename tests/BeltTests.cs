@@ -28,11 +28,6 @@ namespace Backend.Tests
             return Assert.Throws<FaultException<UposException>>(call).Detail.ErrorCode;
         }
 
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Belt.") && l.Contains("then retry."));
-        }
-
         private static string OutputSince(long length)
         {
             using (StreamReader reader = new StreamReader(new FileStream(HostFixture.SimulatorFile("Belt.out"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
@@ -166,11 +161,11 @@ namespace Backend.Tests
                 belt.SetDeviceEnabled(id, true);
                 belt.SetAutoStopForwardDelayTime(id, 100);
                 belt.SetAutoStopForward(id, true);
-                int retries = Retries();
+                int retries = host.Retries("Belt");
                 belt.MoveForward(id, 1);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("Belt") > retries, 15000), "the StatusUpdateEvent was not pushed");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("Belt") - retries, 1, 5);
             }
             finally
             {

@@ -138,10 +138,10 @@ namespace Backend.Tests
             {
                 client.OpenDevice(id);
                 client.Claim(id, 1000);
-                int retries = Retries();
+                int retries = host.Retries("BillAcceptor");
                 client.DirectIO(id, 7, 1, "x");
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+                Assert.True(host.Retries("BillAcceptor") - retries <= 5, "the push was retried without a pause");
                 events.Open();
 
                 int data;
@@ -153,11 +153,6 @@ namespace Backend.Tests
                 client.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.BillAcceptor.") && l.Contains("then retry."));
         }
 
         private static void OpenClaimEnable(BillAcceptor client, string id)

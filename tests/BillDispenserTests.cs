@@ -146,22 +146,17 @@ namespace Backend.Tests
                 OpenClaimEnable(client, id);
                 client.AdjustCashCounts(id, Counts(1000, 1));
                 client.SetAsyncMode(id, true);
-                int retries = Retries();
+                int retries = host.Retries("BillDispenser");
 
                 client.DispenseCash(id, Counts(1000, 1));
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("BillDispenser") > retries, 15000), "the StatusUpdateEvent was not pushed");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("BillDispenser") - retries, 1, 5);
             }
             finally
             {
                 client.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.BillDispenser.") && l.Contains("then retry."));
         }
 
         private static void OpenClaimEnable(BillDispenser client, string id)

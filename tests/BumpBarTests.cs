@@ -143,20 +143,15 @@ namespace Backend.Tests
                 bumpBar.Claim(id, 1000);
                 bumpBar.SetDeviceEnabled(id, true);
                 bumpBar.SetAsyncMode(id, true);
-                int retries = Retries();
+                int retries = host.Retries("BumpBar");
                 bumpBar.BumpBarSound(id, 1, 440, 100, 1, 0);
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("BumpBar") - retries, 1, 5);
             }
             finally
             {
                 Close(bumpBar, id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.BumpBar.") && l.Contains("then retry."));
         }
     }
 }

@@ -181,22 +181,17 @@ namespace Backend.Tests
             {
                 Enable(cat, id);
                 cat.SetAsyncMode(id, true);
-                int retries = Retries();
+                int retries = host.Retries("CAT");
                 cat.AuthorizeSales(id, 1, 10m, 0m, 5000);
                 Answer("A1 10.00");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the OutputCompleteEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("CAT") > retries, 15000), "the OutputCompleteEvent was not pushed");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("CAT") - retries, 1, 5);
             }
             finally
             {
                 cat.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CAT.") && l.Contains("then retry."));
         }
     }
 }

@@ -171,10 +171,10 @@ namespace Backend.Tests
             {
                 OpenClaimEnable(client, id);
                 client.SetAsyncMode(id, true);
-                int retries = Retries();
+                int retries = host.Retries("CashChanger");
                 client.DispenseChange(id, 1000000);
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("CashChanger") - retries, 1, 5);
                 events.Open();
 
                 int status;
@@ -187,11 +187,6 @@ namespace Backend.Tests
                 client.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CashChanger.") && l.Contains("then retry."));
         }
 
         private static void OpenClaimEnable(CashChanger client, string id)

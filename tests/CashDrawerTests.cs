@@ -167,20 +167,15 @@ namespace Backend.Tests
             {
                 drawer.OpenDevice(id);
                 drawer.Claim(id, 1000);
-                int retries = Retries();
+                int retries = host.Retries("CashDrawer");
                 drawer.DirectIO(id, 7, 1, "x");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("CashDrawer") - retries, 1, 5);
             }
             finally
             {
                 drawer.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CashDrawer.") && l.Contains("then retry."));
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using UnifiedPOS.CheckScanner.V1_3;
@@ -161,21 +160,16 @@ namespace Backend.Tests
                 scanner.Claim(id, 1000);
                 scanner.SetDataEventEnabled(id, true);
                 scanner.SetDeviceEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("CheckScanner");
                 Insert("no-such-check-" + id + ".png");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the ErrorEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("CheckScanner") > retries, 15000), "the ErrorEvent was not pushed");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("CheckScanner") - retries, 1, 5);
             }
             finally
             {
                 scanner.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CheckScanner.") && l.Contains("then retry."));
         }
     }
 }

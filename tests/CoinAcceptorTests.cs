@@ -145,11 +145,11 @@ namespace Backend.Tests
                 client.SetDataEventEnabled(id, true);
                 client.SetRealTimeDataEnabled(id, true);
                 client.BeginDeposit(id);
-                int retries = Retries();
+                int retries = host.Retries("CoinAcceptor");
                 File.AppendAllText(HostFixture.SimulatorFile("CoinAcceptor.in"), "20\n");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the push found the endpoint before it was up");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("CoinAcceptor") > retries, 15000), "the push found the endpoint before it was up");
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried with no pause");
+                Assert.True(host.Retries("CoinAcceptor") - retries <= 5, "the push was retried with no pause");
                 events.Open();
 
                 int eventID;
@@ -163,11 +163,6 @@ namespace Backend.Tests
                 client.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CoinAcceptor.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: keeps the EventID of each DataContainedEvent.</summary>

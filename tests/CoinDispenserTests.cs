@@ -145,10 +145,10 @@ namespace Backend.Tests
                 client.Claim(id, 1000);
                 client.SetDeviceEnabled(id, true);
                 // The consumer is not listening yet, so the push fails and is retried once a second.
-                int retries = Retries();
+                int retries = host.Retries("CoinDispenser");
                 client.DispenseChange(id, 1688);
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried with no pause");
+                Assert.True(host.Retries("CoinDispenser") - retries <= 5, "the push was retried with no pause");
                 events.Open();
 
                 int status;
@@ -161,11 +161,6 @@ namespace Backend.Tests
                 client.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.CoinDispenser.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>

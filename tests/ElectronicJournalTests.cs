@@ -178,22 +178,17 @@ namespace Backend.Tests
                 journal.OpenDevice(id);
                 journal.Claim(id, 1000);
                 journal.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("ElectronicJournal");
                 journal.SetDeviceEnabled(id, true);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("ElectronicJournal") > retries, 15000), "the StatusUpdateEvent was not pushed");
+                retries = host.Retries("ElectronicJournal");
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+                Assert.True(host.Retries("ElectronicJournal") - retries <= 5, "the push was retried without a pause");
             }
             finally
             {
                 journal.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ElectronicJournal.") && l.Contains("then retry."));
         }
 
         [Fact]

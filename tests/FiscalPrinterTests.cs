@@ -151,20 +151,15 @@ namespace Backend.Tests
                 printer.OpenDevice(id);
                 printer.Claim(id, 1000);
                 printer.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("FiscalPrinter");
                 printer.SetDeviceEnabled(id, true);
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("FiscalPrinter") - retries, 1, 5);
             }
             finally
             {
                 printer.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.FiscalPrinter.") && l.Contains("then retry."));
         }
 
         private UposException EndReceiptFault(string id)

@@ -175,20 +175,15 @@ namespace Backend.Tests
                 gate.OpenDevice(id);
                 gate.Claim(id, 1000);
                 gate.SetDeviceEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("Gate");
                 gate.OpenGate(id);
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("Gate") - retries, 1, 5);
             }
             finally
             {
                 gate.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Gate.") && l.Contains("then retry."));
         }
     }
 }

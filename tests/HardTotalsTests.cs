@@ -162,22 +162,17 @@ namespace Backend.Tests
             {
                 client.OpenDevice(id);
                 client.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("HardTotals");
                 client.SetDeviceEnabled(id, true);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("HardTotals") > retries, 15000), "the StatusUpdateEvent was not pushed");
                 Thread.Sleep(2000);
-                int more = Retries() - retries;
+                int more = host.Retries("HardTotals") - retries;
                 Assert.True(more <= 5, more + " retries in about 2 seconds");
             }
             finally
             {
                 client.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.HardTotals.") && l.Contains("then retry."));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Text;
 using System.Threading;
@@ -50,6 +51,12 @@ namespace Backend.Tests
         public string Output
         {
             get { lock (output) { return output.ToString(); } }
+        }
+
+        /// <summary>How many "then retry." lines the device's provider (TorteRo.&lt;Device&gt;.) logged so far.</summary>
+        public int Retries(string device)
+        {
+            return Output.Split('\n').Count(l => l.Contains("TorteRo." + device + ".") && l.Contains("then retry."));
         }
 
         /// <summary>A client of the device's endpoint as the host's config serves it.</summary>

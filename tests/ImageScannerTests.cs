@@ -188,22 +188,17 @@ namespace Backend.Tests
                 scanner.Claim(id, 1000);
                 scanner.SetDeviceEnabled(id, true);
                 scanner.SetDataEventEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("ImageScanner");
                 Capture(Path.Combine(HostFixture.BinDirectory, "simulator", "no-such-image.png"));
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the ErrorEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("ImageScanner") > retries, 15000), "the ErrorEvent was not pushed");
                 Thread.Sleep(2000);
 
-                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+                Assert.True(host.Retries("ImageScanner") - retries <= 5, "the push was retried without a pause");
             }
             finally
             {
                 scanner.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ImageScanner.") && l.Contains("then retry."));
         }
     }
 }

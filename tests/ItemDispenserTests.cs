@@ -141,20 +141,15 @@ namespace Backend.Tests
                 client.Claim(id, 1000);
                 client.SetDeviceEnabled(id, true);
                 client.AdjustItemCount(id, 5, 3);
-                int retries = Retries();
+                int retries = host.Retries("ItemDispenser");
                 Assert.Equal(3, client.DispenseItem(id, 3, 3));
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("ItemDispenser") - retries, 1, 5);
             }
             finally
             {
                 client.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ItemDispenser.") && l.Contains("then retry."));
         }
     }
 }

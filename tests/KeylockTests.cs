@@ -187,10 +187,10 @@ namespace Backend.Tests
                 keylock.SetDeviceEnabled(id, true);
                 int position = keylock.GetKeyPosition(id);
                 // The first push finds no endpoint and is retried, with a pause, until the consumer listens.
-                int retries = Retries();
+                int retries = host.Retries("Keylock");
                 TurnTo(Other(position));
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+                Assert.True(host.Retries("Keylock") - retries <= 5, "the push was retried without a pause");
                 events.Open();
                 TurnTo(position);
                 int status;
@@ -204,11 +204,6 @@ namespace Backend.Tests
                 keylock.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Keylock.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>

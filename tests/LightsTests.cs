@@ -135,24 +135,19 @@ namespace Backend.Tests
             lights.OpenSession(id, "http://localhost:8088/LightsEvents");
             try
             {
-                int retries = Retries();
+                int retries = host.Retries("Lights");
                 lights.OpenDevice(id);
                 lights.Claim(id, 1000);
                 lights.SetPowerNotify(id, PowerNotification.Enabled);
                 lights.SetDeviceEnabled(id, true);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("Lights") > retries, 15000), "the StatusUpdateEvent was not pushed");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("Lights") - retries, 1, 5);
             }
             finally
             {
                 lights.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Lights.") && l.Contains("then retry."));
         }
     }
 }

@@ -180,20 +180,15 @@ namespace Backend.Tests
                 display.OpenDevice(id);
                 display.Claim(id, 1000);
                 display.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("LineDisplay");
                 display.SetDeviceEnabled(id, true);
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("LineDisplay") - retries, 1, 5);
             }
             finally
             {
                 display.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.LineDisplay.") && l.Contains("then retry."));
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using UnifiedPOS.MICR.V1_3;
@@ -156,22 +155,17 @@ namespace Backend.Tests
                 micr.Claim(id, 1000);
                 micr.SetDeviceEnabled(id, true);
                 micr.SetDataEventEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("MICR");
                 ReadCheck("o004567o 5 t021000021t 98765-4321o a0000012345a");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("MICR") > retries, 15000), "the DataEvent was not pushed");
+                retries = host.Retries("MICR");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 0, 5);
+                Assert.InRange(host.Retries("MICR") - retries, 0, 5);
             }
             finally
             {
                 micr.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.MICR.") && l.Contains("then retry."));
         }
     }
 }

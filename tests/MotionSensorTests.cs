@@ -160,20 +160,15 @@ namespace Backend.Tests
             {
                 sensor.OpenDevice(id);
                 sensor.SetDeviceEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("MotionSensor");
                 Sense("present");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("MotionSensor") - retries, 1, 5);
             }
             finally
             {
                 sensor.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.MotionSensor.") && l.Contains("then retry."));
         }
     }
 }

@@ -180,11 +180,11 @@ namespace Backend.Tests
             try
             {
                 StartPinEntry(pad, id);
-                int retries = Retries();
+                int retries = host.Retries("PINPad");
                 Type("1234");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("PINPad") > retries, 15000), "the DataEvent was not pushed");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("PINPad") - retries, 1, 5);
             }
             finally
             {
@@ -211,11 +211,6 @@ namespace Backend.Tests
             {
                 pad.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.PINPad.") && l.Contains("then retry."));
         }
     }
 }

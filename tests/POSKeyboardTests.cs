@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
-using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using UnifiedPOS.POSKeyboard.V1_3;
@@ -160,10 +159,10 @@ namespace Backend.Tests
                 keyboard.Claim(id, 1000);
                 keyboard.SetDeviceEnabled(id, true);
                 keyboard.SetDataEventEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("POSKeyboard");
                 PressKey("66");
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried without a pause");
+                Assert.True(host.Retries("POSKeyboard") - retries <= 5, "the push was retried without a pause");
                 events.Open();
                 Assert.True(consumer.DataEvents.TryTake(out _, 15000), "no DataEvent");
                 Assert.False(consumer.DataEvents.TryTake(out _, 3000), "the DataEvent came again");
@@ -173,11 +172,6 @@ namespace Backend.Tests
                 keyboard.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.POSKeyboard.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: counts the DataEvents it is sent.</summary>

@@ -150,10 +150,10 @@ namespace Backend.Tests
                 power.Claim(id, 1000);
                 power.SetDeviceEnabled(id, true);
                 // The consumer is not listening yet, so the push fails and is retried after a pause.
-                int retries = Retries();
+                int retries = host.Retries("POSPower");
                 File.AppendAllText(HostFixture.SimulatorFile("POSPower.in"), "fan stopped\n");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 0, 5); // without a pause between retries there are hundreds
+                Assert.InRange(host.Retries("POSPower") - retries, 0, 5); // without a pause between retries there are hundreds
                 events.Open();
 
                 int status;
@@ -166,11 +166,6 @@ namespace Backend.Tests
                 power.CloseSession(id);
                 events.Close();
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.POSPower.") && l.Contains("then retry."));
         }
 
         /// <summary>A consumer's own events endpoint: keeps the status of each StatusUpdateEvent.</summary>

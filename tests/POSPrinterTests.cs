@@ -136,23 +136,18 @@ namespace Backend.Tests
                 printer.OpenDevice(id);
                 printer.Claim(id, 1000);
                 printer.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("POSPrinter");
                 printer.SetDeviceEnabled(id, true);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("POSPrinter") > retries, 15000), "the StatusUpdateEvent was not pushed");
 
-                retries = Retries();
+                retries = host.Retries("POSPrinter");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 0, 5);
+                Assert.InRange(host.Retries("POSPrinter") - retries, 0, 5);
             }
             finally
             {
                 printer.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.POSPrinter.") && l.Contains("then retry."));
         }
 
         private ErrorCode PrintFault(string id)

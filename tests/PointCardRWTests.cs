@@ -177,22 +177,17 @@ namespace Backend.Tests
                 rw.Claim(id, 1000);
                 rw.SetDeviceEnabled(id, true);
                 rw.SetDataEventEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("PointCardRW");
                 InsertCard("MEMBER0099|POINTS=1");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the data event was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("PointCardRW") > retries, 15000), "the data event was not pushed");
+                retries = host.Retries("PointCardRW");
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "retried " + (Retries() - retries) + " times in 2 s");
+                Assert.True(host.Retries("PointCardRW") - retries <= 5, "retried " + (host.Retries("PointCardRW") - retries) + " times in 2 s");
             }
             finally
             {
                 Close(rw, id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.PointCardRW.") && l.Contains("then retry."));
         }
     }
 }

@@ -178,20 +178,15 @@ namespace Backend.Tests
                 scanner.OpenDevice(id);
                 scanner.Claim(id, 1000);
                 scanner.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("RFIDScanner");
                 scanner.SetDeviceEnabled(id, true);
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("RFIDScanner") - retries, 1, 5);
             }
             finally
             {
                 Close(scanner, id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.RFIDScanner.") && l.Contains("then retry."));
         }
     }
 }

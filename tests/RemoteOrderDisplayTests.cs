@@ -157,23 +157,18 @@ namespace Backend.Tests
                 display.OpenDevice(id);
                 display.Claim(id, 1000);
                 display.SetPowerNotify(id, PowerNotification.Enabled);
-                int retries = Retries();
+                int retries = host.Retries("RemoteOrderDisplay");
                 display.SetDeviceEnabled(id, true);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the StatusUpdateEvent was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("RemoteOrderDisplay") > retries, 15000), "the StatusUpdateEvent was not pushed");
+                retries = host.Retries("RemoteOrderDisplay");
                 Thread.Sleep(2000);
-                int more = Retries() - retries;
+                int more = host.Retries("RemoteOrderDisplay") - retries;
                 Assert.True(more <= 5, more + " retries in 2 s");
             }
             finally
             {
                 display.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.RemoteOrderDisplay.") && l.Contains("then retry."));
         }
 
         private ErrorCode DisplayFault(string id, int units)

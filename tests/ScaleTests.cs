@@ -139,20 +139,15 @@ namespace Backend.Tests
                 scale.SetAsyncMode(id, true);
                 scale.SetDataEventEnabled(id, true);
                 Assert.Equal(0m, scale.ReadWeight(id, 5000));
-                int retries = Retries();
+                int retries = host.Retries("Scale");
                 PutOnScale("0.600");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 1, 5);
+                Assert.InRange(host.Retries("Scale") - retries, 1, 5);
             }
             finally
             {
                 scale.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Scale.") && l.Contains("then retry."));
         }
     }
 }

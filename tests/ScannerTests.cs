@@ -168,23 +168,18 @@ namespace Backend.Tests
                 scanner.Claim(id, 1000);
                 scanner.SetDeviceEnabled(id, true);
                 scanner.SetDataEventEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("Scanner");
                 Scan("4901234567894");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("Scanner") > retries, 15000), "the DataEvent was not pushed");
+                retries = host.Retries("Scanner");
                 Thread.Sleep(2000);
 
-                Assert.InRange(Retries() - retries, 0, 5);
+                Assert.InRange(host.Retries("Scanner") - retries, 0, 5);
             }
             finally
             {
                 scanner.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.Scanner.") && l.Contains("then retry."));
         }
     }
 }

@@ -182,22 +182,17 @@ namespace Backend.Tests
             {
                 Enable(pad, id);
                 pad.BeginCapture(id, "Sign here");
-                int retries = Retries();
+                int retries = host.Retries("SignatureCapture");
                 Sign("10,20 30,40");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the data event was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("SignatureCapture") > retries, 15000), "the data event was not pushed");
+                retries = host.Retries("SignatureCapture");
                 Thread.Sleep(2000);
-                Assert.True(Retries() - retries <= 5, "the push was retried with no pause");
+                Assert.True(host.Retries("SignatureCapture") - retries <= 5, "the push was retried with no pause");
             }
             finally
             {
                 pad.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.SignatureCapture.") && l.Contains("then retry."));
         }
     }
 }

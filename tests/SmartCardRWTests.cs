@@ -144,22 +144,17 @@ namespace Backend.Tests
                 reader.Claim(id, 1000);
                 reader.SetDeviceEnabled(id, true);
                 reader.SetDataEventEnabled(id, true);
-                int retries = Retries();
+                int retries = host.Retries("SmartCardRW");
                 File.AppendAllText(HostFixture.SimulatorFile("SmartCardRW.in"), "CARD-0043 balance=80\n");
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the DataEvent was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("SmartCardRW") > retries, 15000), "the DataEvent was not pushed");
+                retries = host.Retries("SmartCardRW");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 0, 5);
+                Assert.InRange(host.Retries("SmartCardRW") - retries, 0, 5);
             }
             finally
             {
                 reader.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.SmartCardRW.") && l.Contains("then retry."));
         }
     }
 }

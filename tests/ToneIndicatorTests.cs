@@ -152,22 +152,17 @@ namespace Backend.Tests
                 tone.Claim(id, 1000);
                 tone.SetDeviceEnabled(id, true);
                 tone.SetAsyncMode(id, true);
-                int retries = Retries();
+                int retries = host.Retries("ToneIndicator");
                 tone.Sound(id, 1, 0);
-                Assert.True(SpinWait.SpinUntil(() => Retries() > retries, 15000), "the OutputCompleteEvent was not pushed");
-                retries = Retries();
+                Assert.True(SpinWait.SpinUntil(() => host.Retries("ToneIndicator") > retries, 15000), "the OutputCompleteEvent was not pushed");
+                retries = host.Retries("ToneIndicator");
                 Thread.Sleep(2000);
-                Assert.InRange(Retries() - retries, 0, 5);
+                Assert.InRange(host.Retries("ToneIndicator") - retries, 0, 5);
             }
             finally
             {
                 tone.CloseSession(id);
             }
-        }
-
-        private int Retries()
-        {
-            return host.Output.Split('\n').Count(l => l.Contains("TorteRo.ToneIndicator.") && l.Contains("then retry."));
         }
     }
 }
